@@ -1,0 +1,11 @@
+namespace Licensing
+{
+    public interface ILicenseHolder
+    {
+        License Licencja { get; set; }
+
+        string Licencja_lokalizacja { get; set; }
+
+    } 
+
+}

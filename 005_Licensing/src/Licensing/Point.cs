@@ -1,0 +1,9 @@
+namespace Licensing
+{
+	public struct Point
+	{
+		public double X;
+
+		public double Y;
+	} 
+}

@@ -1,0 +1,9 @@
+namespace GMLLib.PZG
+{
+    /// <summary>
+    /// Declares no members and is internal to the assembly.
+    /// </summary>
+    class PZG_Dostep
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace GMLLib.PZG
+{
+    /// <summary>
+    /// Derives from PZG_MaterialZasobu and adds no members of its own.
+    /// </summary>
+    class PZG_InnyMaterial : PZG_MaterialZasobu
+    {
+    }
+}

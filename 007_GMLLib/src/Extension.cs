@@ -152,11 +152,18 @@ namespace GMLLib
         /// up to two optional attributes and, for a nil reason, the nil marks. It returns the new
         /// child so callers can add more to it.
         /// </summary>
-        public static XmlElement AppendXmlElement(this XmlElement xmlElement, string name, object value, string attribute1Name = null, 
+        public static XmlElement AppendXmlElement(this XmlElement xmlElement, string name, object value = null, string attribute1Name = null, 
             string attribute1Value = null, string attribute2Name = null, string attribute2Value = null, NilReason? nilReason = null, 
-            bool migrateMode = false)
+            bool migrateMode = false, string href = null, string xlinkHref = null, object xml = null, bool omitMigrateRemark = false, bool migrateExternalRef = false)
         {
             XmlDocument xmlDocument = xmlElement.OwnerDocument;
+
+            // The later parameter names are other spellings used by some callers: href and
+            // xlinkHref give the xlink:href attribute, xml the value, and the two migrate flags
+            // write the value's own references as read from the file.
+            if (attribute1Name == null && (href ?? xlinkHref) != null) { attribute1Name = "xlink:href"; attribute1Value = href ?? xlinkHref; }
+            if (value == null) value = xml;
+            if (omitMigrateRemark || migrateExternalRef) migrateMode = true;
 
             // A nil reason always wins over a supplied value, so a nil element carries only its
             // attributes and no content.
@@ -241,15 +248,33 @@ namespace GMLLib
         }
 
         /// <summary>
+        /// Forms that give the nil reason earlier, in place of an attribute name or value.
+        /// </summary>
+        public static XmlElement AppendXmlElement(this XmlElement xmlElement, string name, object value, NilReason? nilReason)
+        {
+            return xmlElement.AppendXmlElement(name, value, null, null, null, null, nilReason);
+        }
+
+        public static XmlElement AppendXmlElement(this XmlElement xmlElement, string name, object value, string attribute1Name, NilReason? nilReason)
+        {
+            return xmlElement.AppendXmlElement(name, value, attribute1Name, null, null, null, nilReason);
+        }
+
+        public static XmlElement AppendXmlElement(this XmlElement xmlElement, string name, object value, string attribute1Name, string attribute1Value, string attribute2Name, NilReason? nilReason)
+        {
+            return xmlElement.AppendXmlElement(name, value, attribute1Name, attribute1Value, attribute2Name, null, nilReason);
+        }
+
+        /// <summary>
         /// Replaces an element by one with a new name that takes over its attributes and children.
         /// The old element is left empty and detached.
         /// </summary>
-        public static XmlNode RenameNode(this XmlNode node, string qualifiedName, string namespaceURI)
+        public static XmlElement RenameNode(this XmlNode node, string strQualifiedName, string strNamespaceURI)
         {
             if (node.NodeType == XmlNodeType.Element)
             {
                 XmlElement elem = (XmlElement)node;
-                XmlElement newElement = node.OwnerDocument.CreateElement(qualifiedName, namespaceURI);
+                XmlElement newElement = node.OwnerDocument.CreateElement(strQualifiedName, strNamespaceURI);
 
                 while (elem.HasAttributes)
                 {
@@ -281,6 +306,14 @@ namespace GMLLib
                 // unchanged.
                 return null;
             }
+        }
+
+        /// <summary>
+        /// Form that names the node to rename again as its first argument.
+        /// </summary>
+        public static XmlElement RenameNode(this XmlNode node, XmlNode renamedNode, string strQualifiedName, string strNamespaceURI)
+        {
+            return renamedNode.RenameNode(strQualifiedName, strNamespaceURI);
         }
 
         public static string ToXml(this XmlElement xmlElement)

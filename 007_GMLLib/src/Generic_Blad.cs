@@ -276,6 +276,15 @@ namespace GMLLib
             this.opis = bladKatalogowy.opisPelnyBledu;
             this.uwagi = bladKatalogowy.uwagi;
         }
+        /// <summary>
+        /// Catalogue form for callers that give fewer values or name them: the attribute and value
+        /// default to empty strings. The class name, when given, is not stored, because
+        /// KlasaObiektu already takes it from the object.
+        /// </summary>
+        public Blad(BladKatalogowy bladKatalogowy, object obiekt, string atrybut = "", string wartosc = "", string klasa = null)
+            : this(bladKatalogowy, obiekt, atrybut, wartosc)
+        {
+        }
         public Blad()
         {
         }

@@ -1739,15 +1739,15 @@ namespace GMLLib
         {
             var xmlSchemaSet = new XmlSchemaSet();
 
-            // CodeBase is a file URI. Removing the scheme prefix turns it into a local path that
-            // Path can split.
-            string executingAssemblyShortName = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase.Replace("file:///", ""));
+            // CodeBase is a file URI; its LocalPath is the local path that Path can split, on
+            // Windows and under Mono alike.
+            string executingAssemblyShortName = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
             
-            xmlSchemaSet.Add("urn:talbedex:specyfikacje:gmlas:ewidencjaGruntowBudynkow:1.0", Path.Combine(executingAssemblyShortName, @"xsd\EGB_OgolnyObiekt.xsd"));
-            xmlSchemaSet.Add("urn:talbedex:specyfikacje:gmlas:geodezyjnaEwidencjaSieciUzbrojeniaTerenu:1.0", Path.Combine(executingAssemblyShortName, @"xsd\GESUT.xsd"));
-            xmlSchemaSet.Add("urn:talbedex:specyfikacje:gmlas:bazaDanychObiektowTopograficznych500:1.0", Path.Combine(executingAssemblyShortName, @"xsd\BDOT500.xsd"));
-            xmlSchemaSet.Add("urn:talbedex:specyfikacje:gmlas:osnowaGeodezyjna:1.0", Path.Combine(executingAssemblyShortName, @"xsd\OS_Osnowa.xsd"));
-            xmlSchemaSet.Add("urn:talbedex:specyfikacje:gmlas:rejestrCenIWartosciNieruchomosci:1.0", Path.Combine(executingAssemblyShortName, @"xsd\RCW_RCiWN.xsd"));
+            xmlSchemaSet.Add("urn:talbedex:specyfikacje:gmlas:ewidencjaGruntowBudynkow:1.0", Path.Combine(executingAssemblyShortName, "xsd", "EGB_OgolnyObiekt.xsd"));
+            xmlSchemaSet.Add("urn:talbedex:specyfikacje:gmlas:geodezyjnaEwidencjaSieciUzbrojeniaTerenu:1.0", Path.Combine(executingAssemblyShortName, "xsd", "GESUT.xsd"));
+            xmlSchemaSet.Add("urn:talbedex:specyfikacje:gmlas:bazaDanychObiektowTopograficznych500:1.0", Path.Combine(executingAssemblyShortName, "xsd", "BDOT500.xsd"));
+            xmlSchemaSet.Add("urn:talbedex:specyfikacje:gmlas:osnowaGeodezyjna:1.0", Path.Combine(executingAssemblyShortName, "xsd", "OS_Osnowa.xsd"));
+            xmlSchemaSet.Add("urn:talbedex:specyfikacje:gmlas:rejestrCenIWartosciNieruchomosci:1.0", Path.Combine(executingAssemblyShortName, "xsd", "RCW_RCiWN.xsd"));
             xmlSchemaSet.Compile();
 
             XmlReaderSettings settings = new XmlReaderSettings();
@@ -2024,15 +2024,15 @@ namespace GMLLib
             {
                 xmlWriter.WriteLine(@"<?xml version=""1.0"" encoding=""utf-8""?>");
                 xmlWriter.Write(@"<gml:FeatureCollection " +
-             @"xmlns:gss=""http:// www.isotc211.org/2005/gss"" " +
+             @"xmlns:gss=""http://www.isotc211.org/2005/gss"" " +
              @"xmlns:bt=""urn:talbedex:specyfikacje:gmlas:modelPodstawowy:1.0"" " +
-             @"xmlns:gts=""http:// www.isotc211.org/2005/gts"" " +
-             @"xmlns:gsr=""http:// www.isotc211.org/2005/gsr"" " +
-             @"xmlns:xsi=""http:// www.w3.org/2001/XMLSchema-instance"" " +
-             @"xmlns:gco=""http:// www.isotc211.org/2005/gco"" " +
-             @"xmlns:gmd=""http:// www.isotc211.org/2005/gmd"" " +
-             @"xmlns:xlink=""http:// www.w3.org/1999/xlink"" " +
-             @"xmlns:gml=""http:// www.opengis.net/gml/3.2"" " +
+             @"xmlns:gts=""http://www.isotc211.org/2005/gts"" " +
+             @"xmlns:gsr=""http://www.isotc211.org/2005/gsr"" " +
+             @"xmlns:xsi=""http://www.w3.org/2001/XMLSchema-instance"" " +
+             @"xmlns:gco=""http://www.isotc211.org/2005/gco"" " +
+             @"xmlns:gmd=""http://www.isotc211.org/2005/gmd"" " +
+             @"xmlns:xlink=""http://www.w3.org/1999/xlink"" " +
+             @"xmlns:gml=""http://www.opengis.net/gml/3.2"" " +
 
              (baza.HasFlag(BT_Baza.EGiB) ? @"xmlns:egb=""urn:talbedex:specyfikacje:gmlas:ewidencjaGruntowBudynkow:1.0"" " : "") +
 

@@ -234,5 +234,24 @@ namespace GMLLib
         informacja = 3,
     }
 
+    /// <summary>
+    /// Catalogue numbers of the geometry reading errors that are named rather than written as
+    /// numbers: an unknown child element and a missing required element of each geometry type.
+    /// </summary>
+    public enum EnumBledy
+    {
+        Polygon_nieznanyElement = 10059,
+        Polygon_brakObowiazkowegoElementu = 10060,
+        PolygonPatch_nieznanyElement = 10061,
+        PolygonPatch_brakObowiazkowegoElementu = 10062,
+        Ring_nieznanyElement = 10063,
+        Ring_brakObowiazkowegoElementu = 10064,
+        Surface_nieznanyElement = 10065,
+        Surface_brakObowiazkowegoElementu = 10067,
+        Pos_nieznanyElement = 10069,
+        PosList_nieznanyElement = 10071,
+        Segments_nieznanyElement = 10072,
+    }
+
     #endregion
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using GMLLib.EGiB;
-using GMLLib.EGiB.AdresyZdarzeniaEGiB;
 using GMLLib.GML;
 using GMLLib.ModelPodstawowy;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using GMLLib.EGiB;
-using GMLLib.EGiB.EwidencjaGruntow;
 using GMLLib.EGiB.OgolnyObiekt;
 using GMLLib.GML;
 using GMLLib.ModelPodstawowy;

@@ -9,7 +9,7 @@ namespace GMLLib.GML
         /// <summary>
         /// Model Podstawowy
         /// </summary>
-        public static string BasicModelPrefix = "";
+        public static string bt = "";
 
         /// <summary>
         /// Ewidencja Gruntów i Budynków

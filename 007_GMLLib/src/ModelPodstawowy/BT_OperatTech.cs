@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using GMLLib.GML;
-using GMLLib.GML.Layers;
 
 namespace GMLLib.ModelPodstawowy
 {

@@ -6,7 +6,6 @@ using GMLLib.EGiB;
 using GMLLib.GESUT;
 using GMLLib.GML;
 using GMLLib.GML.Geometry;
-using GMLLib.PT;
 
 namespace GMLLib.ModelPodstawowy
 {

@@ -3,13 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using GMLLib.EGiB;
-using GMLLib.EGiB.Layers;
 using GMLLib.GESUT;
-using GMLLib.GESUT.Layers;
 using GMLLib.GML;
-using GMLLib.GML.Layers;
-using GMLLib.PT;
-using GMLLib.PT.Layers;
 
 namespace GMLLib.ModelPodstawowy
 {

@@ -209,7 +209,7 @@ namespace GMLLib.ModelPodstawowy
                         // repeated geometriaKarto elements accumulate rather than replace each
                         // other.
                         foreach (var nodeElem in xmlChildNode.ChildNodes.OfType<XmlElement>())
-                            this.geometriaKarto.Add(GM_Primitive.Create(nodeElem, ref nilReason, ref bledy, omitGeoAsGeometricValueCheck: true, omitLineStringCheck: true, omitPredefinedCRSCheck: false));
+                            this.geometriaKarto.Add(GM_Primitive.Create(nodeElem, ref nilReason, ref bledy));
                         break;
 
                     case "justyfikacja":
@@ -230,7 +230,7 @@ namespace GMLLib.ModelPodstawowy
                         // If the reference holds several curves, each one overwrites the previous,
                         // so only the last is kept.
                         foreach (var nodeElem in xmlChildNode.ChildNodes.OfType<XmlElement>())
-                            this.odnosnik = GM_Curve.Create(nodeElem, ref nilReason, ref bledy, omitGeoAsGeometricValueCheck: true, omitLineStringCheck: true, omitPredefinedCRSCheck: false);
+                            this.odnosnik = GM_Curve.Create(nodeElem, ref nilReason, ref bledy);
                         break;
 
                     case "tekst":

@@ -2,7 +2,6 @@ using GMLLib.GML.Geometry;
 using GMLLib.ModelPodstawowy;
 using GMLLib.OS.Obserwacje;
 using System;
-using Blad = GMLLib.KatalogBledow.Blad;
 using System.Linq;
 using System.Xml;
 using System.Collections.Generic;

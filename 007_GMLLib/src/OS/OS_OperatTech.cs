@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Xml;
 using GMLLib.GML;
 using GMLLib.GML.Geometry;
-using GMLLib.GML.Geometry.BasicTypes;
 using GMLLib.ModelPodstawowy;
 
 namespace GMLLib.OS

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Xml;
-using GMLLib.KatalogPomocniczy;
 
 namespace GMLLib.PRNG
 {

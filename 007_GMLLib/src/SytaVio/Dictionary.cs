@@ -1,7 +1,7 @@
 using System;
 using System.Reflection;
 
-namespace SytaVio
+namespace GMLLib
 {
     /// <summary>
     /// The getters below read only the attribute on enum members, so an attribute placed on the

@@ -44,8 +44,8 @@ namespace GMLLib.BDOT500.Komunikacja
             global::GMLLib.ModelPodstawowy.BT_CyklZyciaInfo cyklZyciaObiektu,
             global::System.Nullable<global::GMLLib.BDOT500.BDZ_Zrodlo> zrodlo,
             global::GMLLib.GML.Geometry.GM_Surface geometria, //MEMBER
-            global::System.Nullable<global::GMLLib.BDOT500.RzezbaTerenu.BDZ_Poziom> poziom, //MEMBER
-            global::System.Nullable<global::GMLLib.BDOT500.Komunikacja.BDZ_RodzNaw> materialNaw = null, //MEMBER
+            global::System.Nullable<global::GMLLib.BDOT500.BDZ_Poziom> poziom, //MEMBER
+            global::System.Nullable<global::GMLLib.BDOT500.BDZ_RodzNaw> materialNaw = null, //MEMBER
             global::System.Nullable<global::GMLLib.NilReason> materialNaw_nilReason = null,
             global::System.Collections.Generic.List<System.Nullable<BDZ_RodzKomun>> rodzajKomun = null, //MEMBER
             global::System.Nullable<global::GMLLib.NilReason> rodzajKomun_nilReason = null,
@@ -116,27 +116,27 @@ namespace GMLLib.BDOT500.Komunikacja
                     case "geometria":
                         // Each child element replaces the previous one, so if several geometries
                         // are nested only the last parsed one is kept.
-                        foreach (XmlElement mElement in xmlEement.ChildNodes.OfType<System.Xml.XmlElement>()) geometria = GM_Surface.Create(mElement, out nilReason, out bledy, true, true, false);
+                        foreach (XmlElement mElement in xmlEement.ChildNodes.OfType<System.Xml.XmlElement>()) geometria = GM_Surface.Create(mElement, ref nilReason, ref bledy, true, true, false);
                         break;
                     case "poziom":
                         // The nil reason of the level is not stored, so a nil level reads back as
                         // a missing value and is later reported by the 415005 check.
-                        poziom = xmlEement.GetEnumByNameFromXml<BDZ_Poziom>(out nilReason, out bledy, 415001, this, xmlEement.LocalName);
+                        poziom = xmlEement.GetEnumByNameFromXml<BDZ_Poziom>(ref nilReason, ref bledy, 415001, this, xmlEement.LocalName);
                         break;
                     case "materialNaw":
-                        materialNaw = xmlEement.GetEnumByNameFromXml<BDZ_RodzNaw>(out materialNaw_nilReason, out bledy, 415002, this, xmlEement.LocalName);
+                        materialNaw = xmlEement.GetEnumByNameFromXml<BDZ_RodzNaw>(ref materialNaw_nilReason, ref bledy, 415002, this, xmlEement.LocalName);
                         break;
                     case "rodzajKomun":
                         // Empty rodzajKomun elements add nothing to the list and only set the nil
                         // reason; without this guard a nil element would be parsed as an enum and
                         // could add a null entry.
-                        if (!System.String.IsNullOrEmpty(xmlEement.GetStringFromXml(out rodzajKomun_nilReason, out bledy)))
-                        rodzajKomun.Add(xmlEement.GetEnumByNameFromXml<BDZ_RodzKomun>(out rodzajKomun_nilReason, out bledy, 415003, this, xmlEement.LocalName));
+                        if (!System.String.IsNullOrEmpty(xmlEement.GetStringFromXml(ref rodzajKomun_nilReason, ref bledy)))
+                        rodzajKomun.Add(xmlEement.GetEnumByNameFromXml<BDZ_RodzKomun>(ref rodzajKomun_nilReason, ref bledy, 415003, this, xmlEement.LocalName));
                         break;
                     default:
                         // Any child the switch does not recognise is reported with code 415000 and
                         // otherwise ignored.
-                        bledy.Add(new Blad(error: KatalogBledow.BladKatalogowy(415000), o: this, s1: "BDZ_Jezdnia", s2: xmlEement.Name));
+                        bledy.Add(new Blad(KatalogBledow.BladKatalogowy(415000), this, "BDZ_Jezdnia", xmlEement.Name));
                         break;
                 }
             }
@@ -229,13 +229,13 @@ namespace GMLLib.BDOT500.Komunikacja
                 // still reports it as 415009.
                 if (rodzajKomun.Count == 0)
                 {
-                    blad = new Blad(error: KatalogBledow.BladKatalogowy(415009), o: this, s1: "rodzajKomun", s2: "");
+                    blad = new Blad(KatalogBledow.BladKatalogowy(415009), this, "rodzajKomun", "");
                     if (!(bledy == null)) bledy.Add(blad);
                     bledyitem.Add(blad); 
                 }
                 else if (rodzajKomun.Count == 1 && !rodzajKomun.Contains(BDZ_RodzKomun.ruchDrogowy))
                 {
-                    blad = new Blad(error: KatalogBledow.BladKatalogowy(415009), o: this, s1: "rodzajKomun", s2: rodzajKomun[0].ToString());
+                    blad = new Blad(KatalogBledow.BladKatalogowy(415009), this, "rodzajKomun", rodzajKomun[0].ToString());
                     if (!(bledy == null)) bledy.Add(blad);
                     bledyitem.Add(blad);
                 }
@@ -244,7 +244,7 @@ namespace GMLLib.BDOT500.Komunikacja
                 && !rodzajKomun.Contains(BDZ_RodzKomun.ruchLotniczy))
                 {
                     // The reported value joins both items with ';', for example "a;b".
-                    blad = new Blad(error: KatalogBledow.BladKatalogowy(415009), o: this, s1: "rodzajKomun", s2: rodzajKomun[0].ToString()+";"+ rodzajKomun[1].ToString());
+                    blad = new Blad(KatalogBledow.BladKatalogowy(415009), this, "rodzajKomun", rodzajKomun[0].ToString()+";"+ rodzajKomun[1].ToString());
                     if (!(bledy == null)) bledy.Add(blad);
                     bledyitem.Add(blad);
                 }
@@ -257,7 +257,7 @@ namespace GMLLib.BDOT500.Komunikacja
                     {
                         if (item != BDZ_RodzKomun.ruchDrogowy && item != BDZ_RodzKomun.ruchLotniczy)
                         {
-                            blad = new Blad(error: KatalogBledow.BladKatalogowy(415009), o: this, s1: "rodzajKomun", s2: item.ToString());
+                            blad = new Blad(KatalogBledow.BladKatalogowy(415009), this, "rodzajKomun", item.ToString());
                             if (!(bledy == null)) bledy.Add(blad);
                             bledyitem.Add(blad);
                         }
@@ -297,17 +297,17 @@ namespace GMLLib.BDOT500.Komunikacja
                                                 strQualifiedName: "bdz:BDZ_Jezdnia",
                                                 strNamespaceURI: "urn:talbedex:specyfikacje:gmlas:bazaDanychObiektowTopograficznych500:1.0");
             //here my generalised properties
-            xmlObject.AppendXmlElement(xmlElementName: "bdz:geometria", gObject: geometria);
+            xmlObject.AppendXmlElement(name: "bdz:geometria", value: geometria);
             // Written even when empty; the nil reason is passed so an empty material can be
             // written as a nil element.
-            xmlObject.AppendXmlElement(xmlElementName: "bdz:materialNaw", sText: Dictionaries.GetName(materialNaw), nilReason: materialNaw_nilReason);
+            xmlObject.AppendXmlElement(name: "bdz:materialNaw", value: Dictionaries.GetName(materialNaw), nilReason: materialNaw_nilReason);
             // Each traffic type is written as its own repeated element. With an empty list, one
             // element is written carrying the nil reason if there is one, and a bare element if
             // there is not.
-            if (rodzajKomun != null && rodzajKomun.Count > 0) foreach (BDZ_RodzKomun text in rodzajKomun) xmlObject.AppendXmlElement(xmlElementName: "bdz:rodzajKomun", sText: Dictionaries.GetName(text));
-            else if (rodzajKomun_nilReason != null) xmlObject.AppendXmlElement(xmlElementName: "bdz:rodzajKomun", nilReason: rodzajKomun_nilReason); else xmlObject.AppendXmlElement(xmlElementName: "bdz:rodzajKomun");
+            if (rodzajKomun != null && rodzajKomun.Count > 0) foreach (BDZ_RodzKomun text in rodzajKomun) xmlObject.AppendXmlElement(name: "bdz:rodzajKomun", value: Dictionaries.GetName(text));
+            else if (rodzajKomun_nilReason != null) xmlObject.AppendXmlElement(name: "bdz:rodzajKomun", nilReason: rodzajKomun_nilReason); else xmlObject.AppendXmlElement(name: "bdz:rodzajKomun");
             // The level is written last, after the traffic types.
-            xmlObject.AppendXmlElement(xmlElementName: "bdz:poziom", sText: Dictionaries.GetName(poziom));
+            xmlObject.AppendXmlElement(name: "bdz:poziom", value: Dictionaries.GetName(poziom));
 
             return xmlEement;
         }

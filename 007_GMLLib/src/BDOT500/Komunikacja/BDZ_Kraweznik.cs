@@ -92,10 +92,10 @@ namespace GMLLib.BDOT500.Komunikacja
                         break;
                     case "geometria":
                         // When several children are present, only the last parsed curve is kept.
-                        foreach (XmlElement mElement in xmlEement.ChildNodes.OfType<System.Xml.XmlElement>()) geometria = GM_Curve.Create(mElement, out nilReason, out bledy, true, true, false);
+                        foreach (XmlElement mElement in xmlEement.ChildNodes.OfType<System.Xml.XmlElement>()) geometria = GM_Curve.Create(mElement, ref nilReason, ref bledy, true, true, false);
                         break;
                     default:
-                        bledy.Add(new Blad(error: KatalogBledow.BladKatalogowy(416000), o: this, s1: "BDZ_Kraweznik", s2: xmlEement.Name));
+                        bledy.Add(new Blad(KatalogBledow.BladKatalogowy(416000), this, "BDZ_Kraweznik", xmlEement.Name));
                         break;
                 }
             }
@@ -143,7 +143,7 @@ namespace GMLLib.BDOT500.Komunikacja
                                                 strQualifiedName: "bdz:BDZ_Kraweznik",
                                                 strNamespaceURI: "urn:talbedex:specyfikacje:gmlas:bazaDanychObiektowTopograficznych500:1.0");
             //here my generalised properties
-            xmlObject.AppendXmlElement(xmlElementName: "bdz:geometria", gObject: geometria);
+            xmlObject.AppendXmlElement(name: "bdz:geometria", value: geometria);
 
             return xmlEement;
         }

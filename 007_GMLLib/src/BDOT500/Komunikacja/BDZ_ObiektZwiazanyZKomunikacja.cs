@@ -43,7 +43,7 @@ namespace GMLLib.BDOT500.Komunikacja
             global::System.Nullable<global::GMLLib.BDOT500.BDZ_Zrodlo> zrodlo,
             global::GMLLib.GML.Geometry.GM_Object geometria, //MEMBER
             global::GMLLib.GML.Geometry.GM_Curve poliliniaKierunkowa, //MEMBER
-            global::System.Nullable<global::GMLLib.BDOT500.Komunikacja.BDZ_RodzajObKomun> rodzajObKomun, //MEMBER
+            global::System.Nullable<global::GMLLib.BDOT500.BDZ_RodzajObKomun> rodzajObKomun, //MEMBER
             /* BDZ_Zrodlo */
             global::System.Nullable<global::System.DateTime> dataPomiaru = null,
             global::System.Nullable<global::GMLLib.NilReason> dataPomiaru_nilReason = null,
@@ -103,18 +103,18 @@ namespace GMLLib.BDOT500.Komunikacja
                     case "geometria":
                         // GM_Object.Create picks the concrete geometry type; the shape rules below
                         // test that type with 'is' checks.
-                        foreach (XmlElement mElement in xmlEement.ChildNodes.OfType<System.Xml.XmlElement>()) geometria = GM_Object.Create(mElement, out nilReason, out bledy, true, true, false);
+                        foreach (XmlElement mElement in xmlEement.ChildNodes.OfType<System.Xml.XmlElement>()) geometria = GM_Object.Create(mElement, ref nilReason, ref bledy, true, true, false);
                         break;
                     case "poliliniaKierunkowa":
-                        foreach (XmlElement mElement in xmlEement.ChildNodes.OfType<System.Xml.XmlElement>()) poliliniaKierunkowa = GM_Curve.Create(mElement, out nilReason, out bledy, true, true, false);
+                        foreach (XmlElement mElement in xmlEement.ChildNodes.OfType<System.Xml.XmlElement>()) poliliniaKierunkowa = GM_Curve.Create(mElement, ref nilReason, ref bledy, true, true, false);
                         break;
                     case "rodzajObKomun":
                         // The nil reason is not stored, so a nil kind is treated the same as a
                         // missing one (417003).
-                        rodzajObKomun = xmlEement.GetEnumByNameFromXml<BDZ_RodzajObKomun>(out nilReason, out bledy, 417001, this, xmlEement.LocalName);
+                        rodzajObKomun = xmlEement.GetEnumByNameFromXml<BDZ_RodzajObKomun>(ref nilReason, ref bledy, 417001, this, xmlEement.LocalName);
                         break;
                     default:
-                        bledy.Add(new Blad(error: KatalogBledow.BladKatalogowy(417000), o: this, s1: "BDZ_ObiektZwiazanyZKomunikacja", s2: xmlEement.Name));
+                        bledy.Add(new Blad(KatalogBledow.BladKatalogowy(417000), this, "BDZ_ObiektZwiazanyZKomunikacja", xmlEement.Name));
                         break;
                 }
             }
@@ -231,11 +231,11 @@ namespace GMLLib.BDOT500.Komunikacja
                                                 strQualifiedName: "bdz:BDZ_ObiektZwiazanyZKomunikacja",
                                                 strNamespaceURI: "urn:talbedex:specyfikacje:gmlas:bazaDanychObiektowTopograficznych500:1.0");
             //here my generalised properties
-            xmlObject.AppendXmlElement(xmlElementName: "bdz:geometria", gObject: geometria);
-            xmlObject.AppendXmlElement(xmlElementName: "bdz:rodzajObKomun", sText: Dictionaries.GetName(rodzajObKomun));
+            xmlObject.AppendXmlElement(name: "bdz:geometria", value: geometria);
+            xmlObject.AppendXmlElement(name: "bdz:rodzajObKomun", value: Dictionaries.GetName(rodzajObKomun));
             // The directional polyline is optional and is written only when present, after the
             // kind.
-            if (poliliniaKierunkowa != null) xmlObject.AppendXmlElement(xmlElementName: "bdz:poliliniaKierunkowa", gObject: poliliniaKierunkowa);
+            if (poliliniaKierunkowa != null) xmlObject.AppendXmlElement(name: "bdz:poliliniaKierunkowa", value: poliliniaKierunkowa);
             return xmlEement;
         }
 

@@ -96,7 +96,7 @@ namespace GMLLib.BDOT500.PokrycieTerenu {
           foreach (XmlElement parametr in anyElement.ChildNodes.OfType<XmlElement>()) {
             // If geometria holds several child elements, each is parsed in turn and only the last
             // one is kept.
-            geometria = GM_Surface.Create(parametr,ref nilReasonF,ref bledy,dodajDoListyBledow:true,dodajDoObiektu:true);
+            geometria = GM_Surface.Create(parametr,ref nilReasonF,ref bledy);
           }
           break;
           case "rodzajCment":

@@ -80,7 +80,7 @@ namespace GMLLib.BDOT500.PokrycieTerenu {
           foreach (XmlElement parametr in anyElement.ChildNodes.OfType<XmlElement>()) {
             // When geometria has several child elements, each one overwrites the previous and only
             // the last is kept.
-            geometria = GM_Surface.Create(parametr, ref nilReasonF, ref bledy, dodajDoListyBledow: true, dodajDoObiektu: true);
+            geometria = GM_Surface.Create(parametr, ref nilReasonF, ref bledy);
           }
           break;
           case "rodzajTerLesn":

@@ -80,7 +80,7 @@ namespace GMLLib.BDOT500.PokrycieTerenu {
           case "geometria":
           foreach (XmlElement parametr in anyElement.ChildNodes.OfType<XmlElement>()) {
             // Only the last child element of geometria is kept.
-            geometria = GM_Surface.Create(parametr, ref nilReasonF, ref bledy, dodajDoListyBledow: true, dodajDoObiektu: true);
+            geometria = GM_Surface.Create(parametr, ref nilReasonF, ref bledy);
           }
           break;
           case "rodzajUpraw":

@@ -119,7 +119,7 @@ namespace GMLLib.BDOT500.RzezbaTerenu
                             // there are several points, the last one wins. A missing srsName or
                             // srsDimension is not reported.
                             if (subelement.Name == "gml:Point")
-                                geometria = new Point(subelement, ref nilReason, ref bledy, strict: true, pominBrakSrsName: true, pominBrakSrsDimension: true);
+                                geometria = new Point(subelement, ref nilReason, ref bledy);
                             else
                                 bledy.Add(new Blad(KatalogBledow.BladKatalogowy(427001), this, "geometria", subelement.Name));
                         }

@@ -408,8 +408,8 @@ namespace GMLLib.EGiB.DanePodmiotowe
             return blad;
         }
         /// <summary>
-        /// Allowed statuses are decided by the integer values of the enum, from spolkaJawna to
-        /// spolkaDzialajacaNaPodstawiePrzepisowOSwietlnejLubPrzepisowSzczegolnych inclusive, minus
+        /// Allowed statuses are decided by the integer values of the enum, from skarbPanstwa to
+        /// inne inclusive (every status but the two natural-person ones), minus
         /// three listed exclusions. malzenstwoJedenCudzoziemiec is rejected even if it falls inside
         /// that range. Reordering or renumbering enum members changes which statuses pass. A null
         /// status passes here and is reported only by CheckErrorBrakStatusu.
@@ -419,7 +419,7 @@ namespace GMLLib.EGiB.DanePodmiotowe
             Blad blad = null;
             if (status != null &&
                 !(
-                ((int)status.Value >= (int)EGB_StatusPodmiotuEwid.spolkaJawna && (int)status.Value <= (int)EGB_StatusPodmiotuEwid.spolkaDzialajacaNaPodstawiePrzepisowOSwietlnejLubPrzepisowSzczegolnych) &&
+                ((int)status.Value >= (int)EGB_StatusPodmiotuEwid.skarbPanstwa && (int)status.Value <= (int)EGB_StatusPodmiotuEwid.inne) &&
                 status != EGB_StatusPodmiotuEwid.podmiotyPozostajaceWeWspolwlasnosciLacznej &&
                 status != EGB_StatusPodmiotuEwid.spolkaCywilna &&
                 status != EGB_StatusPodmiotuEwid.malzenstwoObywateliPolskich) ||

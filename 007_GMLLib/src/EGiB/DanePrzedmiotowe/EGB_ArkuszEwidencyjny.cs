@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using System.Xml.Serialization;
-using static GMLLib.EGiB.Extension;
 
 namespace GMLLib.EGiB.DanePrzedmiotowe
 {

@@ -6,7 +6,6 @@ using GMLLib.EGiB.OgolnyObiekt;
 using GMLLib.EGiB.PodstawaPrawna;
 using GMLLib.EGiB.PunktGraniczny;
 using GMLLib.GML.Geometry;
-using GMLLib.IObject;
 using GMLLib.ModelPodstawowy;
 
 namespace GMLLib.EGiB.DanePrzedmiotowe

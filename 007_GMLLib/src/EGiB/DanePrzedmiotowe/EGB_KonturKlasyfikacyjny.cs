@@ -142,9 +142,9 @@ namespace GMLLib.EGiB.DanePrzedmiotowe
                     #endregion
                     #region ATRYBUTY I RELACJE
                     case "idKonturu":
-                        idKonturu = subNode.GetStringFromXml(out nilReason, out bledy); break;
+                        idKonturu = subNode.GetStringFromXml(ref nilReason, ref bledy); break;
                     case "lokalizacjaKonturu":
-                        lokalizacjaKonturu_relation = new Relation(subNode, out bledy); break;
+                        lokalizacjaKonturu_relation = new Relation(subNode, ref bledy); break;
                     #endregion
                     #region WLASCIWOSCI
                     case "geometria":
@@ -156,9 +156,9 @@ namespace GMLLib.EGiB.DanePrzedmiotowe
                             switch (gmNode.LocalName)
                             {
                                 case "Surface":
-                                    geometria = new Surface(gmNode, out nilReason, out bledy); break;
+                                    geometria = new Surface(gmNode, ref nilReason, ref bledy); break;
                                 case "Polygon":
-                                    geometria = new Polygon(gmNode, out nilReason, out bledy); break;
+                                    geometria = new Polygon(gmNode, ref nilReason, ref bledy); break;
                                 default:
                                     bledy.Add(new Blad(KatalogBledow.BladKatalogowy(33000), this, "geometria", gmNode.Name)); // Brak powierzchni
                                     break;
@@ -166,14 +166,14 @@ namespace GMLLib.EGiB.DanePrzedmiotowe
                         }
                         break;
                     case "OZU":
-                        ozu = Extension.GetEnumByValueFromXml<EGB_OZU>(subNode, out nilReason, out bledy, 33001, this, "ozu"); break; // Nieprawidłowa wartość OZU
+                        ozu = Extension.GetEnumByValueFromXml<EGB_OZU>(subNode, ref nilReason, ref bledy, 33001, this, "ozu"); break; // Nieprawidłowa wartość OZU
                     case "OZK":
-                        ozk = Extension.GetEnumByValueFromXml<EGB_OZK>(subNode, out nilReason, out bledy, 33002, this, "ozk"); break; // Nieprawidłowa wartość OZK
+                        ozk = Extension.GetEnumByValueFromXml<EGB_OZK>(subNode, ref nilReason, ref bledy, 33002, this, "ozk"); break; // Nieprawidłowa wartość OZK
                     case "oznaczenieTypuGleby":
                         // The soil type's nil reason goes into its own field, unlike the other
                         // elements, which share the local nilReason. The missing soil type check
                         // relies on this field.
-                        oznaczenieTypuGleby = new EGB_OznaczenieTypuGleby(subNode, out oznaczenieTypuGleby_nilReason, out bledy); break;
+                        oznaczenieTypuGleby = new EGB_OznaczenieTypuGleby(subNode, ref oznaczenieTypuGleby_nilReason, ref bledy); break;
                     #endregion
                     default:
                         bledy.Add(new Blad(KatalogBledow.BladKatalogowy(33019), this, "EGB_KonturKlasyfikacyjny", subNode.Name));
@@ -246,10 +246,8 @@ namespace GMLLib.EGiB.DanePrzedmiotowe
                             bledy.Add(new Blad(KatalogBledow.BladKatalogowy(33012), this, "ozk", ozk.ToString())); // Niewłaściwe wybrane OZU z OZK
                         }
                         break;
-                    case EGB_OZU.sadOgrodowy:
-                    case EGB_OZU.laka:
-                    case EGB_OZU.pastwiska:
-                    case EGB_OZU.grunty_rolne_zabudowane:
+                    case EGB_OZU.lakaTrwala:
+                    case EGB_OZU.pastwiskoTrwale:
                         if (!(ozk == EGB_OZK.I || ozk == EGB_OZK.II || ozk == EGB_OZK.III || ozk == EGB_OZK.IV || ozk == EGB_OZK.V || ozk == EGB_OZK.VI))
                         {
                             bledy.Add(new Blad(KatalogBledow.BladKatalogowy(33011), this, "ozk", ozk.ToString())); // Niewłaściwe wybrane OZU z OZK

@@ -119,9 +119,9 @@ namespace GMLLib.EGiB.DanePrzedmiotowe
                     #endregion
                     #region ATRYBUTY I RELACJE
                     case "idUzytku":
-                        idUzytku = subNode.GetStringFromXml(out nilReason, out bledy); break;
+                        idUzytku = subNode.GetStringFromXml(ref nilReason, ref bledy); break;
                     case "lokalizacjaUzytku":
-                        lokalizacjaUzytku_relation = new Relation(subNode, out bledy); break;
+                        lokalizacjaUzytku_relation = new Relation(subNode, ref bledy); break;
                     #endregion
                     #region WLASCIWOSCI
                     case "geometria":
@@ -133,9 +133,9 @@ namespace GMLLib.EGiB.DanePrzedmiotowe
                             switch (gmNode.LocalName)
                             {
                                 case "Surface":
-                                    geometria = new Surface(gmNode, out nilReason, out bledy); break;
+                                    geometria = new Surface(gmNode, ref nilReason, ref bledy); break;
                                 case "Polygon":
-                                    geometria = new Polygon(gmNode, out nilReason, out bledy); break;
+                                    geometria = new Polygon(gmNode, ref nilReason, ref bledy); break;
                                 default:
                                     bledy.Add(new Blad(KatalogBledow.BladKatalogowy(34000), this, "geometria", gmNode.Name)); // Brak powierzchni
                                     break;
@@ -143,7 +143,7 @@ namespace GMLLib.EGiB.DanePrzedmiotowe
                         }
                         break;
                     case "OFU":
-                        ofu = Extension.GetEnumByValueFromXml<EGB_OFU>(subNode, out nilReason, out bledy, 34001, this, "ofu"); break; // Nieprawidłowa wartość OFU
+                        ofu = Extension.GetEnumByValueFromXml<EGB_OFU>(subNode, ref nilReason, ref bledy, 34001, this, "ofu"); break; // Nieprawidłowa wartość OFU
                     #endregion
                     default:
                         bledy.Add(new Blad(KatalogBledow.BladKatalogowy(34007), this, "EGB_KonturUzytkuGruntowego", subNode.Name));

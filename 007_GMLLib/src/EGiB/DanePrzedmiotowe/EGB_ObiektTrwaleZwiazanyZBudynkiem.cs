@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using System.Linq;
-using static GMLLib.Bledy;
 using GMLLib;
 
 namespace GMLLib.EGiB.DanePrzedmiotowe

@@ -7,7 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using System.Linq;
-using static GMLLib.Bledy;
 using GMLLib;
 using System.Windows.Forms;
 

@@ -100,7 +100,7 @@ namespace GMLLib.EGiB.PrawaDoNieruchomosci
         /// <param name="jrgZwiazanaZJrb">JRG związana z JRB (BUDYNKI)</param>
         public EGB_JednostkaRejestrowaBudynkow(string gmlId, Identifier identifier, BT_Identyfikator idIIP, DateTime? startObiekt, DateTime? startWersjaObiekt,
             string idJednostkiRejestrowej, EGB_ObrebEwidencyjny lokalizacjaJrb, List<EGB_JednostkaRejestrowaGruntow> jrgZwiazanaZJrb,
-            DateTime? koniecObiekt = null, DateTime? koniecWersjaObiekt = null, EGB_Zmiana podstawaPrawnaUtworzeniaWersjiObiektu = null, Enum.NilReason? podstawaPrawnaUtworzeniaWersjiObiektu_nilReason = null,
+            DateTime? koniecObiekt = null, DateTime? koniecWersjaObiekt = null, EGB_Zmiana podstawaPrawnaUtworzeniaWersjiObiektu = null, NilReason? podstawaPrawnaUtworzeniaWersjiObiektu_nilReason = null,
             EGB_Zmiana podstawaPrawnaUsunieciaObiektu = null, List<BT_Dokument> dokument2 = null) : base(gmlId, identifier, idIIP, startObiekt, startWersjaObiekt, koniecObiekt, koniecWersjaObiekt,
             podstawaPrawnaUtworzeniaWersjiObiektu, podstawaPrawnaUtworzeniaWersjiObiektu_nilReason, podstawaPrawnaUsunieciaObiektu, dokument2)
         {
@@ -125,7 +125,7 @@ namespace GMLLib.EGiB.PrawaDoNieruchomosci
         {
             // Shared across child elements and passed by ref to the parse helpers, which may set
             // it for any element read.
-            Enum.NilReason? nilReason = null;
+            NilReason? nilReason = null;
             // Only element children are visited, so text, whitespace and comment nodes between
             // elements are ignored. Children are handled in document order.
             foreach (var item in xmlElement.ChildNodes.OfType<XmlElement>())

@@ -83,7 +83,7 @@ namespace GMLLib.EGiB.PrawaDoNieruchomosci
         /// <param name="lokalizacjaJrg">Lokalizacja jednostki rejestrowej gruntów</param>
         public EGB_JednostkaRejestrowaGruntow(string gmlId, Identifier identifier, BT_Identyfikator idIIP, DateTime? startObiekt, DateTime? startWersjaObiekt,
             string idJednostkiRejestrowej, EGB_WyroznienieGospodarstwRolnychLesnych? wyroznienieGospodarstwRolnychLesnych, EGB_ObrebEwidencyjny lokalizacjaJrg,
-            DateTime? koniecObiekt = null, DateTime? koniecWersjaObiekt = null, EGB_Zmiana podstawaPrawnaUtworzeniaWersjiObiektu = null, Enum.NilReason? podstawaPrawnaUtworzeniaWersjiObiektu_nilReason = null,
+            DateTime? koniecObiekt = null, DateTime? koniecWersjaObiekt = null, EGB_Zmiana podstawaPrawnaUtworzeniaWersjiObiektu = null, NilReason? podstawaPrawnaUtworzeniaWersjiObiektu_nilReason = null,
             EGB_Zmiana podstawaPrawnaUsunieciaObiektu = null, List<BT_Dokument> dokument2 = null) : base(gmlId, identifier, idIIP, startObiekt, startWersjaObiekt, koniecObiekt, koniecWersjaObiekt,
             podstawaPrawnaUtworzeniaWersjiObiektu, podstawaPrawnaUtworzeniaWersjiObiektu_nilReason, podstawaPrawnaUsunieciaObiektu, dokument2)
         {
@@ -101,7 +101,7 @@ namespace GMLLib.EGiB.PrawaDoNieruchomosci
         public EGB_JednostkaRejestrowaGruntow(XmlElement xmlElement) : base(xmlElement)
         {
             // Shared across child elements and passed by ref to the parse helpers.
-            Enum.NilReason? nilReason = null;
+            NilReason? nilReason = null;
 
             // Only element children are visited, in document order. Text and comment nodes are
             // skipped.

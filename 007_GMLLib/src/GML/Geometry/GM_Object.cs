@@ -1,4 +1,3 @@
-using GMLLibDOM;
 using System;
 using System.Collections.Generic;
 using System.Linq;

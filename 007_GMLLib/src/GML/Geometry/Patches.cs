@@ -1,4 +1,3 @@
-using GMLLibDOM;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml;

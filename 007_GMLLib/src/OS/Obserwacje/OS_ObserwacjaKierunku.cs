@@ -1,7 +1,5 @@
-using GMLLib.OS.PunktOsnowy;
 using System.Collections.Generic;
 using System.Xml;
-using Helper;
 using System.Linq;
 
 namespace GMLLib.OS.Obserwacje

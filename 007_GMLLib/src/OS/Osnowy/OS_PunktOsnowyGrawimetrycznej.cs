@@ -166,7 +166,7 @@ namespace GMLLib.OS.Osnowy
                     // child.
                     default:
                         // nieznana właściwość
-                        this.bledy.Add(new Bledy.Blad(KatalogBledow.BladKatalogowy(300000), this, nameof(OS_OgolnyPunktOsnowy), node.Name));
+                        this.bledy.Add(new Blad(KatalogBledow.BladKatalogowy(300000), this, nameof(OS_OgolnyPunktOsnowy), node.Name));
                         break;
                 }
             }
@@ -180,11 +180,11 @@ namespace GMLLib.OS.Osnowy
         /// </summary>
         /// <param name="xml">Flaga uzywana podczas sprawdzania więzów obowiązkowych (true) lub wykluczeń (false); należy pamiętać, że istnieją inne warunki niż tylko warunki sprawdzania silnego i słabego</param>
         /// <returns></returns>
-        public override List<Bledy.Blad> CheckConstraints(bool xml = false)
+        public override List<Blad> CheckConstraints(bool xml = false)
         {
             // Base errors come first, then the checks below in a fixed order. The order of entries
             // in the returned list follows the order of these calls.
-            List<Bledy.Blad> bledy = new List<Bledy.Blad>();
+            List<Blad> bledy = new List<Blad>();
             // wszystkie więzy z klasy OS_PunktOsnowyGrawimetrycznej z wyróżnieniem silnych i słabych oraz ew. testu na pustość
             bledy.AddRange(base.CheckConstraints(xml));
             // tutaj metody dla kolejnych więzów
@@ -201,12 +201,12 @@ namespace GMLLib.OS.Osnowy
         /// </summary>
         /// <param name="bledy"></param>
         /// <returns></returns>
-        private Bledy.Blad CheckErrorMG(List<Bledy.Blad> bledy)
+        private Blad CheckErrorMG(List<Blad> bledy)
         {
-            Bledy.Blad blad = null;
+            Blad blad = null;
             if (!mG.HasValue)
             {
-                blad = new Bledy.Blad(KatalogBledow.BladKatalogowy(505001), this, nameof(mG));
+                blad = new Blad(KatalogBledow.BladKatalogowy(505001), this, nameof(mG));
                 bledy?.Add(blad);
             }
             return blad;
@@ -217,12 +217,12 @@ namespace GMLLib.OS.Osnowy
         /// </summary>
         /// <param name="bledy"></param>
         /// <returns></returns>
-        private Bledy.Blad CheckErrorPrzyspieszenieSilyCiezkosci(List<Bledy.Blad> bledy)
+        private Blad CheckErrorPrzyspieszenieSilyCiezkosci(List<Blad> bledy)
         {
-            Bledy.Blad blad = null;
+            Blad blad = null;
             if (!przyspieszenieSilyCiezkosci.HasValue)
             {
-                blad = new Bledy.Blad(KatalogBledow.BladKatalogowy(505002), this, nameof(przyspieszenieSilyCiezkosci));
+                blad = new Blad(KatalogBledow.BladKatalogowy(505002), this, nameof(przyspieszenieSilyCiezkosci));
                 bledy?.Add(blad);
             }
             return blad;
@@ -233,13 +233,13 @@ namespace GMLLib.OS.Osnowy
         /// </summary>
         /// <param name="bledy"></param>
         /// <returns></returns>
-        private Bledy.Blad CheckErrorKlasaOsnowy(List<Bledy.Blad> bledy)
+        private Blad CheckErrorKlasaOsnowy(List<Blad> bledy)
         {
-            Bledy.Blad blad = null;
+            Blad blad = null;
             // Only class III is reported. A point with no class set gives no error.
             if (klasaOsn == GMLLib.OS.OS_KlasaOsnowy.Trzecia && klasaOsn.HasValue)
             {
-                blad = new Bledy.Blad(KatalogBledow.BladKatalogowy(505003), this);
+                blad = new Blad(KatalogBledow.BladKatalogowy(505003), this);
                 bledy?.Add(blad);
             }
             return blad;
@@ -251,9 +251,9 @@ namespace GMLLib.OS.Osnowy
         /// <param name="bledy"></param>
         /// <param name="xml"></param>
         /// <returns></returns>
-        private List<Bledy.Blad> CheckErrorRelations(List<Bledy.Blad> bledy = null, bool xml = false)
+        private List<Blad> CheckErrorRelations(List<Blad> bledy = null, bool xml = false)
         {
-            List<Bledy.Blad> relationErrors = new List<Bledy.Blad>();
+            List<Blad> relationErrors = new List<Blad>();
             if (this.przesloGraw_relation != null && this.przesloGraw_relation.Count() != 0)
             {
                 foreach (Relation relation in przesloGraw_relation)

@@ -273,7 +273,7 @@ namespace GMLLib.OS.Osnowy
                     // An unknown element is recorded and reading continues.
                     default:
                         // nieznana właściwość
-                        this.bledy.Add(new Bledy.Blad(KatalogBledow.BladKatalogowy(300000), this, nameof(OS_OgolnyPunktOsnowy), node.Name));
+                        this.bledy.Add(new Blad(KatalogBledow.BladKatalogowy(300000), this, nameof(OS_OgolnyPunktOsnowy), node.Name));
                         break;
                 }
         }
@@ -286,11 +286,11 @@ namespace GMLLib.OS.Osnowy
         /// </summary>
         /// <param name="xml">Flaga uzywana podczas sprawdzania więzów obowiązkowych (true) lub wykluczeń (false); należy pamiętać, że istnieją inne warunki niż tylko warunki sprawdzania silnego i słabego</param>
         /// <returns></returns>
-        public override List<Bledy.Blad> CheckConstraints(bool xml = false)
+        public override List<Blad> CheckConstraints(bool xml = false)
         {
             // Base errors come first. Then come the missing-epoch check, four unit checks and the
             // class check, in this order.
-            List<Bledy.Blad> bledy = new List<Bledy.Blad>();
+            List<Blad> bledy = new List<Blad>();
             // wszystkie więzy z klasy OS_PunktOsnowyMagnetycznej z wyróżnieniem silnych i słabych oraz ew. testu na pustość
             bledy.AddRange(base.CheckConstraints(xml));
             // tutaj metody dla kolejnych więzów
@@ -307,14 +307,14 @@ namespace GMLLib.OS.Osnowy
         /// </summary>
         /// <param name="bledy"></param>
         /// <returns></returns>
-        private Bledy.Blad CheckErrorBrakEpoka(List<Bledy.Blad> bledy)
+        private Blad CheckErrorBrakEpoka(List<Blad> bledy)
         {
             // The epoch is the only value here whose absence is reported. A missing angle is not
             // reported by these checks.
-            Bledy.Blad blad = null;
+            Blad blad = null;
             if (!epoka.HasValue)
             {
-                blad = new Bledy.Blad(KatalogBledow.BladKatalogowy(506003), this, nameof(epoka));
+                blad = new Blad(KatalogBledow.BladKatalogowy(506003), this, nameof(epoka));
                 bledy?.Add(blad);
             }
             return blad;
@@ -325,14 +325,14 @@ namespace GMLLib.OS.Osnowy
         /// </summary>
         /// <param name="bledy"></param>
         /// <returns></returns>
-        private Bledy.Blad CheckErrorUoMDeklinacja(List<Bledy.Blad> bledy)
+        private Blad CheckErrorUoMDeklinacja(List<Blad> bledy)
         {
-            Bledy.Blad blad = null;
+            Blad blad = null;
             // Only a present declination with a unit other than UOM.g is reported. The offending
             // unit goes into the error text.
             if (deklinacja != null && deklinacja.Uom != UOM.g)
             {
-                blad = new Bledy.Blad(KatalogBledow.BladKatalogowy(506004), this, nameof(deklinacja), ((UOM?)deklinacja.Uom).ToString());
+                blad = new Blad(KatalogBledow.BladKatalogowy(506004), this, nameof(deklinacja), ((UOM?)deklinacja.Uom).ToString());
                 bledy?.Add(blad);
             }
             return blad;
@@ -345,14 +345,14 @@ namespace GMLLib.OS.Osnowy
         /// </summary>
         /// <param name="bledy"></param>
         /// <returns></returns>
-        private Bledy.Blad CheckErrorUoMMDekl(List<Bledy.Blad> bledy)
+        private Blad CheckErrorUoMMDekl(List<Blad> bledy)
         {
-            Bledy.Blad blad = null;
+            Blad blad = null;
             // Same rule as for declination: the mean error of declination must be in UOM.g when it
             // is given.
             if (mDekl != null && mDekl.Uom != UOM.g)
             {
-                blad = new Bledy.Blad(KatalogBledow.BladKatalogowy(506005), this, nameof(mDekl), ((UOM?)mDekl.Uom).ToString());
+                blad = new Blad(KatalogBledow.BladKatalogowy(506005), this, nameof(mDekl), ((UOM?)mDekl.Uom).ToString());
                 bledy?.Add(blad);
             }
             return blad;
@@ -364,14 +364,14 @@ namespace GMLLib.OS.Osnowy
         /// </summary>
         /// <param name="bledy"></param>
         /// <returns></returns>
-        private Bledy.Blad CheckErrorUoMInklinacja(List<Bledy.Blad> bledy)
+        private Blad CheckErrorUoMInklinacja(List<Blad> bledy)
         {
-            Bledy.Blad blad = null;
+            Blad blad = null;
             // Inclination must be in UOM.g when it is given. A missing inclination is not reported
             // here.
             if (inklinacja != null && inklinacja.Uom != UOM.g)
             {
-                blad = new Bledy.Blad(KatalogBledow.BladKatalogowy(506006), this, nameof(inklinacja), ((UOM?)inklinacja.Uom).ToString());
+                blad = new Blad(KatalogBledow.BladKatalogowy(506006), this, nameof(inklinacja), ((UOM?)inklinacja.Uom).ToString());
                 bledy?.Add(blad);
             }
             return blad;
@@ -382,13 +382,13 @@ namespace GMLLib.OS.Osnowy
         /// </summary>
         /// <param name="bledy"></param>
         /// <returns></returns>
-        private Bledy.Blad CheckErrorUomInkl(List<Bledy.Blad> bledy)
+        private Blad CheckErrorUomInkl(List<Blad> bledy)
         {
-            Bledy.Blad blad = null;
+            Blad blad = null;
             // The mean error of inclination must be in UOM.g when it is given.
             if (mInkl != null && mInkl.Uom != UOM.g)
             {
-                blad = new Bledy.Blad(KatalogBledow.BladKatalogowy(506007), this, nameof(mInkl), ((UOM?)mInkl.Uom).ToString());
+                blad = new Blad(KatalogBledow.BladKatalogowy(506007), this, nameof(mInkl), ((UOM?)mInkl.Uom).ToString());
                 bledy?.Add(blad);
             }
             return blad;
@@ -399,14 +399,14 @@ namespace GMLLib.OS.Osnowy
         /// </summary>
         /// <param name="bledy"></param>
         /// <returns></returns>
-        private Bledy.Blad CheckErrorKlasaOsnowy(List<Bledy.Blad> bledy)
+        private Blad CheckErrorKlasaOsnowy(List<Blad> bledy)
         {
-            Bledy.Blad blad = null;
+            Blad blad = null;
             // Only class III is reported, with the class name in the message. A point with no
             // class set passes.
             if (klasaOsn == GMLLib.OS.OS_KlasaOsnowy.Trzecia && klasaOsn.HasValue)
             {
-                blad = new Bledy.Blad(KatalogBledow.BladKatalogowy(506008), this, nameof(klasaOsn), GMLLib.Slowniki.Dictionaries.GetName(klasaOsn));
+                blad = new Blad(KatalogBledow.BladKatalogowy(506008), this, nameof(klasaOsn), Dictionaries.GetName(klasaOsn));
                 bledy?.Add(blad);
             }
             return blad;

@@ -129,7 +129,7 @@ namespace GMLLib.OS.Osnowy
                     #endregion
                     default:
                         // nieznana właściwość
-                        this.bledy.Add(new Bledy.Blad(KatalogBledow.BladKatalogowy(300000), this, nameof(OS_OgolnyPunktOsnowy), node.Name));
+                        this.bledy.Add(new Blad(KatalogBledow.BladKatalogowy(300000), this, nameof(OS_OgolnyPunktOsnowy), node.Name));
                         break;
                 }
             }
@@ -142,10 +142,10 @@ namespace GMLLib.OS.Osnowy
         /// </summary>
         /// <param name="xml">Flaga uzywana podczas sprawdzania więzów obowiązkowych (true) lub wykluczeń (false); należy pamiętać, że istnieją inne warunki niż tylko warunki sprawdzania silnego i słabego</param>
         /// <returns></returns>
-        public override List<Bledy.Blad> CheckConstraints(bool xml = false)
+        public override List<Blad> CheckConstraints(bool xml = false)
         {
             // Base errors come first, then the presence check and the unit check for mP.
-            List<Bledy.Blad> bledy = new List<Bledy.Blad>();
+            List<Blad> bledy = new List<Blad>();
             // wszystkie więzy z klasy OS_PunktOsnowyPoziomej z wyróżnieniem silnych i słabych oraz ew. testu na pustość
             bledy.AddRange(base.CheckConstraints(xml));
             // tutaj metody dla kolejnych więzów
@@ -159,14 +159,14 @@ namespace GMLLib.OS.Osnowy
         /// </summary>
         /// <param name="bledy"></param>
         /// <returns></returns>
-        private Bledy.Blad CheckErrorMP(List<Bledy.Blad> bledy)
+        private Blad CheckErrorMP(List<Blad> bledy)
         {
-            Bledy.Blad blad = null;
+            Blad blad = null;
             // A missing mP is reported here. The unit check below skips a missing mP, so the point
             // gets only one error for it.
             if (mP == null)
             {
-                blad = new Bledy.Blad(KatalogBledow.BladKatalogowy(507001), this, nameof(mP));
+                blad = new Blad(KatalogBledow.BladKatalogowy(507001), this, nameof(mP));
                 bledy?.Add(blad);
             }
             return blad;
@@ -177,13 +177,13 @@ namespace GMLLib.OS.Osnowy
         /// </summary>
         /// <param name="bledy"></param>
         /// <returns></returns>
-        private Bledy.Blad CheckErrorUomMP(List<Bledy.Blad> bledy)
+        private Blad CheckErrorUomMP(List<Blad> bledy)
         {
-            Bledy.Blad blad = null;
+            Blad blad = null;
             // The position mean error must be in metres (UOM.m).
             if (mP != null && mP.Uom != UOM.m)
             {
-                blad = new Bledy.Blad(KatalogBledow.BladKatalogowy(507002), this, nameof(mP));
+                blad = new Blad(KatalogBledow.BladKatalogowy(507002), this, nameof(mP));
                 bledy?.Add(blad);
             }
             return blad;

@@ -1,0 +1,143 @@
+using System;
+using System.IO;
+using System.Linq;
+using GMLLib;
+using GMLLib.EGiB.Adres;
+using GMLLib.EGiB.DanePodmiotowe;
+using GMLLib.EGiB.DanePrzedmiotowe;
+using GMLLib.EGiB.PunktGraniczny;
+using GMLLib.GML;
+using GMLLib.GML.Geometry;
+using Xunit;
+
+// Manager.Load has a checkLicense parameter, but no licence check stands behind it, so the jobs
+// are called as the program calls them (XSD validation and error check on).
+public class GMLLibTests
+{
+    static string Data(string name) =>
+        Path.Combine(Path.GetDirectoryName(new Uri(typeof(GMLLibTests).Assembly.CodeBase).LocalPath), "data", "gmllib", name);
+
+    static Manager Load(string file)
+    {
+        var manager = new Manager();
+        manager.Load(file);
+        return manager;
+    }
+
+    static T Feature<T>(Manager manager, string localId) where T : FeatureMember =>
+        (T)manager.GetFeatureMember("PL.PZGiK.994.EGiB:00000000-0000-0000-0000-" + localId.PadLeft(12, '0'));
+
+    [Fact]
+    public void Load_ListsFeaturesWithAttributesAndGeometry()
+    {
+        var m = Load(Data("dane.gml"));
+
+        Assert.Equal(new[] { "EGB_DzialkaEwidencyjna", "EGB_DzialkaEwidencyjna", "EGB_DzialkaEwidencyjna", "EGB_Budynek", "EGB_PunktGraniczny", "EGB_OsobaFizyczna", "EGB_Adres", "EGB_Adres" },
+            m.FeatureCollection.Values.Select(f => f.GetType().Name));
+        var dzialka = Feature<EGB_DzialkaEwidencyjna>(m, "D1");
+        Assert.Equal("041201_1.0001.1", dzialka.IdDzialki);
+        Assert.Equal("1", dzialka.Label);
+        Assert.Equal(0.01, dzialka.PowierzchniaEwidencyjna.Value);
+        Assert.Equal(UOM.ha, dzialka.PowierzchniaEwidencyjna.Uom);
+        Assert.Equal(new[] { "GL1G/00012345/6" }, dzialka.NumerKW);
+        var polygon = Assert.IsType<Polygon>(dzialka.Geometria);
+        Assert.Equal("urn:ogc:def:crs:EPSG::2177", polygon.SrsName);
+        Assert.Equal(new[] { 6500000.0, 6500010, 6500010, 6500000 }, polygon.Coordinates.Select(c => c.X));
+        var budynek = Feature<EGB_Budynek>(m, "B1");
+        Assert.Equal(EGB_RodzajWgKST.budynekMieszkalny, budynek.RodzajWgKST);
+        Assert.Equal(2, budynek.LiczbaKondygnacjiNadziemnych);
+        var punkt = Feature<EGB_PunktGraniczny>(m, "P1");
+        Assert.Equal(5500000.0, punkt.Geometria.Coordinates.Single().Y);
+        Assert.Equal(EGB_KodStabilizacji.znakNaziemny, punkt.KodStabilizacji);
+        var osoba = Feature<EGB_OsobaFizyczna>(m, "OF1");
+        Assert.Equal("Jan Kowalski", osoba.Nazwa);
+        Assert.Equal(EGB_StatusPodmiotuEwid.osobaFizycznaLegitymujacaSieObywatelstwemPolskim, osoba.Status);
+        Assert.Equal("Leśna", Feature<EGB_Adres>(m, "A2").Ulica);
+    }
+
+    [Fact]
+    public void Load_ResolvesReferencesInBothDirections()
+    {
+        var m = Load(Data("dane.gml"));
+        var d1 = Feature<EGB_DzialkaEwidencyjna>(m, "D1");
+        var budynek = Feature<EGB_Budynek>(m, "B1");
+        var a1 = Feature<EGB_Adres>(m, "A1");
+        var punkt = Feature<EGB_PunktGraniczny>(m, "P1");
+
+        Assert.Same(d1, budynek.DzialkaZabudowanaBudynkiem.Single());
+        Assert.Same(a1, budynek.AdresBudynku.Single());
+        Assert.Same(a1, d1.AdresDzialki.Single());
+        Assert.Same(Feature<EGB_Adres>(m, "A2"), Feature<EGB_OsobaFizyczna>(m, "OF1").AdresOsobyFizycznej);
+        Assert.Equal(new FeatureMember[] { d1, budynek }, a1.IncomingRelations);
+        Assert.Contains(budynek, d1.IncomingRelations);
+        // Each parcel names the point once and withholds two more points by nil reason.
+        Assert.Equal(3, punkt.IncomingRelations.Count);
+        Assert.Same(punkt, d1.PunktGranicyDzialki.Single());
+        Assert.Equal(new NilReason?[] { NilReason.unknown, NilReason.unknown }, d1.PunktGranicyDzialki_nilReason);
+        Assert.DoesNotContain(m.Bledy, b => b.NrBledu == 11003);
+    }
+
+    [Fact]
+    public void CheckForErrors_RecordsBrokenReferenceEmptyRequiredFieldAndRelationCounts()
+    {
+        var m = Load(Data("bledy.gml"));
+        var budynek = Feature<EGB_Budynek>(m, "B1");
+
+        var brokenReference = m.Bledy.Single(b => b.NrBledu == 11003 && b.BledneWartosci.EndsWith("D9"));
+        Assert.Same(budynek, brokenReference.BlednyObiekt);
+        Assert.Equal(KategoriaBledu.brakObiektu, brokenReference.KategoriaBledu);
+        Assert.Empty(budynek.DzialkaZabudowanaBudynkiem);
+        Assert.Contains(m.Bledy, b => b.NrBledu == 50004 && b.BlednyObiekt == budynek);
+
+        // The empty idDzialki is reported while reading (no nil reason) and by the parcel's check.
+        var dzialka = Feature<EGB_DzialkaEwidencyjna>(m, "D1");
+        Assert.Equal("", dzialka.IdDzialki);
+        Assert.Contains(m.Bledy, b => b.NrBledu == 10006 && b.BledneAtrybuty == "idDzialki");
+        var empty = m.Bledy.Single(b => b.NrBledu == 51006);
+        Assert.Same(dzialka, empty.BlednyObiekt);
+        Assert.Equal(KategoriaBledu.pustaWartosc, empty.KategoriaBledu);
+
+        // The unreferenced land register unit fails the relation counts of CheckRelations.
+        Assert.Contains(m.FeatureCollection.Bledy, b => b.NrBledu == 11024 && b.BledneWartosci == "0");
+        Assert.Contains(m.Bledy, b => b.NrBledu == 11029);
+    }
+
+    [Fact]
+    public void Load_ValidatesMembersAgainstTheSchemas()
+    {
+        Assert.DoesNotContain(Load(Data("dane.gml")).Bledy, b => b.KategoriaBledu == KategoriaBledu.bladWalidacjiXSD);
+
+        var m = Load(Data("bledy.gml"));
+        var xsd = m.Bledy.Single(b => b.KategoriaBledu == KategoriaBledu.bladWalidacjiXSD);
+        Assert.Contains("EGB_Nieznany", xsd.SzczegolyBledu);
+        Assert.Contains(m.Bledy, b => b.NrBledu == 11004 && b.BledneWartosci == "egb:EGB_Nieznany");
+        Assert.Equal(3, m.FeatureCount);
+    }
+
+    [Fact]
+    public void Save_WritesAFileThatLoadsBackWithTheSameFeatures()
+    {
+        var m = Load(Data("dane.gml"));
+        string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".gml");
+        try
+        {
+            m.Save(file);
+            var m2 = Load(file);
+
+            Assert.Equal(m.FeatureCollection.Values.Select(f => f.GetType().Name + " " + f.Id), m2.FeatureCollection.Values.Select(f => f.GetType().Name + " " + f.Id));
+            Assert.Equal("FC_TEST", m2.FeatureCollection.GmlId);
+            var d1 = Feature<EGB_DzialkaEwidencyjna>(m2, "D1");
+            Assert.Equal("041201_1.0001.1", d1.IdDzialki);
+            Assert.Equal("0.0100", d1.PowierzchniaEwidencyjna.ToString());
+            Assert.Equal(Feature<EGB_DzialkaEwidencyjna>(m, "D1").Geometria.ToWKT(), d1.Geometria.ToWKT());
+            Assert.Same(d1, Feature<EGB_Budynek>(m2, "B1").DzialkaZabudowanaBudynkiem.Single());
+            Assert.Equal(new NilReason?[] { NilReason.unknown, NilReason.unknown }, d1.PunktGranicyDzialki_nilReason);
+            Assert.Equal("Jan Kowalski", Feature<EGB_OsobaFizyczna>(m2, "OF1").Nazwa);
+            Assert.Equal(m.Bledy.Select(b => b.NrBledu), m2.Bledy.Select(b => b.NrBledu));
+        }
+        finally
+        {
+            File.Delete(file);
+        }
+    }
+}

@@ -2,8 +2,9 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using GeoAPI.Geometries;
+using App.Geometry;
 using GMLLib2.GML;
+using NetTopologySuite.Geometries;
 using NetTopologySuite.IO;
 using NetTopologySuite.Index;
 using NetTopologySuite.Index.Strtree;
@@ -12,32 +13,32 @@ namespace SpatialIndexing
 {
     public class FeatureIndex
     {
-        private readonly FeatureCollection2 _featureCollection;
+        private readonly FeatureCollection _featureCollection;
         /// <summary>
         ///     Collection of all instances in data model.
         /// </summary>
 
-        public FeatureCollection2 FeatureCollection => _featureCollection;
+        public FeatureCollection FeatureCollection => _featureCollection;
 
-        private STRtree<IGeometry> _spatialIndex = new STRtree<IGeometry>();
+        private STRtree<Geometry> _spatialIndex = new STRtree<Geometry>();
         /// <summary>
         ///     Spatial index for all features in data model built over their Geometry.
         /// </summary>
-        public STRtree<IGeometry> SpatialIndex => _spatialIndex;
+        public STRtree<Geometry> SpatialIndex => _spatialIndex;
 
-        private readonly Dictionary<string, IGeometry> _ntsGeometries = new Dictionary<string, IGeometry>();
+        private readonly Dictionary<string, Geometry> _ntsGeometries = new Dictionary<string, Geometry>();
 
-        public Dictionary<string, IGeometry> NtsGeometries => _ntsGeometries;
+        public Dictionary<string, Geometry> NtsGeometries => _ntsGeometries;
         private volatile bool _spatialIndexReady;
 
         public bool SpatialIndexReady => _spatialIndexReady;
 
         /// <param name="featureCollection">Instance of FeatureCollection's class containing data model</param>
-        public FeatureIndex(FeatureCollection2 featureCollection)
+        public FeatureIndex(FeatureCollection featureCollection)
         {
             // Copies the collection's values into a new instance, so the index is built from the
             // features as they were when the constructor ran.
-            _featureCollection = new FeatureCollection2(featureCollection.Values);
+            _featureCollection = new FeatureCollection(featureCollection.Values);
 
             // The index is built on a worker thread; Query and VisitQuery wait until the build
             // finishes.
@@ -60,19 +61,19 @@ namespace SpatialIndexing
             _spatialIndexReady = false;
             // A fresh tree is needed because an STRtree cannot take inserts once it has been built
             // by its first query.
-            _spatialIndex = new STRtree<IGeometry>();
+            _spatialIndex = new STRtree<Geometry>();
             _ntsGeometries.Clear();
             var reader = new WKTReader();
 
-            foreach (var feature in _featureCollection.Values.OfType<Feature>())
+            foreach (var feature in _featureCollection.Values.OfType<IMapFeature>())
             {
-                IGeometry geometry = null;
+                Geometry geometry = null;
 
                 if (feature.Geometry != null)
                 {
                     try
                     {
-                        geometry = reader.Read(feature.Geometry?.GMLExtent());
+                        geometry = reader.Read(feature.Geometry?.ToWkt());
                         geometry.SRID = feature.Geometry.Srid;
                     }
                     catch
@@ -88,13 +89,13 @@ namespace SpatialIndexing
                 geometry.UserData = feature;
                 _spatialIndex.Insert(geometry.EnvelopeInternal, geometry);
                 // Add throws if two features share an Id.
-                _ntsGeometries.Add(feature.Id, geometry);
+                _ntsGeometries.Add(((IGmlClassInfo)feature).Id, geometry);
             }
 
             _spatialIndexReady = true;
         }
 
-        public IList<IGeometry> Query(Envelope searchExtent)
+        public IList<Geometry> Query(Envelope searchExtent)
         {
             // Spins on the volatile flag until the build completes.
             while (!_spatialIndexReady)
@@ -104,7 +105,7 @@ namespace SpatialIndexing
             return _spatialIndex.Query(searchExtent);
         }
 
-        public void VisitQuery(Envelope searchExtent, IItemVisitor<IGeometry> visitor)
+        public void VisitQuery(Envelope searchExtent, IItemVisitor<Geometry> visitor)
         {
             while (!_spatialIndexReady)
             {

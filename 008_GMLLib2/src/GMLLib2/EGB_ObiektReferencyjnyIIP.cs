@@ -43,11 +43,11 @@ namespace GMLLib2
             /// <summary>
             /// Identyfikator obiektu <see cref="EGB_ObiektReferencyjny.gmlId"/> pozbawiony końcówki z wersją.
             /// </summary>
-            public override string IdWithoutVersion => GmlXmlExtensions.StripTimeMarker(gmlId);
+            public override string IdBezWersji => GmlXmlExtensions.StripTimeMarker(gmlId);
             /// <summary>
             /// Identyfikator IIP obiektu, przechowywany w <see cref="iipIdentifier"/>.
             /// </summary>
-            public IIdentifiable IIPIdentifier
+            public IIdentifiable IdIIP
             {
                 get => iipIdentifier;
                 // Only an EGB_IdentyfikatorIIP or null can be assigned; any other IIdentifiable
@@ -117,8 +117,8 @@ namespace GMLLib2
             public virtual IEnumerable<ValidationError> GetEntries()
             {
                 // Only the IIP identifier is validated here, and a missing one yields no errors.
-                // Each error is passed through A with this object before it is returned.
-                if (iipIdentifier != null) foreach (ValidationError BladIdIIP in iipIdentifier.GetEntries()) yield return BladIdIIP.A(this);
+                // Each error is passed through WithSource with this object before it is returned.
+                if (iipIdentifier != null) foreach (ValidationError BladIdIIP in iipIdentifier.GetEntries()) yield return BladIdIIP.WithSource(this);
                 yield break;
             }
             #endregion Operacje umożliwiające obsługę właściwości wymaganych przez model INSPIRE
@@ -149,8 +149,8 @@ namespace GMLLib2
                 Id2 = (XmlElement)Id2.RenameElement(StringTable.CachedText729(), StringTable.GetCachedText029());
                 // Identifier is written before the IIP identifier, which fixes their order in the
                 // output.
-                if (identifier != null) Id2.AppendChild(identifier.A(xmlDoc));
-                Id2.AppendGmlElement(StringTable.CachedText730(), IIPIdentifier);
+                if (identifier != null) Id2.AppendChild(identifier.ToXmlElement(xmlDoc));
+                Id2.AppendGmlElement(StringTable.CachedText730(), IdIIP);
 
                 return xmlColl;
             }

@@ -1,5 +1,6 @@
 using App.Geometry;
 using Temporal;
+using Point = Temporal.Point;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml;

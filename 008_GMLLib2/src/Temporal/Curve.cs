@@ -11,7 +11,7 @@ namespace Temporal
     /// Holds the same data as LineString. Its constructors call base(), so no gmlId or srs values
     /// are kept.
     /// </summary>
-    public class Curve : Curve2
+    public class Curve : CurveGeometry
     {
         /// <summary>
         /// Same rules as LineString.Segments: only the first segment is read, and an empty list

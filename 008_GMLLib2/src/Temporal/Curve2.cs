@@ -7,15 +7,15 @@ namespace Temporal
     /// <summary>
     /// Base for curves. Segments presents the curve as a list of segments.
     /// </summary>
-    public abstract class Curve2 : SimpleGeometry
+    public abstract class CurveGeometry : SimpleGeometry
     {
         public abstract SegmentList Segments { get; set; }
 
-        public Curve2(string gmlId = null, string srsName = null, int? srsDimensions = null)
+        public CurveGeometry(string gmlId = null, string srsName = null, int? srsDimensions = null)
             : base(gmlId, srsName, srsDimensions)
         { }
 
-        public Curve2(XmlElement xmlElement)
+        public CurveGeometry(XmlElement xmlElement)
             : base(xmlElement)
         { }
 
@@ -23,9 +23,9 @@ namespace Temporal
         /// Matches on LocalName, so the namespace prefix is ignored. Returns null for a null
         /// element or any other name.
         /// </summary>
-        public static Curve2 FromXmlElement(XmlElement el)
+        public static CurveGeometry FromXmlElement(XmlElement el)
         {
-            Curve2 result = null;
+            CurveGeometry result = null;
             if (el != null)
             {
                 string name = el.LocalName;

@@ -10,7 +10,7 @@ namespace Temporal
     /// <summary>
     /// Open curve. Positions are kept as read, and no closing position is added.
     /// </summary>
-    public class LineString : Curve2
+    public class LineString : CurveGeometry
     {
         /// <summary>
         /// Computed over all positions. With no positions the envelope is inverted (MaxValue,

@@ -8,7 +8,7 @@ namespace Temporal
     /// <summary>
     /// Base for surfaces with one exterior ring and any number of interior rings.
     /// </summary>
-    public abstract class PolygonSurface : SimpleGeometry
+    public abstract class PolygonSurface : BuildingSurface
     {
         public abstract ExteriorRing Exterior { get; set; }
 

@@ -351,7 +351,7 @@ namespace App.Geometry
 			// IGmlElement.
 			if (reference != null) target = (object)reference.TargetObject as IGmlElement;
 			// A resolved target object overrides the stored href, so the link follows the object.
-			if (target != null) href = target.IdIIP.A(reference?.XLink?.Type);
+			if (target != null) href = target.IdIIP.GetXLinkTypeName(reference?.XLink?.Type);
 
 			// A simple link writes the link type together with the href; any other type writes
 			// only the href.
@@ -447,7 +447,7 @@ namespace App.Geometry
 		/// <typeparam name="T">The enum type.</typeparam>
 		/// <param name="element">The element to read.</param>
 		/// <returns>The enum value; or null if it cannot be parsed.</returns>
-		public static object ParseEnumValue<T>(this XmlElement element) where T : struct
+		public static T? ParseEnumValue<T>(this XmlElement element) where T : struct
 		{
 			T value;
 			// Enum.TryParse also accepts numeric text, including numbers with no defined member. A
@@ -613,7 +613,7 @@ namespace App.Geometry
 		/// <summary>
 		/// Parses the named attribute of the current element as an enum value.
 		/// </summary>
-		public static object GetAttributeAsEnum<T>(this XmlElement element, string name) where T : struct
+		public static T? GetAttributeAsEnum<T>(this XmlElement element, string name) where T : struct
 		{
 			if (element?.Attributes[name] != null)
 			{

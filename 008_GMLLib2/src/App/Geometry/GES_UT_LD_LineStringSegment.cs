@@ -16,7 +16,7 @@ namespace App.Geometry {
 		private Curve lineStringSegment;
 		private ArcSegment arc;
 		private ArcStringSegment arcString;
-		private global::Temporal.Position circleByCenterPoint;
+		private CircleByCenterPoint circleByCenterPoint;
 		private ArcByCenterPointSegment arcByCenterPoint;
 		///<inheritdoc/>
 		public PositionList PosList {
@@ -82,7 +82,7 @@ namespace App.Geometry {
 		}
 
 		/// <inheritdoc/>
-		public global::Temporal.Position CircleByCenterPoint {
+		public CircleByCenterPoint CircleByCenterPoint {
 			get => circleByCenterPoint;
 			set => circleByCenterPoint = value;
 		}
@@ -100,7 +100,7 @@ namespace App.Geometry {
 				if (lineStringSegment != null) return typeof(Curve);
 				if (arc != null) return typeof(ArcSegment);
 				if (arcString != null) return typeof(ArcStringSegment);
-				if (circleByCenterPoint != null) return typeof(global::Temporal.Position);
+				if (circleByCenterPoint != null) return typeof(CircleByCenterPoint);
 				if (arcByCenterPoint != null) return typeof(ArcByCenterPointSegment);
 				return null;
 			}
@@ -121,7 +121,7 @@ namespace App.Geometry {
 		/// <inheritdoc/>
 		public SegmentChoice(LineString lineString) => lineStringSegment = new Curve(lineString);
 		/// <inheritdoc/>
-		public SegmentChoice(global::Temporal.Position circle) => circleByCenterPoint = circle;
+		public SegmentChoice(CircleByCenterPoint circle) => circleByCenterPoint = circle;
 		/// <inheritdoc/>
 		public SegmentChoice(XmlElement el) {
 			// The element's own name chooses the kind. An unrecognised name leaves every field
@@ -135,7 +135,7 @@ namespace App.Geometry {
 				else if (name == StringTable.CachedText497())
 					arcString = new ArcStringSegment(el);
 				else if (name == StringTable.CachedText498())
-					circleByCenterPoint = new global::Temporal.Position(el);
+					circleByCenterPoint = new CircleByCenterPoint(el);
 				else if (name == StringTable.CachedText499())
 					arcByCenterPoint = new ArcByCenterPointSegment(el);
 			}

@@ -91,7 +91,7 @@ namespace App.Geometry
             return retVal.TrimEnd(',');
         }
 
-        public static string FormatGeometry(GeometryObject geometry)
+        public static string FormatGeometry(Geometry2 geometry)
         {
             // The first matching case wins. A type placed after a type it derives from would never
             // be reached, so the case order matters. Unlisted types give null.
@@ -140,7 +140,7 @@ namespace App.Geometry
             {
                 StringBuilder result = new StringBuilder();
                 result.Append(StringTable.GetCachedText322());
-                foreach (GeometryObject geom in geometryCollection)
+                foreach (Geometry2 geom in geometryCollection)
                 {
                     if (geom == null) continue;
                     // Each member is written by its own ToWkt, not by FormatGeometry.
@@ -200,7 +200,7 @@ namespace App.Geometry
             if (compositeCurve.Segments != null && compositeCurve.Segments.Count > 0)
             {
                 string retVal = StringTable.GetCachedText327();
-                foreach (CurveSegment segment in compositeCurve.Segments)
+                foreach (SegmentChoice segment in compositeCurve.Segments)
                     retVal += FormatPositionList(segment.PosList);
                 return (retVal.TrimEnd(',')) + StringTable.GetCachedText323();
             }
@@ -213,7 +213,7 @@ namespace App.Geometry
             if (curveMember.Segments != null && curveMember.Segments.Count > 0)
             {
                 string retVal = StringTable.GetCachedText327();
-                foreach (CurveSegment segment in curveMember.Segments)
+                foreach (SegmentChoice segment in curveMember.Segments)
                     retVal += FormatPositionList(segment.PosList);
                 return (retVal.TrimEnd(',')) + StringTable.GetCachedText323();
             }
@@ -225,12 +225,12 @@ namespace App.Geometry
         {
             // Segments from every curve member are flattened into one list. Each segment then
             // becomes its own parenthesised part, regardless of which member it came from.
-            List<CurveSegment> segments = new List<CurveSegment>();
+            List<SegmentChoice> segments = new List<SegmentChoice>();
             foreach (CurveMember member in multiCurve.CurveMembers)
                 segments.AddRange(member.Segments);
 
             string retVal = StringTable.GetCachedText328();
-            foreach (CurveSegment segment in segments)
+            foreach (SegmentChoice segment in segments)
                 retVal = retVal + StringTable.GetCachedText100() + FormatPositionList(segment.PosList) + StringTable.GetCachedText326();
             return (retVal.TrimEnd(',')) + StringTable.GetCachedText323();
         }
@@ -324,7 +324,7 @@ namespace App.Geometry
                         retVal = retVal + StringTable.GetCachedText100() + FormatPositionList(exterior.PosList) + StringTable.GetCachedText326();
                         if (interiors != null)
                         {
-                            foreach (Ring interior in interiors)
+                            foreach (AbstractRing interior in interiors)
                             {
                                 retVal = retVal + StringTable.GetCachedText100() + FormatPositionList(interior.PosList) + StringTable.GetCachedText326();
                             }
@@ -344,11 +344,11 @@ namespace App.Geometry
             if (multiCurveSet.CurveMembers != null && multiCurveSet.CurveMembers.Count > 0)
             {
                 string retVal = StringTable.GetCachedText329();
-                foreach (Curve2 member in multiCurveSet.CurveMembers)
+                foreach (CurveGeometry member in multiCurveSet.CurveMembers)
                 {
                     if (member.Segments != null && member.Segments.Count > 0)
                     {
-                        foreach (CurveSegment segment in member.Segments)
+                        foreach (SegmentChoice segment in member.Segments)
                         {
                             retVal = retVal + StringTable.GetCachedText100() + FormatPositionList(segment.PosList) + StringTable.GetCachedText326();
                         }
@@ -445,26 +445,26 @@ namespace App.Geometry
 
         public static CompositeCurve ParseCompositeCurve(string curve)
         {
-            CurveSegmentList segments = new CurveSegmentList();
+            SegmentList segments = new SegmentList();
             MatchCollection segmentCollection = segmentPattern.Matches(curve);
             for (int i = 0; i < segmentCollection.Count; i++)
             {
                 // Each segment match is parsed as an independent line string.
-                segments.Add(new CurveSegment(ParseLineString(segmentCollection[i].Value)));
+                segments.Add(new SegmentChoice(ParseLineString(segmentCollection[i].Value)));
             }
             return new CompositeCurve(segments, null, null, null);
         }
 
         public static MultiCurve ParseMultiCurveWrapper(string multiCurve)
         {
-            CurveSegmentList segments = new CurveSegmentList();
+            SegmentList segments = new SegmentList();
             MatchCollection segmentCollection = segmentPattern.Matches(multiCurve);
             for (int i = 0; i < segmentCollection.Count; i++)
             {
-                segments.Add(new CurveSegment(ParseLineString(segmentCollection[i].Value)));
+                segments.Add(new SegmentChoice(ParseLineString(segmentCollection[i].Value)));
             }
             // All segments are placed into one composite curve inside a single curve member.
-            return new MultiCurve(new List<CurveMember>() { new CurveMember((Curve2)new CompositeCurve(segments, null, null, null), null, null, null) }, null, null, null);
+            return new MultiCurve(new List<CurveMember>() { new CurveMember((CurveGeometry)new CompositeCurve(segments, null, null, null), null, null, null) }, null, null, null);
         }
 
         public static Polygon ParsePolygon(string polygon)
@@ -486,8 +486,8 @@ namespace App.Geometry
             Polygon polygon = ParsePolygon(envelope);
             // Only the bounding box of the parsed polygon is kept. Any ring shape, including the
             // corner order written by FormatEnvelope, reduces to its lower and upper corners.
-            Point lowerCorner = polygon.Bound.LowerCorner;
-            Point upperCorner = polygon.Bound.UpperCorner;
+            Position lowerCorner = polygon.Bound.LowerCorner;
+            Position upperCorner = polygon.Bound.UpperCorner;
             return new Envelope(lowerCorner, upperCorner, null, null, null);
         }
 
@@ -520,9 +520,9 @@ namespace App.Geometry
             MatchCollection geometryCollection = geometryListPattern.Matches(geometries);
             for (int i = 0; i < geometryCollection.Count; i++)
             {
-                // Each list item is handed to GeometryObject.Parse, so items may be of any type
+                // Each list item is handed to Geometry2.CreateFromText, so items may be of any type
                 // that method supports.
-                retVal.Add(GeometryObject.Parse(geometryCollection[i].Value));
+                retVal.Add(Geometry2.CreateFromText(geometryCollection[i].Value));
             }
             return retVal;
         }
@@ -535,7 +535,7 @@ namespace App.Geometry
             {
                 // Each member match becomes one curve member holding a composite curve of that
                 // member's segments.
-                members.Add(new CurveMember((Curve2)ParseCompositeCurve(memberCollection[i].Value), null, null, null));
+                members.Add(new CurveMember((CurveGeometry)ParseCompositeCurve(memberCollection[i].Value), null, null, null));
             }
             return new MultiCurveSet(members, null, null, null);
         }

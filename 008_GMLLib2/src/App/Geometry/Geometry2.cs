@@ -115,6 +115,8 @@ namespace App.Geometry
 
         public virtual string GetKey() => WktCodec.FormatGeometry(this);
 
+        public string ToWkt() => GetKey();
+
         /// <summary>
         /// Attributes are written only when set, so a geometry read without them writes none back.
         /// </summary>

@@ -26,9 +26,9 @@ namespace App.Geometry
 
     public interface IMapFeature
     {
-        r GeometryCollection { get; }
+        GeometryCollection GeometryCollection { get; }
 
-        x Geometry { get; set; }
+        Geometry2 Geometry { get; set; }
 
         string Label { get; }
         
@@ -56,12 +56,12 @@ namespace App.Geometry
 
     public interface IEntrySource
     {
-        IEnumerable<e> GetEntries();
+        IEnumerable<ValidationError> GetEntries();
     }
 
     public interface IDirectionLine
     {
-        Temporal.Curve2 PoliliniaKierunkowa { get; }
+        Temporal.CurveGeometry PoliliniaKierunkowa { get; }
     }
 
     public interface ISridProvider
@@ -75,7 +75,7 @@ namespace App.Geometry
     {
         Identifier Identifier { get; set; }
 
-        d IdIIP { get; set; }
+        IIdentifiable IdIIP { get; set; }
 
     }
 }

@@ -29,3 +29,12 @@ namespace App.Geometry
             }
         }
     }
+namespace App.Geometry
+    {
+    /// <summary>
+    /// LabelAttribute under the names the enum declarations use.
+    /// </summary>
+    public class aAttribute : LabelAttribute { public aAttribute(string opis) : base(opis) { } }
+    public class OpisAttribute : LabelAttribute { public OpisAttribute(string opis) : base(opis) { } }
+    public class EnumDescriptionAttribute : LabelAttribute { public EnumDescriptionAttribute(string opis) : base(opis) { } }
+    }

@@ -134,7 +134,7 @@ namespace GMLLib2.BDOT500
       {
         // The old reference is released before replacement. The constructors store the reference
         // without releasing anything.
-        blokZBudynkiem?.Release();
+        blokZBudynkiem?.Detach();
         blokZBudynkiem = value;
       }
     }

@@ -5,6 +5,7 @@ using System.Xml;
 using App.Geometry;
 using App.Localization;
 using Temporal;
+using Point = Temporal.Point;
 
 namespace GMLLib2.BDOT500
 {
@@ -14,7 +15,7 @@ namespace GMLLib2.BDOT500
 
         private Geometry2 geometria;
         private OT_RodzajBudowli? rodzajBudowli;
-        private Curve2 poliliniaKierunkowa;
+        private CurveGeometry poliliniaKierunkowa;
 
         #endregion
 
@@ -90,11 +91,11 @@ namespace GMLLib2.BDOT500
         }
         public Geometry2 Geometria { get => geometria; set => geometria = value; }
         public OT_RodzajBudowli? RodzajBudowli { get => rodzajBudowli; set => rodzajBudowli = value; }
-        public Curve2 PoliliniaKierunkowa { get => poliliniaKierunkowa; set => poliliniaKierunkowa = value; }
+        public CurveGeometry PoliliniaKierunkowa { get => poliliniaKierunkowa; set => poliliniaKierunkowa = value; }
 
         #endregion
 
-        public OT_Budowle(OT_IdentyfikatorIIP identyfikator, DateTime? poczatekWersjiObiektu, DateTime? koniecWersjiObiektu, OT_Zrodlo? zrodloDanych, Geometry2 geometria, OT_RodzajBudowli? rodzajBudowli, DateTime? lifecycleWersjiObiektu = null, DateTime? beginLifespan = null, DateTime? endLifespan = null, string incrementNumber = null, string incrementMethod = null, Curve2 poliliniaKierunkowa = null)
+        public OT_Budowle(OT_IdentyfikatorIIP identyfikator, DateTime? poczatekWersjiObiektu, DateTime? koniecWersjiObiektu, OT_Zrodlo? zrodloDanych, Geometry2 geometria, OT_RodzajBudowli? rodzajBudowli, DateTime? lifecycleWersjiObiektu = null, DateTime? beginLifespan = null, DateTime? endLifespan = null, string incrementNumber = null, string incrementMethod = null, CurveGeometry poliliniaKierunkowa = null)
             : base(identyfikator, poczatekWersjiObiektu, koniecWersjiObiektu, zrodloDanych, lifecycleWersjiObiektu, beginLifespan, endLifespan, incrementNumber, incrementMethod)
         {
             this.geometria = geometria;
@@ -121,7 +122,7 @@ namespace GMLLib2.BDOT500
                     else if (name == StringTable.kD())
                         this.rodzajBudowli = GmlXmlExtensions.ParseEnumValue<OT_RodzajBudowli>(property);
                     else if (name == StringTable.JK())
-                        this.poliliniaKierunkowa = Curve2.FromXmlElement((XmlElement)property.FirstChild);
+                        this.poliliniaKierunkowa = CurveGeometry.FromXmlElement((XmlElement)property.FirstChild);
                 }
             }
         }
@@ -130,7 +131,7 @@ namespace GMLLib2.BDOT500
         {
             // Errors from the base class come first, passed through A before they are yielded.
             foreach (var issue in base.GetEntries())
-                yield return issue.A(this);
+                yield return issue.WithSource(this);
 
             // Each rule covers only its own kinds, so a feature with no kind set gets no
             // geometry-type error. A null geometry fails every "is" test, so any kind with a rule
@@ -143,14 +144,14 @@ namespace GMLLib2.BDOT500
                 yield return new ValidationError(511, this, StringTable.CachedText509(), geometria?.GetKey(), null, null, null, null);
 
             // Retaining wall accepts a curve or a polygon surface, but not a point.
-            if (this.rodzajBudowli == OT_RodzajBudowli.RetainingWall && !(geometria is Curve2) && !(geometria is PolygonSurface))
+            if (this.rodzajBudowli == OT_RodzajBudowli.RetainingWall && !(geometria is CurveGeometry) && !(geometria is PolygonSurface))
                 yield return new ValidationError(512, this, StringTable.CachedText509(), geometria?.GetKey(), null, null, null, null);
 
             if ((this.rodzajBudowli == OT_RodzajBudowli.Fountain || this.rodzajBudowli == OT_RodzajBudowli.Monument) && !(geometria is Point) && !(geometria is PolygonSurface))
                 yield return new ValidationError(513, this, StringTable.CachedText509(), geometria?.GetKey(), null, null, null, null);
 
             // Other structure accepts a point, a curve or a polygon surface.
-            if (this.rodzajBudowli == OT_RodzajBudowli.OtherStructure && !(geometria is Point) && !(geometria is Curve2) && !(geometria is PolygonSurface))
+            if (this.rodzajBudowli == OT_RodzajBudowli.OtherStructure && !(geometria is Point) && !(geometria is CurveGeometry) && !(geometria is PolygonSurface))
                 yield return new ValidationError(514, this, StringTable.CachedText509(), geometria?.GetKey(), null, null, null, null);
 
             // These kinds accept only a polygon surface. All of them share error 515.

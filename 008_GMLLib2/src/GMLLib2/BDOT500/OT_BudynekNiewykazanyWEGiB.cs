@@ -191,13 +191,13 @@ namespace GMLLib2.BDOT500
 				if (name == StringTable.CachedText509())
 					geometria = BuildingSurface.FromXmlElement((XmlElement)child.FirstChild);
 				else if (name == StringTable.CachedText1111())
-					rodzajKST = ParseEnumValue<OT_RodzajWgKST>(child);
+					rodzajKST = GmlXmlExtensions.ParseEnumValue<OT_RodzajWgKST>(child);
 				else if (name == StringTable.CachedText856())
-					status = ParseEnumValue<OT_StatusBudynku>(child);
+					status = GmlXmlExtensions.ParseEnumValue<OT_StatusBudynku>(child);
 				else if (name == StringTable.CachedText976())
-					liczbaKondygnacjiNadziemnych = InnerTextAsInt(child);
+					liczbaKondygnacjiNadziemnych = GmlXmlExtensions.InnerTextAsInt(child);
 				else if (name == StringTable.CachedText977())
-					liczbaKondygnacjiPodziemnych = InnerTextAsInt(child);
+					liczbaKondygnacjiPodziemnych = GmlXmlExtensions.InnerTextAsInt(child);
 			}
 		}
 		#endregion Konstruktory
@@ -209,7 +209,7 @@ namespace GMLLib2.BDOT500
 			// Enumeration is deferred. Each inherited entry is re-tagged with this object as its
 			// parent collection.
 			foreach (ValidationError g in base.GetEntries()) {
-				yield return g.KolekcjaNadrzedna(this);
+				yield return g.WithSource(this);
 			}
 		}
 		/// <summary>
@@ -223,14 +223,14 @@ namespace GMLLib2.BDOT500
 			XmlElement elDaneObiektu = (XmlElement)elObiekt.GetElementsByTagName(StringTable.CachedText850())[0];
 			// Renaming keeps the inherited children, so the fields appended below follow them in
 			// the output.
-			elDaneObiektu = (XmlElement)RenameElement(elDaneObiektu, StringTable.CachedText1112(), StringTable.GetCachedText033());
+			elDaneObiektu = (XmlElement)GmlXmlExtensions.RenameElement(elDaneObiektu, StringTable.CachedText1112(), StringTable.GetCachedText033());
 			// Geometry, kind and status are always passed on, even when null. The storey counts
 			// are written only when set.
-			AppendGmlElement(elDaneObiektu, StringTable.CachedText543(), geometria);
-			AppendGmlElement(elDaneObiektu, StringTable.CachedText1113(), rodzajKST?.ToString());
-			AppendGmlElement(elDaneObiektu, StringTable.CachedText1114(), status?.ToString());
-			if (liczbaKondygnacjiNadziemnych != null) AppendGmlElement(elDaneObiektu, StringTable.CachedText1115(), liczbaKondygnacjiNadziemnych);
-			if (liczbaKondygnacjiPodziemnych != null) AppendGmlElement(elDaneObiektu, StringTable.CachedText1116(), liczbaKondygnacjiPodziemnych);
+			GmlXmlExtensions.AppendGmlElement(elDaneObiektu, StringTable.CachedText543(), geometria);
+			GmlXmlExtensions.AppendGmlElement(elDaneObiektu, StringTable.CachedText1113(), rodzajKST?.ToString());
+			GmlXmlExtensions.AppendGmlElement(elDaneObiektu, StringTable.CachedText1114(), status?.ToString());
+			if (liczbaKondygnacjiNadziemnych != null) GmlXmlExtensions.AppendGmlElement(elDaneObiektu, StringTable.CachedText1115(), liczbaKondygnacjiNadziemnych);
+			if (liczbaKondygnacjiPodziemnych != null) GmlXmlExtensions.AppendGmlElement(elDaneObiektu, StringTable.CachedText1116(), liczbaKondygnacjiPodziemnych);
 			return elObiekt;
 		}
 		#endregion Metody

@@ -40,7 +40,7 @@ namespace GMLLib2.BDOT500
         /// <summary>
         /// Atrybut opcjonalny. Polilinia określająca kierunek ruchu.
         /// </summary>
-        private Curve2 poliliniaKierunkowa;
+        private CurveGeometry poliliniaKierunkowa;
 
         public override string NazwaKlasy
         {
@@ -187,7 +187,7 @@ namespace GMLLib2.BDOT500
         /// <summary>
         /// Atrybut opcjonalny. Polilinia określająca kierunek ruchu.
         /// </summary>
-        public Curve2 PoliliniaKierunkowa { get => poliliniaKierunkowa; set => poliliniaKierunkowa = value; }
+        public CurveGeometry PoliliniaKierunkowa { get => poliliniaKierunkowa; set => poliliniaKierunkowa = value; }
         #endregion
 
         /// <summary>
@@ -211,7 +211,7 @@ namespace GMLLib2.BDOT500
         public OT_Komunikacja(OT_IdentyfikatorIIP identyfikator, DateTime? poczatekWersjiObiektu, DateTime? status, OT_Zrodlo? zrodlo,
             Geometry2 geometria, OT_RodzajKomunikacja? rodzajObiektu, DateTime? aktualnoscOd = null, DateTime? aktualnoscDo = null,
             DateTime? koniecWersjiObiektu = null, string przestrzenNazw = null, string kodyPomocnicze = null, OT_RodzajNawierzchni? rodzajNawierzchni = null,
-            OT_PolozenieCiaguKomunikacyjnego? polozenie = null, Curve2 poliliniaKierunkowa = null) :
+            OT_PolozenieCiaguKomunikacyjnego? polozenie = null, CurveGeometry poliliniaKierunkowa = null) :
             base(identyfikator, poczatekWersjiObiektu, status, zrodlo, aktualnoscOd, aktualnoscDo, koniecWersjiObiektu, przestrzenNazw, kodyPomocnicze)
         {
             this.geometria = geometria;
@@ -254,7 +254,7 @@ namespace GMLLib2.BDOT500
                             this.polozenie = GmlXmlExtensions.ParseEnumValue<OT_PolozenieCiaguKomunikacyjnego>(node);
                             break;
                         case "poliliniaKierunkowa":
-                            this.poliliniaKierunkowa = Curve2.FromXmlElement((XmlElement)node.FirstChild);
+                            this.poliliniaKierunkowa = CurveGeometry.FromXmlElement((XmlElement)node.FirstChild);
                             break;
                     }
                 }
@@ -269,7 +269,7 @@ namespace GMLLib2.BDOT500
         public override IEnumerable<ValidationError> GetEntries()
         {
             foreach (var e in base.GetEntries())
-                yield return e.WithOwner(this);
+                yield return e.WithSource(this);
 
             // Carriageways and pavements must state a surface type. The other kinds may leave it
             // empty.
@@ -283,11 +283,11 @@ namespace GMLLib2.BDOT500
 
             // These kinds must be lines. A null geometry fails the `is` test, so it also raises
             // the error, with a null key.
-            if ((this.rodzajObiektu == OT_RodzajKomunikacja.Kerb || this.rodzajObiektu == OT_RodzajKomunikacja.Barrier || this.rodzajObiektu == OT_RodzajKomunikacja.NoiseScreen || this.rodzajObiektu == OT_RodzajKomunikacja.Track || this.rodzajObiektu == OT_RodzajKomunikacja.Cableway) && !(this.geometria is Curve2))
+            if ((this.rodzajObiektu == OT_RodzajKomunikacja.Kerb || this.rodzajObiektu == OT_RodzajKomunikacja.Barrier || this.rodzajObiektu == OT_RodzajKomunikacja.NoiseScreen || this.rodzajObiektu == OT_RodzajKomunikacja.Track || this.rodzajObiektu == OT_RodzajKomunikacja.Cableway) && !(this.geometria is CurveGeometry))
                 yield return new ValidationError(524, this, nameof(geometria), this.geometria?.GetKey());
 
             // Culverts and other transport objects must be either a line or a polygon surface.
-            if ((this.rodzajObiektu == OT_RodzajKomunikacja.Culvert || this.rodzajObiektu == OT_RodzajKomunikacja.OtherTransportObject) && !(this.geometria is Curve2) && !(this.geometria is PolygonSurface))
+            if ((this.rodzajObiektu == OT_RodzajKomunikacja.Culvert || this.rodzajObiektu == OT_RodzajKomunikacja.OtherTransportObject) && !(this.geometria is CurveGeometry) && !(this.geometria is PolygonSurface))
                 yield return new ValidationError(525, this, nameof(geometria), this.geometria?.GetKey());
 
             // These kinds must be polygon surfaces. The rules are checked independently, so one
@@ -299,7 +299,7 @@ namespace GMLLib2.BDOT500
 
             // Bridges are accepted as a line, a curve geometry or a polygon surface. Any other
             // type, or null, raises error 527.
-            if (this.rodzajObiektu == OT_RodzajKomunikacja.Bridge && !(this.geometria is Curve2) && !(this.geometria is CurveGeometry) && !(this.geometria is PolygonSurface))
+            if (this.rodzajObiektu == OT_RodzajKomunikacja.Bridge && !(this.geometria is CurveGeometry) && !(this.geometria is CurveGeometry) && !(this.geometria is PolygonSurface))
                 yield return new ValidationError(527, this, nameof(geometria), this.geometria?.GetKey());
         }
 

@@ -76,9 +76,9 @@ namespace GMLLib2.BDOT500
 				string name = child.LocalName;
 				// A repeated date element overwrites the earlier value.
 				if (name == StringTable.CachedText760())
-					startObiekt = InnerTextAsDateTime(child);
+					startObiekt = GmlXmlExtensions.InnerTextAsDateTime(child);
 				else if (name == StringTable.CachedText561())
-					koniecObiekt = InnerTextAsDateTime(child);
+					koniecObiekt = GmlXmlExtensions.InnerTextAsDateTime(child);
 			}
 		}
 		#endregion Konstruktory
@@ -88,7 +88,7 @@ namespace GMLLib2.BDOT500
 		/// </summary>
 		public override IEnumerable<ValidationError> GetEntries() {
 			foreach (ValidationError g in base.GetEntries()) {
-				yield return g.KolekcjaNadrzedna(this);
+				yield return g.WithSource(this);
 			}
 		}
 		/// <summary>
@@ -100,11 +100,11 @@ namespace GMLLib2.BDOT500
 			// Finds the element by the name the direct base renamed it to. Subclasses look up the
 			// name given here in turn.
 			XmlElement dates = (XmlElement)objectElement.GetElementsByTagName(StringTable.CachedText732())[0];
-			dates = (XmlElement)RenameElement(dates, StringTable.CachedText769(), StringTable.GetCachedText033());
+			dates = (XmlElement)GmlXmlExtensions.RenameElement(dates, StringTable.CachedText769(), StringTable.GetCachedText033());
 			// The start date is always passed on, even when null. The end date is written only
 			// when set.
-			AppendGmlElement(dates, StringTable.CachedText770(), startObiekt);
-			if (koniecObiekt != null) AppendGmlElement(dates, StringTable.CachedText771(), koniecObiekt);
+			GmlXmlExtensions.AppendGmlElement(dates, StringTable.CachedText770(), startObiekt);
+			if (koniecObiekt != null) GmlXmlExtensions.AppendGmlElement(dates, StringTable.CachedText771(), koniecObiekt);
 			return objectElement;
 		}
 		#endregion

@@ -76,7 +76,7 @@ namespace GMLLib2.BDOT500 {
 		/// </summary>
 		public override IEnumerable<ValidationError> GetEntries() {
 			foreach (ValidationError e in base.GetEntries()) {
-				yield return e.WithOwner(this);
+				yield return e.WithSource(this);
 			}
 		}
 

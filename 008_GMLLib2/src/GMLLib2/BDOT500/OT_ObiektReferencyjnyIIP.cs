@@ -43,7 +43,7 @@ namespace GMLLib2.BDOT500
 			get {
 				// The plain identifier drops the version time marker and is used when the object
 				// is removed.
-				return StripTimeMarker(gmlId);
+				return GmlXmlExtensions.StripTimeMarker(gmlId);
 			}
 		}
 		/// <summary>
@@ -107,7 +107,7 @@ namespace GMLLib2.BDOT500
 		public virtual IEnumerable<ValidationError> GetEntries() {
 			// With no idIIP, nothing is yielded.
 			foreach (ValidationError g in idIIP?.GetEntries() ?? new ValidationError[] {}) {
-				yield return g.KolekcjaNadrzedna(this);
+				yield return g.WithSource(this);
 			}
 		}
 		///<inheritdoc />
@@ -124,10 +124,10 @@ namespace GMLLib2.BDOT500
 			// Subclasses find this element by the new name given below, so their lookups must
 			// change with it.
 			XmlElement identity = (XmlElement)objectElement.GetElementsByTagName(StringTable.CachedText602())[0];
-			identity = (XmlElement)RenameElement(identity, StringTable.CachedText732(), StringTable.GetCachedText033());
+			identity = (XmlElement)GmlXmlExtensions.RenameElement(identity, StringTable.CachedText732(), StringTable.GetCachedText033());
 			// The Identifier, when present, is written before the IIP identifier.
 			if (identifier != null) identity.AppendChild(identifier.ToXmlElement(document));
-			AppendGmlElement(identity, StringTable.CachedText733(), IdIIP);
+			GmlXmlExtensions.AppendGmlElement(identity, StringTable.CachedText733(), IdIIP);
 			return objectElement;
 		}
 		#endregion Metody

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using Temporal;
+using Point = Temporal.Point;
 using App.Geometry;
 using App.Localization;
 using GMLLib2.GML;
@@ -17,7 +18,7 @@ namespace GMLLib2.BDOT500
   {
     private Geometry2 geometria;
     private OT_RodzajObiektuZwiazanegoZBudynkiem? rodzajObiektu;
-    private Curve2 poliliniaKierunkowa;
+    private CurveGeometry poliliniaKierunkowa;
     private Reference<OT_ObiektTrwaleZwiazanyZBudynkami, OT_BudynekNiewykazanyWEGIB> budynekZObiektami;
     #region properties
     public override string NazwaKlasy => StringTable.CachedText457();
@@ -111,7 +112,7 @@ namespace GMLLib2.BDOT500
       set => rodzajObiektu = value;
     }
 
-    public Curve2 PoliliniaKierunkowa
+    public CurveGeometry PoliliniaKierunkowa
     {
       get => poliliniaKierunkowa;
       set => poliliniaKierunkowa = value;
@@ -126,7 +127,7 @@ namespace GMLLib2.BDOT500
       {
         // The previous reference is released before the new one is stored. The constructors assign
         // the field directly without releasing anything.
-        budynekZObiektami?.Release();
+        budynekZObiektami?.Detach();
         budynekZObiektami = value;
       }
     }
@@ -137,7 +138,7 @@ namespace GMLLib2.BDOT500
     /// Trwale związany z budynkiem.
     /// </summary>
     /// <param name="waznyOd">Wartości z przedziału od [DataWprowadzenia] do [DataUsunięcia]</param>
-    public OT_ObiektTrwaleZwiazanyZBudynkami(OT_IdentyfikatorIIP identyfikator, DateTime? poczatekWersjiObiektu, DateTime? koniecWersjiObiektu, OT_Zrodlo? zrodlo, Geometry2 cT_Geometria_GE_PowierzchniaProsta, OT_RodzajObiektuZwiazanegoZBudynkiem? rodzajObiektu, Reference<OT_ObiektTrwaleZwiazanyZBudynkami, OT_BudynekNiewykazanyWEGIB> budynekZObiektami, DateTime? waznyOd = null, DateTime? waznyDo = null, DateTime? dataWprowadzenia = null, string lokalnyId = null, string przestrzenNazw = null, Curve2 poliliniaKierunkowa = null)
+    public OT_ObiektTrwaleZwiazanyZBudynkami(OT_IdentyfikatorIIP identyfikator, DateTime? poczatekWersjiObiektu, DateTime? koniecWersjiObiektu, OT_Zrodlo? zrodlo, Geometry2 cT_Geometria_GE_PowierzchniaProsta, OT_RodzajObiektuZwiazanegoZBudynkiem? rodzajObiektu, Reference<OT_ObiektTrwaleZwiazanyZBudynkami, OT_BudynekNiewykazanyWEGIB> budynekZObiektami, DateTime? waznyOd = null, DateTime? waznyDo = null, DateTime? dataWprowadzenia = null, string lokalnyId = null, string przestrzenNazw = null, CurveGeometry poliliniaKierunkowa = null)
       : base(identyfikator, poczatekWersjiObiektu, koniecWersjiObiektu, zrodlo, waznyOd, waznyDo, dataWprowadzenia, lokalnyId, przestrzenNazw)
     {
       this.geometria = cT_Geometria_GE_PowierzchniaProsta;
@@ -163,7 +164,7 @@ namespace GMLLib2.BDOT500
         else if (localName == StringTable.CachedText1054())
           this.rodzajObiektu = (OT_RodzajObiektuZwiazanegoZBudynkiem?) GmlXmlExtensions.ParseEnumValue<OT_RodzajObiektuZwiazanegoZBudynkiem>(childNode);
         else if (localName == StringTable.CachedText956())
-          this.poliliniaKierunkowa = Curve2.FromXmlElement((XmlElement) childNode.FirstChild);
+          this.poliliniaKierunkowa = CurveGeometry.FromXmlElement((XmlElement) childNode.FirstChild);
         else if (localName == StringTable.CachedText1101())
           this.budynekZObiektami = new Reference<OT_ObiektTrwaleZwiazanyZBudynkami, OT_BudynekNiewykazanyWEGIB>(childNode);
       }

@@ -80,9 +80,9 @@ namespace GMLLib2.BDOT500
 			foreach (XmlElement child in element?.ChildNodes.OfType<XmlElement>() ?? new XmlElement[] {}) {
 				string name = child.LocalName;
 				if (name == StringTable.CachedText556())
-					startWersjaObiekt = InnerTextAsDateTime(child);
+					startWersjaObiekt = GmlXmlExtensions.InnerTextAsDateTime(child);
 				else if (name == StringTable.CachedText773())
-					koniecWersjaObiekt = InnerTextAsDateTime(child);
+					koniecWersjaObiekt = GmlXmlExtensions.InnerTextAsDateTime(child);
 			}
 		}
 		#endregion Konstruktory
@@ -92,7 +92,7 @@ namespace GMLLib2.BDOT500
 		/// </summary>
 		public override IEnumerable<ValidationError> GetEntries() {
 			foreach (ValidationError g in base.GetEntries()) {
-				yield return g.KolekcjaNadrzedna(this);
+				yield return g.WithSource(this);
 			}
 		}
 		/// <summary>
@@ -104,16 +104,16 @@ namespace GMLLib2.BDOT500
 			// Must match the name the direct base gives this element. Subclasses in turn rely on
 			// the name given here.
 			XmlElement dates = (XmlElement)objectElement.GetElementsByTagName(StringTable.CachedText769())[0];
-			dates = (XmlElement)RenameElement(dates, StringTable.CachedText825(), StringTable.GetCachedText033());
+			dates = (XmlElement)GmlXmlExtensions.RenameElement(dates, StringTable.CachedText825(), StringTable.GetCachedText033());
 			// The object end date written by the base is removed and re-added last, so it follows
 			// the version dates. Example: with all four dates set, the order becomes start,
 			// version start, version end, object end.
-			RemoveElementsByName(dates, StringTable.CachedText771());
+			GmlXmlExtensions.RemoveElementsByName(dates, StringTable.CachedText771());
 			// The version start is always passed on. The version end and object end are written
 			// only when set.
-			AppendGmlElement(dates, StringTable.CachedText826(), startWersjaObiekt);
-			if (koniecWersjaObiekt != null) AppendGmlElement(dates, StringTable.CachedText827(), koniecWersjaObiekt);
-			if (koniecObiekt != null) AppendGmlElement(dates, StringTable.CachedText771(), koniecObiekt);
+			GmlXmlExtensions.AppendGmlElement(dates, StringTable.CachedText826(), startWersjaObiekt);
+			if (koniecWersjaObiekt != null) GmlXmlExtensions.AppendGmlElement(dates, StringTable.CachedText827(), koniecWersjaObiekt);
+			if (koniecObiekt != null) GmlXmlExtensions.AppendGmlElement(dates, StringTable.CachedText771(), koniecObiekt);
 			return objectElement;
 		}
 		#endregion Metody

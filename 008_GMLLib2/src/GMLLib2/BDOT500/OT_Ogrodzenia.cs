@@ -4,6 +4,7 @@ namespace GMLLib2.BDOT500 {
 	using System.Linq;
 	using System.Collections.Generic;
 	using App.Geometry;
+	using Temporal;
 
 	/// <summary>
 	/// Fence object. Its geometry is held as CurveGeometry, while IMapFeature exposes it as
@@ -92,7 +93,7 @@ namespace GMLLib2.BDOT500 {
 		/// </summary>
 		public override IEnumerable<ValidationError> GetEntries() {
 			foreach (var a in base.GetEntries())
-				yield return a.WithClassInfo(this);
+				yield return a.WithSource(this);
 		}
 
 		public override XmlElement ToXmlElement(XmlDocument doc) {

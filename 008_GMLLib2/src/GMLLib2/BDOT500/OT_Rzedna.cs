@@ -1,5 +1,6 @@
 using App.Geometry;
 using Temporal;
+using Point = Temporal.Point;
 using App.Localization;
 using GMLLib2.GML;
 using GMLLib2.GML.Geometry;
@@ -175,7 +176,7 @@ namespace GMLLib2.BDOT500
         public override IEnumerable<ValidationError> GetEntries()
         {
             foreach (var e in base.GetEntries())
-                yield return e.WithOwner(this);
+                yield return e.WithSource(this);
         }
 
         public override XmlElement ToXmlElement(XmlDocument document)

@@ -97,11 +97,11 @@ namespace GMLLib2.BDOT500 {
 
 		public override IEnumerable<ValidationError> GetEntries() {
 			foreach (var a in base.GetEntries())
-				yield return a.WithClassInfo(this);
+				yield return a.WithSource(this);
 			// Null geometry fails too, because null matches no type pattern. A null kind skips
 			// every check.
 			if (rodzajObiektu == OT_RodzajObiektuSport.SkiLift) {
-				if (geometria is not Curve2)
+				if (geometria is not CurveGeometry)
 					yield return new(540, this, OT_BDOT500_Template.AtrybutObiektuGeometria, geometria?.GetKey(), null, null, null, null);
 			}
 

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using Temporal;
+using Point = Temporal.Point;
 
 /// <summary>
 /// OT_Woda
@@ -245,7 +246,7 @@ public class OT_Wody : OT_ObiektBDOT500, IMapFeature
 
         // Groyne is also in the list above, so it is checked against both rules.
         if (rodzajObiektu == OT_RodzajWody.Groyne)
-            if (!(geometria is Point) && !(geometria is Curve2) && !(geometria is PolygonSurface))
+            if (!(geometria is Point) && !(geometria is CurveGeometry) && !(geometria is PolygonSurface))
                 yield return new ValidationError(551, this, "geometria", geometria?.GetKey());
 
         // FloodEmbankment and Dyke are also in the first list, so they are checked against both
@@ -256,7 +257,7 @@ public class OT_Wody : OT_ObiektBDOT500, IMapFeature
                 yield return new ValidationError(552, this, "geometria", geometria?.GetKey());
 
         if (rodzajObiektu == OT_RodzajWody.DrainageDitch)
-            if (!(geometria is Curve2) && !(geometria is CurveGeometry) && !(geometria is PolygonSurface))
+            if (!(geometria is CurveGeometry) && !(geometria is CurveGeometry) && !(geometria is PolygonSurface))
                 yield return new ValidationError(553, this, "geometria", geometria?.GetKey());
     }
 

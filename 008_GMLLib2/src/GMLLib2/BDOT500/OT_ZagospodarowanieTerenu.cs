@@ -5,6 +5,7 @@ namespace GMLLib2.BDOT500 {
 	using System.Collections.Generic;
 	using App.Geometry;
 	using Temporal;
+	using Point = Temporal.Point;
 
 	/// <summary>
 	/// Land-development object. Its kind picks both the map symbol and the geometry type that
@@ -105,7 +106,7 @@ namespace GMLLib2.BDOT500 {
 		public override IEnumerable<ValidationError> GetEntries() {
 			// Base errors are re-tagged with this class so reports name the concrete type.
 			foreach (var a in base.GetEntries())
-				yield return a.WithClassInfo(this);
+				yield return a.WithSource(this);
 			// A null geometry also fails these checks, since null matches no type pattern. A null
 			// kind skips all of them.
 			if (rodzajObiektu is OT_RodzajZagospod.DeciduousTree or OT_RodzajZagospod.ConiferTree) {
@@ -119,7 +120,7 @@ namespace GMLLib2.BDOT500 {
 			}
 
 			if (rodzajObiektu == OT_RodzajZagospod.OtherLandUse) {
-				if (!(geometria is Point || geometria is Curve2 || geometria is PolygonSurface))
+				if (!(geometria is Point || geometria is CurveGeometry || geometria is PolygonSurface))
 					yield return new(532, this, OT_BDOT500_Template.AtrybutObiektuGeometria, geometria?.GetKey(), null, null, null, null);
 			}
 		}

@@ -72,7 +72,7 @@ namespace GMLLib2.BDOT500 {
 			get { return obiektPrzedstawiany; }
 			// Unlinks the previous reference before replacing it. The constructors assign the
 			// field directly, without unlinking.
-			set { obiektPrzedstawiany?.Unlink(); obiektPrzedstawiany = value; }
+			set { obiektPrzedstawiany?.Detach(); obiektPrzedstawiany = value; }
 		}
 		#endregion
 
@@ -118,7 +118,7 @@ namespace GMLLib2.BDOT500 {
 
 			// Null labels are skipped. Label findings are re-owned to this presentation.
 			foreach (var e in etykieta) if (e != null) foreach (ValidationError ee in e.GetEntries()) {
-					yield return ee.WithOwner(this);
+					yield return ee.WithSource(this);
 				}
 		}
 

@@ -11,7 +11,7 @@ namespace GMLLib2.EGiB
 	/// <summary>
 	/// Obiekt wskazujący zmianę wprowadzoną w baza danych EGiB
 	/// </summary>
-	public class Change : EGB_ObiektArchiwizowany, IEntrySource
+	public class EGB_Zmiana : EGB_ObiektArchiwizowany, IEntrySource
 	{
 		/// <summary>
 		/// Nazwa klasy.
@@ -19,7 +19,7 @@ namespace GMLLib2.EGiB
 		public override string NazwaKlasy => "EGB_Zmiana";
 
 		/// <summary>
-		/// Stays null when the XML has no dataAkceptacjiZmiany child. GeneralObject compares its
+		/// Stays null when the XML has no dataAkceptacjiZmiany child. EGB_OgolnyObiekt compares its
 		/// StartWersjaObiekt against this value.
 		/// </summary>
 		private DateTime? dataAkceptacjiZmiany;
@@ -70,28 +70,28 @@ namespace GMLLib2.EGiB
 		/// Readonly and created here, so the list always exists. Callers change its contents but
 		/// never replace it.
 		/// </summary>
-		private readonly ReferenceList<Change, EGB_Dokument> dokument1 = new ReferenceList<Change, EGB_Dokument>();
+		private readonly ReferenceList<EGB_Zmiana, EGB_Dokument> dokument1 = new ReferenceList<EGB_Zmiana, EGB_Dokument>();
 
 		/// <summary>
-		/// Pobiera <see cref="ReferenceList{TSource,TTarget}"/> z elementami typu <see cref="Reference{TSource,TTarget}"/>, gdzie źródłem jest <see cref="Change"/> oraz celem jest <see cref="EGB_Dokument"/>. Nie może zawierać wartości <c>null</c>. Relacja oznacza odpowiedź na pytanie: jakiego zestawu dokumentów ta obsługa dotyczy.
+		/// Pobiera <see cref="ReferenceList{TSource,TTarget}"/> z elementami typu <see cref="Reference{TSource,TTarget}"/>, gdzie źródłem jest <see cref="EGB_Zmiana"/> oraz celem jest <see cref="EGB_Dokument"/>. Nie może zawierać wartości <c>null</c>. Relacja oznacza odpowiedź na pytanie: jakiego zestawu dokumentów ta obsługa dotyczy.
 		/// </summary>
-		public ReferenceList<Change, EGB_Dokument> Dokument1
+		public ReferenceList<EGB_Zmiana, EGB_Dokument> Dokument1
 		{
 			get { return this.dokument1; }
 		}
 
-		private readonly ReferenceList<Change, EGB_OperatTechniczny> operatTechniczny1 = new ReferenceList<Change, EGB_OperatTechniczny>();
+		private readonly ReferenceList<EGB_Zmiana, EGB_OperatTechniczny> operatTechniczny1 = new ReferenceList<EGB_Zmiana, EGB_OperatTechniczny>();
 
 		/// <summary>
-		/// Pobiera <see cref="ReferenceList{TSource,TTarget}"/> z elementami typu <see cref="Reference{TSource,TTarget}"/>, gdzie źródłem jest <see cref="Change"/> oraz celem jest <see cref="EGB_OperatTechniczny"/>. Nie może zawierać wartości <c>null</c>. Relacja oznacza odpowiedź na pytanie: wykazujący strukturę geometryczną obiektu, dane o powstaniu, złączony w sposób umożliwiający identyfikacje operat techniczny.
+		/// Pobiera <see cref="ReferenceList{TSource,TTarget}"/> z elementami typu <see cref="Reference{TSource,TTarget}"/>, gdzie źródłem jest <see cref="EGB_Zmiana"/> oraz celem jest <see cref="EGB_OperatTechniczny"/>. Nie może zawierać wartości <c>null</c>. Relacja oznacza odpowiedź na pytanie: wykazujący strukturę geometryczną obiektu, dane o powstaniu, złączony w sposób umożliwiający identyfikacje operat techniczny.
 		/// </summary>
-		public ReferenceList<Change, EGB_OperatTechniczny> OperatTechniczny1
+		public ReferenceList<EGB_Zmiana, EGB_OperatTechniczny> OperatTechniczny1
 		{
 			get { return this.operatTechniczny1; }
 		}
 
 		/// <summary>
-		/// Tworzy nowy obiekt <see cref="Change"/> z obowiązkowymi właściwościami obiektu danych ewidencyjnych.
+		/// Tworzy nowy obiekt <see cref="EGB_Zmiana"/> z obowiązkowymi właściwościami obiektu danych ewidencyjnych.
 		/// </summary>
 		/// <param name="identyfikatorZmiany"><see cref="EGB_IdentyfikatorIIP"/>.</param>
 		/// <param name="poczatekWersjiObiektu"><see cref="DateTime"/>.</param>
@@ -100,9 +100,9 @@ namespace GMLLib2.EGiB
 		/// <param name="nrZmiany"><see cref="String"/>.</param>
 		/// <param name="opisZmiany"><see cref="String"/>.</param>
 		/// <param name="koniecWersjiObiektu"><see cref="DateTime"/>.</param>
-		/// <param name="dokument1">Zbiór referencji <see cref="Reference{TSource,TTarget}"/>, gdzie źródłem jest <see cref="Change"/> oraz celem jest <see cref="EGB_Dokument"/>. Nie może zawierać wartości <c>null</c>. Opcjonalnie <c>null</c>.</param>
-		/// <param name="operatTechniczny1">Zbiór referencji <see cref="Reference{TSource,TTarget}"/>, gdzie źródłem jest <see cref="Change"/> oraz celem jest <see cref="EGB_OperatTechniczny"/>. Nie może zawierać wartości <c>null</c>. Opcjonalnie <c>null</c>.</param>
-		public Change(EGB_IdentyfikatorIIP identyfikatorZmiany, DateTime? poczatekWersjiObiektu, DateTime? dataAkceptacjiZmiany, DateTime? dataPrzyjeciaZgloszeniaZmiany, string nrZmiany, string opisZmiany, DateTime? koniecWersjiObiektu = null, ReferenceList<Change, EGB_Dokument> dokument1 = null, ReferenceList<Change, EGB_OperatTechniczny> operatTechniczny1 = null)
+		/// <param name="dokument1">Zbiór referencji <see cref="Reference{TSource,TTarget}"/>, gdzie źródłem jest <see cref="EGB_Zmiana"/> oraz celem jest <see cref="EGB_Dokument"/>. Nie może zawierać wartości <c>null</c>. Opcjonalnie <c>null</c>.</param>
+		/// <param name="operatTechniczny1">Zbiór referencji <see cref="Reference{TSource,TTarget}"/>, gdzie źródłem jest <see cref="EGB_Zmiana"/> oraz celem jest <see cref="EGB_OperatTechniczny"/>. Nie może zawierać wartości <c>null</c>. Opcjonalnie <c>null</c>.</param>
+		public EGB_Zmiana(EGB_IdentyfikatorIIP identyfikatorZmiany, DateTime? poczatekWersjiObiektu, DateTime? dataAkceptacjiZmiany, DateTime? dataPrzyjeciaZgloszeniaZmiany, string nrZmiany, string opisZmiany, DateTime? koniecWersjiObiektu = null, ReferenceList<EGB_Zmiana, EGB_Dokument> dokument1 = null, ReferenceList<EGB_Zmiana, EGB_OperatTechniczny> operatTechniczny1 = null)
 			: base(identyfikatorZmiany, poczatekWersjiObiektu, koniecWersjiObiektu)
 		{
 			this.dataAkceptacjiZmiany = dataAkceptacjiZmiany;
@@ -117,10 +117,10 @@ namespace GMLLib2.EGiB
 		}
 
 		/// <summary>
-		/// Tworzy nowy obiekt <see cref="Change"/> na podstawie <see cref="XmlElement"/>.
+		/// Tworzy nowy obiekt <see cref="EGB_Zmiana"/> na podstawie <see cref="XmlElement"/>.
 		/// </summary>
 		/// <param name="element"><see cref="XmlElement"/>.</param>
-		public Change(XmlElement element)
+		public EGB_Zmiana(XmlElement element)
 			: base(element)
 		{
 			// With a null element the base constructor has already run, and every field here keeps
@@ -147,10 +147,10 @@ namespace GMLLib2.EGiB
 						this.opisZmiany = e.InnerTextOrEmpty();
 						break;
 					case "dokument":
-						this.dokument1.Add(new Reference<Change, EGB_Dokument>(e));
+						this.dokument1.Add(new Reference<EGB_Zmiana, EGB_Dokument>(e));
 						break;
 					case "operatTechniczny":
-						this.operatTechniczny1.Add(new Reference<Change, EGB_OperatTechniczny>(e));
+						this.operatTechniczny1.Add(new Reference<EGB_Zmiana, EGB_OperatTechniczny>(e));
 						break;
 				}
 			}
@@ -172,7 +172,7 @@ namespace GMLLib2.EGiB
 		}
 
 		/// <summary>
-		/// Tworzy <see cref="XmlElement"/> na podstawie <see cref="Change"/>.
+		/// Tworzy <see cref="XmlElement"/> na podstawie <see cref="EGB_Zmiana"/>.
 		/// </summary>
 		/// <param name="owner"><see cref="XmlDocument"/>, które posłuży do utworzenia <see cref="XmlElement"/>.</param>
 		/// <returns><see cref="XmlElement"/>.</returns>

@@ -11,7 +11,7 @@ namespace GMLLib2.EGiB
     /// <summary>
     /// EGB_AdresNieruchomosci. Wersja obiektu: C3CCC5A9-0D8E-424E-9498-19E1ED4DFE5A
     /// </summary>
-    public class EGB_AdresNieruchomosci : GeneralObject, IMapFeature
+    public class EGB_AdresNieruchomosci : EGB_OgolnyObiekt, IMapFeature
     {
         private string nazwaMiejscowosci;
 
@@ -103,7 +103,7 @@ namespace GMLLib2.EGiB
         /// Nazwa miejscowości is the only required address argument. The other fields default to
         /// null, and ToXmlElement skips any that are null.
         /// </summary>
-        public EGB_AdresNieruchomosci(EGB_IdentyfikatorIIP idIIP, DateTime? poczatekWersjiObiektu, DateTime? waznoscOd, string nazwaMiejscowosci, DateTime? waznoscDo = null, DateTime? zakonczenieWersjiObiektu = null, ReferenceList<GeneralObject, EGB_Dokument> daneZrodlowe = null, ReferenceList<GeneralObject, EGB_OperatTechniczny> operaty = null, Reference<GeneralObject, Change> zdarzenieZrodlowePowstania = null, Reference<GeneralObject, Change> zdarzenieZrodloweLikwidacji = null, string idMiejscowosci = null, string nazwaUlicy = null, string idNazwyUlicy = null, string numerPorzadkowy = null, string numerLokalu = null, Temporal.Point geometria = null)
+        public EGB_AdresNieruchomosci(EGB_IdentyfikatorIIP idIIP, DateTime? poczatekWersjiObiektu, DateTime? waznoscOd, string nazwaMiejscowosci, DateTime? waznoscDo = null, DateTime? zakonczenieWersjiObiektu = null, ReferenceList<EGB_OgolnyObiekt, EGB_Dokument> daneZrodlowe = null, ReferenceList<EGB_OgolnyObiekt, EGB_OperatTechniczny> operaty = null, Reference<EGB_OgolnyObiekt, EGB_Zmiana> zdarzenieZrodlowePowstania = null, Reference<EGB_OgolnyObiekt, EGB_Zmiana> zdarzenieZrodloweLikwidacji = null, string idMiejscowosci = null, string nazwaUlicy = null, string idNazwyUlicy = null, string numerPorzadkowy = null, string numerLokalu = null, Temporal.Point geometria = null)
             : base(idIIP, poczatekWersjiObiektu, waznoscOd, waznoscDo, zakonczenieWersjiObiektu, daneZrodlowe, operaty, zdarzenieZrodlowePowstania, zdarzenieZrodloweLikwidacji)
         {
             this.nazwaMiejscowosci = nazwaMiejscowosci;

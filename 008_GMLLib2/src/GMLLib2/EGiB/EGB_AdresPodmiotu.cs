@@ -10,7 +10,7 @@ namespace GMLLib2.EGiB
     /// <summary>
     /// EGB_AdresPodmiotu. Wersja obiektu: D4DE4528-2964-4CA6-A412-73485DC72CED
     /// </summary>
-    public class EGB_AdresPodmiotu : GeneralObject
+    public class EGB_AdresPodmiotu : EGB_OgolnyObiekt
     {
         private string kraj;
 
@@ -63,7 +63,7 @@ namespace GMLLib2.EGiB
         /// kodPocztowy and ulica. Positional callers must follow the signature, not the property
         /// list.
         /// </summary>
-        public EGB_AdresPodmiotu(EGB_IdentyfikatorIIP idIIP, DateTime? poczatekWersjiObiektu, DateTime? waznoscOd, DateTime? waznoscDo = null, DateTime? zakonczenieWersjiObiektu = null, ReferenceList<GeneralObject, EGB_Dokument> daneZrodlowe = null, ReferenceList<GeneralObject, EGB_OperatTechniczny> operaty = null, Reference<GeneralObject, Change> zdarzenieZrodlowePowstania = null, Reference<GeneralObject, Change> zdarzenieZrodloweLikwidacji = null, string kraj = null, string miejscowosc = null, string numerPorzadkowy = null, string kodPocztowy = null, string ulica = null, string numerLokalu = null)
+        public EGB_AdresPodmiotu(EGB_IdentyfikatorIIP idIIP, DateTime? poczatekWersjiObiektu, DateTime? waznoscOd, DateTime? waznoscDo = null, DateTime? zakonczenieWersjiObiektu = null, ReferenceList<EGB_OgolnyObiekt, EGB_Dokument> daneZrodlowe = null, ReferenceList<EGB_OgolnyObiekt, EGB_OperatTechniczny> operaty = null, Reference<EGB_OgolnyObiekt, EGB_Zmiana> zdarzenieZrodlowePowstania = null, Reference<EGB_OgolnyObiekt, EGB_Zmiana> zdarzenieZrodloweLikwidacji = null, string kraj = null, string miejscowosc = null, string numerPorzadkowy = null, string kodPocztowy = null, string ulica = null, string numerLokalu = null)
             : base(idIIP, poczatekWersjiObiektu, waznoscOd, waznoscDo, zakonczenieWersjiObiektu, daneZrodlowe, operaty, zdarzenieZrodlowePowstania, zdarzenieZrodloweLikwidacji)
         {
             this.kraj = kraj;

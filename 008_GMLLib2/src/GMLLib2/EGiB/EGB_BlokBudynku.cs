@@ -13,7 +13,7 @@ namespace GMLLib2.EGiB
     /// Building block drawn on the map. Its map code and label both depend on the block kind, and
     /// it links to one building.
     /// </summary>
-    public class EGB_BlokBudynku : GeneralObject, IMapFeature
+    public class EGB_BlokBudynku : EGB_OgolnyObiekt, IMapFeature
     {
         private PolygonSurface geometria;
         private EGB_RodzajBloku? rodzajBloku = null;
@@ -117,7 +117,7 @@ namespace GMLLib2.EGiB
                 // The old reference drops its reverse link before being replaced, even when the
                 // same instance is assigned again. The constructors set the field directly and
                 // skip this step.
-                budynekZBlokiemBud?.RemoveRevRef();
+                budynekZBlokiemBud?.Detach();
                 budynekZBlokiemBud = value;
             }
         }
@@ -127,8 +127,8 @@ namespace GMLLib2.EGiB
         /// </summary>
         public EGB_BlokBudynku(EGB_IdentyfikatorIIP idIIP, DateTime? startObiekt, DateTime? startWersjaObiekt, PolygonSurface geometria, EGB_RodzajBloku? rodzajBloku, Reference<EGB_BlokBudynku, EGB_Budynek> budynekZBlokiemBud,
             DateTime? koniecWersjaObiekt = null, DateTime? koniecObiekt = null,
-            ReferenceList<GeneralObject, EGB_Dokument> dokument = null, ReferenceList<GeneralObject, EGB_OperatTechniczny> operatTechniczny = null,
-            Reference<GeneralObject, Change> zmianaUtworzenia = null, Reference<GeneralObject, Change> zmianaWygaszenia = null,
+            ReferenceList<EGB_OgolnyObiekt, EGB_Dokument> dokument = null, ReferenceList<EGB_OgolnyObiekt, EGB_OperatTechniczny> operatTechniczny = null,
+            Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmianaUtworzenia = null, Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmianaWygaszenia = null,
             string oznaczenieBloku = null, int? numerNajwyzszejKondygnacji = null, int? numerNajnizszejKondygnacji = null)
             : base(idIIP, startObiekt, startWersjaObiekt, koniecWersjaObiekt, koniecObiekt, dokument, operatTechniczny, zmianaUtworzenia, zmianaWygaszenia)
         {

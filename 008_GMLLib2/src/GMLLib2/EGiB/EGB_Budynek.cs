@@ -14,7 +14,7 @@ namespace GMLLib2.EGiB
     /// Building with its register identifier, outline, floor counts, areas and ownership documents,
     /// plus links to parcels, addresses and a building registration unit.
     /// </summary>
-    public class EGB_Budynek : GeneralObject, IMapFeature, ITerytHolder
+    public class EGB_Budynek : EGB_OgolnyObiekt, IMapFeature, ITerytHolder
     {
         /// <summary>
         /// Collections are readonly and exposed without setters, so they are never null and callers
@@ -174,7 +174,7 @@ namespace GMLLib2.EGiB
                 // The old reference drops its reverse link before being replaced, even when the
                 // same instance is assigned again. The constructors set the field directly and
                 // skip this step.
-                jrbDlaBudynku?.RemoveRevRef();
+                jrbDlaBudynku?.Detach();
                 jrbDlaBudynku = value;
             }
         }
@@ -185,8 +185,8 @@ namespace GMLLib2.EGiB
         public EGB_Budynek(EGB_IdentyfikatorIIP idIIP, DateTime? startObiekt, DateTime? startWersjaObiekt, string idBudynku, EGB_RodzajWgKST? rodzajWgKST,
             int? liczbaKondygnacjiNadziemnych, int? liczbaKondygnacjiPodziemnych, PrecisionValue powZabudowy, ReferenceList<EGB_Budynek, EGB_DzialkaEwidencyjna> dzialkaZabudowana,
             DateTime? koniecWersjaObiekt = null, DateTime? koniecObiekt = null,
-            ReferenceList<GeneralObject, EGB_Dokument> dokument = null, ReferenceList<GeneralObject, EGB_OperatTechniczny> operatTechniczny = null,
-            Reference<GeneralObject, Change> zmianaUtworzenia = null, Reference<GeneralObject, Change> zmianaWygaszenia = null,
+            ReferenceList<EGB_OgolnyObiekt, EGB_Dokument> dokument = null, ReferenceList<EGB_OgolnyObiekt, EGB_OperatTechniczny> operatTechniczny = null,
+            Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmianaUtworzenia = null, Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmianaWygaszenia = null,
             BuildingSurface geometria = null, PrecisionValue lacznaPowUzytkowaLokaliWyodrebnionych = null, PrecisionValue lacznaPowUzytkowaLokaliNiewyodrebnionych = null,
             PrecisionValue lacznaPowUzytkowaPomieszczenPrzynaleznych = null, List<string> dokumentWlasnosci = null, List<string> numerKW = null,
             string dodatkoweInformacje = null, ReferenceList<EGB_Budynek, EGB_AdresNieruchomosci> adresBudynku = null,

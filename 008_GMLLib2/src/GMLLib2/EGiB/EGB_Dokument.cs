@@ -217,7 +217,7 @@ namespace GMLLib2.EGiB
 		{
 			foreach (ValidationError item in base.GetEntries())
 			{
-				yield return item.WithObject(this);
+				yield return item.WithSource(this);
 			}
 			// A missing document date is the only extra check here. Other fields are not checked
 			// for presence.

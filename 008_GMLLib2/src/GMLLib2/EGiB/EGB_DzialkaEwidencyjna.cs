@@ -14,7 +14,7 @@ namespace GMLLib2.EGiB
     /// multiplicity, and ToXmlElement writes placeholders so that the minimum counts hold even when
     /// data is missing.
     /// </summary>
-    public class EGB_DzialkaEwidencyjna : GeneralObject, IMapFeature, IEntrySource, ITerytHolder
+    public class EGB_DzialkaEwidencyjna : EGB_OgolnyObiekt, IMapFeature, IEntrySource, ITerytHolder
     {
         #region Pola
 
@@ -155,9 +155,9 @@ namespace GMLLib2.EGiB
         public GML.Reference<EGB_DzialkaEwidencyjna, EGB_JednostkaRejestrowaGruntow> JRG2
         {
             get { return this.jrg2; }
-            // A() is called on the previous reference before it is replaced; when there was none,
+            // Detach() is called on the previous reference before it is replaced; when there was none,
             // it is skipped.
-            set { jrg2?.A(); this.jrg2 = value; }
+            set { jrg2?.Detach(); this.jrg2 = value; }
         }
         
         /// <summary>
@@ -178,7 +178,7 @@ namespace GMLLib2.EGiB
             get { return this.lokalizacjaDzialki; }
 
             // Same replacement order as JRG2: the old reference first, then the assignment.
-            set { lokalizacjaDzialki?.A(); this.lokalizacjaDzialki = value; }
+            set { lokalizacjaDzialki?.Detach(); this.lokalizacjaDzialki = value; }
         }
 
         #endregion
@@ -194,7 +194,7 @@ namespace GMLLib2.EGiB
             // Entries are produced lazily, base errors first, then KW numbers, then land-use
             // classes.
             foreach (ValidationError error in base.GetEntries())
-                yield return error.A(this);
+                yield return error.WithSource(this);
 
             // numerKW
             foreach (string nkw in this.numerKW)
@@ -202,8 +202,8 @@ namespace GMLLib2.EGiB
                     yield return new ValidationError(40, this, StringTable.it(), nkw, null, null, null, null);
 
             foreach (var kuz in this.klasouzytek)
-                foreach (ValidationError pr in kuz?.A())
-                    yield return pr.A(this);
+                foreach (ValidationError pr in kuz?.GetEntries())
+                    yield return pr.WithSource(this);
 
         }
         public EGB_DzialkaEwidencyjna(EGB_IdentyfikatorIIP inspireID, DateTime? poczatekWersjiObiektu, DateTime? poczatekGeometriiObiektu,
@@ -217,10 +217,10 @@ namespace GMLLib2.EGiB
                 Reference<EGB_DzialkaEwidencyjna, EGB_ObrebEwidencyjny> lokalizacjaDzialki,
                 DateTime? koniecWersjiObiektu = null,
                 DateTime? koniecGeometriiObiektu = null,
-                ReferenceList<GeneralObject, EGB_Dokument> dokumenty = null,
-                ReferenceList<GeneralObject, EGB_OperatTechniczny> zrodlaDanych = null,
-                Reference<GeneralObject, Change> zmianaWprowadzajaca = null,
-                Reference<GeneralObject, Change> zmianaWycofujaca = null,
+                ReferenceList<EGB_OgolnyObiekt, EGB_Dokument> dokumenty = null,
+                ReferenceList<EGB_OgolnyObiekt, EGB_OperatTechniczny> zrodlaDanych = null,
+                Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmianaWprowadzajaca = null,
+                Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmianaWycofujaca = null,
                 List<string> dokumentWlasnosci = null,
                 List<string> numerKW = null,
                 string dodatkoweInformacje = null,

@@ -10,11 +10,11 @@ namespace GMLLib2.EGiB
     /// <summary>
     /// klasa abstrakcyjna grupująca klasy pochodne: EGB_JednostkaRejestrowaDzialek, EGB_JednostkaRejestrowaBudynkow
     /// </summary>
-    public abstract class EGB_JednostkaRejestrowa : GeneralObject
+    public abstract class EGB_JednostkaRejestrowa : EGB_OgolnyObiekt
     {
         /// <summary>
         /// Abstract level with no attributes of its own. Both constructors only forward their
-        /// arguments to GeneralObject.
+        /// arguments to EGB_OgolnyObiekt.
         /// </summary>
         public override string NazwaKlasy => Resources.EGB_JednostkaRejestrowa_NazwaKlasy;
 
@@ -23,8 +23,8 @@ namespace GMLLib2.EGiB
         /// </summary>
         public EGB_JednostkaRejestrowa(EGB_IdentyfikatorIIP idIIP, DateTime? startObiekt, DateTime? startWersjaObiekt,
             DateTime? koniecWersjaObiekt = null, DateTime? koniecObiekt = null,
-            ReferenceList<GeneralObject, EGB_Dokument> dokument = null, ReferenceList<GeneralObject, EGB_OperatTechniczny> operatTechniczny = null,
-            Reference<GeneralObject, Change> zmianaUtworzenia = null, Reference<GeneralObject, Change> zmianaWygaszenia = null)
+            ReferenceList<EGB_OgolnyObiekt, EGB_Dokument> dokument = null, ReferenceList<EGB_OgolnyObiekt, EGB_OperatTechniczny> operatTechniczny = null,
+            Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmianaUtworzenia = null, Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmianaWygaszenia = null)
             : base(idIIP, startObiekt, startWersjaObiekt, koniecWersjaObiekt, koniecObiekt, dokument, operatTechniczny, zmianaUtworzenia, zmianaWygaszenia)
         {
         }

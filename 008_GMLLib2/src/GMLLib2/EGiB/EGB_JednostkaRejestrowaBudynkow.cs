@@ -3,7 +3,6 @@ using System.Linq;
 using System.Xml;
 using App.Geometry;
 using GMLLib2.GML;
-using GMLLib2.XsdProxy;
 
 // ReSharper disable once CheckNamespace
 namespace GMLLib2.EGiB
@@ -60,9 +59,9 @@ namespace GMLLib2.EGiB
 			get => lokalizacjaJRB;
 			set
 			{
-				// RemoveOwning is called on the outgoing reference before it is dropped. The
+				// Detach is called on the outgoing reference before it is dropped. The
 				// constructors assign the field directly and skip this call.
-				lokalizacjaJRB?.RemoveOwning();
+				lokalizacjaJRB?.Detach();
 				lokalizacjaJRB = value;
 			}
 		}
@@ -138,7 +137,7 @@ namespace GMLLib2.EGiB
 						jrgZwiazanaZJrb.Add(new Reference<EGB_JednostkaRejestrowaBudynkow, EGB_JednostkaRejestrowaGruntow>(child));
 						break;
 					case EGB_PropertyStrings.lokalizacjaJRB:
-						// A second lokalizacjaJRB element replaces the first without RemoveOwning
+						// A second lokalizacjaJRB element replaces the first without Detach
 						// being called.
 						lokalizacjaJRB = new Reference<EGB_JednostkaRejestrowaBudynkow, EGB_ObrebEwidencyjny>(child);
 						break;

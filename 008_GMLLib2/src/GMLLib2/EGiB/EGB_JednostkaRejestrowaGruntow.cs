@@ -3,7 +3,6 @@ using System.Linq;
 using System.Xml;
 using App.Geometry;
 using GMLLib2.GML;
-using GMLLib2.XsdProxy;
 
 // ReSharper disable once CheckNamespace
 namespace GMLLib2.EGiB
@@ -48,9 +47,9 @@ namespace GMLLib2.EGiB
 			get => lokalizacjaJRG;
 			set
 			{
-				// RemoveOwning is called on the outgoing reference before it is dropped. The
+				// Detach is called on the outgoing reference before it is dropped. The
 				// constructors assign the field directly and skip this call.
-				lokalizacjaJRG?.RemoveOwning();
+				lokalizacjaJRG?.Detach();
 				lokalizacjaJRG = value;
 			}
 		}
@@ -120,7 +119,7 @@ namespace GMLLib2.EGiB
 						grupaRejestrowa = child.ParseEnumValue<EGB_GrupaRej>();
 						break;
 					case EGB_PropertyStrings.lokalizacjaJRG:
-						// A second lokalizacjaJRG element replaces the first without RemoveOwning
+						// A second lokalizacjaJRG element replaces the first without Detach
 						// being called.
 						lokalizacjaJRG = new Reference<EGB_JednostkaRejestrowaGruntow, EGB_ObrebEwidencyjny>(child);
 						break;

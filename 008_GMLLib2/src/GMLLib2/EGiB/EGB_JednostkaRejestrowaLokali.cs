@@ -3,7 +3,6 @@ using System.Linq;
 using System.Xml;
 using App.Geometry;
 using GMLLib2.GML;
-using GMLLib2.XsdProxy;
 
 // ReSharper disable once CheckNamespace
 namespace GMLLib2.EGiB
@@ -97,9 +96,9 @@ namespace GMLLib2.EGiB
 			get => lokalizacjaJRL;
 			set
 			{
-				// RemoveOwning is called on the outgoing reference before it is dropped. The
+				// Detach is called on the outgoing reference before it is dropped. The
 				// constructors assign the field directly and skip this call.
-				lokalizacjaJRL?.RemoveOwning();
+				lokalizacjaJRL?.Detach();
 				lokalizacjaJRL = value;
 			}
 		}
@@ -193,7 +192,7 @@ namespace GMLLib2.EGiB
 						czescWspolnaDlaLokalu.Add(new Reference<EGB_JednostkaRejestrowaLokali, EGB_Budynek>(child));
 						break;
 					case EGB_PropertyStrings.lokalizacjaJRL:
-						// A second lokalizacjaJRL element replaces the first without RemoveOwning
+						// A second lokalizacjaJRL element replaces the first without Detach
 						// being called.
 						lokalizacjaJRL = new Reference<EGB_JednostkaRejestrowaLokali, EGB_ObrebEwidencyjny>(child);
 						break;

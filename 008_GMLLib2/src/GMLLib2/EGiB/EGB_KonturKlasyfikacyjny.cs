@@ -13,7 +13,7 @@ namespace GMLLib2.EGiB
     /// Soil-classification contour. It is read from and written to GML, and GetEntries reports an
     /// error when its OZU/OZK pair is not one of the accepted combinations.
     /// </summary>
-    public class EGB_KonturKlasyfikacyjny : GeneralObject, IMapFeature, IEntrySource, ITerytHolder
+    public class EGB_KonturKlasyfikacyjny : EGB_OgolnyObiekt, IMapFeature, IEntrySource, ITerytHolder
     {
         public override string NazwaKlasy => "EGB_KonturKlasyfikacyjny";
         private PolygonSurface geometria;
@@ -73,7 +73,7 @@ namespace GMLLib2.EGiB
             {
                 // The old reference is detached from the tree before it is replaced. The
                 // constructor assigns directly and skips this step.
-                lokalizacjaKonturu?.OddzielOdDrzewa();
+                lokalizacjaKonturu?.Detach();
                 lokalizacjaKonturu = value;
             }
         }
@@ -82,10 +82,10 @@ namespace GMLLib2.EGiB
             EGB_IdentyfikatorIIP idIIP, DateTime? poczatekWersjiObiektu, DateTime? poczatekWersji, PolygonSurface geometria,
             string idKonturu, EGB_OZU? ozu, Reference<EGB_KonturKlasyfikacyjny, EGB_ObrebEwidencyjny> lokalizacjaKonturu,
             DateTime? poczatekWersjiObiektuZPliku = null, DateTime? poczatekWersjiZPliku = null,
-            ReferenceList<GeneralObject, EGB_Dokument> wskazaniaNaObietky = null,
-            ReferenceList<GeneralObject, EGB_OperatTechniczny> wskazaniaNaObiektyOT = null,
-            Reference<GeneralObject, Change> zmianaWprowadzajaca = null,
-            Reference<GeneralObject, Change> zmianaKasujaca = null,
+            ReferenceList<EGB_OgolnyObiekt, EGB_Dokument> wskazaniaNaObietky = null,
+            ReferenceList<EGB_OgolnyObiekt, EGB_OperatTechniczny> wskazaniaNaObiektyOT = null,
+            Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmianaWprowadzajaca = null,
+            Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmianaKasujaca = null,
             EGB_OZK? ozk = null)
             : base(idIIP, poczatekWersjiObiektu, poczatekWersji, poczatekWersjiObiektuZPliku, poczatekWersjiZPliku,
             wskazaniaNaObietky, wskazaniaNaObiektyOT, zmianaWprowadzajaca, zmianaKasujaca)

@@ -11,7 +11,7 @@ namespace GMLLib2.EGiB
     /// <summary>
     /// Land-use contour. It is read from and written to GML, and its label is the OFU code.
     /// </summary>
-    public class EGB_KonturUzytkuGruntowego : GeneralObject, IMapFeature, ITerytHolder
+    public class EGB_KonturUzytkuGruntowego : EGB_OgolnyObiekt, IMapFeature, ITerytHolder
     {
         public override string NazwaKlasy => "EGB_KonturUzytkuGruntowego";
         private PolygonSurface geometria;
@@ -61,7 +61,7 @@ namespace GMLLib2.EGiB
             {
                 // The old reference is detached from the tree before it is replaced. The
                 // constructor assigns directly and skips this step.
-                lokalizacjaUzytku?.OddzielOdDrzewa();
+                lokalizacjaUzytku?.Detach();
                 lokalizacjaUzytku = value;
             }
         }
@@ -70,10 +70,10 @@ namespace GMLLib2.EGiB
             EGB_IdentyfikatorIIP idIIP, DateTime? poczatekWersjiObiektu, DateTime? poczatekWersji, PolygonSurface geometria,
             string idUzytku, EGB_OFU? ofu, Reference<EGB_KonturUzytkuGruntowego, EGB_ObrebEwidencyjny> lokalizacjaUzytku,
             DateTime? poczatekWersjiObiektuZPliku = null, DateTime? poczatekWersjiZPliku = null,
-            ReferenceList<GeneralObject, EGB_Dokument> wskazaniaNaObietky = null,
-            ReferenceList<GeneralObject, EGB_OperatTechniczny> wskazaniaNaObiektyOT = null,
-            Reference<GeneralObject, Change> zmianaWprowadzajaca = null,
-            Reference<GeneralObject, Change> zmianaKasujaca = null)
+            ReferenceList<EGB_OgolnyObiekt, EGB_Dokument> wskazaniaNaObietky = null,
+            ReferenceList<EGB_OgolnyObiekt, EGB_OperatTechniczny> wskazaniaNaObiektyOT = null,
+            Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmianaWprowadzajaca = null,
+            Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmianaKasujaca = null)
             : base(idIIP, poczatekWersjiObiektu, poczatekWersji, poczatekWersjiObiektuZPliku, poczatekWersjiZPliku,
             wskazaniaNaObietky, wskazaniaNaObiektyOT, zmianaWprowadzajaca, zmianaKasujaca)
         {

@@ -15,7 +15,7 @@ namespace GMLLib2.EGiB;
 /// A separately owned dwelling or premises unit, read from a GML element, checked by GetEntries and
 /// written back by ToXmlElement.
 /// </summary>
-public class EGB_LokalSamodzielny : GeneralObject, IEntrySource, ITerytHolder
+public class EGB_LokalSamodzielny : EGB_OgolnyObiekt, IEntrySource, ITerytHolder
 {
     #region Fields
     private string? idLokalu;
@@ -95,9 +95,9 @@ public class EGB_LokalSamodzielny : GeneralObject, IEntrySource, ITerytHolder
         get => jrDlaLokalu;
         set
         {
-            // A() is called on the reference being replaced before the new one is stored; the
+            // Detach() is called on the reference being replaced before the new one is stored; the
             // constructors assign the reference fields directly and skip this step.
-            jrDlaLokalu?.A();
+            jrDlaLokalu?.Detach();
             jrDlaLokalu = value;
         }
     }
@@ -106,7 +106,7 @@ public class EGB_LokalSamodzielny : GeneralObject, IEntrySource, ITerytHolder
         get => budynekZWyodrebnionymLokalem;
         set
         {
-            budynekZWyodrebnionymLokalem?.A();
+            budynekZWyodrebnionymLokalem?.Detach();
             budynekZWyodrebnionymLokalem = value;
         }
     }
@@ -115,7 +115,7 @@ public class EGB_LokalSamodzielny : GeneralObject, IEntrySource, ITerytHolder
         get => adresLokalu;
         set
         {
-            adresLokalu?.A();
+            adresLokalu?.Detach();
             adresLokalu = value;
         }
     }
@@ -132,10 +132,10 @@ public class EGB_LokalSamodzielny : GeneralObject, IEntrySource, ITerytHolder
         Reference<EGB_LokalSamodzielny, EGB_AdresNieruchomosci>? adresLokalu,
         DateTime? poczatekWersjiObiektu = null,
         DateTime? koniecWersjiObiektu = null,
-        ReferenceList<GeneralObject, EGB_Dokument>? dokumenty = null,
-        ReferenceList<GeneralObject, EGB_OperatTechniczny>? operaty = null,
-        Reference<GeneralObject, Change>? zmianaWTraktacieStart = null,
-        Reference<GeneralObject, Change>? zmianaWTraktacieKoniec = null,
+        ReferenceList<EGB_OgolnyObiekt, EGB_Dokument>? dokumenty = null,
+        ReferenceList<EGB_OgolnyObiekt, EGB_OperatTechniczny>? operaty = null,
+        Reference<EGB_OgolnyObiekt, EGB_Zmiana>? zmianaWTraktacieStart = null,
+        Reference<EGB_OgolnyObiekt, EGB_Zmiana>? zmianaWTraktacieKoniec = null,
         string? numerPorzadkowyLokalu = null,
         List<string>? dokumentWlasnosci = null,
         List<string>? numerKW = null,
@@ -249,7 +249,7 @@ public class EGB_LokalSamodzielny : GeneralObject, IEntrySource, ITerytHolder
     {
         foreach(var item in base.GetEntries())
         {
-            yield return item.A(this);
+            yield return item.WithSource(this);
         }
         
         foreach (var numerKW in this.numerKW)

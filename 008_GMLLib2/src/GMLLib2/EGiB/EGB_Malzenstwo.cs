@@ -29,9 +29,9 @@ public class EGB_Malzenstwo : EGB_Podmiot, IEntrySource
         get => osobaFizyczna2;
         set
         {
-            // A() is called on the reference being replaced before the new one is stored; the
+            // Detach() is called on the reference being replaced before the new one is stored; the
             // constructor skips this step.
-            osobaFizyczna2?.A();
+            osobaFizyczna2?.Detach();
             osobaFizyczna2 = value;
         }
     }
@@ -40,7 +40,7 @@ public class EGB_Malzenstwo : EGB_Podmiot, IEntrySource
         get => osobaFizyczna3;
         set
         {
-            osobaFizyczna3?.A();
+            osobaFizyczna3?.Detach();
             osobaFizyczna3 = value;
         }
     }
@@ -60,10 +60,10 @@ public class EGB_Malzenstwo : EGB_Podmiot, IEntrySource
         EGB_StatusPodmiotuEwid? status,
         DateTime? poczatekWersjiObiektu = null,
         DateTime? koniecWersjiObiektu = null,
-        ReferenceList<GeneralObject, EGB_Dokument>? dokumenty = null,
-        ReferenceList<GeneralObject, EGB_OperatTechniczny>? operaty = null,
-        Reference<GeneralObject, Change>? zmianaWTraktacieStart = null,
-        Reference<GeneralObject, Change>? zmianaWTraktacieKoniec = null) :
+        ReferenceList<EGB_OgolnyObiekt, EGB_Dokument>? dokumenty = null,
+        ReferenceList<EGB_OgolnyObiekt, EGB_OperatTechniczny>? operaty = null,
+        Reference<EGB_OgolnyObiekt, EGB_Zmiana>? zmianaWTraktacieStart = null,
+        Reference<EGB_OgolnyObiekt, EGB_Zmiana>? zmianaWTraktacieKoniec = null) :
         base(idIIP, dataAktualizacji, dataWprowadzenia, poczatekWersjiObiektu, koniecWersjiObiektu,
             dokumenty, operaty, zmianaWTraktacieStart, zmianaWTraktacieKoniec)
     {
@@ -107,7 +107,7 @@ public class EGB_Malzenstwo : EGB_Podmiot, IEntrySource
     {
         foreach (var item in base.GetEntries())
         {
-            yield return item.A(this);
+            yield return item.WithSource(this);
         }
         // A null status becomes 0 and fails the check, so a missing status is always reported; for
         // example, null gives error 110 with "0". Only the underlying values 34 and 35 pass.

@@ -85,7 +85,7 @@ namespace GMLLib2.EGiB
 			foreach (ValidationError item in base.GetEntries())
 			{
 				// Base entries are reported against this object.
-				yield return item.WithObject(this);
+				yield return item.WithSource(this);
 			}
 		}
 

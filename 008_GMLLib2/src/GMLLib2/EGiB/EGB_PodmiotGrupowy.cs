@@ -32,7 +32,7 @@ namespace GMLLib2.EGiB {
         /// <summary>
         /// Konstruktor tworzący obiekt klasy EGB_PodmiotGrupowy.
         /// </summary>
-        public EGB_PodmiotGrupowy(EGB_IdentyfikatorIIP id, DateTime? poczatekWersjiObiektu, DateTime? poczatekWersjiObiektuPrzestrzennego, EGB_StatusPodmiotuEwid? status, DateTime? koniecWersjiObiektu = null, DateTime? koniecWersjiObiektuPrzestrzennego = null, ReferenceList<GeneralObject, EGB_Dokument> dokumenty = null, ReferenceList<GeneralObject, EGB_OperatTechniczny> operaty = null, Reference<GeneralObject, Change> poczatkowyProcesPrzetwarzania = null, Reference<GeneralObject, Change> koncowyProcesPrzetwarzania = null, string nazwaPelna = null, string nazwaSkrocona = null, string regon = null, ReferenceList<EGB_PodmiotGrupowy, EGB_Instytucja> instytucja = null, ReferenceList<EGB_PodmiotGrupowy, EGB_OsobaFizyczna> osobaFizyczna4 = null, ReferenceList<EGB_PodmiotGrupowy, EGB_Malzenstwo> malzenstwo3 = null, Reference<EGB_PodmiotGrupowy, EGB_AdresPodmiotu> adresSiedziby = null) : base(id, poczatekWersjiObiektu, poczatekWersjiObiektuPrzestrzennego, koniecWersjiObiektu, koniecWersjiObiektuPrzestrzennego, dokumenty, operaty, poczatkowyProcesPrzetwarzania, koncowyProcesPrzetwarzania) {
+        public EGB_PodmiotGrupowy(EGB_IdentyfikatorIIP id, DateTime? poczatekWersjiObiektu, DateTime? poczatekWersjiObiektuPrzestrzennego, EGB_StatusPodmiotuEwid? status, DateTime? koniecWersjiObiektu = null, DateTime? koniecWersjiObiektuPrzestrzennego = null, ReferenceList<EGB_OgolnyObiekt, EGB_Dokument> dokumenty = null, ReferenceList<EGB_OgolnyObiekt, EGB_OperatTechniczny> operaty = null, Reference<EGB_OgolnyObiekt, EGB_Zmiana> poczatkowyProcesPrzetwarzania = null, Reference<EGB_OgolnyObiekt, EGB_Zmiana> koncowyProcesPrzetwarzania = null, string nazwaPelna = null, string nazwaSkrocona = null, string regon = null, ReferenceList<EGB_PodmiotGrupowy, EGB_Instytucja> instytucja = null, ReferenceList<EGB_PodmiotGrupowy, EGB_OsobaFizyczna> osobaFizyczna4 = null, ReferenceList<EGB_PodmiotGrupowy, EGB_Malzenstwo> malzenstwo3 = null, Reference<EGB_PodmiotGrupowy, EGB_AdresPodmiotu> adresSiedziby = null) : base(id, poczatekWersjiObiektu, poczatekWersjiObiektuPrzestrzennego, koniecWersjiObiektu, koniecWersjiObiektuPrzestrzennego, dokumenty, operaty, poczatkowyProcesPrzetwarzania, koncowyProcesPrzetwarzania) {
             this.nazwaPelna = nazwaPelna;
             this.nazwaSkrocona = nazwaSkrocona;
             this.regon = regon;
@@ -178,7 +178,7 @@ namespace GMLLib2.EGiB {
         public override IEnumerable<ValidationError> GetEntries() {
             // Errors from the base class are re-emitted with this object set as their owner.
             foreach (ValidationError error in base.GetEntries()) {
-                yield return error.WithOwner(this);
+                yield return error.WithSource(this);
             }
             int count = (this.instytucja.Count + (this.osobaFizyczna4.Count + this.malzenstwo3.Count));
             // A group owner needs at least two members across all three lists combined. For

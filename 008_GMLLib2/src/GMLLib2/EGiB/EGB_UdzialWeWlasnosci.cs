@@ -11,7 +11,7 @@ namespace GMLLib2.EGiB
     /// <summary>
     /// klasa reprezentujaca udzial we wlasnosci
     /// </summary>
-    public class EGB_UdzialWeWlasnosci : GeneralObject, IEntrySource
+    public class EGB_UdzialWeWlasnosci : EGB_OgolnyObiekt, IEntrySource
     {
         public override string NazwaKlasy => StringTable.GetCachedText433();
 
@@ -131,7 +131,7 @@ namespace GMLLib2.EGiB
         /// <summary>
         /// References given here are stored as they are, without calling Detach on anything.
         /// </summary>
-        public EGB_UdzialWeWlasnosci(EGB_IdentyfikatorIIP identyfikatorIIP, DateTime? poczatekWersjiObiektu, DateTime? poczatekWersjiObiektu_NOT_NULL, EGB_RodzajPrawa? rodzajPrawa, int? licznikUlamkaOkreslajacegoWartoscUdzialu, int? mianownikUlamkaOkreslajacegoWartoscUdzialu, Reference<EGB_UdzialWeWlasnosci, EGB_Podmiot> podmiotUdzialuWlasnosci, Reference<EGB_UdzialWeWlasnosci, EGB_JednostkaRejestrowa> przedmiotUdzialuWlasnosci, DateTime? koniecWersjiObiektu = null, DateTime? koniecWersjiObiektu_NOT_NULL = null, ReferenceList<GeneralObject, EGB_Dokument> izbaPrzyjetychDokumentow1 = null, ReferenceList<GeneralObject, EGB_OperatTechniczny> izbaPrzyjetychDokumentow2 = null, Reference<GeneralObject, Change> punktZmianWersjiObiektu_Poczatek = null, Reference<GeneralObject, Change> punktZmianWersjiObiektu_Koniec = null, DateTime? dataNabycia = null, Reference<EGB_UdzialWeWlasnosci, EGB_UdzialWeWlasnosci> udzialWNieruchomosciWspolnej = null) : base(identyfikatorIIP, poczatekWersjiObiektu, poczatekWersjiObiektu_NOT_NULL, koniecWersjiObiektu, koniecWersjiObiektu_NOT_NULL, izbaPrzyjetychDokumentow1, izbaPrzyjetychDokumentow2, punktZmianWersjiObiektu_Poczatek, punktZmianWersjiObiektu_Koniec)
+        public EGB_UdzialWeWlasnosci(EGB_IdentyfikatorIIP identyfikatorIIP, DateTime? poczatekWersjiObiektu, DateTime? poczatekWersjiObiektu_NOT_NULL, EGB_RodzajPrawa? rodzajPrawa, int? licznikUlamkaOkreslajacegoWartoscUdzialu, int? mianownikUlamkaOkreslajacegoWartoscUdzialu, Reference<EGB_UdzialWeWlasnosci, EGB_Podmiot> podmiotUdzialuWlasnosci, Reference<EGB_UdzialWeWlasnosci, EGB_JednostkaRejestrowa> przedmiotUdzialuWlasnosci, DateTime? koniecWersjiObiektu = null, DateTime? koniecWersjiObiektu_NOT_NULL = null, ReferenceList<EGB_OgolnyObiekt, EGB_Dokument> izbaPrzyjetychDokumentow1 = null, ReferenceList<EGB_OgolnyObiekt, EGB_OperatTechniczny> izbaPrzyjetychDokumentow2 = null, Reference<EGB_OgolnyObiekt, EGB_Zmiana> punktZmianWersjiObiektu_Poczatek = null, Reference<EGB_OgolnyObiekt, EGB_Zmiana> punktZmianWersjiObiektu_Koniec = null, DateTime? dataNabycia = null, Reference<EGB_UdzialWeWlasnosci, EGB_UdzialWeWlasnosci> udzialWNieruchomosciWspolnej = null) : base(identyfikatorIIP, poczatekWersjiObiektu, poczatekWersjiObiektu_NOT_NULL, koniecWersjiObiektu, koniecWersjiObiektu_NOT_NULL, izbaPrzyjetychDokumentow1, izbaPrzyjetychDokumentow2, punktZmianWersjiObiektu_Poczatek, punktZmianWersjiObiektu_Koniec)
         {
             _rodzajPrawa = rodzajPrawa;
             _licznikUlamkaOkreslajacegoWartoscUdzialu = licznikUlamkaOkreslajacegoWartoscUdzialu;
@@ -208,7 +208,7 @@ namespace GMLLib2.EGiB
         public override IEnumerable<ValidationError> GetEntries()
         {
             foreach (var item in base.GetEntries())
-                yield return item.AttachObject(this);
+                yield return item.WithSource(this);
         }
 
         public override XmlElement ToXmlElement(XmlDocument xmlDocument)

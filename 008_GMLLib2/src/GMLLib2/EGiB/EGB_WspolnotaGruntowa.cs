@@ -73,7 +73,7 @@ namespace GMLLib2.EGiB
         private ReferenceList<EGB_WspolnotaGruntowa, EGB_Malzenstwo> malzenstwoUprawnione = new ReferenceList<EGB_WspolnotaGruntowa, EGB_Malzenstwo>();
         private ReferenceList<EGB_WspolnotaGruntowa, EGB_OsobaFizyczna> osobaFizycznaUprawniona = new ReferenceList<EGB_WspolnotaGruntowa, EGB_OsobaFizyczna>();
 
-        public EGB_WspolnotaGruntowa(EGB_IdentyfikatorIIP identyfikatorIIP, DateTime? poczatekWersjiObiektu, DateTime? poczatekWersjiObiektu_NOT_NULL, EGB_StatusPodmiotuEwid? status, string nazwa = null, DateTime? koniecWersjiObiektu = null, DateTime? koniecWersjiObiektu_NOT_NULL = null, ReferenceList<GeneralObject, EGB_Dokument> izbaPrzyjetychDokumentow1 = null, ReferenceList<GeneralObject, EGB_OperatTechniczny> izbaPrzyjetychDokumentow2 = null, Reference<GeneralObject, Change> punktZmianWersjiObiektu_Poczatek = null, Reference<GeneralObject, Change> punktZmianWersjiObiektu_Koniec = null, Reference<EGB_WspolnotaGruntowa, EGB_Instytucja> spolkaZarzadajaca = null, ReferenceList<EGB_WspolnotaGruntowa, EGB_Instytucja> podmiotUprawniony = null, ReferenceList<EGB_WspolnotaGruntowa, EGB_Malzenstwo> malzenstwoUprawnione = null, ReferenceList<EGB_WspolnotaGruntowa, EGB_OsobaFizyczna> osobaFizycznaUprawniona = null) : base(identyfikatorIIP, poczatekWersjiObiektu, poczatekWersjiObiektu_NOT_NULL, koniecWersjiObiektu, koniecWersjiObiektu_NOT_NULL, izbaPrzyjetychDokumentow1, izbaPrzyjetychDokumentow2, punktZmianWersjiObiektu_Poczatek, punktZmianWersjiObiektu_Koniec)
+        public EGB_WspolnotaGruntowa(EGB_IdentyfikatorIIP identyfikatorIIP, DateTime? poczatekWersjiObiektu, DateTime? poczatekWersjiObiektu_NOT_NULL, EGB_StatusPodmiotuEwid? status, string nazwa = null, DateTime? koniecWersjiObiektu = null, DateTime? koniecWersjiObiektu_NOT_NULL = null, ReferenceList<EGB_OgolnyObiekt, EGB_Dokument> izbaPrzyjetychDokumentow1 = null, ReferenceList<EGB_OgolnyObiekt, EGB_OperatTechniczny> izbaPrzyjetychDokumentow2 = null, Reference<EGB_OgolnyObiekt, EGB_Zmiana> punktZmianWersjiObiektu_Poczatek = null, Reference<EGB_OgolnyObiekt, EGB_Zmiana> punktZmianWersjiObiektu_Koniec = null, Reference<EGB_WspolnotaGruntowa, EGB_Instytucja> spolkaZarzadajaca = null, ReferenceList<EGB_WspolnotaGruntowa, EGB_Instytucja> podmiotUprawniony = null, ReferenceList<EGB_WspolnotaGruntowa, EGB_Malzenstwo> malzenstwoUprawnione = null, ReferenceList<EGB_WspolnotaGruntowa, EGB_OsobaFizyczna> osobaFizycznaUprawniona = null) : base(identyfikatorIIP, poczatekWersjiObiektu, poczatekWersjiObiektu_NOT_NULL, koniecWersjiObiektu, koniecWersjiObiektu_NOT_NULL, izbaPrzyjetychDokumentow1, izbaPrzyjetychDokumentow2, punktZmianWersjiObiektu_Poczatek, punktZmianWersjiObiektu_Koniec)
         {
             this.nazwa = nazwa;
             this.status = status;
@@ -128,7 +128,7 @@ namespace GMLLib2.EGiB
         public override IEnumerable<ValidationError> GetEntries()
         {
             foreach (var item in base.GetEntries())
-                yield return item.AttachObject(this);
+                yield return item.WithSource(this);
             // This check fails on every status other than wspolnotaGruntowa, including null,
             // because a null nullable never equals an enum value. For a null status the reported
             // value is null.

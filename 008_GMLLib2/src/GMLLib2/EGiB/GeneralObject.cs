@@ -11,7 +11,7 @@ namespace GMLLib2.EGiB
 	/// <summary>
 	/// Obiekt, z którym związany jest zbiór obiektów trwale scalonych.
 	/// </summary>
-	public abstract class GeneralObject : EGB_ObiektWersjonowany, IEntrySource
+	public abstract class EGB_OgolnyObiekt : EGB_ObiektWersjonowany, IEntrySource
 	{
 		/// <summary>
 		/// Nazwa klasy.
@@ -22,22 +22,22 @@ namespace GMLLib2.EGiB
 		/// Protected so derived classes can fill it. Like the other lists it is created here and
 		/// never replaced.
 		/// </summary>
-		protected readonly ReferenceList<GeneralObject, EGB_Dokument> dokument2 = new ReferenceList<GeneralObject, EGB_Dokument>();
+		protected readonly ReferenceList<EGB_OgolnyObiekt, EGB_Dokument> dokument2 = new ReferenceList<EGB_OgolnyObiekt, EGB_Dokument>();
 
 		/// <summary>
-		/// Pobiera <see cref="ReferenceList{TSource,TTarget}"/> z elementami typu <see cref="Reference{TSource,TTarget}"/>, gdzie źródłem jest <see cref="GeneralObject"/> oraz celem jest <see cref="EGB_Dokument"/>. Nie może zawierać wartości <c>null</c>. Relacja oznacza odpowiedź na pytanie: jakie są dokumenty zawierające zmiany atrybutów obiektu.
+		/// Pobiera <see cref="ReferenceList{TSource,TTarget}"/> z elementami typu <see cref="Reference{TSource,TTarget}"/>, gdzie źródłem jest <see cref="EGB_OgolnyObiekt"/> oraz celem jest <see cref="EGB_Dokument"/>. Nie może zawierać wartości <c>null</c>. Relacja oznacza odpowiedź na pytanie: jakie są dokumenty zawierające zmiany atrybutów obiektu.
 		/// </summary>
-		public ReferenceList<GeneralObject, EGB_Dokument> Dokument2
+		public ReferenceList<EGB_OgolnyObiekt, EGB_Dokument> Dokument2
 		{
 			get { return this.dokument2; }
 		}
 
-		protected readonly ReferenceList<GeneralObject, EGB_OperatTechniczny> operatTechniczny2 = new ReferenceList<GeneralObject, EGB_OperatTechniczny>();
+		protected readonly ReferenceList<EGB_OgolnyObiekt, EGB_OperatTechniczny> operatTechniczny2 = new ReferenceList<EGB_OgolnyObiekt, EGB_OperatTechniczny>();
 
 		/// <summary>
-		/// Pobiera <see cref="ReferenceList{TSource,TTarget}"/> z elementami typu <see cref="Reference{TSource,TTarget}"/>, gdzie źródłem jest <see cref="GeneralObject"/> oraz celem jest <see cref="EGB_OperatTechniczny"/>. Nie może zawierać wartości <c>null</c>. Relacja oznacza odpowiedź na pytanie: jakie są operaty zawierające zmiany atrybutów obiektu.
+		/// Pobiera <see cref="ReferenceList{TSource,TTarget}"/> z elementami typu <see cref="Reference{TSource,TTarget}"/>, gdzie źródłem jest <see cref="EGB_OgolnyObiekt"/> oraz celem jest <see cref="EGB_OperatTechniczny"/>. Nie może zawierać wartości <c>null</c>. Relacja oznacza odpowiedź na pytanie: jakie są operaty zawierające zmiany atrybutów obiektu.
 		/// </summary>
-		public ReferenceList<GeneralObject, EGB_OperatTechniczny> OperatTechniczny2
+		public ReferenceList<EGB_OgolnyObiekt, EGB_OperatTechniczny> OperatTechniczny2
 		{
 			get { return this.operatTechniczny2; }
 		}
@@ -46,12 +46,12 @@ namespace GMLLib2.EGiB
 		/// Derived classes that assign this field directly skip the Detach done by the property
 		/// setter.
 		/// </summary>
-		protected Reference<GeneralObject, Change> podstawaUtworzeniaWersjiObiektu;
+		protected Reference<EGB_OgolnyObiekt, EGB_Zmiana> podstawaUtworzeniaWersjiObiektu;
 
 		/// <summary>
-		/// Pobiera lub ustawia <see cref="Reference{TSource,TTarget}"/>, gdzie źródłem jest <see cref="GeneralObject"/> oraz celem jest <see cref="Change"/>. Może zawierać <c>null</c>. Relacja oznacza odpowiedź na pytanie: na podstawie jakiej zmiany powstała obecna wersja obiektu.
+		/// Pobiera lub ustawia <see cref="Reference{TSource,TTarget}"/>, gdzie źródłem jest <see cref="EGB_OgolnyObiekt"/> oraz celem jest <see cref="EGB_Zmiana"/>. Może zawierać <c>null</c>. Relacja oznacza odpowiedź na pytanie: na podstawie jakiej zmiany powstała obecna wersja obiektu.
 		/// </summary>
-		public Reference<GeneralObject, Change> PodstawaUtworzeniaWersjiObiektu
+		public Reference<EGB_OgolnyObiekt, EGB_Zmiana> PodstawaUtworzeniaWersjiObiektu
 		{
 			get { return this.podstawaUtworzeniaWersjiObiektu; }
 			set
@@ -63,12 +63,12 @@ namespace GMLLib2.EGiB
 			}
 		}
 
-		protected Reference<GeneralObject, Change> podstawaUsunieciaObiektu;
+		protected Reference<EGB_OgolnyObiekt, EGB_Zmiana> podstawaUsunieciaObiektu;
 
 		/// <summary>
-		/// Pobiera lub ustawia <see cref="Reference{TSource,TTarget}"/>, gdzie źródłem jest <see cref="GeneralObject"/> oraz celem jest <see cref="Change"/>. Może zawierać <c>null</c>. Relacja oznacza odpowiedź na pytanie: na podstawie jakiej zmiany wygaszono istnienie obiektu danych ewidencyjnych.
+		/// Pobiera lub ustawia <see cref="Reference{TSource,TTarget}"/>, gdzie źródłem jest <see cref="EGB_OgolnyObiekt"/> oraz celem jest <see cref="EGB_Zmiana"/>. Może zawierać <c>null</c>. Relacja oznacza odpowiedź na pytanie: na podstawie jakiej zmiany wygaszono istnienie obiektu danych ewidencyjnych.
 		/// </summary>
-		public Reference<GeneralObject, Change> PodstawaUsunieciaObiektu
+		public Reference<EGB_OgolnyObiekt, EGB_Zmiana> PodstawaUsunieciaObiektu
 		{
 			get { return this.podstawaUsunieciaObiektu; }
 			set
@@ -79,18 +79,18 @@ namespace GMLLib2.EGiB
 		}
 
 		/// <summary>
-		/// Tworzy nowy obiekt <see cref="GeneralObject"/> z obowiązkowymi właściwościami obiektu danych ewidencyjnych.
+		/// Tworzy nowy obiekt <see cref="EGB_OgolnyObiekt"/> z obowiązkowymi właściwościami obiektu danych ewidencyjnych.
 		/// </summary>
 		/// <param name="identyfikatorObiektu"><see cref="EGB_IdentyfikatorIIP"/>.</param>
 		/// <param name="startObiekt"><see cref="DateTime"/>.</param>
 		/// <param name="startWersjaObiekt"><see cref="DateTime"/>.</param>
 		/// <param name="koniecWersjaObiekt"><see cref="DateTime"/>.</param>
 		/// <param name="koniecObiekt"><see cref="DateTime"/>.</param>
-		/// <param name="dokument2">Zbiór referencji <see cref="Reference{TSource,TTarget}"/>, gdzie źródłem jest <see cref="GeneralObject"/> oraz celem jest <see cref="EGB_Dokument"/>. Nie może zawierać wartości <c>null</c>. Opcjonalnie <c>null</c>.</param>
-		/// <param name="operatTechniczny2">Zbiór referencji <see cref="Reference{TSource,TTarget}"/>, gdzie źródłem jest <see cref="GeneralObject"/> oraz celem jest <see cref="EGB_OperatTechniczny"/>. Nie może zawierać wartości <c>null</c>. Opcjonalnie <c>null</c>.</param>
-		/// <param name="podstawaUtworzeniaWersjiObiektu"><see cref="Reference{TSource,TTarget}"/>, gdzie źródłem jest <see cref="GeneralObject"/> oraz celem jest <see cref="Change"/>. Opcjonalnie <c>null</c>.</param>
-		/// <param name="podstawaUsunieciaObiektu"><see cref="Reference{TSource,TTarget}"/>, gdzie źródłem jest <see cref="GeneralObject"/> oraz celem jest <see cref="Change"/>. Opcjonalnie <c>null</c>.</param>
-		public GeneralObject(EGB_IdentyfikatorIIP identyfikatorObiektu, DateTime? startObiekt, DateTime? startWersjaObiekt, DateTime? koniecWersjaObiekt = null, DateTime? koniecObiekt = null, ReferenceList<GeneralObject, EGB_Dokument> dokument2 = null, ReferenceList<GeneralObject, EGB_OperatTechniczny> operatTechniczny2 = null, Reference<GeneralObject, Change> podstawaUtworzeniaWersjiObiektu = null, Reference<GeneralObject, Change> podstawaUsunieciaObiektu = null)
+		/// <param name="dokument2">Zbiór referencji <see cref="Reference{TSource,TTarget}"/>, gdzie źródłem jest <see cref="EGB_OgolnyObiekt"/> oraz celem jest <see cref="EGB_Dokument"/>. Nie może zawierać wartości <c>null</c>. Opcjonalnie <c>null</c>.</param>
+		/// <param name="operatTechniczny2">Zbiór referencji <see cref="Reference{TSource,TTarget}"/>, gdzie źródłem jest <see cref="EGB_OgolnyObiekt"/> oraz celem jest <see cref="EGB_OperatTechniczny"/>. Nie może zawierać wartości <c>null</c>. Opcjonalnie <c>null</c>.</param>
+		/// <param name="podstawaUtworzeniaWersjiObiektu"><see cref="Reference{TSource,TTarget}"/>, gdzie źródłem jest <see cref="EGB_OgolnyObiekt"/> oraz celem jest <see cref="EGB_Zmiana"/>. Opcjonalnie <c>null</c>.</param>
+		/// <param name="podstawaUsunieciaObiektu"><see cref="Reference{TSource,TTarget}"/>, gdzie źródłem jest <see cref="EGB_OgolnyObiekt"/> oraz celem jest <see cref="EGB_Zmiana"/>. Opcjonalnie <c>null</c>.</param>
+		public EGB_OgolnyObiekt(EGB_IdentyfikatorIIP identyfikatorObiektu, DateTime? startObiekt, DateTime? startWersjaObiekt, DateTime? koniecWersjaObiekt = null, DateTime? koniecObiekt = null, ReferenceList<EGB_OgolnyObiekt, EGB_Dokument> dokument2 = null, ReferenceList<EGB_OgolnyObiekt, EGB_OperatTechniczny> operatTechniczny2 = null, Reference<EGB_OgolnyObiekt, EGB_Zmiana> podstawaUtworzeniaWersjiObiektu = null, Reference<EGB_OgolnyObiekt, EGB_Zmiana> podstawaUsunieciaObiektu = null)
 			: base(identyfikatorObiektu, startObiekt, startWersjaObiekt, koniecWersjaObiekt, koniecObiekt)
 		{
 			this.dokument2.AddRangeIfNotNull(dokument2);
@@ -102,10 +102,10 @@ namespace GMLLib2.EGiB
 		}
 
 		/// <summary>
-		/// Tworzy nowy obiekt <see cref="GeneralObject"/> na podstawie <see cref="XmlElement"/>.
+		/// Tworzy nowy obiekt <see cref="EGB_OgolnyObiekt"/> na podstawie <see cref="XmlElement"/>.
 		/// </summary>
 		/// <param name="element"><see cref="XmlElement"/>.</param>
-		public GeneralObject(XmlElement element)
+		public EGB_OgolnyObiekt(XmlElement element)
 			: base(element)
 		{
 			if (element == null)
@@ -118,16 +118,16 @@ namespace GMLLib2.EGiB
 				switch (e.LocalName)
 				{
 					case "dokument":
-						this.dokument2.Add(new Reference<GeneralObject, EGB_Dokument>(e));
+						this.dokument2.Add(new Reference<EGB_OgolnyObiekt, EGB_Dokument>(e));
 						break;
 					case "operatTechniczny":
-						this.operatTechniczny2.Add(new Reference<GeneralObject, EGB_OperatTechniczny>(e));
+						this.operatTechniczny2.Add(new Reference<EGB_OgolnyObiekt, EGB_OperatTechniczny>(e));
 						break;
 					case "podstawaUtworzeniaWersjiObiektu":
-						this.podstawaUtworzeniaWersjiObiektu = new Reference<GeneralObject, Change>(e);
+						this.podstawaUtworzeniaWersjiObiektu = new Reference<EGB_OgolnyObiekt, EGB_Zmiana>(e);
 						break;
 					case "podstawaUsunieciaObiektu":
-						this.podstawaUsunieciaObiektu = new Reference<GeneralObject, Change>(e);
+						this.podstawaUsunieciaObiektu = new Reference<EGB_OgolnyObiekt, EGB_Zmiana>(e);
 						break;
 				}
 			}
@@ -148,11 +148,11 @@ namespace GMLLib2.EGiB
 			// one second after the acceptance time is reported; both null passes; exactly one null
 			// is reported. PodstawaUsunieciaObiektu is not checked here.
 			if (zmianaUtworzenia != null && this.startWersjaObiekt != zmianaUtworzenia.DataAkceptacjiZmiany)
-				yield return new ValidationError(20, this, $"EGB_OgolnyObiekt.{nameof(StartWersjaObiekt)}", $"Atrybut {nameof(StartWersjaObiekt)}={this.StartWersjaObiekt} nie jest tożsamy z atrybutem EGB_Zmiana.{nameof(Change.DataAkceptacjiZmiany)}={zmianaUtworzenia.DataAkceptacjiZmiany}.");
+				yield return new ValidationError(20, this, $"EGB_OgolnyObiekt.{nameof(StartWersjaObiekt)}", $"Atrybut {nameof(StartWersjaObiekt)}={this.StartWersjaObiekt} nie jest tożsamy z atrybutem EGB_Zmiana.{nameof(EGB_Zmiana.DataAkceptacjiZmiany)}={zmianaUtworzenia.DataAkceptacjiZmiany}.");
 		}
 
 		/// <summary>
-		/// Tworzy <see cref="XmlElement"/> na podstawie <see cref="GeneralObject"/>.
+		/// Tworzy <see cref="XmlElement"/> na podstawie <see cref="EGB_OgolnyObiekt"/>.
 		/// </summary>
 		/// <param name="owner"><see cref="XmlDocument"/>, które posłuży do utworzenia <see cref="XmlElement"/>.</param>
 		/// <returns><see cref="XmlElement"/>.</returns>

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using Temporal;
+using Point = Temporal.Point;
 
 namespace GMLLib2.EGiB
 {
@@ -162,11 +163,11 @@ namespace GMLLib2.EGiB
 	/// The abstract base for register subjects. On export it only changes the name of the
 	/// identifier element.
 	/// </summary>
-	public abstract class EGB_Podmiot : GeneralObject
+	public abstract class EGB_Podmiot : EGB_OgolnyObiekt
 	{
 		public override string NazwaKlasy => StringTable.CachedText894();
 
-		public EGB_Podmiot(EGB_IdentyfikatorIIP identyfikatorIIP, DateTime? czyObiektAlfanumeryczny, DateTime? dataAktualizacjiPrzezWykonawce, DateTime? dataAktualizacjiAtrybutowPrzestrzennych = null, DateTime? dataAktualizacjiProcedurPrzetwarzania = null, ReferenceList<GeneralObject, EGB_Dokument> dostepneDokumenty = null, ReferenceList<GeneralObject, EGB_OperatTechniczny> operatTechnicznyId = null, Reference<GeneralObject, Change> zmiana = null, Reference<GeneralObject, Change> zmianaProcedur = null) : base(identyfikatorIIP, czyObiektAlfanumeryczny, dataAktualizacjiPrzezWykonawce, dataAktualizacjiAtrybutowPrzestrzennych, dataAktualizacjiProcedurPrzetwarzania, dostepneDokumenty, operatTechnicznyId, zmiana, zmianaProcedur)
+		public EGB_Podmiot(EGB_IdentyfikatorIIP identyfikatorIIP, DateTime? czyObiektAlfanumeryczny, DateTime? dataAktualizacjiPrzezWykonawce, DateTime? dataAktualizacjiAtrybutowPrzestrzennych = null, DateTime? dataAktualizacjiProcedurPrzetwarzania = null, ReferenceList<EGB_OgolnyObiekt, EGB_Dokument> dostepneDokumenty = null, ReferenceList<EGB_OgolnyObiekt, EGB_OperatTechniczny> operatTechnicznyId = null, Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmiana = null, Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmianaProcedur = null) : base(identyfikatorIIP, czyObiektAlfanumeryczny, dataAktualizacjiPrzezWykonawce, dataAktualizacjiAtrybutowPrzestrzennych, dataAktualizacjiProcedurPrzetwarzania, dostepneDokumenty, operatTechnicznyId, zmiana, zmianaProcedur)
 		{
 		}
 
@@ -189,7 +190,7 @@ namespace GMLLib2.EGiB
 	/// A share in ownership, linking a subject to a registered unit. The share is a numerator and
 	/// denominator pair.
 	/// </summary>
-	public class EGB_UdzialWeWladaniu : GeneralObject, IEntrySource
+	public class EGB_UdzialWeWladaniu : EGB_OgolnyObiekt, IEntrySource
 	{
 		public override string NazwaKlasy => StringTable.GetCachedText434();
 
@@ -208,10 +209,10 @@ namespace GMLLib2.EGiB
 		/// The old reference drops its backlinks before being replaced. The constructors assign the
 		/// fields directly and skip this step.
 		/// </summary>
-		public Reference<EGB_UdzialWeWladaniu, EGB_Podmiot> PodmiotUdzialuWeWladaniu { get => this.podmiotUdzialuWeWladaniu; set { this.podmiotUdzialuWeWladaniu?.RemoveBacklinks(); this.podmiotUdzialuWeWladaniu = value; } }
-		public Reference<EGB_UdzialWeWladaniu, EGB_JednostkaRejestrowa> PrzedmiotUdzialuWladania { get => this.przedmiotUdzialuWladania; set { this.przedmiotUdzialuWladania?.RemoveBacklinks(); this.przedmiotUdzialuWladania = value; } }
+		public Reference<EGB_UdzialWeWladaniu, EGB_Podmiot> PodmiotUdzialuWeWladaniu { get => this.podmiotUdzialuWeWladaniu; set { this.podmiotUdzialuWeWladaniu?.Detach(); this.podmiotUdzialuWeWladaniu = value; } }
+		public Reference<EGB_UdzialWeWladaniu, EGB_JednostkaRejestrowa> PrzedmiotUdzialuWladania { get => this.przedmiotUdzialuWladania; set { this.przedmiotUdzialuWladania?.Detach(); this.przedmiotUdzialuWladania = value; } }
 
-		public EGB_UdzialWeWladaniu(EGB_IdentyfikatorIIP identyfikatorIIP, DateTime? czyObiektAlfanumeryczny, DateTime? dataAktualizacjiPrzezWykonawce, EGB_RodzajWladania? rodzajWladania, Reference<EGB_UdzialWeWladaniu, EGB_Podmiot> podmiotUdzialuWeWladaniu, Reference<EGB_UdzialWeWladaniu, EGB_JednostkaRejestrowa> przedmiotUdzialuWladania, DateTime? dataAktualizacjiAtrybutowPrzestrzennych = null, DateTime? dataAktualizacjiProcedurPrzetwarzania = null, ReferenceList<GeneralObject, EGB_Dokument> dostepneDokumenty = null, ReferenceList<GeneralObject, EGB_OperatTechniczny> operatTechnicznyId = null, Reference<GeneralObject, Change> zmiana = null, Reference<GeneralObject, Change> zmianaProcedur = null, DateTime? dataWejsciaWPosiadanie = null,int? licznikUlamkaOkreslajacegoWartoscUdzialu = null, int? mianownikUlamkaOkreslajacegoWartoscUdzialu = null) : base(identyfikatorIIP, czyObiektAlfanumeryczny, dataAktualizacjiPrzezWykonawce, dataAktualizacjiAtrybutowPrzestrzennych, dataAktualizacjiProcedurPrzetwarzania, dostepneDokumenty, operatTechnicznyId, zmiana, zmianaProcedur)
+		public EGB_UdzialWeWladaniu(EGB_IdentyfikatorIIP identyfikatorIIP, DateTime? czyObiektAlfanumeryczny, DateTime? dataAktualizacjiPrzezWykonawce, EGB_RodzajWladania? rodzajWladania, Reference<EGB_UdzialWeWladaniu, EGB_Podmiot> podmiotUdzialuWeWladaniu, Reference<EGB_UdzialWeWladaniu, EGB_JednostkaRejestrowa> przedmiotUdzialuWladania, DateTime? dataAktualizacjiAtrybutowPrzestrzennych = null, DateTime? dataAktualizacjiProcedurPrzetwarzania = null, ReferenceList<EGB_OgolnyObiekt, EGB_Dokument> dostepneDokumenty = null, ReferenceList<EGB_OgolnyObiekt, EGB_OperatTechniczny> operatTechnicznyId = null, Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmiana = null, Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmianaProcedur = null, DateTime? dataWejsciaWPosiadanie = null,int? licznikUlamkaOkreslajacegoWartoscUdzialu = null, int? mianownikUlamkaOkreslajacegoWartoscUdzialu = null) : base(identyfikatorIIP, czyObiektAlfanumeryczny, dataAktualizacjiPrzezWykonawce, dataAktualizacjiAtrybutowPrzestrzennych, dataAktualizacjiProcedurPrzetwarzania, dostepneDokumenty, operatTechnicznyId, zmiana, zmianaProcedur)
 		{
 			this.rodzajWladania = rodzajWladania;
 			this.licznikUlamkaOkreslajacegoWartoscUdzialu = licznikUlamkaOkreslajacegoWartoscUdzialu;

@@ -27,7 +27,7 @@ namespace GMLLib2.EGiB
 
         private List<Etykieta> etykieta = new List<Etykieta>();
 
-        private Reference<PrezentacjaGraficzna, GeneralObject> obiektPrzedstawiany;
+        private Reference<PrezentacjaGraficzna, EGB_OgolnyObiekt> obiektPrzedstawiany;
 
         /// <summary>
         /// Nazwa klasy
@@ -95,14 +95,14 @@ namespace GMLLib2.EGiB
         /// <summary>
         /// Wskazanie obiektu przedstawianego w postaci prezentacji graficznej.
         /// </summary>
-        public Reference<PrezentacjaGraficzna, GeneralObject> ObiektPrzedstawiany
+        public Reference<PrezentacjaGraficzna, EGB_OgolnyObiekt> ObiektPrzedstawiany
         {
             get => obiektPrzedstawiany;
             set
             {
                 // The previous reference is disconnected before replacement. The constructors
                 // assign the field directly and do not go through this step.
-                obiektPrzedstawiany?.Disconnect();
+                obiektPrzedstawiany?.Detach();
                 obiektPrzedstawiany = value;
             }
         }
@@ -112,7 +112,7 @@ namespace GMLLib2.EGiB
         /// <summary>
         /// Konstruktor Klasy PrezentacjaGraficzna
         /// </summary>
-        public PrezentacjaGraficzna(string gmlId, Reference<PrezentacjaGraficzna, GeneralObject> obiektPrzedstawiany, string kodObiektu = null, List<Geometry2> geometria = null, double? katObrotu = null, double? parametrPrzeskalowania = null, List<Etykieta> etykieta = null)
+        public PrezentacjaGraficzna(string gmlId, Reference<PrezentacjaGraficzna, EGB_OgolnyObiekt> obiektPrzedstawiany, string kodObiektu = null, List<Geometry2> geometria = null, double? katObrotu = null, double? parametrPrzeskalowania = null, List<Etykieta> etykieta = null)
             : base(gmlId)
         {
             this.kodObiektu = kodObiektu;
@@ -165,7 +165,7 @@ namespace GMLLib2.EGiB
                             break;
 
                         case string name when name == StringTable.CachedText717():
-                            obiektPrzedstawiany = new Reference<PrezentacjaGraficzna, GeneralObject>(item);
+                            obiektPrzedstawiany = new Reference<PrezentacjaGraficzna, EGB_OgolnyObiekt>(item);
                             break;
 
                         default:
@@ -190,7 +190,7 @@ namespace GMLLib2.EGiB
             // Null labels add no entries, and each label's own entries are passed on.
             foreach (var item in etykieta)
                 foreach (var item2 in item?.GetEntries() ?? Enumerable.Empty<ValidationError>())
-                    yield return item2.A(this);
+                    yield return item2.WithSource(this);
         }
 
         /// <summary>

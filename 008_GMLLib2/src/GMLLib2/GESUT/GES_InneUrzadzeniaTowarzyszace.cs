@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using Temporal;
+using Point = Temporal.Point;
 
 namespace GMLLib2.GESUT
 {
@@ -165,11 +166,11 @@ namespace GMLLib2.GESUT
 			}
 		}
 
-		public override IEnumerable<ValidationError> Validate()
+		public override IEnumerable<ValidationError> GetEntries()
 		{
 			// Errors from the base class are re-owned by this object so they point at it.
-			foreach (var error in base.Validate())
-				yield return error.WithOwner(this);
+			foreach (var error in base.GetEntries())
+				yield return error.WithSource(this);
 
 			// Chambers and manholes need a shape even though the constructor leaves it optional.
 			if ((this.rodzajUrzadzenia == GES_RodzajInneUrzadzTow.UndergroundChamber || this.rodzajUrzadzenia == GES_RodzajInneUrzadzTow.ChamberAccessManhole) && this.ksztaltUrzadzenia == null)

@@ -15,7 +15,7 @@ namespace GMLLib2.GESUT
 	/// </summary>
 	public abstract class GES_Przewod : GES_ObiektGESUT, IMapFeature
 	{
-		protected Curve2 geometria;
+		protected CurveGeometry geometria;
 
 		protected GES_Funkcja? function;
 
@@ -42,7 +42,7 @@ namespace GMLLib2.GESUT
 			set
 			{
 				// A value that is not a curve throws an invalid cast here; null passes through.
-				geometria = (Curve2)value;
+				geometria = (CurveGeometry)value;
 			}
 		}
 
@@ -61,7 +61,7 @@ namespace GMLLib2.GESUT
 			}
 		}
 
-		public Curve2 Geometria
+		public CurveGeometry Geometria
 		{
 			get
 			{
@@ -97,7 +97,7 @@ namespace GMLLib2.GESUT
 			}
 		}
 
-		public GES_Przewod(GES_IdentyfikatorIIP identyfikatorIIP, DateTime? poczatekWersjiObiektu, DateTime? koniecWersjiObiektu, GES_Zrodlo? zrodlo, GES_Status? status, Curve2 geometria, DateTime? poczatekIstnienia = null, DateTime? poczatekEksploatacji = null, DateTime? koniecEksploatacji = null, string? podloga = null, GES_Eksploatacja? eksploatacja = null, string? lacznik = null, string? zrodloPozyskania = null, string? dokument = null, ReferenceList<GES_ObiektGESUT, GES_Rzedna>? powiazaniaRzedne = null, GES_Funkcja? funkcja = null, GES_Przebieg? przebieg = null)
+		public GES_Przewod(GES_IdentyfikatorIIP identyfikatorIIP, DateTime? poczatekWersjiObiektu, DateTime? koniecWersjiObiektu, GES_Zrodlo? zrodlo, GES_Status? status, CurveGeometry geometria, DateTime? poczatekIstnienia = null, DateTime? poczatekEksploatacji = null, DateTime? koniecEksploatacji = null, string? podloga = null, GES_Eksploatacja? eksploatacja = null, string? lacznik = null, string? zrodloPozyskania = null, string? dokument = null, ReferenceList<GES_ObiektGESUT, GES_Rzedna>? powiazaniaRzedne = null, GES_Funkcja? funkcja = null, GES_Przebieg? przebieg = null)
 			: base(identyfikatorIIP, poczatekWersjiObiektu, koniecWersjiObiektu, zrodlo, status, poczatekIstnienia, poczatekEksploatacji, koniecEksploatacji, podloga, eksploatacja, lacznik, zrodloPozyskania, dokument, powiazaniaRzedne)
 		{
 			this.geometria = geometria;
@@ -131,25 +131,25 @@ namespace GMLLib2.GESUT
 					}
 					else
 					{
-						geometria = Curve2.FromXmlElement((XmlElement)item.FirstChild);
+						geometria = CurveGeometry.FromXmlElement((XmlElement)item.FirstChild);
 					}
 				}
 				return;
 			}
 		}
 
-		public override IEnumerable<ValidationError> GetChildren()
+		public override IEnumerable<ValidationError> GetEntries()
 		{
-			foreach (ValidationError item in base.GetChildren())
+			foreach (ValidationError item in base.GetEntries())
 			{
 				// Base errors are re-tagged so they point at this pipe.
 				yield return item.WithSource(this);
 			}
 		}
 
-		public override XmlElement ToXml(XmlDocument xdoc)
+		public override XmlElement ToXmlElement(XmlDocument xdoc)
 		{
-			XmlElement element = base.ToXml(xdoc);
+			XmlElement element = base.ToXmlElement(xdoc);
 			// The body is renamed to the pipe tag so that pipe kinds can find it by that name and
 			// append their own fields after these.
 			XmlElement body = (XmlElement)element.GetElementsByTagName(StringTable.CachedText861())[0];

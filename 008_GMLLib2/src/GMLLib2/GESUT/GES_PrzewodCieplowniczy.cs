@@ -17,7 +17,7 @@ namespace GMLLib2.GESUT
     {
         public override string NazwaKlasy => StringTable.GetCachedText441();
 
-        public override KodKarto? KodKarto => KodKarto.SUCP;
+        public override KodKarto? KodKarto => GMLLib2.GML.Geometry.KodKarto.SUCP;
 
         /// <summary>Złączony opis przewodu</summary>
         public override string Label {
@@ -52,7 +52,7 @@ namespace GMLLib2.GESUT
         public int? Srednica { get { return this.srednica; } set { this.srednica = value; } }
 
         public GES_PrzewodCieplowniczy(GES_IdentyfikatorIIP ip,
-                             DateTime? poczatekIstnienia, DateTime? koniecIstnienia, GES_Zrodlo? zrodlo, GES_Status? status, Curve2 geometria,
+                             DateTime? poczatekIstnienia, DateTime? koniecIstnienia, GES_Zrodlo? zrodlo, GES_Status? status, CurveGeometry geometria,
                              DateTime? Od = null, DateTime? Do = null, DateTime? Indeks = null,
                              string przyczynaZmiany = null, GES_Eksploatacja? eksploatacja = null, 
                              string creationUser = null, string updatingUser = null, string externalCode = null, ReferenceList<GES_ObiektGESUT, GES_Rzedna> rzedna = null, GES_Funkcja? funkcja = null, GES_Przebieg? przebieg = null,
@@ -83,15 +83,15 @@ namespace GMLLib2.GESUT
         /// <summary>
         /// Each base entry gets this conduit as its source, lazily as the sequence is read.
         /// </summary>
-        public override IEnumerable<ValidationError> GetChildren()
+        public override IEnumerable<ValidationError> GetEntries()
         {
-            foreach (var item in base.GetChildren())
+            foreach (var item in base.GetEntries())
                 yield return item.WithSource(this);
         }
 
-        public override XmlElement ToXml(XmlDocument doc)
+        public override XmlElement ToXmlElement(XmlDocument doc)
         {
-            XmlElement ogolne = base.ToXml(doc);
+            XmlElement ogolne = base.ToXmlElement(doc);
             // The first matching descendant in document order, created by base.ToXml, is the one
             // renamed.
             XmlElement przewod = (XmlElement)ogolne.GetElementsByTagName(StringTable.GetCachedText1120())[0];

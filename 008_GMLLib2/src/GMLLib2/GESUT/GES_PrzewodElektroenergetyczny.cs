@@ -119,7 +119,7 @@ namespace GMLLib2.GESUT
                 GES_IdentyfikatorIIP idIIP,
                 DateTime? poczatekWersjiObiektu, DateTime? koniecWersjiObiektu,
                 GES_Zrodlo? zrodlo, GES_Status? status,
-                Curve2 geometria,
+                CurveGeometry geometria,
                 DateTime? poczatekIstnienia = null, DateTime? koniecIstnienia = null, DateTime? dataWeryfikacjiDanych = null, string? wspolrzedneX_AZ = null,
                 GES_Eksploatacja? eksploatacja = null, string? wlasciciel = null, string? uzytkownik = null, string? ochrona = null,
                 ReferenceList<GES_ObiektGESUT, GES_Rzedna>? listRzedne = null,
@@ -158,19 +158,19 @@ namespace GMLLib2.GESUT
         /// <summary>
         /// Sprawdź poprawność
         /// </summary>
-        public override IEnumerable<ValidationError> GetChildren()
+        public override IEnumerable<ValidationError> GetEntries()
         {
             // There are no checks of its own, only base errors re-tagged with this object as their
             // source.
-            foreach (ValidationError? error in base.GetChildren())
-                yield return error.AppendToSource(this);
+            foreach (ValidationError? error in base.GetEntries())
+                yield return error.WithSource(this);
         }
         /// <summary>
         /// Zapis do pliku GML
         /// </summary>
-        public override XmlElement ToXml(XmlDocument doc)
+        public override XmlElement ToXmlElement(XmlDocument doc)
         {
-            var element = base.ToXml(doc);
+            var element = base.ToXmlElement(doc);
             #region Składowe typu ps:PrzewodElektroenergetycznyType
             // This renames the first ps:EnergetykaODN from the base output, and the type is
             // appended to the returned element. Without a match, XmlNodeList yields null.

@@ -98,7 +98,7 @@ namespace GMLLib2.GESUT
             GES_IdentyfikatorIIP idIIP,
             DateTime? poczatekWersjiObiektu, DateTime? koniecWersjiObiektu,
             GES_Zrodlo? zrodlo, GES_Status? status,
-            Curve2 geometria,
+            CurveGeometry geometria,
             DateTime? poczatekIstnienia = null, DateTime? koniecIstnienia = null, DateTime? dataWeryfikacjiDanych = null, string? wspolrzedneX_AZ = null,
             GES_Eksploatacja? eksploatacja = null, string? wlasciciel = null, string? uzytkownik = null, string? ochrona = null,
             ReferenceList<GES_ObiektGESUT, GES_Rzedna>? listRzedne = null,
@@ -143,19 +143,19 @@ namespace GMLLib2.GESUT
         /// <summary>
         /// Sprawdź poprawność
         /// </summary>
-        public override IEnumerable<ValidationError> GetChildren()
+        public override IEnumerable<ValidationError> GetEntries()
         {
             // There are no checks of its own, so a missing diameter raises no error here, unlike
             // in the sewer pipe.
-            foreach (ValidationError? error in base.GetChildren())
-                yield return error.AppendToSource(this);
+            foreach (ValidationError? error in base.GetEntries())
+                yield return error.WithSource(this);
         }
         /// <summary>
         /// Zapis do pliku GML
         /// </summary>
-        public override XmlElement ToXml(XmlDocument doc)
+        public override XmlElement ToXmlElement(XmlDocument doc)
         {
-            var element = base.ToXml(doc);
+            var element = base.ToXmlElement(doc);
             #region Składowe typu ps:PrzewodGazowyType
             // This renames the first ps:GazociagODN from the base output, and appends must go to
             // the element RenameElement returns. With no match, XmlNodeList yields null.

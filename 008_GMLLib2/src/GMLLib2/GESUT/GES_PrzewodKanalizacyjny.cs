@@ -133,7 +133,7 @@ namespace GMLLib2.GESUT
             GES_IdentyfikatorIIP idIIP,
             DateTime? poczatekWersjiObiektu, DateTime? koniecWersjiObiektu,
             GES_Zrodlo? zrodlo, GES_Status? status,
-            Curve2 geometria,
+            CurveGeometry geometria,
             DateTime? poczatekIstnienia = null, DateTime? koniecIstnienia = null, DateTime? dataWeryfikacjiDanych = null, string? wspolrzedneX_AZ = null,
             GES_Eksploatacja? eksploatacja = null, string? wlasciciel = null, string? uzytkownik = null, string? ochrona = null,
             ReferenceList<GES_ObiektGESUT, GES_Rzedna>? listRzedne = null,
@@ -190,11 +190,11 @@ namespace GMLLib2.GESUT
         /// <summary>
         /// Sprawdź poprawność
         /// </summary>
-        public override IEnumerable<ValidationError> GetChildren()
+        public override IEnumerable<ValidationError> GetEntries()
         {
             // Base errors come first, each tagged with this object as its source.
-            foreach (ValidationError? error in base.GetChildren())
-                yield return error.AppendToSource(this);
+            foreach (ValidationError? error in base.GetEntries())
+                yield return error.WithSource(this);
 
             // Error 250 fires only when the diameter is exactly 0 and the dimensions are not both
             // 1. A null diameter never fires it, because a lifted comparison with null is false.
@@ -215,9 +215,9 @@ namespace GMLLib2.GESUT
         /// <summary>
         /// Zapis do pliku GML
         /// </summary>
-        public override XmlElement ToXml(XmlDocument doc)
+        public override XmlElement ToXmlElement(XmlDocument doc)
         {
-            var element = base.ToXml(doc);
+            var element = base.ToXmlElement(doc);
             #region Składowe typu ps:PrzewodKanalizacyjnyType
             // This takes the first element whose exact qualified name is ps:KanalizacjaODN, so
             // base.ToXml must produce that prefix. XmlNodeList yields null when nothing matches.

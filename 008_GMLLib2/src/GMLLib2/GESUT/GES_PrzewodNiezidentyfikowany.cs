@@ -58,7 +58,7 @@ namespace GMLLib2.GESUT {
 			set => srednica = value;
 		}
 		/// <inheritdoc/>
-		public GES_PrzewodNiezidentyfikowany(GES_IdentyfikatorIIP IIPId, System.DateTime? dataWprowadzenia, System.DateTime? dataAktualizacji, GES_Zrodlo? zrodlo, GES_Status? status, global::Temporal.Curve2 koordynaty, System.DateTime? DataOstatniegoSprawdzenia = null, System.DateTime? DataOstatniejEksploatacji = null, System.DateTime? DataLikwidacji = null, string OsobaOdpowiedzialna = null, GES_Eksploatacja? eksploatacja = null, string nazwa = null, string InstytucjaWprowadzajaca = null, string InstytucjaOdpowiedzialna = null, GMLLib2.GML.ReferenceList<GES_ObiektGESUT, GES_Rzedna> rzedna = null, GES_Funkcja? funkcja = null, GES_Przebieg? przebieg = null, int? srednica = null) : base(IIPId, dataWprowadzenia, dataAktualizacji, zrodlo, status, koordynaty, DataOstatniegoSprawdzenia, DataOstatniejEksploatacji, DataLikwidacji, OsobaOdpowiedzialna, eksploatacja, nazwa, InstytucjaWprowadzajaca, InstytucjaOdpowiedzialna, rzedna, funkcja, przebieg) {
+		public GES_PrzewodNiezidentyfikowany(GES_IdentyfikatorIIP IIPId, System.DateTime? dataWprowadzenia, System.DateTime? dataAktualizacji, GES_Zrodlo? zrodlo, GES_Status? status, global::Temporal.CurveGeometry koordynaty, System.DateTime? DataOstatniegoSprawdzenia = null, System.DateTime? DataOstatniejEksploatacji = null, System.DateTime? DataLikwidacji = null, string OsobaOdpowiedzialna = null, GES_Eksploatacja? eksploatacja = null, string nazwa = null, string InstytucjaWprowadzajaca = null, string InstytucjaOdpowiedzialna = null, GMLLib2.GML.ReferenceList<GES_ObiektGESUT, GES_Rzedna> rzedna = null, GES_Funkcja? funkcja = null, GES_Przebieg? przebieg = null, int? srednica = null) : base(IIPId, dataWprowadzenia, dataAktualizacji, zrodlo, status, koordynaty, DataOstatniegoSprawdzenia, DataOstatniejEksploatacji, DataLikwidacji, OsobaOdpowiedzialna, eksploatacja, nazwa, InstytucjaWprowadzajaca, InstytucjaOdpowiedzialna, rzedna, funkcja, przebieg) {
 			this.srednica = srednica;
 
 		}
@@ -72,14 +72,14 @@ namespace GMLLib2.GESUT {
 			}
 		}
 		///<inheritdoc/>
-		public override IEnumerable<ValidationError> GetChildren() {
+		public override IEnumerable<ValidationError> GetEntries() {
 			// Each inherited validation error is tagged with this line as its source.
-			foreach (var item in base.GetChildren()) yield return item.WithSource(this);
+			foreach (var item in base.GetEntries()) yield return item.WithSource(this);
 		}
 
 		///<inheritdoc/>
-		public override XmlElement ToXml(XmlDocument xd) {
-			var el = base.ToXml(xd);
+		public override XmlElement ToXmlElement(XmlDocument xd) {
+			var el = base.ToXmlElement(xd);
 
 			// The base output must contain this element. The first match anywhere below the root
 			// is renamed for this class.

@@ -17,7 +17,7 @@ namespace GMLLib2.GESUT
     {
         public override string NazwaKlasy => StringTable.GetCachedText443();
 
-        public override KodKarto? KodKarto => KodKarto.SUSP;
+        public override KodKarto? KodKarto => GMLLib2.GML.Geometry.KodKarto.SUSP;
 
         /// <summary>Złączony opis przewodu</summary>
         public override string Label {
@@ -52,7 +52,7 @@ namespace GMLLib2.GESUT
         public int? Srednica { get { return this.srednica; } set { this.srednica = value; } }
 
         public GES_PrzewodSpecjalny(GES_IdentyfikatorIIP ip,
-                             DateTime? poczatekIstnienia, DateTime? koniecIstnienia, GES_Zrodlo? zrodlo, GES_Status? status, Curve2 geometria,
+                             DateTime? poczatekIstnienia, DateTime? koniecIstnienia, GES_Zrodlo? zrodlo, GES_Status? status, CurveGeometry geometria,
                              DateTime? Od = null, DateTime? Do = null, DateTime? Indeks = null,
                              string przyczynaZmiany = null, GES_Eksploatacja? eksploatacja = null, 
                              string creationUser = null, string updatingUser = null, string externalCode = null, ReferenceList<GES_ObiektGESUT, GES_Rzedna> rzedna = null, GES_Funkcja? funkcja = null, GES_Przebieg? przebieg = null,
@@ -84,15 +84,15 @@ namespace GMLLib2.GESUT
         /// The iterator is lazy. Each base entry is re-tagged with this conduit as its source only
         /// when enumerated.
         /// </summary>
-        public override IEnumerable<ValidationError> GetChildren()
+        public override IEnumerable<ValidationError> GetEntries()
         {
-            foreach (var item in base.GetChildren())
+            foreach (var item in base.GetEntries())
                 yield return item.WithSource(this);
         }
 
-        public override XmlElement ToXml(XmlDocument doc)
+        public override XmlElement ToXmlElement(XmlDocument doc)
         {
-            XmlElement ogolne = base.ToXml(doc);
+            XmlElement ogolne = base.ToXmlElement(doc);
             // Takes the first descendant with this tag in document order, which base.ToXml is
             // expected to create.
             XmlElement przewod = (XmlElement)ogolne.GetElementsByTagName(StringTable.GetCachedText1120())[0];

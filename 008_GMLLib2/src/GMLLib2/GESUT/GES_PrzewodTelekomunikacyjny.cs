@@ -21,7 +21,7 @@ namespace GMLLib2.GESUT
         /// Only Underground gives SUTP. Aboveground, other values and a null routing all give
         /// SUTPB.
         /// </summary>
-        public override KodKarto? KodKarto => przebieg == GES_Przebieg.Underground ? KodKarto.SUTP : KodKarto.SUTPB;
+        public override KodKarto? KodKarto => przebieg == GES_Przebieg.Underground ? GMLLib2.GML.Geometry.KodKarto.SUTP : GMLLib2.GML.Geometry.KodKarto.SUTPB;
 
         /// <summary>Złączony opis przewodu</summary>
         public override string Label {
@@ -60,7 +60,7 @@ namespace GMLLib2.GESUT
         /// be null.
         /// </summary>
         public GES_PrzewodTelekomunikacyjny(GES_IdentyfikatorIIP ip,
-                             DateTime? poczatekIstnienia, DateTime? koniecIstnienia, GES_Zrodlo? zrodlo, GES_Status? status, Curve2 geometria,
+                             DateTime? poczatekIstnienia, DateTime? koniecIstnienia, GES_Zrodlo? zrodlo, GES_Status? status, CurveGeometry geometria,
                              bool? wiazka, DateTime? Od = null, DateTime? Do = null, DateTime? Indeks = null,
                              string przyczynaZmiany = null, GES_Eksploatacja? eksploatacja = null,
                              string creationUser = null, string updatingUser = null, string externalCode = null, ReferenceList<GES_ObiektGESUT, GES_Rzedna> rzedna = null, GES_Funkcja? funkcja = null, GES_Przebieg? przebieg = null,
@@ -93,15 +93,15 @@ namespace GMLLib2.GESUT
         /// Entries from base are re-tagged with this conduit as their source, lazily on
         /// enumeration.
         /// </summary>
-        public override IEnumerable<ValidationError> GetChildren()
+        public override IEnumerable<ValidationError> GetEntries()
         {
-            foreach (var item in base.GetChildren())
+            foreach (var item in base.GetEntries())
                 yield return item.WithSource(this);
         }
 
-        public override XmlElement ToXml(XmlDocument doc)
+        public override XmlElement ToXmlElement(XmlDocument doc)
         {
-            XmlElement ogolne = base.ToXml(doc);
+            XmlElement ogolne = base.ToXmlElement(doc);
             // Uses the first descendant with this tag, in document order, built by base.ToXml.
             XmlElement przewod = (XmlElement)ogolne.GetElementsByTagName(StringTable.GetCachedText1120())[0];
             // Appends must target the element returned by the rename.

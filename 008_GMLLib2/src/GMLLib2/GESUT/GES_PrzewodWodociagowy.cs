@@ -101,7 +101,7 @@ namespace GMLLib2.GESUT
 			}
 		}
 
-		public GES_PrzewodWodociagowy(GES_IdentyfikatorIIP identyfikatorIIP, DateTime? poczatekWersjiObiektu, DateTime? koniecWersjiObiektu, GES_Zrodlo? zrodlo, GES_Status? status, Curve2 geometria, DateTime? poczatekIstnienia = null, DateTime? poczatekEksploatacji = null, DateTime? koniecEksploatacji = null, string? podloga = null, GES_Eksploatacja? eksploatacja = null, string? lacznik = null, string? zrodloPozyskania = null, string? dokument = null, ReferenceList<GES_ObiektGESUT, GES_Rzedna>? powiazaniaRzedne = null, GES_Funkcja? funkcja = null, GES_Przebieg? przebieg = null, GES_TypSUWP? typPrzewodu = null, int? srednica = null)
+		public GES_PrzewodWodociagowy(GES_IdentyfikatorIIP identyfikatorIIP, DateTime? poczatekWersjiObiektu, DateTime? koniecWersjiObiektu, GES_Zrodlo? zrodlo, GES_Status? status, CurveGeometry geometria, DateTime? poczatekIstnienia = null, DateTime? poczatekEksploatacji = null, DateTime? koniecEksploatacji = null, string? podloga = null, GES_Eksploatacja? eksploatacja = null, string? lacznik = null, string? zrodloPozyskania = null, string? dokument = null, ReferenceList<GES_ObiektGESUT, GES_Rzedna>? powiazaniaRzedne = null, GES_Funkcja? funkcja = null, GES_Przebieg? przebieg = null, GES_TypSUWP? typPrzewodu = null, int? srednica = null)
 			: base(identyfikatorIIP, poczatekWersjiObiektu, koniecWersjiObiektu, zrodlo, status, geometria, poczatekIstnienia, poczatekEksploatacji, koniecEksploatacji, podloga, eksploatacja, lacznik, zrodloPozyskania, dokument, powiazaniaRzedne, funkcja, przebieg)
 		{
 			this.typPrzewodu = typPrzewodu;
@@ -137,18 +137,18 @@ namespace GMLLib2.GESUT
 			}
 		}
 
-		public override IEnumerable<ValidationError> GetChildren()
+		public override IEnumerable<ValidationError> GetEntries()
 		{
-			foreach (ValidationError item in base.GetChildren())
+			foreach (ValidationError item in base.GetEntries())
 			{
 				// Base errors are re-tagged so they point at this pipe.
 				yield return item.WithSource(this);
 			}
 		}
 
-		public override XmlElement ToXml(XmlDocument xdoc)
+		public override XmlElement ToXmlElement(XmlDocument xdoc)
 		{
-			XmlElement element = base.ToXml(xdoc);
+			XmlElement element = base.ToXmlElement(xdoc);
 			// This finds the body by the name the base pipe gave it, so it depends on the base
 			// renaming it first.
 			XmlElement body = (XmlElement)element.GetElementsByTagName(StringTable.GetPipeTagName())[0];

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using Temporal;
+using Point = Temporal.Point;
 
 namespace GMLLib2.GESUT
 {
@@ -87,27 +88,27 @@ namespace GMLLib2.GESUT
             }
         }
 
-        public override IEnumerable<ValidationError> GetChildren()
+        public override IEnumerable<ValidationError> GetEntries()
         {
-            // Base warnings come first, each passed through A with this object.
-            foreach (var notyfikacja in base.GetChildren())
-                yield return notyfikacja.A(this);
+            // Base warnings come first, each passed through WithSource with this object.
+            foreach (var notyfikacja in base.GetEntries())
+                yield return notyfikacja.WithSource(this);
 
             // A null geometry also fails the Point test, so it is reported with a null key. When
             // no type is set, none of the checks below fire.
             if (this.rodzajUrzadzenia == GES_RodzajUrzadzCiepl.ValveGate && !(this.geometria is Point))
                 yield return new ValidationError(300, this, StringTable.CachedText509(), this.geometria?.GetKey(), null, null, null, null);
 
-            if (this.rodzajUrzadzenia == GES_RodzajUrzadzCiepl.TechnicalDevice && !(this.geometria is Point) && !(this.geometria is Curve2) && !(this.geometria is PolygonSurface))
+            if (this.rodzajUrzadzenia == GES_RodzajUrzadzCiepl.TechnicalDevice && !(this.geometria is Point) && !(this.geometria is CurveGeometry) && !(this.geometria is PolygonSurface))
                 yield return new ValidationError(301, this, StringTable.CachedText509(), this.geometria?.GetKey(), null, null, null, null);
 
             // Null and empty notes are both treated as missing.
             if ((this.rodzajUrzadzenia == GES_RodzajUrzadzCiepl.TechnicalDevice) && string.IsNullOrEmpty(this.informacjaDodatkowa))
                 yield return new ValidationError(302, this, StringTable.CachedText849(), StringTable.ky(), null, null, null, null);
         }
-        public override XmlElement ToXml(XmlDocument vXmlDoc)
+        public override XmlElement ToXmlElement(XmlDocument vXmlDoc)
         {
-            var item = base.ToXml(vXmlDoc);
+            var item = base.ToXmlElement(vXmlDoc);
             // The base output is reused. The first element with this tag is renamed, and the type
             // goes onto the element RenameElement returns, so it lands after the base children.
             var woobj = (XmlElement)item.GetElementsByTagName(StringTable.kY())[0];

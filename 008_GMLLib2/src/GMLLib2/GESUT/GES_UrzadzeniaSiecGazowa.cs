@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using Temporal;
+using Point = Temporal.Point;
 
 namespace GMLLib2.GESUT
 {
@@ -94,11 +95,11 @@ namespace GMLLib2.GESUT
             }
         }
 
-        public override IEnumerable<ValidationError> GetChildren()
+        public override IEnumerable<ValidationError> GetEntries()
         {
-            // Base warnings are yielded first, each passed through A with this object.
-            foreach (var notyfikacja in base.GetChildren())
-                yield return notyfikacja.A(this);
+            // Base warnings are yielded first, each passed through WithSource with this object.
+            foreach (var notyfikacja in base.GetEntries())
+                yield return notyfikacja.WithSource(this);
 
             // Each check is independent and tests one type. A null geometry fails every `is` test,
             // so it is reported with a null key. With no type set, nothing is added here.
@@ -113,16 +114,16 @@ namespace GMLLib2.GESUT
             if (this.rodzajUrzadzenia == GES_RodzajUrzadzGaz.GasCabinet && !(this.geometria is Point) && !(this.geometria is PolygonSurface))
                 yield return new ValidationError(292, this, StringTable.CachedText509(), this.geometria?.GetKey(), null, null, null, null);
 
-            if (this.rodzajUrzadzenia == GES_RodzajUrzadzGaz.TechnicalDevice && !(this.geometria is Point) && !(this.geometria is Curve2) && !(this.geometria is PolygonSurface))
+            if (this.rodzajUrzadzenia == GES_RodzajUrzadzGaz.TechnicalDevice && !(this.geometria is Point) && !(this.geometria is CurveGeometry) && !(this.geometria is PolygonSurface))
                 yield return new ValidationError(293, this, StringTable.CachedText509(), this.geometria?.GetKey(), null, null, null, null);
 
             // A technical device needs a non-empty note. Null and "" both count as missing.
             if (this.rodzajUrzadzenia == GES_RodzajUrzadzGaz.TechnicalDevice && string.IsNullOrEmpty(this.informacjaDodatkowa))
                 yield return new ValidationError(294, this, StringTable.CachedText849(), StringTable.ky(), null, null, null, null);
         }
-        public override XmlElement ToXml(XmlDocument vXmlDoc)
+        public override XmlElement ToXmlElement(XmlDocument vXmlDoc)
         {
-            var item = base.ToXml(vXmlDoc);
+            var item = base.ToXmlElement(vXmlDoc);
             // Builds on the base output. The first element with this tag is renamed, and the type
             // is appended to the returned element after the base children. An unset type passes
             // null as the value.

@@ -1,6 +1,5 @@
 using App.Geometry;
 using App.Localization;
-using GMLLib2.DataChannel.GeoDBX;
 using GMLLib2.GML;
 using GMLLib2.GML.Geometry;
 using System;
@@ -94,9 +93,9 @@ namespace GMLLib2.GESUT
         /// Yields the validation errors for this device: first the base errors, re-tagged with this
         /// object as source, then the checks below.
         /// </summary>
-        public override IEnumerable<ValidationError> GetChildren()
+        public override IEnumerable<ValidationError> GetEntries()
         {
-            foreach (var item in base.GetChildren()) yield return item.WithSource(this);
+            foreach (var item in base.GetEntries()) yield return item.WithSource(this);
             // Valves, hydrants, fountains and both well kinds must be points. A missing geometry
             // fails too. Pump houses get no geometry check here.
             if ((rodzajUrzadzenia == GES_RodzajUrzadzWod.ValveGate ||
@@ -108,7 +107,7 @@ namespace GMLLib2.GESUT
                 yield return new ValidationError(260, this, Wspolne.aplikacjaGeometriaLiniowa, geometria?.GetKey());
             // A technical device may be a point, a curve or a polygon surface.
             if (rodzajUrzadzenia == GES_RodzajUrzadzWod.TechnicalDevice &&
-                !(geometria is Temporal.Point || geometria is Temporal.Curve2 || geometria is Temporal.PolygonSurface))
+                !(geometria is Temporal.Point || geometria is Temporal.CurveGeometry || geometria is Temporal.PolygonSurface))
                 yield return new ValidationError(261, this, Wspolne.aplikacjaGeometriaLiniowa, geometria?.GetKey());
             // A technical device must also carry additional information. An empty string counts as
             // missing.
@@ -120,9 +119,9 @@ namespace GMLLib2.GESUT
         /// Renames the element built by the base and appends the device kind after the content the
         /// base wrote.
         /// </summary>
-        public override XmlElement ToXml(XmlDocument doc)
+        public override XmlElement ToXmlElement(XmlDocument doc)
         {
-            var result = base.ToXml(doc);
+            var result = base.ToXmlElement(doc);
             var element = (System.Xml.XmlElement)result.GetElementsByTagName(Wspolne.aplikacjaUrzadzenieWodociagowe).Item(0);
             element = (System.Xml.XmlElement)element.RenameElement(Wspolne.aplikacjaDaneUrzadzenia, Wspolne.nsSIUUrzadzenia);
             element.AppendGmlElement(Wspolne.aplikacjaRodzajUrzadzenia, rodzajUrzadzenia?.ToString());

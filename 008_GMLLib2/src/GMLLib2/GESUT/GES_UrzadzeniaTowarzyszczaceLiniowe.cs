@@ -2,7 +2,7 @@ using App.Geometry;
 using App.Localization;
 using GMLLib2.GML.Geometry;
 using GMLLib2.GML;
-using GMLLib2.DataChannel.GeoDBX;
+using Temporal;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -150,9 +150,9 @@ namespace GMLLib2.GESUT
         /// Base errors are re-tagged with this object as their source before the checks specific to
         /// this type.
         /// </summary>
-        public override IEnumerable<ValidationError> GetValidationErrors()
+        public override IEnumerable<ValidationError> GetEntries()
         {
-            foreach (var item in base.GetValidationErrors()) yield return item.WithSource(this);
+            foreach (var item in base.GetEntries()) yield return item.WithSource(this);
             // A diameter of 0 is accepted only when both dimensions are exactly 1. For example,
             // diameter 0 with vertical 1 and horizontal 2 raises error 230.
             if (srednica == 0 && !(wymiarPionowy == 1 && wymiarPoziomy == 1))
@@ -164,7 +164,7 @@ namespace GMLLib2.GESUT
             // Channels and casings must be curves. A missing geometry also fails, and then the key
             // passed is null.
             if ((rodzajUrzadzenia == GES_RodzUrzadzTowLiniowe.TechnologicalChannel || rodzajUrzadzenia == GES_RodzUrzadzTowLiniowe.ProtectiveCasing) &&
-                !(geometria is Temporal.Curve2 || geometria is CurveGeometry))
+                !(geometria is Temporal.CurveGeometry || geometria is CurveGeometry))
                 yield return new ValidationError(232, this, Wspolne.aplikacjaGeometriaLiniowa, geometria?.GetKey());
         }
 
@@ -173,9 +173,9 @@ namespace GMLLib2.GESUT
         /// the device namespace, and filled in. The order of the appends sets the element order in
         /// the output.
         /// </summary>
-        public override System.Xml.XmlElement ToXml(System.Xml.XmlDocument doc)
+        public override System.Xml.XmlElement ToXmlElement(System.Xml.XmlDocument doc)
         {
-            var result = base.ToXml(doc);
+            var result = base.ToXmlElement(doc);
             var element = (System.Xml.XmlElement)result.GetElementsByTagName(Wspolne.GUPUrzadzeniaTowarzyszaceLiniowe).Item(0);
             element = (System.Xml.XmlElement)element.RenameElement(Wspolne.aplikacjaDaneUrzadzenia, Wspolne.nsSIUUrzadzenia);
             element.AppendGmlElement(StringTable.CachedText515(), geometria);

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using Temporal;
+using Point = Temporal.Point;
 
 namespace GMLLib2.GESUT
 {
@@ -205,10 +206,10 @@ namespace GMLLib2.GESUT
         }
 
         /// <inheritdoc cref="GES_ObiektGESUT"/>
-        public override IEnumerable<ValidationError> GetChildren()
+        public override IEnumerable<ValidationError> GetEntries()
         {
             // Errors from the base are re-sourced to this object before the shape rule is added.
-            foreach (var errorMessage in base.GetChildren())
+            foreach (var errorMessage in base.GetEntries())
                 yield return errorMessage.WithSource(this);
 
             // Only point geometry requires a shape. Surface geometry, or no geometry at all,
@@ -218,9 +219,9 @@ namespace GMLLib2.GESUT
         }
 
         /// <inheritdoc cref="GES_ObiektGESUT"/>
-        public override XmlElement ToXml(XmlDocument document)
+        public override XmlElement ToXmlElement(XmlDocument document)
         {
-            var result = base.ToXml(document);
+            var result = base.ToXmlElement(document);
             // The base output names its root after the parent class. It is found by that name and
             // renamed to this class's element name. A subclass repeats the same step against the
             // new name, so each level must use the name the level below gave it.

@@ -1,9 +1,5 @@
 using App.Geometry;
 using GMLLib2.GML;
-using GMLLib2.GML.GMLClass;
-using GMLLib2.LOD0_PART2;
-using GMLLib2.Files;
-using GMLLib2.XSD.Base;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -80,7 +76,7 @@ namespace GMLLib2.RCN
         {
             get
             {
-                return idRCN;
+                return idRCN ?? idIIP;
             }
             set
             {
@@ -209,7 +205,7 @@ namespace GMLLib2.RCN
                 // document reference does not stay linked to this transaction. The
                 // null-conditional call lets the first assignment through when nothing was set
                 // yet.
-                podstawaPrawna?.LinkClear();
+                podstawaPrawna?.Detach();
                 podstawaPrawna = value;
             }
         }
@@ -310,9 +306,9 @@ namespace GMLLib2.RCN
         /// element inside it, renames it into the RCN namespace and appends the transaction's own
         /// properties.
         /// </summary>
-        public override XmlElement ToXml(XmlDocument xmldoc)
+        public override XmlElement ToXmlElement(XmlDocument xmldoc)
         {
-            XmlElement obiektGML = base.ToXml(xmldoc);
+            XmlElement obiektGML = base.ToXmlElement(xmldoc);
 
             // RCN_Transakcja
             XmlElement transakcja = (XmlElement)obiektGML.GetElementsByTagName(RCN_GMLConsts.RCN_Transakcja)[0];
@@ -320,7 +316,7 @@ namespace GMLLib2.RCN
             // The rest of the method appends to the element returned by the rename, not the one
             // found above. Appending to the earlier variable would put the children on the element
             // that was renamed away.
-            transakcja = (XmlElement)transakcja.RenameElement(RCN_GMLConsts.rcn, GMLConsts.RCN);
+            transakcja = (XmlElement)transakcja.RenameElement(RCN_GMLConsts.rcn + ":" + RCN_GMLConsts.RCN_Transakcja, GMLConsts.RCN);
 
             // Oznaczenie transakcji
             transakcja.AppendGmlElement(RCN_GMLConsts.oznaczenieTransakcji, oznaczenieTransakcji);
@@ -534,7 +530,7 @@ namespace GMLLib2.RCN
         {
             // The element is created in the RCN namespace with the rcn prefix. Its children are
             // appended below in the order localId, namespace, versionId.
-            XmlElement obiektGML = xmldoc.CreateElement(RCN_GMLConsts.localId, RCN_GMLConsts.rcn, GMLConsts.RCN);
+            XmlElement obiektGML = xmldoc.CreateElement(RCN_GMLConsts.rcn, RCN_GMLConsts.localId, GMLConsts.RCN);
             obiektGML.AppendGmlElement(RCN_GMLConsts.localId, lokalnyId);
 
             obiektGML.AppendGmlElement(RCN_GMLConsts.nameSpace, przestrzenNazw);
@@ -670,16 +666,16 @@ namespace GMLLib2.RCN
         /// Follows the same steps as RCN_Transakcja.ToXml: find the element built by the base,
         /// rename it into the RCN namespace, then append the fields in schema order.
         /// </summary>
-        public override XmlElement ToXml(XmlDocument xmldoc)
+        public override XmlElement ToXmlElement(XmlDocument xmldoc)
         {
-            XmlElement obiektGML = base.ToXml(xmldoc);
+            XmlElement obiektGML = base.ToXmlElement(xmldoc);
 
             // RCN_Dokument
             XmlElement dokument = (XmlElement)obiektGML.GetElementsByTagName(RCN_GMLConsts.RCN_Dokument)[0];
 
             // As in RCN_Transakcja.ToXml, the appends below target the element returned by the
             // rename.
-            dokument = (XmlElement)dokument.RenameElement(RCN_GMLConsts.rcn, GMLConsts.RCN);
+            dokument = (XmlElement)dokument.RenameElement(RCN_GMLConsts.rcn + ":" + RCN_GMLConsts.RCN_Dokument, GMLConsts.RCN);
 
             // Oznaczenie dokumentu
             dokument.AppendGmlElement(RCN_GMLConsts.oznaczenieDokumentu, oznaczenieDokumentu);

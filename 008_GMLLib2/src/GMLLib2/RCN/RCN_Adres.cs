@@ -86,9 +86,9 @@ namespace GMLLib2.RCN
             /// fixed tag, so the base output must contain one. Children go in fixed order:
             /// locality, street, number.
             /// </summary>
-            public override XmlElement Gml(XmlDocument doc)
+            public override XmlElement ToXmlElement(XmlDocument doc)
             {
-                XmlElement __result = base.Gml(doc);
+                XmlElement __result = base.ToXmlElement(doc);
                 XmlElement adres = (XmlElement)__result.GetElementsByTagName(StringTable.CachedText582())[0];
                 adres = (XmlElement)GmlXmlExtensions.RenameElement(adres, StringTable.CachedText685(), StringTable.GetCachedText070());
                 // Locality is appended unconditionally; street and number are skipped when null.

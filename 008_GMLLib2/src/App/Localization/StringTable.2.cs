@@ -1,0 +1,391 @@
+namespace App.Localization
+{
+    internal partial class StringTable
+    {
+        /// <summary>
+        /// The packed text data of this table. It is not part of the sources, so the table stays
+        /// blank: no bytes are held, and every slot of Cache starts as an empty text.
+        /// </summary>
+        internal static byte[] EncodedData;
+
+        /// <summary>
+        /// One slot per accessor. A null slot would mean "not decoded yet"; here every slot is filled
+        /// with an empty text when the table is first used, so DecodeAndCache is never reached.
+        /// </summary>
+        internal static string[] Cache;
+
+        static StringTable()
+        {
+            EncodedData = new byte[0];
+            Cache = new string[SlotCount];
+            for (int i = 0; i < Cache.Length; i++) Cache[i] = string.Empty;
+        }
+
+        /// <summary>
+        /// Decodes one slice of EncodedData (offset and length in bytes) and stores it under the
+        /// given index, so the next call for that index returns the stored text.
+        /// </summary>
+        private static string DecodeAndCache(int index, int offset, int length)
+        {
+            string value = System.Text.Encoding.UTF8.GetString(EncodedData, offset, length);
+            Cache[index] = value;
+            return value;
+        }
+
+        /// <summary>
+        /// Accessors that callers use and no file of the table declares. The numbered ones keep the
+        /// slot their number gives where that slot is free; the others take slots of their own
+        /// after the last one. Their offsets and lengths are lost with the data, so each reads an
+        /// empty slice.
+        /// </summary>
+        public static string GetCachedText000() => Cache[0] ?? DecodeAndCache(0, 0, 0);
+        public static string GetCachedText001() => Cache[1] ?? DecodeAndCache(1, 0, 0);
+        public static string GetCachedText002() => Cache[2] ?? DecodeAndCache(2, 0, 0);
+        public static string GetCachedText003() => Cache[3] ?? DecodeAndCache(3, 0, 0);
+        public static string GetCachedText004() => Cache[4] ?? DecodeAndCache(4, 0, 0);
+        public static string GetCachedText005() => Cache[5] ?? DecodeAndCache(5, 0, 0);
+        public static string GetCachedText006() => Cache[6] ?? DecodeAndCache(6, 0, 0);
+        public static string GetCachedText007() => Cache[7] ?? DecodeAndCache(7, 0, 0);
+        public static string GetCachedText008() => Cache[8] ?? DecodeAndCache(8, 0, 0);
+        public static string GetCachedText009() => Cache[9] ?? DecodeAndCache(9, 0, 0);
+        public static string GetCachedText010() => Cache[10] ?? DecodeAndCache(10, 0, 0);
+        public static string GetCachedText011() => Cache[11] ?? DecodeAndCache(11, 0, 0);
+        public static string GetCachedText012() => Cache[12] ?? DecodeAndCache(12, 0, 0);
+        public static string GetCachedText013() => Cache[13] ?? DecodeAndCache(13, 0, 0);
+        public static string GetCachedText014() => Cache[14] ?? DecodeAndCache(14, 0, 0);
+        public static string GetCachedText015() => Cache[15] ?? DecodeAndCache(15, 0, 0);
+        public static string GetCachedText016() => Cache[16] ?? DecodeAndCache(16, 0, 0);
+        public static string GetCachedText017() => Cache[17] ?? DecodeAndCache(17, 0, 0);
+        public static string GetCachedText018() => Cache[18] ?? DecodeAndCache(18, 0, 0);
+        public static string GetCachedText019() => Cache[19] ?? DecodeAndCache(19, 0, 0);
+        public static string GetCachedText020() => Cache[20] ?? DecodeAndCache(20, 0, 0);
+        public static string GetCachedText021() => Cache[21] ?? DecodeAndCache(21, 0, 0);
+        public static string GetCachedText022() => Cache[22] ?? DecodeAndCache(22, 0, 0);
+        public static string GetCachedText023() => Cache[23] ?? DecodeAndCache(23, 0, 0);
+        public static string GetCachedText024() => Cache[24] ?? DecodeAndCache(24, 0, 0);
+        public static string GetCachedText025() => Cache[25] ?? DecodeAndCache(25, 0, 0);
+        public static string GetCachedText026() => Cache[26] ?? DecodeAndCache(26, 0, 0);
+        public static string GetCachedText027() => Cache[27] ?? DecodeAndCache(27, 0, 0);
+        public static string GetCachedText028() => Cache[28] ?? DecodeAndCache(28, 0, 0);
+        public static string GetCachedText029() => Cache[29] ?? DecodeAndCache(29, 0, 0);
+        public static string GetCachedText030() => Cache[30] ?? DecodeAndCache(30, 0, 0);
+        public static string GetCachedText031() => Cache[31] ?? DecodeAndCache(31, 0, 0);
+        public static string GetCachedText032() => Cache[32] ?? DecodeAndCache(32, 0, 0);
+        public static string GetCachedText033() => Cache[33] ?? DecodeAndCache(33, 0, 0);
+        public static string GetCachedText034() => Cache[34] ?? DecodeAndCache(34, 0, 0);
+        public static string GetCachedText070() => Cache[70] ?? DecodeAndCache(70, 0, 0);
+        public static string GetCachedText097() => Cache[97] ?? DecodeAndCache(97, 0, 0);
+        public static string GetCachedText098() => Cache[98] ?? DecodeAndCache(98, 0, 0);
+        public static string GetCachedText100() => Cache[100] ?? DecodeAndCache(100, 0, 0);
+        public static string GetCachedText101() => Cache[101] ?? DecodeAndCache(101, 0, 0);
+        public static string GetCachedText114() => Cache[114] ?? DecodeAndCache(114, 0, 0);
+        public static string GetCachedText321() => Cache[321] ?? DecodeAndCache(321, 0, 0);
+        public static string GetCachedText322() => Cache[322] ?? DecodeAndCache(322, 0, 0);
+        public static string GetCachedText323() => Cache[323] ?? DecodeAndCache(323, 0, 0);
+        public static string GetCachedText324() => Cache[324] ?? DecodeAndCache(324, 0, 0);
+        public static string GetCachedText325() => Cache[325] ?? DecodeAndCache(325, 0, 0);
+        public static string GetCachedText326() => Cache[326] ?? DecodeAndCache(326, 0, 0);
+        public static string GetCachedText327() => Cache[327] ?? DecodeAndCache(327, 0, 0);
+        public static string GetCachedText328() => Cache[328] ?? DecodeAndCache(328, 0, 0);
+        public static string GetCachedText329() => Cache[329] ?? DecodeAndCache(329, 0, 0);
+        public static string GetCachedText330() => Cache[330] ?? DecodeAndCache(330, 0, 0);
+        public static string GetCachedText331() => Cache[331] ?? DecodeAndCache(331, 0, 0);
+        public static string GetCachedText332() => Cache[332] ?? DecodeAndCache(332, 0, 0);
+        public static string GetCachedText333() => Cache[333] ?? DecodeAndCache(333, 0, 0);
+        public static string GetCachedText334() => Cache[334] ?? DecodeAndCache(334, 0, 0);
+        public static string GetCachedText335() => Cache[335] ?? DecodeAndCache(335, 0, 0);
+        public static string GetCachedText336() => Cache[336] ?? DecodeAndCache(336, 0, 0);
+        public static string GetCachedText337() => Cache[337] ?? DecodeAndCache(337, 0, 0);
+        public static string GetCachedText338() => Cache[338] ?? DecodeAndCache(338, 0, 0);
+        public static string GetCachedText339() => Cache[339] ?? DecodeAndCache(339, 0, 0);
+        public static string GetCachedText340() => Cache[340] ?? DecodeAndCache(340, 0, 0);
+        public static string GetCachedText341() => Cache[341] ?? DecodeAndCache(341, 0, 0);
+        public static string GetCachedText342() => Cache[342] ?? DecodeAndCache(342, 0, 0);
+        public static string GetCachedText343() => Cache[343] ?? DecodeAndCache(343, 0, 0);
+        public static string GetCachedText344() => Cache[344] ?? DecodeAndCache(344, 0, 0);
+        public static string GetCachedText345() => Cache[345] ?? DecodeAndCache(345, 0, 0);
+        public static string GetCachedText346() => Cache[346] ?? DecodeAndCache(346, 0, 0);
+        public static string GetCachedText347() => Cache[347] ?? DecodeAndCache(347, 0, 0);
+        public static string GetCachedText348() => Cache[348] ?? DecodeAndCache(348, 0, 0);
+        public static string GetCachedText349() => Cache[349] ?? DecodeAndCache(349, 0, 0);
+        public static string GetCachedText350() => Cache[350] ?? DecodeAndCache(350, 0, 0);
+        public static string GetCachedText351() => Cache[351] ?? DecodeAndCache(351, 0, 0);
+        public static string GetCachedText358() => Cache[358] ?? DecodeAndCache(358, 0, 0);
+        public static string GetCachedText359() => Cache[359] ?? DecodeAndCache(359, 0, 0);
+        public static string GetCachedText360() => Cache[360] ?? DecodeAndCache(360, 0, 0);
+        public static string GetCachedText361() => Cache[361] ?? DecodeAndCache(361, 0, 0);
+        public static string GetCachedText363() => Cache[363] ?? DecodeAndCache(363, 0, 0);
+        public static string GetCachedText364() => Cache[364] ?? DecodeAndCache(364, 0, 0);
+        public static string GetCachedText366() => Cache[366] ?? DecodeAndCache(366, 0, 0);
+        public static string GetCachedText379() => Cache[379] ?? DecodeAndCache(379, 0, 0);
+        public static string GetCachedText380() => Cache[380] ?? DecodeAndCache(380, 0, 0);
+        public static string GetCachedText381() => Cache[381] ?? DecodeAndCache(381, 0, 0);
+        public static string GetCachedText382() => Cache[382] ?? DecodeAndCache(382, 0, 0);
+        public static string GetCachedText383() => Cache[383] ?? DecodeAndCache(383, 0, 0);
+        public static string GetCachedText384() => Cache[384] ?? DecodeAndCache(384, 0, 0);
+        public static string GetCachedText385() => Cache[385] ?? DecodeAndCache(385, 0, 0);
+        public static string GetCachedText386() => Cache[386] ?? DecodeAndCache(386, 0, 0);
+        public static string GetCachedText387() => Cache[387] ?? DecodeAndCache(387, 0, 0);
+        public static string GetCachedText393() => Cache[393] ?? DecodeAndCache(393, 0, 0);
+        public static string GetCachedText395() => Cache[395] ?? DecodeAndCache(395, 0, 0);
+        public static string GetCachedText404() => Cache[404] ?? DecodeAndCache(404, 0, 0);
+        public static string GetCachedText408() => Cache[408] ?? DecodeAndCache(408, 0, 0);
+        public static string GetCachedText418() => Cache[418] ?? DecodeAndCache(418, 0, 0);
+        public static string GetCachedText421() => Cache[421] ?? DecodeAndCache(421, 0, 0);
+        public static string GetCachedText422() => Cache[422] ?? DecodeAndCache(422, 0, 0);
+        public static string GetCachedText427() => Cache[427] ?? DecodeAndCache(427, 0, 0);
+        public static string GetCachedText429() => Cache[429] ?? DecodeAndCache(429, 0, 0);
+        public static string GetCachedText431() => Cache[431] ?? DecodeAndCache(431, 0, 0);
+        public static string GetCachedText432() => Cache[432] ?? DecodeAndCache(432, 0, 0);
+        public static string GetCachedText433() => Cache[433] ?? DecodeAndCache(433, 0, 0);
+        public static string GetCachedText434() => Cache[434] ?? DecodeAndCache(434, 0, 0);
+        public static string GetCachedText437() => Cache[437] ?? DecodeAndCache(437, 0, 0);
+        public static string GetCachedText441() => Cache[441] ?? DecodeAndCache(441, 0, 0);
+        public static string GetCachedText442() => Cache[442] ?? DecodeAndCache(442, 0, 0);
+        public static string GetCachedText443() => Cache[443] ?? DecodeAndCache(443, 0, 0);
+        public static string GetCachedText444() => Cache[444] ?? DecodeAndCache(444, 0, 0);
+        public static string GetCachedText446() => Cache[446] ?? DecodeAndCache(446, 0, 0);
+        public static string GetCachedText450() => Cache[450] ?? DecodeAndCache(450, 0, 0);
+        public static string GetCachedText451() => Cache[451] ?? DecodeAndCache(451, 0, 0);
+        public static string CachedText903() => Cache[903] ?? DecodeAndCache(903, 0, 0);
+        public static string CachedText904() => Cache[904] ?? DecodeAndCache(904, 0, 0);
+        public static string CachedText905() => Cache[905] ?? DecodeAndCache(905, 0, 0);
+        public static string CachedText906() => Cache[906] ?? DecodeAndCache(906, 0, 0);
+        public static string CachedText907() => Cache[907] ?? DecodeAndCache(907, 0, 0);
+        public static string CachedText908() => Cache[908] ?? DecodeAndCache(908, 0, 0);
+        public static string CachedText909() => Cache[909] ?? DecodeAndCache(909, 0, 0);
+        public static string CachedText910() => Cache[910] ?? DecodeAndCache(910, 0, 0);
+        public static string CachedText911() => Cache[911] ?? DecodeAndCache(911, 0, 0);
+        public static string CachedText912() => Cache[912] ?? DecodeAndCache(912, 0, 0);
+        public static string CachedText913() => Cache[913] ?? DecodeAndCache(913, 0, 0);
+        public static string CachedText914() => Cache[914] ?? DecodeAndCache(914, 0, 0);
+        public static string CachedText915() => Cache[915] ?? DecodeAndCache(915, 0, 0);
+        public static string CachedText916() => Cache[916] ?? DecodeAndCache(916, 0, 0);
+        public static string CachedText917() => Cache[917] ?? DecodeAndCache(917, 0, 0);
+        public static string CachedText918() => Cache[918] ?? DecodeAndCache(918, 0, 0);
+        public static string CachedText919() => Cache[919] ?? DecodeAndCache(919, 0, 0);
+        public static string CachedText954() => Cache[954] ?? DecodeAndCache(954, 0, 0);
+        public static string CachedText955() => Cache[955] ?? DecodeAndCache(955, 0, 0);
+        public static string CachedText956() => Cache[956] ?? DecodeAndCache(956, 0, 0);
+        public static string CachedText963() => Cache[963] ?? DecodeAndCache(963, 0, 0);
+        public static string CachedText964() => Cache[964] ?? DecodeAndCache(964, 0, 0);
+        public static string CachedText965() => Cache[965] ?? DecodeAndCache(965, 0, 0);
+        public static string CachedText966() => Cache[966] ?? DecodeAndCache(966, 0, 0);
+        public static string CachedText967() => Cache[967] ?? DecodeAndCache(967, 0, 0);
+        public static string CachedText976() => Cache[976] ?? DecodeAndCache(976, 0, 0);
+        public static string CachedText977() => Cache[977] ?? DecodeAndCache(977, 0, 0);
+        public static string CachedText1054() => Cache[1054] ?? DecodeAndCache(1054, 0, 0);
+        public static string CachedText1058() => Cache[1058] ?? DecodeAndCache(1058, 0, 0);
+        public static string CachedText1076() => Cache[1076] ?? DecodeAndCache(1076, 0, 0);
+        public static string CachedText1101() => Cache[1101] ?? DecodeAndCache(1101, 0, 0);
+        public static string CachedText1102() => Cache[1102] ?? DecodeAndCache(1102, 0, 0);
+        public static string CachedText1103() => Cache[1103] ?? DecodeAndCache(1103, 0, 0);
+        public static string CachedText1104() => Cache[1104] ?? DecodeAndCache(1104, 0, 0);
+        public static string CachedText1105() => Cache[1105] ?? DecodeAndCache(1105, 0, 0);
+        public static string CachedText1106() => Cache[1106] ?? DecodeAndCache(1106, 0, 0);
+        public static string CachedText1107() => Cache[1107] ?? DecodeAndCache(1107, 0, 0);
+        public static string CachedText1108() => Cache[1108] ?? DecodeAndCache(1108, 0, 0);
+        public static string CachedText1109() => Cache[1109] ?? DecodeAndCache(1109, 0, 0);
+        public static string CachedText1110() => Cache[1110] ?? DecodeAndCache(1110, 0, 0);
+        public static string CachedText1111() => Cache[1111] ?? DecodeAndCache(1111, 0, 0);
+        public static string CachedText1112() => Cache[1112] ?? DecodeAndCache(1112, 0, 0);
+        public static string CachedText1113() => Cache[1113] ?? DecodeAndCache(1113, 0, 0);
+        public static string CachedText1114() => Cache[1114] ?? DecodeAndCache(1114, 0, 0);
+        public static string CachedText1115() => Cache[1115] ?? DecodeAndCache(1115, 0, 0);
+        public static string CachedText1116() => Cache[1116] ?? DecodeAndCache(1116, 0, 0);
+        public static string CachedText1120() => Cache[1120] ?? DecodeAndCache(1120, 0, 0);
+        public static string GetCachedText1120() => Cache[1297] ?? DecodeAndCache(1297, 0, 0);
+        public static string CachedText1125() => Cache[1125] ?? DecodeAndCache(1125, 0, 0);
+        public static string CachedText1129() => Cache[1129] ?? DecodeAndCache(1129, 0, 0);
+        public static string CachedText1132() => Cache[1132] ?? DecodeAndCache(1132, 0, 0);
+        public static string GetCachedText1132() => Cache[1298] ?? DecodeAndCache(1298, 0, 0);
+        public static string CachedText1136() => Cache[1136] ?? DecodeAndCache(1136, 0, 0);
+        public static string GetCachedText1136() => Cache[1299] ?? DecodeAndCache(1299, 0, 0);
+        public static string CachedText1139() => Cache[1139] ?? DecodeAndCache(1139, 0, 0);
+        public static string CachedText1140() => Cache[1140] ?? DecodeAndCache(1140, 0, 0);
+        public static string CachedText1141() => Cache[1141] ?? DecodeAndCache(1141, 0, 0);
+        public static string CachedText1142() => Cache[1142] ?? DecodeAndCache(1142, 0, 0);
+        public static string CachedText1143() => Cache[1143] ?? DecodeAndCache(1143, 0, 0);
+        public static string CachedText1144() => Cache[1144] ?? DecodeAndCache(1144, 0, 0);
+        public static string CachedText1145() => Cache[1145] ?? DecodeAndCache(1145, 0, 0);
+        public static string CachedText1146() => Cache[1146] ?? DecodeAndCache(1146, 0, 0);
+        public static string CachedText1147() => Cache[1147] ?? DecodeAndCache(1147, 0, 0);
+        public static string CachedText1148() => Cache[1148] ?? DecodeAndCache(1148, 0, 0);
+        public static string CachedText1149() => Cache[1149] ?? DecodeAndCache(1149, 0, 0);
+        public static string CachedText1150() => Cache[1150] ?? DecodeAndCache(1150, 0, 0);
+        public static string CachedText1151() => Cache[1151] ?? DecodeAndCache(1151, 0, 0);
+        public static string GetCachedText1151() => Cache[1300] ?? DecodeAndCache(1300, 0, 0);
+        public static string CachedText1152() => Cache[1152] ?? DecodeAndCache(1152, 0, 0);
+        public static string CachedText1153() => Cache[1153] ?? DecodeAndCache(1153, 0, 0);
+        public static string CachedText1154() => Cache[1154] ?? DecodeAndCache(1154, 0, 0);
+        public static string CachedText1155() => Cache[1155] ?? DecodeAndCache(1155, 0, 0);
+        public static string GetCachedText1156() => Cache[1156] ?? DecodeAndCache(1156, 0, 0);
+        public static string GetCachedText1157() => Cache[1157] ?? DecodeAndCache(1157, 0, 0);
+        public static string GetCachedText1158() => Cache[1158] ?? DecodeAndCache(1158, 0, 0);
+        public static string GetCachedText1159() => Cache[1159] ?? DecodeAndCache(1159, 0, 0);
+        public static string GetCachedText1160() => Cache[1160] ?? DecodeAndCache(1160, 0, 0);
+        public static string GetCachedText1161() => Cache[1161] ?? DecodeAndCache(1161, 0, 0);
+        public static string GetCachedText1162() => Cache[1162] ?? DecodeAndCache(1162, 0, 0);
+        public static string GetCachedText1163() => Cache[1163] ?? DecodeAndCache(1163, 0, 0);
+        public static string GetCachedText1164() => Cache[1164] ?? DecodeAndCache(1164, 0, 0);
+        public static string GetCachedText1165() => Cache[1165] ?? DecodeAndCache(1165, 0, 0);
+        public static string GetCachedText1166() => Cache[1166] ?? DecodeAndCache(1166, 0, 0);
+        public static string GetCachedText1167() => Cache[1167] ?? DecodeAndCache(1167, 0, 0);
+        public static string GetCachedText1168() => Cache[1168] ?? DecodeAndCache(1168, 0, 0);
+        public static string GetCachedText1169() => Cache[1169] ?? DecodeAndCache(1169, 0, 0);
+        public static string GetCachedText1170() => Cache[1170] ?? DecodeAndCache(1170, 0, 0);
+        public static string GetCachedText1171() => Cache[1171] ?? DecodeAndCache(1171, 0, 0);
+        public static string GetCachedText1172() => Cache[1172] ?? DecodeAndCache(1172, 0, 0);
+        public static string GetCachedText1173() => Cache[1173] ?? DecodeAndCache(1173, 0, 0);
+        public static string CachedText1237() => Cache[1237] ?? DecodeAndCache(1237, 0, 0);
+        public static string GetCachedText1237() => Cache[1301] ?? DecodeAndCache(1301, 0, 0);
+        public static string CachedText1238() => Cache[1238] ?? DecodeAndCache(1238, 0, 0);
+        public static string GetCachedText1238() => Cache[1302] ?? DecodeAndCache(1302, 0, 0);
+        public static string CachedText1239() => Cache[1239] ?? DecodeAndCache(1239, 0, 0);
+        public static string GetCachedText1239() => Cache[1303] ?? DecodeAndCache(1303, 0, 0);
+        public static string CachedText1240() => Cache[1240] ?? DecodeAndCache(1240, 0, 0);
+        public static string GetCachedText1240() => Cache[1304] ?? DecodeAndCache(1304, 0, 0);
+        public static string CachedText1241() => Cache[1241] ?? DecodeAndCache(1241, 0, 0);
+        public static string GetCachedText1241() => Cache[1305] ?? DecodeAndCache(1305, 0, 0);
+        public static string CachedText1242() => Cache[1242] ?? DecodeAndCache(1242, 0, 0);
+        public static string GetCachedText1242() => Cache[1306] ?? DecodeAndCache(1306, 0, 0);
+        public static string CachedText1243() => Cache[1243] ?? DecodeAndCache(1243, 0, 0);
+        public static string GetCachedText1243() => Cache[1307] ?? DecodeAndCache(1307, 0, 0);
+        public static string CachedText1244() => Cache[1244] ?? DecodeAndCache(1244, 0, 0);
+        public static string GetCachedText1244() => Cache[1308] ?? DecodeAndCache(1308, 0, 0);
+        public static string CachedText1245() => Cache[1245] ?? DecodeAndCache(1245, 0, 0);
+        public static string GetCachedText1245() => Cache[1309] ?? DecodeAndCache(1309, 0, 0);
+        public static string CachedText1246() => Cache[1246] ?? DecodeAndCache(1246, 0, 0);
+        public static string GetCachedText1246() => Cache[1310] ?? DecodeAndCache(1310, 0, 0);
+        public static string CachedText1247() => Cache[1247] ?? DecodeAndCache(1247, 0, 0);
+        public static string GetCachedText1248() => Cache[1248] ?? DecodeAndCache(1248, 0, 0);
+        public static string GetCachedText1249() => Cache[1249] ?? DecodeAndCache(1249, 0, 0);
+        public static string GetCachedText1250() => Cache[1250] ?? DecodeAndCache(1250, 0, 0);
+        public static string GetCachedText1251() => Cache[1251] ?? DecodeAndCache(1251, 0, 0);
+        public static string GetCachedText1252() => Cache[1252] ?? DecodeAndCache(1252, 0, 0);
+        public static string GetCachedText1253() => Cache[1253] ?? DecodeAndCache(1253, 0, 0);
+        public static string GetCachedText1254() => Cache[1254] ?? DecodeAndCache(1254, 0, 0);
+        public static string GetCachedText1255() => Cache[1255] ?? DecodeAndCache(1255, 0, 0);
+        public static string GetCachedText1256() => Cache[1256] ?? DecodeAndCache(1256, 0, 0);
+        public static string GetCachedText1257() => Cache[1257] ?? DecodeAndCache(1257, 0, 0);
+        public static string GetCachedText1258() => Cache[1258] ?? DecodeAndCache(1258, 0, 0);
+        public static string GetCachedText1292() => Cache[1292] ?? DecodeAndCache(1292, 0, 0);
+        public static string Budynek() => Cache[1293] ?? DecodeAndCache(1293, 0, 0);
+        public static string CarriagewayLabelFormat() => Cache[1294] ?? DecodeAndCache(1294, 0, 0);
+        public static string CyclewayLabel() => Cache[1295] ?? DecodeAndCache(1295, 0, 0);
+        public static string GetApparatusMeasurementLabel() => Cache[1296] ?? DecodeAndCache(1296, 0, 0);
+        public static string GetDiameterElementName() => Cache[1311] ?? DecodeAndCache(1311, 0, 0);
+        public static string GetDiameterLabelFormat() => Cache[1312] ?? DecodeAndCache(1312, 0, 0);
+        public static string GetDiameterTagName() => Cache[1313] ?? DecodeAndCache(1313, 0, 0);
+        public static string GetDirectMeasurementLabel() => Cache[1314] ?? DecodeAndCache(1314, 0, 0);
+        public static string GetFunctionElementName() => Cache[1315] ?? DecodeAndCache(1315, 0, 0);
+        public static string GetFunctionTagName() => Cache[1316] ?? DecodeAndCache(1316, 0, 0);
+        public static string GetInactiveLabel() => Cache[1317] ?? DecodeAndCache(1317, 0, 0);
+        public static string GetIndustryDataLabel() => Cache[1318] ?? DecodeAndCache(1318, 0, 0);
+        public static string GetNarrativeDocumentLabel() => Cache[1319] ?? DecodeAndCache(1319, 0, 0);
+        public static string GetOtherSourceLabel() => Cache[1320] ?? DecodeAndCache(1320, 0, 0);
+        public static string GetPhotogrammetryLabel() => Cache[1321] ?? DecodeAndCache(1321, 0, 0);
+        public static string GetPipeClassName() => Cache[1322] ?? DecodeAndCache(1322, 0, 0);
+        public static string GetPipeTagName() => Cache[1323] ?? DecodeAndCache(1323, 0, 0);
+        public static string GetPipeTypeElementName() => Cache[1324] ?? DecodeAndCache(1324, 0, 0);
+        public static string GetPipeTypeTagName() => Cache[1325] ?? DecodeAndCache(1325, 0, 0);
+        public static string GetRouteElementName() => Cache[1326] ?? DecodeAndCache(1326, 0, 0);
+        public static string GetRouteTagName() => Cache[1327] ?? DecodeAndCache(1327, 0, 0);
+        public static string GetShapeRequiredText() => Cache[1328] ?? DecodeAndCache(1328, 0, 0);
+        public static string GetUndeterminedSourceLabel() => Cache[1329] ?? DecodeAndCache(1329, 0, 0);
+        public static string GetVectorizationLabel() => Cache[1330] ?? DecodeAndCache(1330, 0, 0);
+        public static string GetWaterPipeLabelFormat() => Cache[1331] ?? DecodeAndCache(1331, 0, 0);
+        public static string GetWaterPipeTagName() => Cache[1332] ?? DecodeAndCache(1332, 0, 0);
+        public static string JA() => Cache[1333] ?? DecodeAndCache(1333, 0, 0);
+        public static string JB() => Cache[1334] ?? DecodeAndCache(1334, 0, 0);
+        public static string JC() => Cache[1335] ?? DecodeAndCache(1335, 0, 0);
+        public static string JD() => Cache[1336] ?? DecodeAndCache(1336, 0, 0);
+        public static string JE() => Cache[1337] ?? DecodeAndCache(1337, 0, 0);
+        public static string JK() => Cache[1338] ?? DecodeAndCache(1338, 0, 0);
+        public static string Ja() => Cache[1339] ?? DecodeAndCache(1339, 0, 0);
+        public static string Jb() => Cache[1340] ?? DecodeAndCache(1340, 0, 0);
+        public static string Jc() => Cache[1341] ?? DecodeAndCache(1341, 0, 0);
+        public static string Jd() => Cache[1342] ?? DecodeAndCache(1342, 0, 0);
+        public static string Je() => Cache[1343] ?? DecodeAndCache(1343, 0, 0);
+        public static string KS() => Cache[1344] ?? DecodeAndCache(1344, 0, 0);
+        public static string KZ() => Cache[1345] ?? DecodeAndCache(1345, 0, 0);
+        public static string KerbLabel() => Cache[1346] ?? DecodeAndCache(1346, 0, 0);
+        public static string KomunikacjaElementName() => Cache[1347] ?? DecodeAndCache(1347, 0, 0);
+        public static string Kz() => Cache[1348] ?? DecodeAndCache(1348, 0, 0);
+        public static string LP() => Cache[1349] ?? DecodeAndCache(1349, 0, 0);
+        public static string LQ() => Cache[1350] ?? DecodeAndCache(1350, 0, 0);
+        public static string LR() => Cache[1351] ?? DecodeAndCache(1351, 0, 0);
+        public static string Ld() => Cache[1352] ?? DecodeAndCache(1352, 0, 0);
+        public static string Lp() => Cache[1353] ?? DecodeAndCache(1353, 0, 0);
+        public static string Lq() => Cache[1354] ?? DecodeAndCache(1354, 0, 0);
+        public static string Lr() => Cache[1355] ?? DecodeAndCache(1355, 0, 0);
+        public static string MR() => Cache[1356] ?? DecodeAndCache(1356, 0, 0);
+        public static string MS() => Cache[1357] ?? DecodeAndCache(1357, 0, 0);
+        public static string MT() => Cache[1358] ?? DecodeAndCache(1358, 0, 0);
+        public static string Mr() => Cache[1359] ?? DecodeAndCache(1359, 0, 0);
+        public static string Ms() => Cache[1360] ?? DecodeAndCache(1360, 0, 0);
+        public static string Mt() => Cache[1361] ?? DecodeAndCache(1361, 0, 0);
+        public static string OtherTransportObjectLabel() => Cache[1362] ?? DecodeAndCache(1362, 0, 0);
+        public static string PavedAreaLabelFormat() => Cache[1363] ?? DecodeAndCache(1363, 0, 0);
+        public static string PavementLabelFormat() => Cache[1364] ?? DecodeAndCache(1364, 0, 0);
+        public static string PlatformLabel() => Cache[1365] ?? DecodeAndCache(1365, 0, 0);
+        public static string PoliliniaKierunkowaElementName() => Cache[1366] ?? DecodeAndCache(1366, 0, 0);
+        public static string PolozenieElementName() => Cache[1367] ?? DecodeAndCache(1367, 0, 0);
+        public static string RampLabel() => Cache[1368] ?? DecodeAndCache(1368, 0, 0);
+        public static string RoadsideDitchLabel() => Cache[1369] ?? DecodeAndCache(1369, 0, 0);
+        public static string RodzajNawierzchniElementName() => Cache[1370] ?? DecodeAndCache(1370, 0, 0);
+        public static string RodzajObiektuElementName() => Cache[1371] ?? DecodeAndCache(1371, 0, 0);
+        public static string RodzajRzednejElementName() => Cache[1372] ?? DecodeAndCache(1372, 0, 0);
+        public static string RzednaElementName() => Cache[1373] ?? DecodeAndCache(1373, 0, 0);
+        public static string RzednaValueElementName() => Cache[1374] ?? DecodeAndCache(1374, 0, 0);
+        public static string iS() => Cache[1375] ?? DecodeAndCache(1375, 0, 0);
+        public static string iT() => Cache[1376] ?? DecodeAndCache(1376, 0, 0);
+        public static string iU() => Cache[1377] ?? DecodeAndCache(1377, 0, 0);
+        public static string iV() => Cache[1378] ?? DecodeAndCache(1378, 0, 0);
+        public static string iW() => Cache[1379] ?? DecodeAndCache(1379, 0, 0);
+        public static string iX() => Cache[1380] ?? DecodeAndCache(1380, 0, 0);
+        public static string iY() => Cache[1381] ?? DecodeAndCache(1381, 0, 0);
+        public static string iZ() => Cache[1382] ?? DecodeAndCache(1382, 0, 0);
+        public static string @is() => Cache[1383] ?? DecodeAndCache(1383, 0, 0);
+        public static string it() => Cache[1384] ?? DecodeAndCache(1384, 0, 0);
+        public static string iu() => Cache[1385] ?? DecodeAndCache(1385, 0, 0);
+        public static string iv() => Cache[1386] ?? DecodeAndCache(1386, 0, 0);
+        public static string iw() => Cache[1387] ?? DecodeAndCache(1387, 0, 0);
+        public static string ix() => Cache[1388] ?? DecodeAndCache(1388, 0, 0);
+        public static string iy() => Cache[1389] ?? DecodeAndCache(1389, 0, 0);
+        public static string iz() => Cache[1390] ?? DecodeAndCache(1390, 0, 0);
+        public static string jK() => Cache[1391] ?? DecodeAndCache(1391, 0, 0);
+        public static string jL() => Cache[1392] ?? DecodeAndCache(1392, 0, 0);
+        public static string jM() => Cache[1393] ?? DecodeAndCache(1393, 0, 0);
+        public static string jN() => Cache[1394] ?? DecodeAndCache(1394, 0, 0);
+        public static string jO() => Cache[1395] ?? DecodeAndCache(1395, 0, 0);
+        public static string jP() => Cache[1396] ?? DecodeAndCache(1396, 0, 0);
+        public static string jQ() => Cache[1397] ?? DecodeAndCache(1397, 0, 0);
+        public static string jj() => Cache[1398] ?? DecodeAndCache(1398, 0, 0);
+        public static string jk() => Cache[1399] ?? DecodeAndCache(1399, 0, 0);
+        public static string jl() => Cache[1400] ?? DecodeAndCache(1400, 0, 0);
+        public static string jm() => Cache[1401] ?? DecodeAndCache(1401, 0, 0);
+        public static string jn() => Cache[1402] ?? DecodeAndCache(1402, 0, 0);
+        public static string jo() => Cache[1403] ?? DecodeAndCache(1403, 0, 0);
+        public static string jp() => Cache[1404] ?? DecodeAndCache(1404, 0, 0);
+        public static string jq() => Cache[1405] ?? DecodeAndCache(1405, 0, 0);
+        public static string kA() => Cache[1406] ?? DecodeAndCache(1406, 0, 0);
+        public static string kB() => Cache[1407] ?? DecodeAndCache(1407, 0, 0);
+        public static string kC() => Cache[1408] ?? DecodeAndCache(1408, 0, 0);
+        public static string kD() => Cache[1409] ?? DecodeAndCache(1409, 0, 0);
+        public static string kE() => Cache[1410] ?? DecodeAndCache(1410, 0, 0);
+        public static string kQ() => Cache[1411] ?? DecodeAndCache(1411, 0, 0);
+        public static string kS() => Cache[1412] ?? DecodeAndCache(1412, 0, 0);
+        public static string kY() => Cache[1413] ?? DecodeAndCache(1413, 0, 0);
+        public static string ka() => Cache[1414] ?? DecodeAndCache(1414, 0, 0);
+        public static string kb() => Cache[1415] ?? DecodeAndCache(1415, 0, 0);
+        public static string kc() => Cache[1416] ?? DecodeAndCache(1416, 0, 0);
+        public static string kd() => Cache[1417] ?? DecodeAndCache(1417, 0, 0);
+        public static string ky() => Cache[1418] ?? DecodeAndCache(1418, 0, 0);
+
+        /// <summary>
+        /// One past the highest slot used by any accessor.
+        /// </summary>
+        const int SlotCount = 1419;
+    }
+}

@@ -24,7 +24,7 @@ namespace Cadastre
 
             // The identifier is compared like any other field, so a record whose local id changed
             // still yields the rest of its field differences under the old and new ids.
-            foreach (var item in dk(oldId, newId))
+            foreach (var item in CompareValues(oldId, newId))
             {
                 // Payload and Tag keep the compared objects themselves, which lets a consumer go
                 // back from a record to the old and new object.
@@ -40,7 +40,7 @@ namespace Cadastre
                 };
             }
 
-            foreach (var item in dk(oldObject?.Zrodlo, newObject?.Zrodlo))
+            foreach (var item in CompareValues(oldObject?.Zrodlo, newObject?.Zrodlo))
             {
                 yield return new ReferenceRecord
                 {
@@ -54,7 +54,7 @@ namespace Cadastre
                 };
             }
 
-            foreach (var item in dk(oldObject?.DataPrzyjeciaDoZasobu, newObject?.DataPrzyjeciaDoZasobu))
+            foreach (var item in CompareValues(oldObject?.DataPrzyjeciaDoZasobu, newObject?.DataPrzyjeciaDoZasobu))
             {
                 yield return new ReferenceRecord
                 {
@@ -68,7 +68,7 @@ namespace Cadastre
                 };
             }
 
-            foreach (var item in dk(oldObject?.NumerOperatu, newObject?.NumerOperatu))
+            foreach (var item in CompareValues(oldObject?.NumerOperatu, newObject?.NumerOperatu))
             {
                 yield return new ReferenceRecord
                 {
@@ -113,7 +113,7 @@ namespace Cadastre
                 };
             }
 
-            foreach (var item in dk(sourceObject?.Status, targetObject?.Status))
+            foreach (var item in CompareValues(sourceObject?.Status, targetObject?.Status))
             {
                 yield return new ReferenceRecord
                 {
@@ -127,7 +127,7 @@ namespace Cadastre
                 };
             }
 
-            foreach (var item in dk(sourceObject?.Eksploatacja, targetObject?.Eksploatacja))
+            foreach (var item in CompareValues(sourceObject?.Eksploatacja, targetObject?.Eksploatacja))
             {
                 yield return new ReferenceRecord
                 {
@@ -141,7 +141,7 @@ namespace Cadastre
                 };
             }
 
-            foreach (var item in dk(sourceObject?.Wladajacy, targetObject?.Wladajacy))
+            foreach (var item in CompareValues(sourceObject?.Wladajacy, targetObject?.Wladajacy))
             {
                 yield return new ReferenceRecord
                 {
@@ -155,7 +155,7 @@ namespace Cadastre
                 };
             }
 
-            foreach (var item in dk(sourceObject?.IdBranzowy, targetObject?.IdBranzowy))
+            foreach (var item in CompareValues(sourceObject?.IdBranzowy, targetObject?.IdBranzowy))
             {
                 yield return new ReferenceRecord
                 {
@@ -169,7 +169,7 @@ namespace Cadastre
                 };
             }
 
-            foreach (var item in dk(sourceObject?.InformacjaDodatkowa, targetObject?.InformacjaDodatkowa))
+            foreach (var item in CompareValues(sourceObject?.InformacjaDodatkowa, targetObject?.InformacjaDodatkowa))
             {
                 yield return new ReferenceRecord
                 {
@@ -183,9 +183,8 @@ namespace Cadastre
                 };
             }
 
-            // Heights go through A rather than dk, with explicit type arguments for the owning
-            // object type and the height element type.
-            foreach (var item in A<GES_ObiektGESUT, GES_Rzedna>(sourceObject?.RzednaObiektu, targetObject?.RzednaObiektu))
+            // Heights are a list of references and go through the same comparer as a whole list.
+            foreach (var item in CompareValues(sourceObject?.RzednaObiektu, targetObject?.RzednaObiektu))
             {
                 yield return new ReferenceRecord
                 {
@@ -229,9 +228,9 @@ namespace Cadastre
                 };
             }
 
-            // Geometry goes through the same dk comparison as the scalar fields; whether two
-            // shapes count as equal depends entirely on what dk does for this type.
-            foreach (var item in dk(sourceObject?.Geometria, targetObject?.Geometria))
+            // Geometry goes through the same CompareValues comparison as the scalar fields; whether two
+            // shapes count as equal depends entirely on what CompareValues does for this type.
+            foreach (var item in CompareValues(sourceObject?.Geometria, targetObject?.Geometria))
             {
                 yield return new ReferenceRecord
                 {
@@ -245,7 +244,7 @@ namespace Cadastre
                 };
             }
 
-            foreach (var item in dk(sourceObject?.Funkcja, targetObject?.Funkcja))
+            foreach (var item in CompareValues(sourceObject?.Function, targetObject?.Function))
             {
                 yield return new ReferenceRecord
                 {
@@ -259,7 +258,7 @@ namespace Cadastre
                 };
             }
 
-            foreach (var item in dk(sourceObject?.Przebieg, targetObject?.Przebieg))
+            foreach (var item in CompareValues(sourceObject?.Przebieg, targetObject?.Przebieg))
             {
                 yield return new ReferenceRecord
                 {

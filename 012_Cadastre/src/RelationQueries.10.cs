@@ -1,4 +1,5 @@
 #nullable disable
+using App.Geometry;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -24,7 +25,7 @@ namespace Cadastre
             var secondId = second?.IdIIP?.LokalnyId;
             // The explicit cast selects the shared base-object comparison, so common fields are
             // reported with the note supplied by that comparison rather than a field-specific one.
-            foreach (var change in CompareGeneralObjects((global::GMLLib2.EGiB.EGB_OgolnyObiekt)first, (global::GMLLib2.EGiB.EGB_OgolnyObiekt)second)) yield return new ReferenceRecord {
+            foreach (var change in DiffObjects((global::GMLLib2.EGiB.EGB_OgolnyObiekt)first, (global::GMLLib2.EGiB.EGB_OgolnyObiekt)second)) yield return new ReferenceRecord {
                 Name = firstId,
                 ShortName = secondId,
                 Description = description,
@@ -129,7 +130,7 @@ namespace Cadastre
             var secondId = second?.IdIIP?.LokalnyId;
             // Payload and Tag carry the full source objects alongside the field-level values,
             // letting consumers reach the whole records behind a reported difference.
-            foreach (var change in CompareGeneralObjects((global::GMLLib2.EGiB.EGB_OgolnyObiekt)first, (global::GMLLib2.EGiB.EGB_OgolnyObiekt)second)) yield return new ReferenceRecord {
+            foreach (var change in DiffObjects((global::GMLLib2.EGiB.EGB_OgolnyObiekt)first, (global::GMLLib2.EGiB.EGB_OgolnyObiekt)second)) yield return new ReferenceRecord {
                 Name = firstId,
                 ShortName = secondId,
                 Description = description,

@@ -1,3 +1,4 @@
+using App.Geometry;
 using App.Strings;
 using GMLLib2.EGiB;
 using System;
@@ -23,7 +24,7 @@ namespace Cadastre
             // type, storeys, four areas, ownership document, register number, notes, plots,
             // addresses, register unit. The caller receives differences in this order, so moving a
             // block changes the sequence of records.
-            using (IEnumerator<ReferenceRecord> enumerator = CompareGeneralObject((EGB_OgolnyObiekt)first, (EGB_OgolnyObiekt)second).GetEnumerator())
+            using (IEnumerator<ReferenceRecord> enumerator = DiffObjects((EGB_OgolnyObiekt)first, (EGB_OgolnyObiekt)second).GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {
@@ -45,7 +46,7 @@ namespace Cadastre
             }
             // Each comparer may yield zero, one or several records; every one becomes its own
             // building record, and none are merged or dropped here.
-            using (IEnumerator<ReferenceRecord> enumerator = Compare(first?.IdBudynku, second?.IdBudynku).GetEnumerator())
+            using (IEnumerator<ReferenceRecord> enumerator = CompareValues(first?.IdBudynku, second?.IdBudynku).GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {
@@ -65,7 +66,7 @@ namespace Cadastre
             }
             // The geometry is cast to Geometry2 so that the overload for geometry is chosen;
             // without the cast a different Compare overload could bind.
-            using (IEnumerator<ReferenceRecord> enumerator = Compare((Geometry2)first?.Geometria, (Geometry2)second?.Geometria).GetEnumerator())
+            using (IEnumerator<ReferenceRecord> enumerator = CompareValues((Geometry2)first?.Geometria, (Geometry2)second?.Geometria).GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {
@@ -84,7 +85,7 @@ namespace Cadastre
                 }
             }
             // The type is cast to Enum so that the general enumeration overload handles it.
-            using (IEnumerator<ReferenceRecord> enumerator = Compare((Enum)first?.RodzajWgKST, (Enum)second?.RodzajWgKST).GetEnumerator())
+            using (IEnumerator<ReferenceRecord> enumerator = CompareValues((Enum)first?.RodzajWgKST, (Enum)second?.RodzajWgKST).GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {
@@ -104,7 +105,7 @@ namespace Cadastre
             }
             // Storey counts are passed as they are read, so a missing count on either side reaches
             // the comparer as null rather than zero.
-            using (IEnumerator<ReferenceRecord> enumerator = Compare(first?.LiczbaKondygnacjiNadziemnych, second?.LiczbaKondygnacjiNadziemnych).GetEnumerator())
+            using (IEnumerator<ReferenceRecord> enumerator = CompareValues(first?.LiczbaKondygnacjiNadziemnych, second?.LiczbaKondygnacjiNadziemnych).GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {
@@ -122,7 +123,7 @@ namespace Cadastre
                     };
                 }
             }
-            using (IEnumerator<ReferenceRecord> enumerator = Compare(first?.LiczbaKondygnacjiPodziemnych, second?.LiczbaKondygnacjiPodziemnych).GetEnumerator())
+            using (IEnumerator<ReferenceRecord> enumerator = CompareValues(first?.LiczbaKondygnacjiPodziemnych, second?.LiczbaKondygnacjiPodziemnych).GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {
@@ -140,9 +141,9 @@ namespace Cadastre
                     };
                 }
             }
-            // Each area is cast to AreaBase so that the shared area comparer, which yields its own
+            // Each area is cast to NumericValue so that the shared area comparer, which yields its own
             // note, handles all four area attributes the same way.
-            using (IEnumerator<ReferenceRecord> enumerator = CompareArea((AreaBase)first?.PowZabudowy, (AreaBase)second?.PowZabudowy).GetEnumerator())
+            using (IEnumerator<ReferenceRecord> enumerator = DiffAreas((NumericValue)first?.PowZabudowy, (NumericValue)second?.PowZabudowy).GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {
@@ -162,7 +163,7 @@ namespace Cadastre
                     };
                 }
             }
-            using (IEnumerator<ReferenceRecord> enumerator = CompareArea((AreaBase)first?.LacznaPowUzytkowaLokaliWyodrebnionych, (AreaBase)second?.LacznaPowUzytkowaLokaliWyodrebnionych).GetEnumerator())
+            using (IEnumerator<ReferenceRecord> enumerator = DiffAreas((NumericValue)first?.LacznaPowUzytkowaLokaliWyodrebnionych, (NumericValue)second?.LacznaPowUzytkowaLokaliWyodrebnionych).GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {
@@ -180,7 +181,7 @@ namespace Cadastre
                     };
                 }
             }
-            using (IEnumerator<ReferenceRecord> enumerator = CompareArea((AreaBase)first?.LacznaPowUzytkowaLokaliNiewyodrebnionych, (AreaBase)second?.LacznaPowUzytkowaLokaliNiewyodrebnionych).GetEnumerator())
+            using (IEnumerator<ReferenceRecord> enumerator = DiffAreas((NumericValue)first?.LacznaPowUzytkowaLokaliNiewyodrebnionych, (NumericValue)second?.LacznaPowUzytkowaLokaliNiewyodrebnionych).GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {
@@ -198,7 +199,7 @@ namespace Cadastre
                     };
                 }
             }
-            using (IEnumerator<ReferenceRecord> enumerator = CompareArea((AreaBase)first?.LacznaPowUzytkowaPomieszczenPrzynaleznych, (AreaBase)second?.LacznaPowUzytkowaPomieszczenPrzynaleznych).GetEnumerator())
+            using (IEnumerator<ReferenceRecord> enumerator = DiffAreas((NumericValue)first?.LacznaPowUzytkowaPomieszczenPrzynaleznych, (NumericValue)second?.LacznaPowUzytkowaPomieszczenPrzynaleznych).GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {
@@ -216,7 +217,7 @@ namespace Cadastre
                     };
                 }
             }
-            using (IEnumerator<ReferenceRecord> enumerator = Compare(first?.DokumentWlasnosci, second?.DokumentWlasnosci).GetEnumerator())
+            using (IEnumerator<ReferenceRecord> enumerator = CompareValues(first?.DokumentWlasnosci, second?.DokumentWlasnosci).GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {
@@ -234,7 +235,7 @@ namespace Cadastre
                     };
                 }
             }
-            using (IEnumerator<ReferenceRecord> enumerator = Compare(first?.NumerKW, second?.NumerKW).GetEnumerator())
+            using (IEnumerator<ReferenceRecord> enumerator = CompareValues(first?.NumerKW, second?.NumerKW).GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {
@@ -252,7 +253,7 @@ namespace Cadastre
                     };
                 }
             }
-            using (IEnumerator<ReferenceRecord> enumerator = Compare(first?.DodatkoweInformacje, second?.DodatkoweInformacje).GetEnumerator())
+            using (IEnumerator<ReferenceRecord> enumerator = CompareValues(first?.DodatkoweInformacje, second?.DodatkoweInformacje).GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {
@@ -272,7 +273,7 @@ namespace Cadastre
             }
             // Plots and addresses are lists of references, so they use the list comparer, which
             // can report several differences for one attribute.
-            using (IEnumerator<ReferenceRecord> enumerator = CompareReferenceLists(first?.DzialkaZabudowana, second?.DzialkaZabudowana).GetEnumerator())
+            using (IEnumerator<ReferenceRecord> enumerator = CompareValues(first?.DzialkaZabudowana, second?.DzialkaZabudowana).GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {
@@ -290,7 +291,7 @@ namespace Cadastre
                     };
                 }
             }
-            using (IEnumerator<ReferenceRecord> enumerator = CompareReferenceLists(first?.AdresBudynku, second?.AdresBudynku).GetEnumerator())
+            using (IEnumerator<ReferenceRecord> enumerator = CompareValues(first?.AdresBudynku, second?.AdresBudynku).GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {
@@ -310,7 +311,7 @@ namespace Cadastre
             }
             // The register unit is compared last; consumers that stop after the first records will
             // not see it.
-            using (IEnumerator<ReferenceRecord> enumerator = Compare(first?.JRBdlaBudynku, second?.JRBdlaBudynku).GetEnumerator())
+            using (IEnumerator<ReferenceRecord> enumerator = CompareValues(first?.JRBdlaBudynku, second?.JRBdlaBudynku).GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {

@@ -24,27 +24,27 @@ namespace Cadastre
             // side yields a null Name or ShortName rather than an exception, and comparisons still
             // run against the other side.
             string relationType = StringDecoder.Text144(), firstId = firstObject?.IdIIP?.LokalnyId, secondId = secondObject?.IdIIP?.LokalnyId;
-            foreach (var objectRelation in CompareGeneralObjects(firstObject, secondObject))
+            foreach (var objectRelation in DiffObjects(firstObject, secondObject))
             {
                 yield return new ReferenceRecord() { Note = objectRelation.Note, Reference = objectRelation.Reference, Key = objectRelation.Key, Description = relationType, Name = firstId, ShortName = secondId, Payload = firstObject, Tag = secondObject };
             }
-            foreach (var geometryRelation in CompareFeatures(firstObject?.Geometria, secondObject?.Geometria))
+            foreach (var geometryRelation in CompareValues(firstObject?.Geometria, secondObject?.Geometria))
             {
                 // Geometry differences always use the shared geometry label as their note, the
                 // same one used for building blocks.
                 yield return new ReferenceRecord() { Note = StringDecoder.Text68(), Reference = geometryRelation.Reference, Key = geometryRelation.Key, Description = relationType, Name = firstId, ShortName = secondId, Payload = firstObject, Tag = secondObject };
             }
-            foreach (var directionRelation in CompareFeatures(firstObject?.PoliliniaKierunkowa, secondObject?.PoliliniaKierunkowa))
+            foreach (var directionRelation in CompareValues(firstObject?.PoliliniaKierunkowa, secondObject?.PoliliniaKierunkowa))
             {
                 yield return new ReferenceRecord() { Note = StringDecoder.Text145(), Reference = directionRelation.Reference, Key = directionRelation.Key, Description = relationType, Name = firstId, ShortName = secondId, Payload = firstObject, Tag = secondObject };
             }
             // Enum
-            foreach (var kindRelation in CompareFeatures((Enum)firstObject?.RodzajObiektuZwiazanegoZBudynkiem, (Enum)secondObject?.RodzajObiektuZwiazanegoZBudynkiem))
+            foreach (var kindRelation in CompareValues((Enum)firstObject?.RodzajObiektuZwiazanegoZBudynkiem, (Enum)secondObject?.RodzajObiektuZwiazanegoZBudynkiem))
             {
                 yield return new ReferenceRecord() { Note = StringDecoder.Text146(), Reference = kindRelation.Reference, Key = kindRelation.Key, Description = relationType, Name = firstId, ShortName = secondId, Payload = firstObject, Tag = secondObject };
             }
             // BudynekZElementamiZwiazanymi (GML.Reference<,>)
-            foreach (var storeyReference in CompareFeatures(firstObject?.BudynekZElementamiZwiazanymi, secondObject?.BudynekZElementamiZwiazanymi))
+            foreach (var storeyReference in CompareValues(firstObject?.BudynekZElementamiZwiazanymi, secondObject?.BudynekZElementamiZwiazanymi))
             {
                 yield return new ReferenceRecord() { Note = StringDecoder.Text147(), Reference = storeyReference.Reference, Key = storeyReference.Key, Description = relationType, Name = firstId, ShortName = secondId, Payload = firstObject, Tag = secondObject };
             }
@@ -61,35 +61,35 @@ namespace Cadastre
             // every record gets Description = kind label and ShortName = second identifier, the
             // same layout as DiffBuildingAttachments.
             string firstBlockId = StringDecoder.Text138(), firstId = firstBlock?.IdIIP?.LokalnyId, categoryLabel = secondBlock?.IdIIP?.LokalnyId;
-            foreach (var objectRelation in CompareGeneralObjects(firstBlock, secondBlock))
+            foreach (var objectRelation in DiffObjects(firstBlock, secondBlock))
             {
                 yield return new ReferenceRecord() { Name = firstId, ShortName = categoryLabel, Description = firstBlockId, Note = objectRelation.Note, Reference = objectRelation.Reference, Key = objectRelation.Key, Payload = firstBlock, Tag = secondBlock };
             }
-            foreach (var geometryRelation in CompareFeatures(firstBlock?.Geometria, secondBlock?.Geometria))
+            foreach (var geometryRelation in CompareValues(firstBlock?.Geometria, secondBlock?.Geometria))
             {
                 yield return new ReferenceRecord() { Name = firstId, ShortName = categoryLabel, Description = firstBlockId, Note = StringDecoder.Text68(), Reference = geometryRelation.Reference, Key = geometryRelation.Key, Payload = firstBlock, Tag = secondBlock };
             }
             // Enum
-            foreach (var kindRelation in CompareFeatures((Enum)firstBlock?.RodzajBloku, (Enum)secondBlock?.RodzajBloku))
+            foreach (var kindRelation in CompareValues((Enum)firstBlock?.RodzajBloku, (Enum)secondBlock?.RodzajBloku))
             {
                 yield return new ReferenceRecord() { Name = firstId, ShortName = categoryLabel, Description = firstBlockId, Note = StringDecoder.Text139(), Reference = kindRelation.Reference, Key = kindRelation.Key, Payload = firstBlock, Tag = secondBlock };
             }
             // string
-            foreach (var labelRelation in CompareFeatures(firstBlock?.OznaczenieBloku, secondBlock?.OznaczenieBloku))
+            foreach (var labelRelation in CompareValues(firstBlock?.OznaczenieBloku, secondBlock?.OznaczenieBloku))
             {
                 yield return new ReferenceRecord() { Name = firstId, ShortName = categoryLabel, Description = firstBlockId, Note = StringDecoder.Text140(), Reference = labelRelation.Reference, Key = labelRelation.Key, Payload = firstBlock, Tag = secondBlock };
             }
             // int
-            foreach (var highestStoreyRelation in CompareFeatures(firstBlock?.NumerNajwyzszejKondygnacji, secondBlock?.NumerNajwyzszejKondygnacji))
+            foreach (var highestStoreyRelation in CompareValues(firstBlock?.NumerNajwyzszejKondygnacji, secondBlock?.NumerNajwyzszejKondygnacji))
             {
                 yield return new ReferenceRecord() { Name = firstId, ShortName = categoryLabel, Description = firstBlockId, Note = StringDecoder.Text141(), Reference = highestStoreyRelation.Reference, Key = highestStoreyRelation.Key, Payload = firstBlock, Tag = secondBlock };
             }
-            foreach (var lowestStoreyRelation in CompareFeatures(firstBlock?.NumerNajnizszejKondygnacji, secondBlock?.NumerNajnizszejKondygnacji))
+            foreach (var lowestStoreyRelation in CompareValues(firstBlock?.NumerNajnizszejKondygnacji, secondBlock?.NumerNajnizszejKondygnacji))
             {
                 yield return new ReferenceRecord() { Name = firstId, ShortName = categoryLabel, Description = firstBlockId, Note = StringDecoder.Text142(), Reference = lowestStoreyRelation.Reference, Key = lowestStoreyRelation.Key, Payload = firstBlock, Tag = secondBlock };
             }
             // Reference
-            foreach (var partItem7 in CompareFeatures(firstBlock?.BudynekZBlokiemBud, secondBlock?.BudynekZBlokiemBud))
+            foreach (var partItem7 in CompareValues(firstBlock?.BudynekZBlokiemBud, secondBlock?.BudynekZBlokiemBud))
             {
                 yield return new ReferenceRecord() { Name = firstId, ShortName = categoryLabel, Description = firstBlockId, Note = StringDecoder.Text143(), Reference = partItem7.Reference, Key = partItem7.Key, Payload = firstBlock, Tag = secondBlock };
             }

@@ -21,7 +21,7 @@ namespace Cadastre
             var otherId = secondRoom?.IdIIP?.LokalnyId;
             // Only the identity check passes its own Note through; every later block overwrites
             // Note with a fixed label naming the field that differed.
-            foreach (var objectRelation in CompareObjects(firstRoom, secondRoom))
+            foreach (var objectRelation in DiffObjects(firstRoom, secondRoom))
             {
                 yield return new ReferenceRecord
                 {
@@ -52,9 +52,9 @@ namespace Cadastre
                     Tag = secondRoom
                 };
             }
-            // Area goes through CompareAreas rather than CompareValues, so area values are not
+            // Area goes through DiffAreas rather than CompareValues, so area values are not
             // compared the same way as the other fields.
-            foreach (var areaItem in CompareAreas(firstRoom?.PowierzchniaPomieszczeniaPrzynaleznego, secondRoom?.PowierzchniaPomieszczeniaPrzynaleznego))
+            foreach (var areaItem in DiffAreas(firstRoom?.PowierzchniaPomieszczeniaPrzynaleznego, secondRoom?.PowierzchniaPomieszczeniaPrzynaleznego))
             {
                 yield return new ReferenceRecord
                 {

@@ -1,8 +1,6 @@
 using App.Strings;
 using GMLLib2;
-using GMLLib2.CzescWspolna;
 using GMLLib2.EGiB;
-using NetTopologySuite.Geometries;
 using System.Collections.Generic;
 
 namespace Cadastre
@@ -27,7 +25,7 @@ namespace Cadastre
             string idx = x?.IdIIP?.LokalnyId, idy = y?.IdIIP?.LokalnyId;
 
             //Porównanie identyfiaktora globalnego
-            foreach (var res in DiffGeneralObjects(x, y))
+            foreach (var res in DiffObjects(x, y))
             {
                 // The note comes from the general comparison itself, while every other block below
                 // sets a fixed note naming the compared field.
@@ -45,7 +43,7 @@ namespace Cadastre
             }
 
             //Nazwa pełna
-            foreach (var res in DiffStrings(x?.NazwaPelna, y?.NazwaPelna))
+            foreach (var res in CompareValues(x?.NazwaPelna, y?.NazwaPelna))
             {
                 // Because this is an iterator, nothing runs until the caller enumerates, and
                 // records come out in the order of these blocks: global identifier, names, tax
@@ -64,7 +62,7 @@ namespace Cadastre
             }
 
             //Nazwa skrócona
-            foreach (var res in DiffStrings(x?.NazwaSkrocona, y?.NazwaSkrocona))
+            foreach (var res in CompareValues(x?.NazwaSkrocona, y?.NazwaSkrocona))
             {
                 yield return new ReferenceRecord()
                 {
@@ -80,7 +78,7 @@ namespace Cadastre
             }
 
             //Regon
-            foreach (var res in DiffStrings(x?.Regon, y?.Regon))
+            foreach (var res in CompareValues(x?.Regon, y?.Regon))
             {
                 // For institutions the tax number note is paired with the Regon field.
                 yield return new ReferenceRecord()
@@ -97,7 +95,7 @@ namespace Cadastre
             }
 
             //Status
-            foreach (var res in DiffEnums(x?.Status, y?.Status))
+            foreach (var res in CompareValues(x?.Status, y?.Status))
             {
                 // The status note text is the same one used for group subjects.
                 yield return new ReferenceRecord()
@@ -114,7 +112,7 @@ namespace Cadastre
             }
 
             //Członkowie zarządu
-            foreach (var res in DiffReferenceLists<GMLLib2.EGiB.EGB_Instytucja, EGB_OsobaFizyczna>(x?.CzlonekZarzaduWspolnoty, y?.CzlonekZarzaduWspolnoty))
+            foreach (var res in CompareValues(x?.CzlonekZarzaduWspolnoty, y?.CzlonekZarzaduWspolnoty))
             {
                 // Board members are compared as lists of references to natural persons, so one
                 // record is produced per reported list difference rather than one for the whole
@@ -133,7 +131,7 @@ namespace Cadastre
             }
 
             //Adres Siedziby
-            foreach (var res in DiffReferences<EGB_Instytucja, EGB_AdresPodmiotu>(x?.AdresSiedziby, y?.AdresSiedziby))
+            foreach (var res in CompareValues(x?.AdresSiedziby, y?.AdresSiedziby))
             {
                 // The registered address is compared as a single reference, not by its contents.
                 yield return new ReferenceRecord()
@@ -165,7 +163,7 @@ namespace Cadastre
             string idx = x?.IdIIP?.LokalnyId, idy = y?.IdIIP?.LokalnyId;
 
             //Porównanie identyfiaktora globalnego
-            foreach (var res in DiffGeneralObjects(x, y))
+            foreach (var res in DiffObjects(x, y))
             {
                 // Both source objects travel with each record in Payload and Tag, so a consumer
                 // can reach the full records without looking them up again.
@@ -183,7 +181,7 @@ namespace Cadastre
             }
 
             //Nazwa pełna
-            foreach (var res in DiffStrings(x?.NazwaPelna, y?.NazwaPelna))
+            foreach (var res in CompareValues(x?.NazwaPelna, y?.NazwaPelna))
             {
                 yield return new ReferenceRecord()
                 {
@@ -199,7 +197,7 @@ namespace Cadastre
             }
 
             //Nazwa skrócona
-            foreach (var res in DiffStrings(x?.NazwaSkrocona, y?.NazwaSkrocona))
+            foreach (var res in CompareValues(x?.NazwaSkrocona, y?.NazwaSkrocona))
             {
                 yield return new ReferenceRecord()
                 {
@@ -215,7 +213,7 @@ namespace Cadastre
             }
 
             //Regon
-            foreach (var res in DiffStrings(x?.Identyfikator, y?.Identyfikator))
+            foreach (var res in CompareValues(x?.Regon, y?.Regon))
             {
                 // Here the tax number note is attached to the Identyfikator field, since this is
                 // the field compared in its place for group subjects.
@@ -234,7 +232,7 @@ namespace Cadastre
             }
 
             //Status
-            foreach (var res in DiffEnums(x?.Status, y?.Status))
+            foreach (var res in CompareValues(x?.Status, y?.Status))
             {
                 yield return new ReferenceRecord()
                 {
@@ -251,7 +249,7 @@ namespace Cadastre
             }
 
             //Adres Siedziby
-            foreach (var res in DiffReferences<EGB_PodmiotGrupowy, EGB_AdresPodmiotu>(x?.AdresSiedziby, y?.AdresSiedziby))
+            foreach (var res in CompareValues(x?.AdresSiedziby, y?.AdresSiedziby))
             {
                 // Last block, so an address difference is always reported after every other
                 // difference for the same pair.

@@ -26,10 +26,10 @@ namespace Cadastre
             var leftId = left?.IdIIP?.LokalnyId;
             var rightId = right?.IdIIP?.LokalnyId;
 
-            // Only this block keeps the note from CompareObjects, because base object differences
+            // Only this block keeps the note from DiffObjects, because base object differences
             // already carry their own description. Every later block replaces the note with the
             // name of the field it compares.
-            foreach (var result in CompareObjects(left, right))
+            foreach (var result in DiffObjects(left, right))
                 yield return new ReferenceRecord
                 {
                     Name = leftId,
@@ -98,7 +98,7 @@ namespace Cadastre
             // Linked institutions, persons and marriages are compared as reference lists rather
             // than as values. A null list on one side is passed through as null.
             foreach (var result in
-                CompareReferenceLists(left?.Instytucja, right?.Instytucja))
+                CompareValues(left?.Instytucja, right?.Instytucja))
                 yield return new ReferenceRecord
                 {
                     Name = leftId,
@@ -112,7 +112,7 @@ namespace Cadastre
                 };
 
             foreach (var result in
-                CompareReferenceLists(left?.OsobaFizyczna4, right?.OsobaFizyczna4))
+                CompareValues(left?.OsobaFizyczna4, right?.OsobaFizyczna4))
                 yield return new ReferenceRecord
                 {
                     Name = leftId,
@@ -126,7 +126,7 @@ namespace Cadastre
                 };
 
             foreach (var result in
-                CompareReferenceLists(left?.Malzenstwo3, right?.Malzenstwo3))
+                CompareValues(left?.Malzenstwo3, right?.Malzenstwo3))
                 yield return new ReferenceRecord
                 {
                     Name = leftId,
@@ -170,9 +170,9 @@ namespace Cadastre
             var leftId = firstCommunity?.IdIIP?.LokalnyId;
             var rightId = secondCommunity?.IdIIP?.LokalnyId;
 
-            // Only this block keeps the note from CompareObjects. The later blocks replace it with
+            // Only this block keeps the note from DiffObjects. The later blocks replace it with
             // a field name.
-            foreach (var result in CompareObjects(firstCommunity, secondCommunity))
+            foreach (var result in DiffObjects(firstCommunity, secondCommunity))
                 yield return new ReferenceRecord
                 {
                     Name = leftId,
@@ -233,7 +233,7 @@ namespace Cadastre
             // Entitled subjects, marriages and persons are compared as reference lists. A null
             // list is passed through unchanged.
             foreach (var result in
-                CompareReferenceLists(firstCommunity?.PodmiotUprawniony, secondCommunity?.PodmiotUprawniony))
+                CompareValues(firstCommunity?.PodmiotUprawniony, secondCommunity?.PodmiotUprawniony))
                 yield return new ReferenceRecord
                 {
                     Name = leftId,
@@ -247,7 +247,7 @@ namespace Cadastre
                 };
 
             foreach (var result in
-                CompareReferenceLists(firstCommunity?.MalzenstwoUprawnione, secondCommunity?.MalzenstwoUprawnione))
+                CompareValues(firstCommunity?.MalzenstwoUprawnione, secondCommunity?.MalzenstwoUprawnione))
                 yield return new ReferenceRecord
                 {
                     Name = leftId,
@@ -261,7 +261,7 @@ namespace Cadastre
                 };
 
             foreach (var result in
-                CompareReferenceLists(firstCommunity?.OsobaFizycznaUprawniona, secondCommunity?.OsobaFizycznaUprawniona))
+                CompareValues(firstCommunity?.OsobaFizycznaUprawniona, secondCommunity?.OsobaFizycznaUprawniona))
                 yield return new ReferenceRecord
                 {
                     Name = leftId,

@@ -22,7 +22,7 @@ namespace Cadastre
             // Record-level differences come first, then one group per field in a fixed order:
             // right type, numerator, denominator, acquisition date, holder, subject,
             // common-property share. Consumers reading the sequence see that order.
-            foreach (ReferenceRecord currentOwner in HasChanges(share, otherShare))
+            foreach (ReferenceRecord currentOwner in DiffObjects(share, otherShare))
             {
                 ReferenceRecord record = new ReferenceRecord();
                 record.Name = firstOwnerId;
@@ -41,7 +41,7 @@ namespace Cadastre
                 yield return record;
             }
 
-            foreach (ReferenceRecord currentRightType in CompareFeatures(share?.RodzajPrawa, otherShare?.RodzajPrawa))
+            foreach (ReferenceRecord currentRightType in CompareValues(share?.RodzajPrawa, otherShare?.RodzajPrawa))
             {
                 ReferenceRecord record = new ReferenceRecord();
                 record.Name = firstOwnerId;
@@ -58,7 +58,7 @@ namespace Cadastre
             // Numerator and denominator are compared as separate fields, so a share rewritten with
             // a scaled fraction, such as 1/2 becoming 2/4, yields two records even though the
             // value is equal.
-            foreach (ReferenceRecord currentNumerator in CompareFeatures(share?.LicznikUlamkaOkreslajacegoWartoscUdzialu, otherShare?.LicznikUlamkaOkreslajacegoWartoscUdzialu))
+            foreach (ReferenceRecord currentNumerator in CompareValues(share?.LicznikUlamkaOkreslajacegoWartoscUdzialu, otherShare?.LicznikUlamkaOkreslajacegoWartoscUdzialu))
             {
                 ReferenceRecord record = new ReferenceRecord();
                 record.Name = firstOwnerId;
@@ -72,7 +72,7 @@ namespace Cadastre
 
                 yield return record;
             }
-            foreach (ReferenceRecord currentDenominator in CompareFeatures(share?.MianownikUlamkaOkreslajacegoWartoscUdzialu, otherShare?.MianownikUlamkaOkreslajacegoWartoscUdzialu))
+            foreach (ReferenceRecord currentDenominator in CompareValues(share?.MianownikUlamkaOkreslajacegoWartoscUdzialu, otherShare?.MianownikUlamkaOkreslajacegoWartoscUdzialu))
             {
                 ReferenceRecord record = new ReferenceRecord();
                 record.Name = firstOwnerId;
@@ -86,7 +86,7 @@ namespace Cadastre
 
                 yield return record;
             }
-            foreach (ReferenceRecord currentAcquisitionDate in CompareFeatures(share?.DataNabycia, otherShare?.DataNabycia))
+            foreach (ReferenceRecord currentAcquisitionDate in CompareValues(share?.DataNabycia, otherShare?.DataNabycia))
             {
                 ReferenceRecord record = new ReferenceRecord();
                 record.Name = firstOwnerId;
@@ -100,7 +100,7 @@ namespace Cadastre
 
                 yield return record;
             }
-            foreach (ReferenceRecord currentHolder in CompareFeatures(share?.PodmiotUdzialuWlasnosci, otherShare?.PodmiotUdzialuWlasnosci))
+            foreach (ReferenceRecord currentHolder in CompareValues(share?.PodmiotUdzialuWlasnosci, otherShare?.PodmiotUdzialuWlasnosci))
             {
                 ReferenceRecord record = new ReferenceRecord();
                 record.Name = firstOwnerId;
@@ -116,7 +116,7 @@ namespace Cadastre
 
                 yield return record;
             }
-            foreach (ReferenceRecord currentSubject in CompareFeatures(share?.PrzedmiotUdzialuWlasnosci, otherShare?.PrzedmiotUdzialuWlasnosci))
+            foreach (ReferenceRecord currentSubject in CompareValues(share?.PrzedmiotUdzialuWlasnosci, otherShare?.PrzedmiotUdzialuWlasnosci))
             {
                 ReferenceRecord record = new ReferenceRecord();
                 record.Name = firstOwnerId;
@@ -131,7 +131,7 @@ namespace Cadastre
                 yield return record;
             }
             // The common-property share takes only its own label and drops the nested note.
-            foreach (ReferenceRecord currentProperty in CompareFeatures(share?.UdzialWNieruchomosciWspolnej, otherShare?.UdzialWNieruchomosciWspolnej))
+            foreach (ReferenceRecord currentProperty in CompareValues(share?.UdzialWNieruchomosciWspolnej, otherShare?.UdzialWNieruchomosciWspolnej))
             {
                 ReferenceRecord record = new ReferenceRecord();
                 record.Name = firstOwnerId;
@@ -160,7 +160,7 @@ namespace Cadastre
             string oldId = oldShare?.IdIIP?.LokalnyId;
             string newId = newShare?.IdIIP?.LokalnyId;
 
-            foreach (ReferenceRecord currentOwner in HasChanges(oldShare, newShare))
+            foreach (ReferenceRecord currentOwner in DiffObjects(oldShare, newShare))
             {
                 ReferenceRecord record = new ReferenceRecord();
                 record.Name = oldId;

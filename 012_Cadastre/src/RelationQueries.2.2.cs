@@ -24,7 +24,7 @@ namespace Cadastre
             var targetGmlId = targetPresentation?.GmlId;
             // Records are emitted in loop order: KodObiektu, Geometria, KatObrotu,
             // ParametrPrzeskalowania, Etykieta, ObiektPrzedstawiany.
-            foreach (var item in dk(sourcePresentation?.KodObiektu, targetPresentation?.KodObiektu))
+            foreach (var item in CompareValues(sourcePresentation?.KodObiektu, targetPresentation?.KodObiektu))
             {
                 // Payload and Tag keep both whole presentations, so a consumer can reach the full
                 // objects and not only the differing value.
@@ -40,9 +40,9 @@ namespace Cadastre
                     Tag = targetPresentation
                 };
             };
-            // Geometria and Etykieta are passed to A, while the other members go to dk. Keep each
-            // member with its helper when editing.
-            foreach (var item in A(sourcePresentation?.Geometria, targetPresentation?.Geometria))
+            // Etykieta is passed to DiffTopoLabels, while the other members go to CompareValues.
+            // Keep each member with its helper when editing.
+            foreach (var item in CompareValues(sourcePresentation?.Geometria, targetPresentation?.Geometria))
             {
                 yield return new ReferenceRecord
                 {
@@ -56,7 +56,7 @@ namespace Cadastre
                     Tag = targetPresentation
                 };
             };
-            foreach (var item in dk(sourcePresentation?.KatObrotu, targetPresentation?.KatObrotu))
+            foreach (var item in CompareValues(sourcePresentation?.KatObrotu, targetPresentation?.KatObrotu))
             {
                 yield return new ReferenceRecord
                 {
@@ -70,7 +70,7 @@ namespace Cadastre
                     Tag = targetPresentation
                 };
             };
-            foreach (var item in dk(sourcePresentation?.ParametrPrzeskalowania, targetPresentation?.ParametrPrzeskalowania))
+            foreach (var item in CompareValues(sourcePresentation?.ParametrPrzeskalowania, targetPresentation?.ParametrPrzeskalowania))
             {
                 yield return new ReferenceRecord
                 {
@@ -84,7 +84,7 @@ namespace Cadastre
                     Tag = targetPresentation
                 };
             };
-            foreach (var item in A(sourcePresentation?.Etykieta, targetPresentation?.Etykieta))
+            foreach (var item in DiffTopoLabels(sourcePresentation?.Etykieta, targetPresentation?.Etykieta))
             {
                 yield return new ReferenceRecord
                 {
@@ -98,7 +98,7 @@ namespace Cadastre
                     Tag = targetPresentation
                 };
             };
-            foreach (var item in dk(sourcePresentation?.ObiektPrzedstawiany, targetPresentation?.ObiektPrzedstawiany))
+            foreach (var item in CompareValues(sourcePresentation?.ObiektPrzedstawiany, targetPresentation?.ObiektPrzedstawiany))
             {
                 yield return new ReferenceRecord
                 {

@@ -14,13 +14,13 @@ namespace Cadastre
             // helpers it exposes can see all three.
             var state = new MergeState();
             state.FallbackResolver = baseData;
-            di = true;
+            IgnoreChanges = true;
             //Uzupełnienie operatów technicznych i dokumentów w obiektach zbioru aktualizacji
             foreach (var sourceFeature in state.FallbackResolver.Values.OfType<EGB_OgolnyObiekt>())
             {
                 // The update object with the same unversioned id as the base object is the one
                 // that receives what the base object carries.
-                var targetFeature = updateData.b(sourceFeature.IdBezWersji) as EGB_OgolnyObiekt;
+                var targetFeature = updateData.FindById(sourceFeature.IdBezWersji) as EGB_OgolnyObiekt;
                 // When no update object matches, the null-conditional comparison is false, so
                 // nothing is copied. A list the update object already fills is left as it is; only
                 // an empty list takes the base entries.
@@ -29,19 +29,19 @@ namespace Cadastre
                     // The objects the references point to go into the update set before the
                     // reference entries are copied, so each copied reference has its object in
                     // that set.
-                    updateData.A(sourceFeature.OperatTechniczny2.Select(reference => reference.TargetObject));
+                    updateData.AddFeatures(sourceFeature.OperatTechniczny2.Select(reference => reference.TargetObject));
                     targetFeature.OperatTechniczny2.AddRange(sourceFeature.OperatTechniczny2);
                 }
                 if (targetFeature?.Dokument2.Count == 0)
                 {
-                    updateData.A(sourceFeature.Dokument2.Select(reference => reference.TargetObject));
+                    updateData.AddFeatures(sourceFeature.Dokument2.Select(reference => reference.TargetObject));
                     targetFeature.Dokument2.AddRange(sourceFeature.Dokument2);
                 }
             }
             //Przeniesienie niezmienionych powierzchni działek i klasoużytków
             foreach (var sourcePlot in state.FallbackResolver.Values.OfType<EGB_DzialkaEwidencyjna>())
             {
-                var targetPlot = updateData.b(sourcePlot.IdBezWersji) as EGB_DzialkaEwidencyjna;
+                var targetPlot = updateData.FindById(sourcePlot.IdBezWersji) as EGB_DzialkaEwidencyjna;
                 if (targetPlot == null)
                     continue;
                 // Compared by value only. When the recorded area is unchanged, the base value
@@ -60,7 +60,7 @@ namespace Cadastre
             //Przeniesienie udziałów w nieruchomości wspólnej jednostek rejestrowych lokali
             foreach (var sourceRegister in state.FallbackResolver.Values.OfType<EGB_JednostkaRejestrowaLokali>())
             {
-                var targetRegister = updateData.b(sourceRegister.IdBezWersji) as EGB_JednostkaRejestrowaLokali;
+                var targetRegister = updateData.FindById(sourceRegister.IdBezWersji) as EGB_JednostkaRejestrowaLokali;
                 if (targetRegister == null)
                     continue;
                 // Both share parts always come from the base set, even when the base holds no
@@ -75,16 +75,16 @@ namespace Cadastre
             //Zastąpienie jednostek i obrębów ewidencyjnych wersjami ze zbioru bazowego
             var units = state.Resolver.Values.OfType<EGB_JednostkaEwidencyjna>().ToList();
             foreach (var unit in units)
-                state.Resolver.a(unit.Id);
+                state.Resolver.RemoveFeature(unit.Id);
             // Units and districts in the result are the base set's versions. The links to
             // districts are later resolved through the base set, which depends on this.
             foreach (var unit in state.FallbackResolver.Values.OfType<EGB_JednostkaEwidencyjna>())
-                state.Resolver.A(unit, true);
+                state.Resolver.AddFeature(unit, true);
             var districts = state.Resolver.Values.OfType<EGB_ObrebEwidencyjny>().ToList();
             foreach (var district in districts)
-                state.Resolver.a(district.Id);
+                state.Resolver.RemoveFeature(district.Id);
             foreach (var district in state.FallbackResolver.Values.OfType<EGB_ObrebEwidencyjny>())
-                state.Resolver.A(district, true);
+                state.Resolver.AddFeature(district, true);
             //Dodanie operatów technicznych
             var operats = new List<EGB_OperatTechniczny>();
             foreach (var feature in state.Resolver.Values.OfType<EGB_OgolnyObiekt>())
@@ -93,7 +93,7 @@ namespace Cadastre
                 {
                     // Presence is checked against the change set only, not against the pending
                     // list.
-                    var existing = state.Resolver.b(operat.IdBezWersji);
+                    var existing = state.Resolver.FindById(operat.IdBezWersji);
                     if (existing == null)
                         operats.Add(operat);
                 }
@@ -106,27 +106,27 @@ namespace Cadastre
                     if(changeOperats!=null)
                         foreach (var operat in changeOperats)
                         {
-                            var existing = state.Resolver.b(operat.IdBezWersji);
+                            var existing = state.Resolver.FindById(operat.IdBezWersji);
                             if (existing == null)
                                 operats.Add(operat);
                         }
                 }
             }
-            state.Resolver.A(operats);
+            state.Resolver.AddFeatures(operats);
             //Dodanie budynku z wyodrębnionym lokalem
             var buildings = new List<EGB_Budynek>();
             foreach (var local in state.Resolver.Values.OfType<EGB_LokalSamodzielny>())
             {
                 if (local.BudynekZWyodrebnionymLokalem.TargetObject!=null)
                 {
-                    var existing = state.Resolver.b(local.BudynekZWyodrebnionymLokalem.TargetObject.IdBezWersji);
+                    var existing = state.Resolver.FindById(local.BudynekZWyodrebnionymLokalem.TargetObject.IdBezWersji);
                     if(existing==null)
                         buildings.Add(local.BudynekZWyodrebnionymLokalem.TargetObject);
                 }
             }
             // This runs before plots are gathered from buildings, so the plots under a building
             // added here are reached as well.
-            state.Resolver.A(buildings);//Dodanie takiego budynku do zbioru aktualizacji
+            state.Resolver.AddFeatures(buildings);//Dodanie takiego budynku do zbioru aktualizacji
             //Dodanie pomieszczeń przynależnych do lokalu
             var rooms = new List<EGB_PomieszczeniePrzynalezneDoLokalu>();
             foreach (var local in state.Resolver.Values.OfType<EGB_LokalSamodzielny>())
@@ -134,12 +134,12 @@ namespace Cadastre
                 foreach (var room in local.PomPrzynalezne)
                     if (room.TargetObject != null)
                     {
-                        var existing = state.Resolver.b(room.TargetObject.IdBezWersji);
+                        var existing = state.Resolver.FindById(room.TargetObject.IdBezWersji);
                         if (existing == null)
                             rooms.Add(room.TargetObject);
                     }
             }
-            state.Resolver.A(rooms);
+            state.Resolver.AddFeatures(rooms);
             //Dodanie działki zabudowanej przez budynek
             var plots = new List<EGB_DzialkaEwidencyjna>();
             foreach (var building in state.Resolver.Values.OfType<EGB_Budynek>())
@@ -147,14 +147,14 @@ namespace Cadastre
                 foreach (var plot in building.DzialkaZabudowana)
                     if (plot.TargetObject != null)
                     {
-                        var existing = state.Resolver.b(plot.TargetObject.IdBezWersji);
+                        var existing = state.Resolver.FindById(plot.TargetObject.IdBezWersji);
                         if (existing == null)
                             plots.Add(plot.TargetObject);
                     }
             }
             // Boundary points and plot addresses are gathered later from all plots in the set, so
             // they include the plots added here.
-            state.Resolver.A(plots);
+            state.Resolver.AddFeatures(plots);
             //Dodanie jednostek rejestrowych będących przedmiotem udziału we własności
             var registers = new List<EGB_JednostkaRejestrowa>();
             foreach (var share in state.Resolver.Values.OfType<EGB_UdzialWeWlasnosci>())
@@ -162,19 +162,19 @@ namespace Cadastre
                 // A share whose subject lacks an unversioned id is skipped.
                 if (share.PrzedmiotUdzialuWlasnosci?.TargetObject?.IdBezWersji != null)
                 {
-                    var existing = state.Resolver.b(share.PrzedmiotUdzialuWlasnosci?.TargetObject?.IdBezWersji);
+                    var existing = state.Resolver.FindById(share.PrzedmiotUdzialuWlasnosci?.TargetObject?.IdBezWersji);
                     if (existing == null)
                         registers.Add(share.PrzedmiotUdzialuWlasnosci.TargetObject);
                 }
             }
-            state.Resolver.A(registers);
+            state.Resolver.AddFeatures(registers);
             //Dodanie udziałowców we własności
             var subjects = new List<EGB_Podmiot>();
             foreach (var share in state.Resolver.Values.OfType<EGB_UdzialWeWlasnosci>())
             {
                 if (share.PodmiotUdzialuWlasnosci?.TargetObject != null)
                 {
-                    var existing = state.Resolver.b(share.PodmiotUdzialuWlasnosci?.TargetObject?.IdBezWersji);
+                    var existing = state.Resolver.FindById(share.PodmiotUdzialuWlasnosci?.TargetObject?.IdBezWersji);
                     if (existing == null)
                         subjects.Add(share.PodmiotUdzialuWlasnosci.TargetObject);
                 }
@@ -185,46 +185,46 @@ namespace Cadastre
             {
                 if (share.PodmiotUdzialuWeWladaniu?.TargetObject!=null)
                 {
-                    var existing = state.Resolver.b(share.PodmiotUdzialuWeWladaniu?.TargetObject?.IdBezWersji);
+                    var existing = state.Resolver.FindById(share.PodmiotUdzialuWeWladaniu?.TargetObject?.IdBezWersji);
                     if (existing == null)
                         subjects.Add(share.PodmiotUdzialuWeWladaniu.TargetObject);
                 }
             }
-            state.Resolver.A(subjects);
+            state.Resolver.AddFeatures(subjects);
             //Dodanie małżonków
             var spouses = new List<EGB_OsobaFizyczna>();
             foreach (var marriage in state.Resolver.Values.OfType<EGB_Malzenstwo>())
             {
                 if (marriage.OsobaFizyczna2 != null)
                 {
-                    var existing = state.Resolver.b(marriage.OsobaFizyczna2?.TargetObject?.IdBezWersji);
+                    var existing = state.Resolver.FindById(marriage.OsobaFizyczna2?.TargetObject?.IdBezWersji);
                     if (existing == null)
                         spouses.Add(marriage.OsobaFizyczna2.TargetObject);
                 }
                 if (marriage.OsobaFizyczna3 != null)
                 {
-                    var existing = state.Resolver.b(marriage.OsobaFizyczna3?.TargetObject?.IdBezWersji);
+                    var existing = state.Resolver.FindById(marriage.OsobaFizyczna3?.TargetObject?.IdBezWersji);
                     if (existing == null)
                         spouses.Add(marriage.OsobaFizyczna3.TargetObject);
                 }
             }
             // Spouses are added before addresses are gathered, so their registered and permanent
             // addresses are included.
-            state.Resolver.A(spouses);
+            state.Resolver.AddFeatures(spouses);
             //Dodanie adresu zameldowania
             var subjectAddresses = new List<EGB_AdresPodmiotu>();
             foreach (var person in state.Resolver.Values.OfType<EGB_OsobaFizyczna>())
             {
                 if (person.AdresZameldowania?.TargetObject != null)
                 {
-                    var existing = state.Resolver.b(person.AdresZameldowania?.TargetObject?.IdBezWersji);
+                    var existing = state.Resolver.FindById(person.AdresZameldowania?.TargetObject?.IdBezWersji);
                     if (existing == null)
                         subjectAddresses.Add(person.AdresZameldowania?.TargetObject);
                 }
                 //Dodanie adresu stałego pobytu
                 if (person.AdresStalegoPobytu?.TargetObject != null)
                 {
-                    var existing = state.Resolver.b(person.AdresStalegoPobytu?.TargetObject?.IdBezWersji);
+                    var existing = state.Resolver.FindById(person.AdresStalegoPobytu?.TargetObject?.IdBezWersji);
                     if (existing == null)
                         subjectAddresses.Add(person.AdresStalegoPobytu?.TargetObject);
                 }
@@ -234,7 +234,7 @@ namespace Cadastre
                 //Dodanie adresu siedziby (instytucja)
                 if (institution.AdresSiedziby?.TargetObject != null)
                 {
-                    var existing = state.Resolver.b(institution.AdresSiedziby?.TargetObject?.IdBezWersji);
+                    var existing = state.Resolver.FindById(institution.AdresSiedziby?.TargetObject?.IdBezWersji);
                     if (existing == null)
                         subjectAddresses.Add(institution.AdresSiedziby?.TargetObject);
                 }
@@ -244,12 +244,12 @@ namespace Cadastre
                 //Dodanie adresu siedziby (Podmiot grupowy)
                 if (group.AdresSiedziby?.TargetObject != null)
                 {
-                    var existing = state.Resolver.b(group.AdresSiedziby?.TargetObject?.IdBezWersji);
+                    var existing = state.Resolver.FindById(group.AdresSiedziby?.TargetObject?.IdBezWersji);
                     if (existing == null)
                         subjectAddresses.Add(group.AdresSiedziby?.TargetObject);
                 }
             }
-            state.Resolver.A(subjectAddresses);
+            state.Resolver.AddFeatures(subjectAddresses);
             //Dodanie adresu działki ewidencyjnej
             var propertyAddresses = new List<EGB_AdresNieruchomosci>();
             foreach (var plot in state.Resolver.Values.OfType<EGB_DzialkaEwidencyjna>())
@@ -257,7 +257,7 @@ namespace Cadastre
                 foreach (var address in plot.AdresDzialki)
                     if (address.TargetObject?.IdBezWersji != null)
                     {
-                        var existing = state.Resolver.b(address.TargetObject?.IdBezWersji);
+                        var existing = state.Resolver.FindById(address.TargetObject?.IdBezWersji);
                         if (existing == null)
                             propertyAddresses.Add(address.TargetObject);
                     }
@@ -268,7 +268,7 @@ namespace Cadastre
                 foreach (var address in building.AdresBudynku)
                     if (address.TargetObject?.IdBezWersji != null)
                     {
-                        var existing = state.Resolver.b(address.TargetObject?.IdBezWersji);
+                        var existing = state.Resolver.FindById(address.TargetObject?.IdBezWersji);
                         if (existing == null)
                             propertyAddresses.Add(address.TargetObject);
                     }
@@ -278,12 +278,12 @@ namespace Cadastre
             {
                 if (local.AdresLokalu?.TargetObject != null)
                 {
-                    var existing = state.Resolver.b(local.AdresLokalu?.TargetObject?.IdBezWersji);
+                    var existing = state.Resolver.FindById(local.AdresLokalu?.TargetObject?.IdBezWersji);
                     if (existing == null)
                         propertyAddresses.Add(local.AdresLokalu?.TargetObject);
                 }
             }
-            state.Resolver.A(propertyAddresses);
+            state.Resolver.AddFeatures(propertyAddresses);
             //Wstawianie prezentacji graficznych konturów klasyfikacyjnych i konturów użytków gruntowych
             var presentations = new List<PrezentacjaGraficzna>();
             // Existing presentations are grouped by the local id of the object they show; one
@@ -324,7 +324,7 @@ namespace Cadastre
                     continue;
                 }
                 //Wstawienie nowej prezentacji graficznej
-                var labelGeometry = A(contour);
+                var labelGeometry = PrezentacjaGraficzna.CentroidOf(contour.Geometria);
                 // OZU and OZK are joined without a separator. Either part that is missing
                 // contributes an empty string.
                 var labelText = contour.OZU != null ? contour.OZU.ToString() : "";
@@ -332,10 +332,10 @@ namespace Cadastre
                     labelText += contour.OZK.ToString();
                 // A new identifier is a fresh GUID in the contour's own namespace, stamped with
                 // the shared timestamp.
-                var newPresentation = new PrezentacjaGraficzna(new EGB_IdentyfikatorIIP(System.Guid.NewGuid().ToString(), contour.IdIIP.PrzestrzenNazw, timestamp).A(true), null, "PKG", null, null, null, new List<Etykieta>
+                var newPresentation = new PrezentacjaGraficzna(new EGB_IdentyfikatorIIP(System.Guid.NewGuid().ToString(), contour.IdIIP.PrzestrzenNazw, timestamp).ResolveLocalId(true), null, "PKG", null, null, null, new List<Etykieta>
                     {new Etykieta(labelGeometry, 7, null, null, null, labelText, null)});
                 //ustawienie prezentacji graficznej (nie musi mieć geometrii)
-                newPresentation.ObiektPrzedstawiany = new Reference<PrezentacjaGraficzna, EGB_OgolnyObiekt>(newPresentation, contour, XLinkType.Locator, "Dzialki", true);
+                newPresentation.ObiektPrzedstawiany = new Reference<PrezentacjaGraficzna, EGB_OgolnyObiekt>(newPresentation, contour, XLinkType.locator, "Dzialki", true);
                 presentations.Add(newPresentation);
             }
             foreach (var landUse in state.Resolver.Values.OfType<EGB_KonturUzytkuGruntowego>())
@@ -359,15 +359,15 @@ namespace Cadastre
                     presentations.AddRange(existingPresentations[landUse.IdIIP.LokalnyId]);
                     continue;
                 }
-                var labelGeometry = A(landUse);
+                var labelGeometry = PrezentacjaGraficzna.CentroidOf(landUse.Geometria);
                 var labelText = landUse.OFU != null ? landUse.OFU.ToString() : "";
-                var newPresentation = new PrezentacjaGraficzna(new EGB_IdentyfikatorIIP(System.Guid.NewGuid().ToString(), landUse.IdIIP.PrzestrzenNazw, timestamp).A(true), null, "DKU", null, null, null, new List<Etykieta>
+                var newPresentation = new PrezentacjaGraficzna(new EGB_IdentyfikatorIIP(System.Guid.NewGuid().ToString(), landUse.IdIIP.PrzestrzenNazw, timestamp).ResolveLocalId(true), null, "DKU", null, null, null, new List<Etykieta>
                     {new Etykieta(labelGeometry, 1, null, null, null, labelText, null)});
-                newPresentation.ObiektPrzedstawiany = new Reference<PrezentacjaGraficzna, EGB_OgolnyObiekt>(newPresentation, landUse, XLinkType.Locator, "Dzialki", true);
+                newPresentation.ObiektPrzedstawiany = new Reference<PrezentacjaGraficzna, EGB_OgolnyObiekt>(newPresentation, landUse, XLinkType.locator, "Dzialki", true);
                 presentations.Add(newPresentation);
             }
             // All presentations, updated and new, are added in one call after both loops.
-            state.Resolver.A(presentations);
+            state.Resolver.AddFeatures(presentations);
             //Wpisywanie daty nabycia/wejścia w posiadanie
             foreach (var share in state.Resolver.Values.OfType<EGB_UdzialWeWlasnosci>())
             {
@@ -375,14 +375,14 @@ namespace Cadastre
                 // base set. The cast throws if the same unversioned id resolves to an object of
                 // another type.
                 if (share.DataNabycia == null)
-                    share.DataNabycia = ((EGB_UdzialWeWlasnosci)updateData.b(share.IdBezWersji))?.DataNabycia ?? ((EGB_UdzialWeWlasnosci)state.FallbackResolver.b(share.IdBezWersji))?.DataNabycia;
+                    share.DataNabycia = ((EGB_UdzialWeWlasnosci)updateData.FindById(share.IdBezWersji))?.DataNabycia ?? ((EGB_UdzialWeWlasnosci)state.FallbackResolver.FindById(share.IdBezWersji))?.DataNabycia;
             }
 
             foreach (var share in state.Resolver.Values.OfType<EGB_UdzialWeWladaniu>())
             {
                 // Same order for the date of taking possession: update set first, then base set.
                 if (share.DataWejsciaWPosiadanie == null)
-                    share.DataWejsciaWPosiadanie = ((EGB_UdzialWeWladaniu)updateData.b(share.IdBezWersji))?.DataWejsciaWPosiadanie ?? ((EGB_UdzialWeWladaniu)state.FallbackResolver.b(share.IdBezWersji))?.DataWejsciaWPosiadanie;
+                    share.DataWejsciaWPosiadanie = ((EGB_UdzialWeWladaniu)updateData.FindById(share.IdBezWersji))?.DataWejsciaWPosiadanie ?? ((EGB_UdzialWeWladaniu)state.FallbackResolver.FindById(share.IdBezWersji))?.DataWejsciaWPosiadanie;
             }
             // Boundary points are gathered after all plot-adding steps, so points of plots brought
             // in by buildings are included.
@@ -392,12 +392,12 @@ namespace Cadastre
                 foreach (var point in plot.PunktGranicyDzialki)
                     if (point.TargetObject != null)
                     {
-                        var existing = state.Resolver.b(point.TargetObject.IdBezWersji);
+                        var existing = state.Resolver.FindById(point.TargetObject.IdBezWersji);
                         if (existing == null)
                             boundaryPoints.Add(point.TargetObject);
                     }
             }
-            state.Resolver.A(boundaryPoints);
+            state.Resolver.AddFeatures(boundaryPoints);
             //Id obrębów w zbiorze aktualizacji
             state.DistrictIds = new HashSet<string>();
             foreach (var district in updateData.Values.OfType<EGB_ObrebEwidencyjny>())
@@ -409,12 +409,12 @@ namespace Cadastre
                 // A point counts as inside when a district refers to it directly or a plot
                 // referring to it lies in a district. Any one match is enough.
                 var pointDistricts = point.IncomingReferences.OfType<EGB_ObrebEwidencyjny>().Concat(point.IncomingReferences.OfType<EGB_DzialkaEwidencyjna>().Select((plot) => plot.LokalizacjaDzialki.TargetObject));
-                if (pointDistricts.Any(state.A))
+                if (pointDistricts.Any(state.IsAllowedDistrict))
                     continue;
                 pointsOutsideDistricts.Add(point.Id);
             }
             // Removal waits until enumeration of Values ends.
-            pointsOutsideDistricts.ForEach(state.A);
+            pointsOutsideDistricts.ForEach(state.ApplyIdentifier);
             if (cleanupOutput)
             {
                 // Subject addresses are dropped only when cleanup is asked for. This runs after
@@ -422,128 +422,128 @@ namespace Cadastre
                 // case.
                 var addressIds = state.Resolver.Values.OfType<EGB_AdresPodmiotu>().Select(address => address.Id).ToList();
                 foreach (var addressId in addressIds)
-                    state.Resolver.a(addressId);
+                    state.Resolver.RemoveFeature(addressId);
             }
             //Modyfikowanie desygnatów tak, aby wskazywały na obiekty, które już są w zbiorze
             foreach (var feature in state.Resolver.Values)
             {
                 if (feature is EGB_OgolnyObiekt generalFeature)
                 {
-                    generalFeature.OperatTechniczny2.ForEach(state.RebindBuildingRegisterToLandRegister);
-                    generalFeature.Dokument2.ForEach(state.RebindBuildingRegisterToLandRegister);
+                    generalFeature.OperatTechniczny2.ForEach(state.ResolveOperat);
+                    generalFeature.Dokument2.ForEach(state.ResolveDocument);
                 }
                 switch (feature)
                 {
                     case EGB_ObrebEwidencyjny district:
-                        district.PunktGranicyObrebu.ForEach(state.RebindBuildingRegisterToLandRegister);
+                        district.PunktGranicyObrebu.ForEach(state.ResolveDistrictBoundaryPoint);
                         break;
                     case EGB_DzialkaEwidencyjna plot:
                         if (plot.JRG2?.TargetObject != null)
-                            plot.JRG2.TargetObject = (EGB_JednostkaRejestrowaGruntow)state.Resolver.b(A(plot.JRG2?.TargetObject.IdIIP));
+                            plot.JRG2.TargetObject = (EGB_JednostkaRejestrowaGruntow)state.Resolver.FindById(IdentifierKey(plot.JRG2?.TargetObject.IdIIP));
 
-                        plot.AdresDzialki.ForEach(state.RebindBuildingRegisterToLandRegister);
-                        plot.PunktGranicyDzialki.ForEach(state.RebindBuildingRegisterToLandRegister);
+                        plot.AdresDzialki.ForEach(state.ResolvePropertyAddress);
+                        plot.PunktGranicyDzialki.ForEach(state.ResolveParcelBoundaryPoint);
 
                         if (plot.LokalizacjaDzialki?.TargetObject != null)
-                            plot.LokalizacjaDzialki.TargetObject = (EGB_ObrebEwidencyjny)state.FallbackResolver.b(A(plot.LokalizacjaDzialki?.TargetObject.IdIIP));
+                            plot.LokalizacjaDzialki.TargetObject = (EGB_ObrebEwidencyjny)state.FallbackResolver.FindById(IdentifierKey(plot.LokalizacjaDzialki?.TargetObject.IdIIP));
                         break;
                     case EGB_KonturKlasyfikacyjny contour:
                         if (contour.LokalizacjaKonturu?.TargetObject != null)
-                            contour.LokalizacjaKonturu.TargetObject = (EGB_ObrebEwidencyjny)state.FallbackResolver.b(A(contour.LokalizacjaKonturu?.TargetObject.IdIIP));
+                            contour.LokalizacjaKonturu.TargetObject = (EGB_ObrebEwidencyjny)state.FallbackResolver.FindById(IdentifierKey(contour.LokalizacjaKonturu?.TargetObject.IdIIP));
                         break;
                     case EGB_KonturUzytkuGruntowego landUse:
                         if (landUse.LokalizacjaUzytku?.TargetObject != null)
-                            landUse.LokalizacjaUzytku.TargetObject = (EGB_ObrebEwidencyjny)state.FallbackResolver.b(A(landUse.LokalizacjaUzytku?.TargetObject.IdIIP));
+                            landUse.LokalizacjaUzytku.TargetObject = (EGB_ObrebEwidencyjny)state.FallbackResolver.FindById(IdentifierKey(landUse.LokalizacjaUzytku?.TargetObject.IdIIP));
                         break;
                     case EGB_Budynek building:
-                        building.DzialkaZabudowana.ForEach(state.RebindBuildingRegisterToLandRegister);
+                        building.DzialkaZabudowana.ForEach(state.ResolveBuildingParcel);
                         building.AdresBudynku.ForEach(state.RebindBuildingRegisterToLandRegister);
                         if (building.JRBdlaBudynku?.TargetObject != null)
-                            building.JRBdlaBudynku.TargetObject = (EGB_JednostkaRejestrowaBudynkow)state.Resolver.b(A(building.JRBdlaBudynku?.TargetObject.IdIIP));
+                            building.JRBdlaBudynku.TargetObject = (EGB_JednostkaRejestrowaBudynkow)state.Resolver.FindById(IdentifierKey(building.JRBdlaBudynku?.TargetObject.IdIIP));
                         break;
                     case EGB_BlokBudynku block:
                         if (block.BudynekZBlokiemBud?.TargetObject != null)
-                            block.BudynekZBlokiemBud.TargetObject = (EGB_Budynek)state.Resolver.b(A(block.BudynekZBlokiemBud?.TargetObject.IdIIP));
+                            block.BudynekZBlokiemBud.TargetObject = (EGB_Budynek)state.Resolver.FindById(IdentifierKey(block.BudynekZBlokiemBud?.TargetObject.IdIIP));
                         break;
                     case EGB_ObiektTrwaleZwiazanyZBudynkiem attachedObject:
                         if (attachedObject.BudynekZElementamiZwiazanymi?.TargetObject != null)
-                            attachedObject.BudynekZElementamiZwiazanymi.TargetObject = (EGB_Budynek)state.Resolver.b(A(attachedObject.BudynekZElementamiZwiazanymi?.TargetObject.IdIIP));
+                            attachedObject.BudynekZElementamiZwiazanymi.TargetObject = (EGB_Budynek)state.Resolver.FindById(IdentifierKey(attachedObject.BudynekZElementamiZwiazanymi?.TargetObject.IdIIP));
                         break;
                     case EGB_LokalSamodzielny local:
                         local.PomPrzynalezne.ForEach(state.RebindBuildingRegisterToLandRegister);
                         if (local.JrDlaLokalu?.TargetObject != null)
-                            local.JrDlaLokalu.TargetObject = (EGB_JednostkaRejestrowaLokali)state.Resolver.b(A(local.JrDlaLokalu?.TargetObject.IdIIP));
+                            local.JrDlaLokalu.TargetObject = (EGB_JednostkaRejestrowaLokali)state.Resolver.FindById(IdentifierKey(local.JrDlaLokalu?.TargetObject.IdIIP));
                         if (local.BudynekZWyodrebnionymLokalem?.TargetObject != null)
-                            local.BudynekZWyodrebnionymLokalem.TargetObject = (EGB_Budynek)state.Resolver.b(A(local.BudynekZWyodrebnionymLokalem?.TargetObject.IdIIP));
+                            local.BudynekZWyodrebnionymLokalem.TargetObject = (EGB_Budynek)state.Resolver.FindById(IdentifierKey(local.BudynekZWyodrebnionymLokalem?.TargetObject.IdIIP));
                         if (local.AdresLokalu?.TargetObject != null)
-                            local.AdresLokalu.TargetObject = (EGB_AdresNieruchomosci)state.Resolver.b(A(local.AdresLokalu?.TargetObject.IdIIP));
+                            local.AdresLokalu.TargetObject = (EGB_AdresNieruchomosci)state.Resolver.FindById(IdentifierKey(local.AdresLokalu?.TargetObject.IdIIP));
                         break;
                     case EGB_JednostkaRejestrowaGruntow landRegister:
                         if (landRegister.LokalizacjaJRG?.TargetObject != null)
-                            landRegister.LokalizacjaJRG.TargetObject = (EGB_ObrebEwidencyjny)state.FallbackResolver.b(A(landRegister.LokalizacjaJRG?.TargetObject.IdIIP));
+                            landRegister.LokalizacjaJRG.TargetObject = (EGB_ObrebEwidencyjny)state.FallbackResolver.FindById(IdentifierKey(landRegister.LokalizacjaJRG?.TargetObject.IdIIP));
                         break;
                     case EGB_JednostkaRejestrowaBudynkow buildingRegister:
                         if (buildingRegister.LokalizacjaJRB?.TargetObject != null)
-                            buildingRegister.LokalizacjaJRB.TargetObject = (EGB_ObrebEwidencyjny)state.FallbackResolver.b(A(buildingRegister.LokalizacjaJRB?.TargetObject.IdIIP));
+                            buildingRegister.LokalizacjaJRB.TargetObject = (EGB_ObrebEwidencyjny)state.FallbackResolver.FindById(IdentifierKey(buildingRegister.LokalizacjaJRB?.TargetObject.IdIIP));
                         buildingRegister.JRGZwiazanaZJRB.ForEach(state.RebindBuildingRegisterToLandRegister);
                         break;
                     case EGB_JednostkaRejestrowaLokali localRegister:
                         if (localRegister.LokalizacjaJRL?.TargetObject != null)
                         {
-                            localRegister.LokalizacjaJRL.TargetObject = (EGB_ObrebEwidencyjny)state.FallbackResolver.b(A(localRegister.LokalizacjaJRL?.TargetObject.IdIIP));
+                            localRegister.LokalizacjaJRL.TargetObject = (EGB_ObrebEwidencyjny)state.FallbackResolver.FindById(IdentifierKey(localRegister.LokalizacjaJRL?.TargetObject.IdIIP));
                         }
                         localRegister.CzescWspolnaDlaLokalu.ForEach(state.RebindBuildingRegisterToLandRegister);
                         localRegister.JRGZwiazanaZJRL.ForEach(state.RebindBuildingRegisterToLandRegister);
                         break;
                     case EGB_OsobaFizyczna person:
                         if (person.AdresZameldowania?.TargetObject != null)
-                            person.AdresZameldowania.TargetObject = (EGB_AdresPodmiotu)state.Resolver.b(A(person.AdresZameldowania?.TargetObject.IdIIP));
+                            person.AdresZameldowania.TargetObject = (EGB_AdresPodmiotu)state.Resolver.FindById(IdentifierKey(person.AdresZameldowania?.TargetObject.IdIIP));
                         if (person.AdresStalegoPobytu?.TargetObject != null)
-                            person.AdresStalegoPobytu.TargetObject = (EGB_AdresPodmiotu)state.Resolver.b(A(person.AdresStalegoPobytu?.TargetObject.IdIIP));
+                            person.AdresStalegoPobytu.TargetObject = (EGB_AdresPodmiotu)state.Resolver.FindById(IdentifierKey(person.AdresStalegoPobytu?.TargetObject.IdIIP));
                         break;
                     case EGB_Malzenstwo marriage:
                         if (marriage.OsobaFizyczna2?.TargetObject != null)
-                            marriage.OsobaFizyczna2.TargetObject = (EGB_OsobaFizyczna)state.Resolver.b(A(marriage.OsobaFizyczna2?.TargetObject.IdIIP));
+                            marriage.OsobaFizyczna2.TargetObject = (EGB_OsobaFizyczna)state.Resolver.FindById(IdentifierKey(marriage.OsobaFizyczna2?.TargetObject.IdIIP));
                         if (marriage.OsobaFizyczna3?.TargetObject != null)
-                            marriage.OsobaFizyczna3.TargetObject = (EGB_OsobaFizyczna)state.Resolver.b(A(marriage.OsobaFizyczna3?.TargetObject.IdIIP));
+                            marriage.OsobaFizyczna3.TargetObject = (EGB_OsobaFizyczna)state.Resolver.FindById(IdentifierKey(marriage.OsobaFizyczna3?.TargetObject.IdIIP));
                         break;
                     case EGB_Instytucja institution:
                         institution.CzlonekZarzaduWspolnoty.ForEach(state.RebindBuildingRegisterToLandRegister);
                         if (institution.AdresSiedziby?.TargetObject != null)
-                            institution.AdresSiedziby.TargetObject = (EGB_AdresPodmiotu)state.Resolver.b(A(institution.AdresSiedziby?.TargetObject.IdIIP));
+                            institution.AdresSiedziby.TargetObject = (EGB_AdresPodmiotu)state.Resolver.FindById(IdentifierKey(institution.AdresSiedziby?.TargetObject.IdIIP));
                         break;
                     case EGB_PodmiotGrupowy group:
                         group.Instytucja.ForEach(state.RebindBuildingRegisterToLandRegister);
                         group.OsobaFizyczna4.ForEach(state.RebindBuildingRegisterToLandRegister);
                         group.Malzenstwo3.ForEach(state.RebindBuildingRegisterToLandRegister);
                         if (group.AdresSiedziby?.TargetObject != null)
-                            group.AdresSiedziby.TargetObject = (EGB_AdresPodmiotu)state.Resolver.b(A(group.AdresSiedziby?.TargetObject.IdIIP));
+                            group.AdresSiedziby.TargetObject = (EGB_AdresPodmiotu)state.Resolver.FindById(IdentifierKey(group.AdresSiedziby?.TargetObject.IdIIP));
                         break;
                     case EGB_WspolnotaGruntowa community:
                         if (community.SpolkaZarzadajaca?.TargetObject != null)
-                            community.SpolkaZarzadajaca.TargetObject = (EGB_Instytucja)state.Resolver.b(A(community.SpolkaZarzadajaca?.TargetObject.IdIIP));
+                            community.SpolkaZarzadajaca.TargetObject = (EGB_Instytucja)state.Resolver.FindById(IdentifierKey(community.SpolkaZarzadajaca?.TargetObject.IdIIP));
                         community.OsobaFizycznaUprawniona.ForEach(state.RebindBuildingRegisterToLandRegister);
                         break;
                     case EGB_UdzialWeWlasnosci ownershipShare:
                         if (ownershipShare.PodmiotUdzialuWlasnosci?.TargetObject != null)
-                            ownershipShare.PodmiotUdzialuWlasnosci.TargetObject = (EGB_Podmiot)state.Resolver.b(A(ownershipShare.PodmiotUdzialuWlasnosci?.TargetObject.IdIIP));
+                            ownershipShare.PodmiotUdzialuWlasnosci.TargetObject = (EGB_Podmiot)state.Resolver.FindById(IdentifierKey(ownershipShare.PodmiotUdzialuWlasnosci?.TargetObject.IdIIP));
                         if (ownershipShare.PrzedmiotUdzialuWlasnosci?.TargetObject != null)
-                            ownershipShare.PrzedmiotUdzialuWlasnosci.TargetObject = (EGB_JednostkaRejestrowa)state.Resolver.b(A(ownershipShare.PrzedmiotUdzialuWlasnosci?.TargetObject.IdIIP));
+                            ownershipShare.PrzedmiotUdzialuWlasnosci.TargetObject = (EGB_JednostkaRejestrowa)state.Resolver.FindById(IdentifierKey(ownershipShare.PrzedmiotUdzialuWlasnosci?.TargetObject.IdIIP));
                         if (ownershipShare.UdzialWNieruchomosciWspolnej?.TargetObject != null)
-                            ownershipShare.UdzialWNieruchomosciWspolnej.TargetObject = (EGB_UdzialWeWlasnosci)state.Resolver.b(A(ownershipShare.UdzialWNieruchomosciWspolnej?.TargetObject.IdIIP));
+                            ownershipShare.UdzialWNieruchomosciWspolnej.TargetObject = (EGB_UdzialWeWlasnosci)state.Resolver.FindById(IdentifierKey(ownershipShare.UdzialWNieruchomosciWspolnej?.TargetObject.IdIIP));
                         break;
                     case EGB_UdzialWeWladaniu possessionShare:
                         if (possessionShare.PodmiotUdzialuWeWladaniu?.TargetObject != null)
-                            possessionShare.PodmiotUdzialuWeWladaniu.TargetObject = (EGB_Podmiot)state.Resolver.b(A(possessionShare.PodmiotUdzialuWeWladaniu?.TargetObject.IdIIP));
+                            possessionShare.PodmiotUdzialuWeWladaniu.TargetObject = (EGB_Podmiot)state.Resolver.FindById(IdentifierKey(possessionShare.PodmiotUdzialuWeWladaniu?.TargetObject.IdIIP));
                         if (possessionShare.PrzedmiotUdzialuWladania?.TargetObject != null)
-                            possessionShare.PrzedmiotUdzialuWladania.TargetObject = (EGB_JednostkaRejestrowa)state.Resolver.b(A(possessionShare.PrzedmiotUdzialuWladania?.TargetObject.IdIIP));
+                            possessionShare.PrzedmiotUdzialuWladania.TargetObject = (EGB_JednostkaRejestrowa)state.Resolver.FindById(IdentifierKey(possessionShare.PrzedmiotUdzialuWladania?.TargetObject.IdIIP));
                         break;
                 }
             }
             // The file is written first, then re-read as text, so the cleanup below works on the
             // written lines.
-            var report = new ChangeReport(state.Resolver);
-            report.b(outputPath);
+            var report = new Manager(state.Resolver);
+            report.ZapiszGml(outputPath);
             var lines = System.IO.File.ReadAllLines(outputPath, System.Text.Encoding.UTF8);
             var output = new List<string>();
             if (cleanupOutput)
@@ -644,7 +644,7 @@ namespace Cadastre
                 System.IO.File.WriteAllLines(outputPath, output.ToArray());
             }
         }
-        public partial class MergeState
+        private sealed partial class MergeState
         {
             /// <summary>
             /// The base set. Districts and units are taken from here, and links to districts are

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using App.Strings;
-using GeoAPI.Geometries;
 using GMLLib2.EGiB;
 
 namespace Cadastre
@@ -24,7 +23,7 @@ namespace Cadastre
             var idObiektuB = a2?.IdIIP?.LokalnyId;
 
             //1. TozsamoscObiektu
-            foreach (var atrybut in CompareObjects(a1, a2))
+            foreach (var atrybut in DiffObjects(a1, a2))
             {
                 // This identity block is the only place where the comparer's Note is passed
                 // through unchanged. Every later block replaces it with a fixed attribute label,
@@ -114,7 +113,7 @@ namespace Cadastre
             }
 
             //6. PodmiotUdzialu
-            foreach (var atrybut in CompareReferences(a1?.PodmiotUdzialuWeWladaniu, a2?.PodmiotUdzialuWeWladaniu))
+            foreach (var atrybut in CompareValues(a1?.PodmiotUdzialuWeWladaniu, a2?.PodmiotUdzialuWeWladaniu))
             {
                 // Unlike the plain value rows, the Note keeps the comparer's own Note after a
                 // fixed prefix. This lets the report show which linked party reference differed,
@@ -133,7 +132,7 @@ namespace Cadastre
             }
 
             //7. PrzedmiotUdzialu
-            foreach (var atrybut in CompareReferences(a1?.PrzedmiotUdzialuWladania, a2?.PrzedmiotUdzialuWladania))
+            foreach (var atrybut in CompareValues(a1?.PrzedmiotUdzialuWladania, a2?.PrzedmiotUdzialuWladania))
             {
                 // Same prefix-plus-Note pattern as the party references, so each differing linked
                 // unit stays distinguishable in the Note.
@@ -182,7 +181,7 @@ namespace Cadastre
             }
 
             //2. Geometria
-            foreach (var atrybut in CompareGeometries(a1?.Geometria, a2?.Geometria))
+            foreach (var atrybut in CompareValues(a1?.Geometria, a2?.Geometria))
             {
                 // Geometry goes through its own comparer rather than CompareValues, so it is not
                 // compared by plain value equality like the other attributes here.
@@ -232,7 +231,7 @@ namespace Cadastre
             }
 
             //5. Etykieta
-            foreach (var atrybut in CompareLabels(a1?.Etykieta, a2?.Etykieta))
+            foreach (var atrybut in DiffLabels(a1?.Etykieta, a2?.Etykieta))
             {
                 // Labels also use a dedicated comparer. Each difference it yields becomes a
                 // separate row under the same fixed label, and that comparer's own Note is
@@ -251,7 +250,7 @@ namespace Cadastre
             }
 
             //6. ObiektPrzedstawiany
-            foreach (var atrybut in CompareReferences(a1?.ObiektPrzedstawiany, a2?.ObiektPrzedstawiany))
+            foreach (var atrybut in CompareValues(a1?.ObiektPrzedstawiany, a2?.ObiektPrzedstawiany))
             {
                 // The represented-object reference is labelled with a fixed Note only, unlike the
                 // share references, which append the comparer's Note.

@@ -1,3 +1,4 @@
+using App.Geometry;
 using System;
 using System.Collections.Generic;
 using App.Strings;
@@ -19,15 +20,15 @@ namespace Cadastre
 
             // The cast picks the base-class overload, so the inherited attributes are compared by
             // the shared code and only the note text it gives is kept.
-            foreach (var item in A((GMLLib2.GESUT.GES_ObiektGESUT)startDevice, (GMLLib2.GESUT.GES_ObiektGESUT)endDevice))
+            foreach (var item in DiffUtilityObjects((GMLLib2.GESUT.GES_ObiektGESUT)startDevice, (GMLLib2.GESUT.GES_ObiektGESUT)endDevice))
                 yield return new ReferenceRecord
                 { Name = startLocalId, ShortName = endLocalId, Note = item.Note, Reference = item.Reference, Key = item.Key, Payload = startDevice, Tag = endDevice };
-            foreach (var item in dk(startDevice?.Geometria, endDevice?.Geometria))
+            foreach (var item in CompareValues(startDevice?.Geometria, endDevice?.Geometria))
                 yield return new ReferenceRecord
                 { Name = startLocalId, ShortName = endLocalId, Note = StringDecoder.Text68(), Reference = item.Reference, Key = item.Key, Payload = startDevice, Tag = endDevice };
             // The shape values are boxed as Enum so that one comparer serves every enumeration
             // type.
-            foreach (var item in dk((Enum)startDevice?.KsztaltUrzadzenia, (Enum)endDevice?.KsztaltUrzadzenia))
+            foreach (var item in CompareValues((Enum)startDevice?.KsztaltUrzadzenia, (Enum)endDevice?.KsztaltUrzadzenia))
                 yield return new ReferenceRecord
                 { Name = startLocalId, ShortName = endLocalId, Note = StringDecoder.Text224(), Reference = item.Reference, Key = item.Key, Payload = startDevice, Tag = endDevice };
         }
@@ -42,24 +43,24 @@ namespace Cadastre
             string startLocalId = startElevation?.IdIIP?.LokalnyId;
             string endLocalId = endElevation?.IdIIP?.LokalnyId;
 
-            foreach (var item in A((GMLLib2.GESUT.GES_OgolnyObiekt)startElevation, (GMLLib2.GESUT.GES_OgolnyObiekt)endElevation))
+            foreach (var item in DiffGeneralObjects((GMLLib2.GESUT.GES_OgolnyObiekt)startElevation, (GMLLib2.GESUT.GES_OgolnyObiekt)endElevation))
                 yield return new ReferenceRecord
                 { Name = startLocalId, ShortName = endLocalId, Description = itemLabel, Note = item.Note, Reference = item.Reference, Key = item.Key, Payload = startElevation, Tag = endElevation };
-            // The Geometry2 casts choose the geometry overload of dk, which compares shapes rather
-            // than values.
-            foreach (var item in dk((Geometry2)startElevation?.Geometria, (Geometry2)endElevation?.Geometria))
+            // The Geometry2 casts hand CompareValues the geometries, which it compares by their
+            // coordinate text.
+            foreach (var item in CompareValues((Geometry2)startElevation?.Geometria, (Geometry2)endElevation?.Geometria))
                 yield return new ReferenceRecord
                 { Name = startLocalId, ShortName = endLocalId, Description = itemLabel, Note = StringDecoder.Text68(), Reference = item.Reference, Key = item.Key, Payload = startElevation, Tag = endElevation };
             // The top, bottom and point elevations are compared one after another through the
-            // AreaBase overload, each with its own note, so a change in one does not hide a change
+            // NumericValue overload, each with its own note, so a change in one does not hide a change
             // in another.
-            foreach (var item in A((AreaBase)startElevation?.RzednaGory, (AreaBase)endElevation?.RzednaGory))
+            foreach (var item in DiffAreas((NumericValue)startElevation?.RzednaGory, (NumericValue)endElevation?.RzednaGory))
                 yield return new ReferenceRecord
                 { Name = startLocalId, ShortName = endLocalId, Description = itemLabel, Note = StringDecoder.Text226(), Reference = item.Reference, Key = item.Key, Payload = startElevation, Tag = endElevation };
-            foreach (var item in A((AreaBase)startElevation?.RzednaDolu, (AreaBase)endElevation?.RzednaDolu))
+            foreach (var item in DiffAreas((NumericValue)startElevation?.RzednaDolu, (NumericValue)endElevation?.RzednaDolu))
                 yield return new ReferenceRecord
                 { Name = startLocalId, ShortName = endLocalId, Description = itemLabel, Note = StringDecoder.Text227(), Reference = item.Reference, Key = item.Key, Payload = startElevation, Tag = endElevation };
-            foreach (var item in A((AreaBase)startElevation?.Rzedna, (AreaBase)endElevation?.Rzedna))
+            foreach (var item in DiffAreas((NumericValue)startElevation?.Rzedna, (NumericValue)endElevation?.Rzedna))
                 yield return new ReferenceRecord
                 { Name = startLocalId, ShortName = endLocalId, Description = itemLabel, Note = StringDecoder.Text228(), Reference = item.Reference, Key = item.Key, Payload = startElevation, Tag = endElevation };
         }
@@ -74,13 +75,13 @@ namespace Cadastre
             string startLocalId = startPipe?.IdIIP?.LokalnyId;
             string endLocalId = endPipe?.IdIIP?.LokalnyId;
 
-            foreach (var item in A((GMLLib2.GESUT.GES_Przewod)startPipe, (GMLLib2.GESUT.GES_Przewod)endPipe))
+            foreach (var item in DiffConduits((GMLLib2.GESUT.GES_Przewod)startPipe, (GMLLib2.GESUT.GES_Przewod)endPipe))
                 yield return new ReferenceRecord
                 { Name = startLocalId, ShortName = endLocalId, Description = itemLabel, Note = item.Note, Reference = item.Reference, Key = item.Key, Payload = startPipe, Tag = endPipe };
-            foreach (var item in dk((Enum)startPipe?.TypPrzewodu, (Enum)endPipe?.TypPrzewodu))
+            foreach (var item in CompareValues((Enum)startPipe?.PipeType, (Enum)endPipe?.PipeType))
                 yield return new ReferenceRecord
                 { Name = startLocalId, ShortName = endLocalId, Description = itemLabel, Note = StringDecoder.Text230(), Reference = item.Reference, Key = item.Key, Payload = startPipe, Tag = endPipe };
-            foreach (var item in dk(startPipe?.Srednica, endPipe?.Srednica))
+            foreach (var item in CompareValues(startPipe?.Srednica, endPipe?.Srednica))
                 yield return new ReferenceRecord
                 { Name = startLocalId, ShortName = endLocalId, Description = itemLabel, Note = StringDecoder.Text231(), Reference = item.Reference, Key = item.Key, Payload = startPipe, Tag = endPipe };
         }

@@ -20,9 +20,9 @@ namespace Cadastre
             // instead of throwing, and the pair is still compared.
             string firstId = firstPipe?.IdIIP?.LokalnyId;
             string endLocalId = endSewer?.IdIIP?.LokalnyId;
-            // Connection records keep the Note produced by ComparePipes, unlike the attribute
+            // Connection records keep the Note produced by DiffConduits, unlike the attribute
             // loops below, which replace it with a fixed label naming the attribute.
-            foreach (ReferenceRecord connection in ComparePipes(firstPipe, endSewer))
+            foreach (ReferenceRecord connection in DiffConduits(firstPipe, endSewer))
             {
                 // Both source objects travel with every record as Payload and Tag, so a consumer
                 // can reach the full pipes without a lookup by identifier.
@@ -65,7 +65,7 @@ namespace Cadastre
             string category = StringDecoder.Text236();
             string firstId = firstPipe?.IdIIP?.LokalnyId;
             string secondId = secondPipe?.IdIIP?.LokalnyId;
-            foreach (ReferenceRecord connection in ComparePipes(firstPipe, secondPipe))
+            foreach (ReferenceRecord connection in DiffConduits(firstPipe, secondPipe))
             {
                 yield return new ReferenceRecord { Name = firstId, ShortName = secondId, Description = category, Note = connection.Note, Reference = connection.Reference, Key = connection.Key, Payload = firstPipe, Tag = secondPipe };
             }
@@ -86,7 +86,7 @@ namespace Cadastre
             string category = StringDecoder.Text237();
             string firstId = firstPipe?.IdIIP?.LokalnyId;
             string secondId = secondPipe?.IdIIP?.LokalnyId;
-            foreach (ReferenceRecord connection in ComparePipes(firstPipe, secondPipe))
+            foreach (ReferenceRecord connection in DiffConduits(firstPipe, secondPipe))
             {
                 yield return new ReferenceRecord { Name = firstId, ShortName = secondId, Description = category, Note = connection.Note, Reference = connection.Reference, Key = connection.Key, Payload = firstPipe, Tag = secondPipe };
             }
@@ -109,7 +109,7 @@ namespace Cadastre
             string category = StringDecoder.Text239();
             string firstId = firstPipe?.IdIIP?.LokalnyId;
             string localIdB = pipeB?.IdIIP?.LokalnyId;
-            foreach (ReferenceRecord connection in ComparePipes(firstPipe, pipeB))
+            foreach (ReferenceRecord connection in DiffConduits(firstPipe, pipeB))
             {
                 yield return new ReferenceRecord { Name = firstId, ShortName = localIdB, Description = category, Note = connection.Note, Reference = connection.Reference, Key = connection.Key, Payload = firstPipe, Tag = pipeB };
             }

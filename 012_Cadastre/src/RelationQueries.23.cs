@@ -18,9 +18,9 @@ namespace Cadastre
             string name = firstPipe?.IdIIP?.LokalnyId;
             string shortName = pipeB?.IdIIP?.LokalnyId;
 
-            // Attributes shared by every pipe kind come first and keep the note ComparePipes gave
+            // Attributes shared by every pipe kind come first and keep the note DiffConduits gave
             // them. The later loops set a fixed label naming the compared attribute instead.
-            foreach (ReferenceRecord change in ComparePipes(firstPipe, pipeB))
+            foreach (ReferenceRecord change in DiffConduits(firstPipe, pipeB))
             {
                 yield return new ReferenceRecord
                 {
@@ -79,7 +79,7 @@ namespace Cadastre
             string name = pipeA?.IdIIP?.LokalnyId;
             string shortName = pipeB?.IdIIP?.LokalnyId;
 
-            foreach (ReferenceRecord change in ComparePipes(pipeA, pipeB))
+            foreach (ReferenceRecord change in DiffConduits(pipeA, pipeB))
             {
                 yield return new ReferenceRecord
                 {
@@ -135,7 +135,7 @@ namespace Cadastre
             string name = pipeA?.IdIIP?.LokalnyId;
             string shortName = pipeB?.IdIIP?.LokalnyId;
 
-            foreach (ReferenceRecord change in ComparePipes(pipeA, pipeB))
+            foreach (ReferenceRecord change in DiffConduits(pipeA, pipeB))
             {
                 yield return new ReferenceRecord
                 {
@@ -191,7 +191,7 @@ namespace Cadastre
             string name = pipeA?.IdIIP?.LokalnyId;
             string shortName = pipeB?.IdIIP?.LokalnyId;
 
-            foreach (ReferenceRecord change in ComparePipes(pipeA, pipeB))
+            foreach (ReferenceRecord change in DiffConduits(pipeA, pipeB))
             {
                 yield return new ReferenceRecord
                 {

@@ -21,7 +21,7 @@ public static partial class RelationQueries
 		string secondId = ((GES_ObiektReferencyjnyIIP)second)?.IdIIP?.LokalnyId;
 		// Rows from this inner comparison keep their own Note, so the text still names the
 		// attribute that differed. Every later group replaces Note with one fixed label.
-		foreach (ReferenceRecord current in DiffPipeLinkedDevices((GES_UrzadzenieZwiazaneZPrzewodami)first, (GES_UrzadzenieZwiazaneZPrzewodami)second))
+		foreach (ReferenceRecord current in A((GES_UrzadzenieZwiazaneZPrzewodami)first, (GES_UrzadzenieZwiazaneZPrzewodami)second))
 		{
 			yield return new ReferenceRecord
 			{
@@ -35,9 +35,9 @@ public static partial class RelationQueries
 				Tag = second
 			};
 		}
-		// A null object or an unset kind boxes to a null Enum, so CompareEnums gets null rather
+		// A null object or an unset kind boxes to a null Enum, so CompareValues gets null rather
 		// than the enum's default value.
-		foreach (ReferenceRecord current2 in CompareEnums((Enum)first?.RodzajUrzadzenia, (Enum)second?.RodzajUrzadzenia))
+		foreach (ReferenceRecord current2 in CompareValues((Enum)first?.RodzajUrzadzenia, (Enum)second?.RodzajUrzadzenia))
 		{
 			yield return new ReferenceRecord
 			{
@@ -62,7 +62,7 @@ public static partial class RelationQueries
 		string description = StringDecoder.Text243();
 		string firstId = ((GES_ObiektReferencyjnyIIP)first)?.IdIIP?.LokalnyId;
 		string secondId = ((GES_ObiektReferencyjnyIIP)second)?.IdIIP?.LokalnyId;
-		foreach (ReferenceRecord current in DiffGesutObjects((GES_ObiektGESUT)first, (GES_ObiektGESUT)second))
+		foreach (ReferenceRecord current in DiffUtilityObjects((GES_ObiektGESUT)first, (GES_ObiektGESUT)second))
 		{
 			yield return new ReferenceRecord
 			{
@@ -76,7 +76,7 @@ public static partial class RelationQueries
 				Tag = second
 			};
 		}
-		foreach (ReferenceRecord current2 in CompareGeometries(first?.Geometria, second?.Geometria))
+		foreach (ReferenceRecord current2 in CompareValues(first?.Geometria, second?.Geometria))
 		{
 			yield return new ReferenceRecord
 			{
@@ -90,7 +90,7 @@ public static partial class RelationQueries
 				Tag = second
 			};
 		}
-		foreach (ReferenceRecord current3 in CompareEnums((Enum)first?.RodzajUrzadzenia, (Enum)second?.RodzajUrzadzenia))
+		foreach (ReferenceRecord current3 in CompareValues((Enum)first?.RodzajUrzadzenia, (Enum)second?.RodzajUrzadzenia))
 		{
 			yield return new ReferenceRecord
 			{
@@ -104,7 +104,7 @@ public static partial class RelationQueries
 				Tag = second
 			};
 		}
-		foreach (ReferenceRecord current4 in CompareNetworkTypes(first?.RodzajSieci, second?.RodzajSieci))
+		foreach (ReferenceRecord current4 in DiffNetworkTypes(first?.RodzajSieci, second?.RodzajSieci))
 		{
 			yield return new ReferenceRecord
 			{
@@ -120,7 +120,7 @@ public static partial class RelationQueries
 		}
 		// Each size is compared in its own call. A device that differs in diameter and both
 		// dimensions yields three rows, each under its own label.
-		foreach (ReferenceRecord current5 in CompareNumbers(first?.Srednica, second?.Srednica))
+		foreach (ReferenceRecord current5 in CompareValues(first?.Srednica, second?.Srednica))
 		{
 			yield return new ReferenceRecord
 			{
@@ -134,7 +134,7 @@ public static partial class RelationQueries
 				Tag = second
 			};
 		}
-		foreach (ReferenceRecord current6 in CompareNumbers(first?.WymiarPoziomy, second?.WymiarPoziomy))
+		foreach (ReferenceRecord current6 in CompareValues(first?.WymiarPoziomy, second?.WymiarPoziomy))
 		{
 			yield return new ReferenceRecord
 			{
@@ -148,7 +148,7 @@ public static partial class RelationQueries
 				Tag = second
 			};
 		}
-		foreach (ReferenceRecord current7 in CompareNumbers(first?.WymiarPionowy, second?.WymiarPionowy))
+		foreach (ReferenceRecord current7 in CompareValues(first?.WymiarPionowy, second?.WymiarPionowy))
 		{
 			yield return new ReferenceRecord
 			{
@@ -173,7 +173,7 @@ public static partial class RelationQueries
 		string description = StringDecoder.Text247();
 		string firstId = ((GES_ObiektReferencyjnyIIP)first)?.IdIIP?.LokalnyId;
 		string secondId = ((GES_ObiektReferencyjnyIIP)second)?.IdIIP?.LokalnyId;
-		foreach (ReferenceRecord current in DiffGesutObjects((GES_ObiektGESUT)first, (GES_ObiektGESUT)second))
+		foreach (ReferenceRecord current in DiffUtilityObjects((GES_ObiektGESUT)first, (GES_ObiektGESUT)second))
 		{
 			yield return new ReferenceRecord
 			{
@@ -187,7 +187,7 @@ public static partial class RelationQueries
 				Tag = second
 			};
 		}
-		foreach (ReferenceRecord current2 in CompareGeometries(first?.Geometria, second?.Geometria))
+		foreach (ReferenceRecord current2 in CompareValues(first?.Geometria, second?.Geometria))
 		{
 			yield return new ReferenceRecord
 			{
@@ -201,7 +201,7 @@ public static partial class RelationQueries
 				Tag = second
 			};
 		}
-		foreach (ReferenceRecord current3 in CompareEnums((Enum)first?.RodzajUrzadzenia, (Enum)second?.RodzajUrzadzenia))
+		foreach (ReferenceRecord current3 in CompareValues((Enum)first?.RodzajUrzadzenia, (Enum)second?.RodzajUrzadzenia))
 		{
 			yield return new ReferenceRecord
 			{
@@ -215,7 +215,7 @@ public static partial class RelationQueries
 				Tag = second
 			};
 		}
-		foreach (ReferenceRecord current4 in CompareEnums((Enum)first?.KsztaltUrzadzenia, (Enum)second?.KsztaltUrzadzenia))
+		foreach (ReferenceRecord current4 in CompareValues((Enum)first?.KsztaltUrzadzenia, (Enum)second?.KsztaltUrzadzenia))
 		{
 			yield return new ReferenceRecord
 			{
@@ -229,7 +229,7 @@ public static partial class RelationQueries
 				Tag = second
 			};
 		}
-		foreach (ReferenceRecord current5 in CompareNetworkTypes(first?.RodzajSieci, second?.RodzajSieci))
+		foreach (ReferenceRecord current5 in DiffNetworkTypes(first?.RodzajSieci, second?.RodzajSieci))
 		{
 			yield return new ReferenceRecord
 			{

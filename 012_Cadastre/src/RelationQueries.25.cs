@@ -10,7 +10,7 @@ namespace Cadastre
        {
         /// <summary>
         /// Yields report rows for one pair of sewer devices. First come the attribute changes from
-        /// HasChanges, then the device kind comparison from CompareFeatures. The object serves as
+        /// the device diff A, then the device kind comparison from CompareValues. The object serves as
         /// both the sequence and its cursor, and the state field decides which one it is acting as.
         /// </summary>
         private sealed class SewerDeviceEnumerator : System.Collections.Generic.IEnumerable<ReferenceRecord>, System.Collections.IEnumerable, System.Collections.Generic.IEnumerator<ReferenceRecord>, System.IDisposable, System.Collections.IEnumerator
@@ -79,7 +79,7 @@ void System.IDisposable.Dispose()
         {
         case 0:
         {
-        // State is set to -1 before the setup calls. If HasChanges throws here, Dispose then has
+        // State is set to -1 before the setup calls. If A throws here, Dispose then has
         // no inner cursor to release.
         state = -1;
         sessionKey = StringDecoder.Text249();
@@ -87,7 +87,7 @@ void System.IDisposable.Dispose()
         // The null-conditional chain then leaves the id null instead of throwing.
         this.firstLocalId = firstDevice?.IdIIP?.LokalnyId;
         this.secondLocalId = secondDevice?.IdIIP?.LokalnyId;
-        firstEnumerator = RelationQueries.HasChanges(firstDevice, secondDevice).GetEnumerator();
+        firstEnumerator = RelationQueries.A(firstDevice, secondDevice).GetEnumerator();
         state = -3;
         break;
         }
@@ -134,8 +134,8 @@ void System.IDisposable.Dispose()
         this.DisposeFirstEnumerator();
         firstEnumerator = null;
         // The kind comparison receives possibly null kinds when either device is null. How
-        // CompareFeatures handles null is decided there.
-        secondEnumerator = RelationQueries.CompareFeatures(firstDevice?.RodzajUrzadzenia, secondDevice?.RodzajUrzadzenia).GetEnumerator();
+        // CompareValues handles null is decided there.
+        secondEnumerator = RelationQueries.CompareValues(firstDevice?.RodzajUrzadzenia, secondDevice?.RodzajUrzadzenia).GetEnumerator();
         state = -4;
         }
         if (secondEnumerator.MoveNext()) {
@@ -311,7 +311,7 @@ void System.IDisposable.Dispose()
         sessionKey = StringDecoder.Text250();
         this.firstLocalId = firstDevice?.IdIIP?.LokalnyId;
         this.secondLocalId = secondDevice?.IdIIP?.LokalnyId;
-        firstEnumerator = RelationQueries.HasChanges(firstDevice, secondDevice).GetEnumerator();
+        firstEnumerator = RelationQueries.A(firstDevice, secondDevice).GetEnumerator();
         state = -3;
         break;
         }
@@ -355,7 +355,7 @@ void System.IDisposable.Dispose()
         // close both.
         this.DisposeFirstEnumerator();
         firstEnumerator = null;
-        secondEnumerator = RelationQueries.CompareFeatures(firstDevice?.RodzajUrzadzenia, secondDevice?.RodzajUrzadzenia).GetEnumerator();
+        secondEnumerator = RelationQueries.CompareValues(firstDevice?.RodzajUrzadzenia, secondDevice?.RodzajUrzadzenia).GetEnumerator();
         state = -4;
         }
         if (secondEnumerator.MoveNext()) {
@@ -522,7 +522,7 @@ void System.IDisposable.Dispose()
         sessionKey = StringDecoder.Text251();
         this.firstLocalId = firstDevice?.IdIIP?.LokalnyId;
         this.secondLocalId = secondDevice?.IdIIP?.LokalnyId;
-        firstEnumerator = RelationQueries.HasChanges(firstDevice, secondDevice).GetEnumerator();
+        firstEnumerator = RelationQueries.A(firstDevice, secondDevice).GetEnumerator();
         state = -3;
         break;
         }
@@ -566,7 +566,7 @@ void System.IDisposable.Dispose()
         // comparison starts.
         this.DisposeFirstEnumerator();
         firstEnumerator = null;
-        secondEnumerator = RelationQueries.CompareFeatures(firstDevice?.RodzajUrzadzenia, secondDevice?.RodzajUrzadzenia).GetEnumerator();
+        secondEnumerator = RelationQueries.CompareValues(firstDevice?.RodzajUrzadzenia, secondDevice?.RodzajUrzadzenia).GetEnumerator();
         state = -4;
         }
         if (secondEnumerator.MoveNext()) {
@@ -731,7 +731,7 @@ void System.IDisposable.Dispose()
         sessionKey = StringDecoder.Text252();
         this.firstLocalId = firstDevice?.IdIIP?.LokalnyId;
         this.secondLocalId = secondDevice?.IdIIP?.LokalnyId;
-        firstEnumerator = RelationQueries.HasChanges(firstDevice, secondDevice).GetEnumerator();
+        firstEnumerator = RelationQueries.A(firstDevice, secondDevice).GetEnumerator();
         state = -3;
         break;
         }
@@ -774,7 +774,7 @@ void System.IDisposable.Dispose()
         // The attribute cursor is released before the kind cursor is created.
         this.DisposeFirstEnumerator();
         firstEnumerator = null;
-        secondEnumerator = RelationQueries.CompareFeatures(firstDevice?.RodzajUrzadzenia, secondDevice?.RodzajUrzadzenia).GetEnumerator();
+        secondEnumerator = RelationQueries.CompareValues(firstDevice?.RodzajUrzadzenia, secondDevice?.RodzajUrzadzenia).GetEnumerator();
         state = -4;
         }
         if (secondEnumerator.MoveNext()) {
@@ -867,6 +867,9 @@ System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
         }
         }
 
+        // An unfinished repeat of CompareFeatures(GES_UrzadzeniaSiecTelekomunikacyjna) in .26: it has no
+        // MoveNext, Current or GetEnumerator and nothing creates it, so it stays out of the build.
+#if false
         private sealed partial class TelecomDeviceEnumerator : System.Collections.Generic.IEnumerable<ReferenceRecord>, System.Collections.IEnumerable, System.Collections.Generic.IEnumerator<ReferenceRecord>, System.IDisposable, System.Collections.IEnumerator
         {
             private int state;
@@ -922,5 +925,6 @@ void System.IDisposable.Dispose()
             }
         }
         }
+#endif
     }
 }

@@ -29,11 +29,11 @@ namespace Cadastre {
             // Geometry records carry the Note produced by the geometry diff. Name holds the first
             // id, ShortName the second, and Payload and Tag keep both objects so a consumer can
             // reach the full pair.
-            foreach (var firstItem in GeometryDifference(firstDevice, secondDevice)) yield return new ReferenceRecord() { Description = sessionKey, Name = firstLocalId, ShortName = secondLocalId, Note = firstItem.Note, Reference = firstItem.Reference, Key = firstItem.Key, Payload = firstDevice, Tag = secondDevice };
+            foreach (var firstItem in A(firstDevice, secondDevice)) yield return new ReferenceRecord() { Description = sessionKey, Name = firstLocalId, ShortName = secondLocalId, Note = firstItem.Note, Reference = firstItem.Reference, Key = firstItem.Key, Payload = firstDevice, Tag = secondDevice };
             // Attribute records get a fixed Note naming the device-kind attribute, because the
             // helper result supplies only Reference and Key. Geometry records always come before
             // attribute records.
-            foreach (var secondItem in DifferentAttributeDifference(firstDevice?.RodzajUrzadzenia, secondDevice?.RodzajUrzadzenia)) yield return new ReferenceRecord() { Description = sessionKey, Name = firstLocalId, ShortName = secondLocalId, Note = StringDecoder.Text244(), Reference = secondItem.Reference, Key = secondItem.Key, Payload = firstDevice, Tag = secondDevice };
+            foreach (var secondItem in CompareValues(firstDevice?.RodzajUrzadzenia, secondDevice?.RodzajUrzadzenia)) yield return new ReferenceRecord() { Description = sessionKey, Name = firstLocalId, ShortName = secondLocalId, Note = StringDecoder.Text244(), Reference = secondItem.Reference, Key = secondItem.Key, Payload = firstDevice, Tag = secondDevice };
         }
 
         /// <summary>
@@ -48,8 +48,8 @@ namespace Cadastre {
             string targetLocalId = targetDevice?.IdIIP?.LokalnyId;
             // Same record layout as the telecom overload, so consumers can treat both device types
             // alike.
-            foreach (var cableCurrent in GeometryDifference(sourceDevice, targetDevice)) yield return new ReferenceRecord() { Description = category, Name = sourceLocalId, ShortName = targetLocalId, Note = cableCurrent.Note, Reference = cableCurrent.Reference, Key = cableCurrent.Key, Payload = sourceDevice, Tag = targetDevice };
-            foreach (var kindCurrent in DifferentAttributeDifference(sourceDevice?.RodzajUrzadzenia, targetDevice?.RodzajUrzadzenia)) yield return new ReferenceRecord() { Description = category, Name = sourceLocalId, ShortName = targetLocalId, Note = StringDecoder.Text244(), Reference = kindCurrent.Reference, Key = kindCurrent.Key, Payload = sourceDevice, Tag = targetDevice };
+            foreach (var cableCurrent in A(sourceDevice, targetDevice)) yield return new ReferenceRecord() { Description = category, Name = sourceLocalId, ShortName = targetLocalId, Note = cableCurrent.Note, Reference = cableCurrent.Reference, Key = cableCurrent.Key, Payload = sourceDevice, Tag = targetDevice };
+            foreach (var kindCurrent in CompareValues(sourceDevice?.RodzajUrzadzenia, targetDevice?.RodzajUrzadzenia)) yield return new ReferenceRecord() { Description = category, Name = sourceLocalId, ShortName = targetLocalId, Note = StringDecoder.Text244(), Reference = kindCurrent.Reference, Key = kindCurrent.Key, Payload = sourceDevice, Tag = targetDevice };
         }
 
         /// <summary>
@@ -63,7 +63,7 @@ namespace Cadastre {
             string category = StringDecoder.Text255();
             string sourceLocalId = sourceDevice?.IdIIP?.LokalnyId;
             string targetLocalId = targetDevice?.IdIIP?.LokalnyId;
-            foreach (var cableCurrent in GeometryDifference(sourceDevice, targetDevice)) yield return new ReferenceRecord() { Description = category, Name = sourceLocalId, ShortName = targetLocalId, Note = cableCurrent.Note, Reference = cableCurrent.Reference, Key = cableCurrent.Key, Payload = sourceDevice, Tag = targetDevice };
+            foreach (var cableCurrent in A(sourceDevice, targetDevice)) yield return new ReferenceRecord() { Description = category, Name = sourceLocalId, ShortName = targetLocalId, Note = cableCurrent.Note, Reference = cableCurrent.Reference, Key = cableCurrent.Key, Payload = sourceDevice, Tag = targetDevice };
         }
 
         /// <summary>
@@ -80,14 +80,13 @@ namespace Cadastre {
             string targetGmlId = targetGraphic?.GmlId;
             // Records are yielded in a fixed order: code, geometry, rotation, scale, label,
             // represented object. Each group is tagged with its own fixed Note.
-            foreach (var codeCurrent in DifferentAttributeDifference(sourceGraphic?.KodObiektu, targetGraphic?.KodObiektu)) yield return new ReferenceRecord() { Description = category, Name = sourceGmlId, ShortName = targetGmlId, Note = StringDecoder.Text210(), Reference = codeCurrent.Reference, Key = codeCurrent.Key, Payload = sourceGraphic, Tag = targetGraphic };
-            // Geometria and Etykieta go through ListDifference rather than
-            // DifferentAttributeDifference.
-            foreach (var geometryCurrent in ListDifference(sourceGraphic?.Geometria, targetGraphic?.Geometria)) yield return new ReferenceRecord() { Description = category, Name = sourceGmlId, ShortName = targetGmlId, Note = StringDecoder.Text68(), Reference = geometryCurrent.Reference, Key = geometryCurrent.Key, Payload = sourceGraphic, Tag = targetGraphic };
-            foreach (var rotationCurrent in DifferentAttributeDifference(sourceGraphic?.KatObrotu, targetGraphic?.KatObrotu)) yield return new ReferenceRecord() { Description = category, Name = sourceGmlId, ShortName = targetGmlId, Note = StringDecoder.Text211(), Reference = rotationCurrent.Reference, Key = rotationCurrent.Key, Payload = sourceGraphic, Tag = targetGraphic };
-            foreach (var scaleCurrent in DifferentAttributeDifference(sourceGraphic?.ParametrPrzeskalowania, targetGraphic?.ParametrPrzeskalowania)) yield return new ReferenceRecord() { Description = category, Name = sourceGmlId, ShortName = targetGmlId, Note = StringDecoder.Text212(), Reference = scaleCurrent.Reference, Key = scaleCurrent.Key, Payload = sourceGraphic, Tag = targetGraphic };
-            foreach (var labelCurrent in ListDifference(sourceGraphic?.Etykieta, targetGraphic?.Etykieta)) yield return new ReferenceRecord() { Description = category, Name = sourceGmlId, ShortName = targetGmlId, Note = StringDecoder.Text213(), Reference = labelCurrent.Reference, Key = labelCurrent.Key, Payload = sourceGraphic, Tag = targetGraphic };
-            foreach (var representedCurrent in DifferentAttributeDifference(sourceGraphic?.ObiektPrzedstawiany, targetGraphic?.ObiektPrzedstawiany)) yield return new ReferenceRecord() { Description = category, Name = sourceGmlId, ShortName = targetGmlId, Note = StringDecoder.Text5(), Reference = representedCurrent.Reference, Key = representedCurrent.Key, Payload = sourceGraphic, Tag = targetGraphic };
+            foreach (var codeCurrent in CompareValues(sourceGraphic?.KodObiektu, targetGraphic?.KodObiektu)) yield return new ReferenceRecord() { Description = category, Name = sourceGmlId, ShortName = targetGmlId, Note = StringDecoder.Text210(), Reference = codeCurrent.Reference, Key = codeCurrent.Key, Payload = sourceGraphic, Tag = targetGraphic };
+            // Etykieta goes through DiffNetworkLabels rather than CompareValues.
+            foreach (var geometryCurrent in CompareValues(sourceGraphic?.Geometria, targetGraphic?.Geometria)) yield return new ReferenceRecord() { Description = category, Name = sourceGmlId, ShortName = targetGmlId, Note = StringDecoder.Text68(), Reference = geometryCurrent.Reference, Key = geometryCurrent.Key, Payload = sourceGraphic, Tag = targetGraphic };
+            foreach (var rotationCurrent in CompareValues(sourceGraphic?.KatObrotu, targetGraphic?.KatObrotu)) yield return new ReferenceRecord() { Description = category, Name = sourceGmlId, ShortName = targetGmlId, Note = StringDecoder.Text211(), Reference = rotationCurrent.Reference, Key = rotationCurrent.Key, Payload = sourceGraphic, Tag = targetGraphic };
+            foreach (var scaleCurrent in CompareValues(sourceGraphic?.ParametrPrzeskalowania, targetGraphic?.ParametrPrzeskalowania)) yield return new ReferenceRecord() { Description = category, Name = sourceGmlId, ShortName = targetGmlId, Note = StringDecoder.Text212(), Reference = scaleCurrent.Reference, Key = scaleCurrent.Key, Payload = sourceGraphic, Tag = targetGraphic };
+            foreach (var labelCurrent in DiffNetworkLabels(sourceGraphic?.Etykieta, targetGraphic?.Etykieta)) yield return new ReferenceRecord() { Description = category, Name = sourceGmlId, ShortName = targetGmlId, Note = StringDecoder.Text213(), Reference = labelCurrent.Reference, Key = labelCurrent.Key, Payload = sourceGraphic, Tag = targetGraphic };
+            foreach (var representedCurrent in CompareValues(sourceGraphic?.ObiektPrzedstawiany, targetGraphic?.ObiektPrzedstawiany)) yield return new ReferenceRecord() { Description = category, Name = sourceGmlId, ShortName = targetGmlId, Note = StringDecoder.Text5(), Reference = representedCurrent.Reference, Key = representedCurrent.Key, Payload = sourceGraphic, Tag = targetGraphic };
         }
     }
 }

@@ -1,5 +1,6 @@
 namespace Cadastre
 {
+    using App.Geometry;
     using App.Strings;
     using GMLLib2.BDOT500;
     using System.Collections.Generic;

@@ -8,7 +8,7 @@ namespace Cadastre
     {
         /// <summary>
         /// Lazy iterator: nothing runs until the result is enumerated, and each enumeration repeats
-        /// every lookup and comparison. Records come in a fixed order: those from A first, then
+        /// every lookup and comparison. Records come in a fixed order: those from CompareBdot500Objects first, then
         /// geometry, kind, direction polyline and linked buildings.
         /// </summary>
         private static IEnumerable<ReferenceRecord> dk(OT_ObiektTrwaleZwiazanyZBudynkami sourceObject, OT_ObiektTrwaleZwiazanyZBudynkami targetObject)
@@ -21,9 +21,9 @@ namespace Cadastre
             string sourceLocalId = sourceObject?.IdIIP?.LokalnyId;
             string targetLocalId = targetObject?.IdIIP?.LokalnyId;
 
-            // These records keep the Note, Reference and Key from A's results. The attribute loops
+            // These records keep the Note, Reference and Key from CompareBdot500Objects' results. The attribute loops
             // below replace Note with their own fixed text.
-            foreach (var sourceCurrent in A(sourceObject, targetObject))
+            foreach (var sourceCurrent in CompareBdot500Objects(sourceObject, targetObject))
             {
                 // Name and ShortName hold the first and second ids, and Payload and Tag hold the
                 // first and second objects. Every record keeps this same order, so consumers can
@@ -42,19 +42,19 @@ namespace Cadastre
             }
             // Geometry uses the same Note text (Text68) in all three overloads, so records for
             // different feature types share that Note.
-            foreach (var geometryCurrent in dk(sourceObject?.Geometria, targetObject?.Geometria))
+            foreach (var geometryCurrent in CompareValues(sourceObject?.Geometria, targetObject?.Geometria))
             {
                 yield return new ReferenceRecord() { Name = sourceLocalId, ShortName = targetLocalId, Description = typeCode, Note = StringDecoder.Text68(), Reference = geometryCurrent.Reference, Key = geometryCurrent.Key, Payload = sourceObject, Tag = targetObject };
             }
-            foreach (var typeCurrent in dk(sourceObject?.RodzajObiektu, targetObject?.RodzajObiektu))
+            foreach (var typeCurrent in CompareValues(sourceObject?.RodzajObiektu, targetObject?.RodzajObiektu))
             {
                 yield return new ReferenceRecord() { Name = sourceLocalId, ShortName = targetLocalId, Description = typeCode, Note = StringDecoder.Text260(), Reference = typeCurrent.Reference, Key = typeCurrent.Key, Payload = sourceObject, Tag = targetObject };
             }
-            foreach (var polylineCurrent in dk(sourceObject?.PoliliniaKierunkowa, targetObject?.PoliliniaKierunkowa))
+            foreach (var polylineCurrent in CompareValues(sourceObject?.PoliliniaKierunkowa, targetObject?.PoliliniaKierunkowa))
             {
                 yield return new ReferenceRecord() { Name = sourceLocalId, ShortName = targetLocalId, Description = typeCode, Note = StringDecoder.Text145(), Reference = polylineCurrent.Reference, Key = polylineCurrent.Key, Payload = sourceObject, Tag = targetObject };
             }
-            foreach (var referenceCurrent in dk(sourceObject?.BudynekZObiektami, targetObject?.BudynekZObiektami))
+            foreach (var referenceCurrent in CompareValues(sourceObject?.BudynekZObiektami, targetObject?.BudynekZObiektami))
             {
                 yield return new ReferenceRecord() { Name = sourceLocalId, ShortName = targetLocalId, Description = typeCode, Note = StringDecoder.Text261(), Reference = referenceCurrent.Reference, Key = referenceCurrent.Key, Payload = sourceObject, Tag = targetObject };
             }
@@ -69,7 +69,7 @@ namespace Cadastre
             string sourceLocalId = firstSource?.IdIIP?.LokalnyId;
             string targetLocalId = secondSource?.IdIIP?.LokalnyId;
 
-            foreach (var sourceCurrent in A(firstSource, secondSource))
+            foreach (var sourceCurrent in CompareBdot500Objects(firstSource, secondSource))
             {
                 yield return new ReferenceRecord()
                 {
@@ -83,15 +83,15 @@ namespace Cadastre
                     Tag = secondSource
                 };
             }
-            foreach (var geometryCurrent in dk(firstSource?.Geometria, secondSource?.Geometria))
+            foreach (var geometryCurrent in CompareValues(firstSource?.Geometria, secondSource?.Geometria))
             {
                 yield return new ReferenceRecord() { Name = sourceLocalId, ShortName = targetLocalId, Description = typeCode, Note = StringDecoder.Text68(), Reference = geometryCurrent.Reference, Key = geometryCurrent.Key, Payload = firstSource, Tag = secondSource };
             }
-            foreach (var typeCurrent in dk(firstSource?.RodzajBudowli, secondSource?.RodzajBudowli))
+            foreach (var typeCurrent in CompareValues(firstSource?.RodzajBudowli, secondSource?.RodzajBudowli))
             {
                 yield return new ReferenceRecord() { Name = sourceLocalId, ShortName = targetLocalId, Description = typeCode, Note = StringDecoder.Text263(), Reference = typeCurrent.Reference, Key = typeCurrent.Key, Payload = firstSource, Tag = secondSource };
             }
-            foreach (var polylineCurrent in dk(firstSource?.PoliliniaKierunkowa, secondSource?.PoliliniaKierunkowa))
+            foreach (var polylineCurrent in CompareValues(firstSource?.PoliliniaKierunkowa, secondSource?.PoliliniaKierunkowa))
             {
                 yield return new ReferenceRecord() { Name = sourceLocalId, ShortName = targetLocalId, Description = typeCode, Note = StringDecoder.Text145(), Reference = polylineCurrent.Reference, Key = polylineCurrent.Key, Payload = firstSource, Tag = secondSource };
             }
@@ -105,7 +105,7 @@ namespace Cadastre
             string firstLocalId = source?.IdIIP?.LokalnyId;
             string secondLocalId = other?.IdIIP?.LokalnyId;
 
-            foreach (var firstCurrent in A(source, other))
+            foreach (var firstCurrent in CompareBdot500Objects(source, other))
             {
                 yield return new ReferenceRecord()
                 {
@@ -120,25 +120,25 @@ namespace Cadastre
                 };
             }
 
-            foreach (var geometryCurrent in dk(source?.Geometria, other?.Geometria))
+            foreach (var geometryCurrent in CompareValues(source?.Geometria, other?.Geometria))
             {
                 yield return new ReferenceRecord() { Name = firstLocalId, ShortName = secondLocalId, Description = blockLabel, Note = StringDecoder.Text68(), Reference = geometryCurrent.Reference, Key = geometryCurrent.Key, Payload = source, Tag = other };
             }
-            foreach (var thirdCurrent in dk(source?.RodzajBloku, other?.RodzajBloku))
+            foreach (var thirdCurrent in CompareValues(source?.RodzajBloku, other?.RodzajBloku))
             {
                 yield return new ReferenceRecord() { Name = firstLocalId, ShortName = secondLocalId, Description = blockLabel, Note = StringDecoder.Text139(), Reference = thirdCurrent.Reference, Key = thirdCurrent.Key, Payload = source, Tag = other };
             }
-            foreach (var fourthCurrent in dk(source?.OznaczenieBloku, other?.OznaczenieBloku))
+            foreach (var fourthCurrent in CompareValues(source?.OznaczenieBloku, other?.OznaczenieBloku))
             {
                 yield return new ReferenceRecord() { Name = firstLocalId, ShortName = secondLocalId, Description = blockLabel, Note = StringDecoder.Text140(), Reference = fourthCurrent.Reference, Key = fourthCurrent.Key, Payload = source, Tag = other };
             }
             // The highest storey is compared before the lowest, so records for the top storey
             // appear first.
-            foreach (var fifthCurrent in dk(source?.NumerNajwyzszejKondygnacji, other?.NumerNajwyzszejKondygnacji))
+            foreach (var fifthCurrent in CompareValues(source?.NumerNajwyzszejKondygnacji, other?.NumerNajwyzszejKondygnacji))
             {
                 yield return new ReferenceRecord() { Name = firstLocalId, ShortName = secondLocalId, Description = blockLabel, Note = StringDecoder.Text141(), Reference = fifthCurrent.Reference, Key = fifthCurrent.Key, Payload = source, Tag = other };
             }
-            foreach (var sixthCurrent in dk(source?.NumerNajnizszejKondygnacji, other?.NumerNajnizszejKondygnacji))
+            foreach (var sixthCurrent in CompareValues(source?.NumerNajnizszejKondygnacji, other?.NumerNajnizszejKondygnacji))
             {
                 yield return new ReferenceRecord() { Name = firstLocalId, ShortName = secondLocalId, Description = blockLabel, Note = StringDecoder.Text142(), Reference = sixthCurrent.Reference, Key = sixthCurrent.Key, Payload = source, Tag = other };
             }

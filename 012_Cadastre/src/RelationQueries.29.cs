@@ -1,3 +1,4 @@
+using App.Geometry;
 using System;
 using System.Collections.Generic;
 
@@ -23,7 +24,7 @@ namespace Cadastre
             string secondId = second?.IdIIP?.LokalnyId;
             // Base-data changes keep the Note supplied by the comparison. Every later section
             // replaces it with a fixed label for its attribute.
-            foreach (var change in global::Cadastre.RelationQueries.A((GMLLib2.BDOT500.OT_ObiektBDOT500)first, (GMLLib2.BDOT500.OT_ObiektBDOT500)second))
+            foreach (var change in global::Cadastre.RelationQueries.CompareBdot500Objects((GMLLib2.BDOT500.OT_ObiektBDOT500)first, (GMLLib2.BDOT500.OT_ObiektBDOT500)second))
                 yield return new ReferenceRecord()
                 {
                     Name = firstId,
@@ -37,7 +38,7 @@ namespace Cadastre
                 };
             // Text68 is the geometry label in all three methods, so geometry changes carry the
             // same Note for every feature type.
-            foreach (var change in global::Cadastre.RelationQueries.dk((Geometry2)first?.Geometria, (Geometry2)second?.Geometria))
+            foreach (var change in global::Cadastre.RelationQueries.CompareValues((Geometry2)first?.Geometria, (Geometry2)second?.Geometria))
                 yield return new ReferenceRecord()
                 {
                     Name = firstId,
@@ -51,7 +52,7 @@ namespace Cadastre
                 };
             // When an object is null, this gives a null System.Enum rather than the enum's default
             // value.
-            foreach (var change in global::Cadastre.RelationQueries.dk((System.Enum)first?.RodzajSkarpy, (System.Enum)second?.RodzajSkarpy))
+            foreach (var change in global::Cadastre.RelationQueries.CompareValues((System.Enum)first?.RodzajSkarpy, (System.Enum)second?.RodzajSkarpy))
                 yield return new ReferenceRecord()
                 {
                     Name = firstId,
@@ -63,7 +64,7 @@ namespace Cadastre
                     Payload = first,
                     Tag = second
                 };
-            foreach (var change in global::Cadastre.RelationQueries.dk((Geometry2)first?.PoczatekGorySkarpy, (Geometry2)second?.PoczatekGorySkarpy))
+            foreach (var change in global::Cadastre.RelationQueries.CompareValues((Geometry2)first?.PoczatekGorySkarpy, (Geometry2)second?.PoczatekGorySkarpy))
                 yield return new ReferenceRecord()
                 {
                     Name = firstId,
@@ -75,7 +76,7 @@ namespace Cadastre
                     Payload = first,
                     Tag = second
                 };
-            foreach (var change in global::Cadastre.RelationQueries.dk((Geometry2)first?.KoniecGorySkarpy, (Geometry2)second?.KoniecGorySkarpy))
+            foreach (var change in global::Cadastre.RelationQueries.CompareValues((Geometry2)first?.KoniecGorySkarpy, (Geometry2)second?.KoniecGorySkarpy))
                 yield return new ReferenceRecord()
                 {
                     Name = firstId,
@@ -98,7 +99,7 @@ namespace Cadastre
             string description = App.Strings.StringDecoder.Text274();
             string firstId = first?.IdIIP?.LokalnyId;
             string secondId = second?.IdIIP?.LokalnyId;
-            foreach (var change in global::Cadastre.RelationQueries.A((GMLLib2.BDOT500.OT_ObiektBDOT500)first, (GMLLib2.BDOT500.OT_ObiektBDOT500)second))
+            foreach (var change in global::Cadastre.RelationQueries.CompareBdot500Objects((GMLLib2.BDOT500.OT_ObiektBDOT500)first, (GMLLib2.BDOT500.OT_ObiektBDOT500)second))
                 yield return new ReferenceRecord()
                 {
                     Name = firstId,
@@ -110,7 +111,7 @@ namespace Cadastre
                     Payload = first,
                     Tag = second
                 };
-            foreach (var change in global::Cadastre.RelationQueries.dk((Geometry2)first?.Geometria, (Geometry2)second?.Geometria))
+            foreach (var change in global::Cadastre.RelationQueries.CompareValues((Geometry2)first?.Geometria, (Geometry2)second?.Geometria))
                 yield return new ReferenceRecord()
                 {
                     Name = firstId,
@@ -122,7 +123,7 @@ namespace Cadastre
                     Payload = first,
                     Tag = second
                 };
-            foreach (var change in global::Cadastre.RelationQueries.dk((System.Enum)first?.RodzajRzednej, (System.Enum)second?.RodzajRzednej))
+            foreach (var change in global::Cadastre.RelationQueries.CompareValues((System.Enum)first?.RodzajRzednej, (System.Enum)second?.RodzajRzednej))
                 yield return new ReferenceRecord()
                 {
                     Name = firstId,
@@ -134,9 +135,9 @@ namespace Cadastre
                     Payload = first,
                     Tag = second
                 };
-            // The height value goes through A as AreaBase, not through dk like the other
+            // The height value goes through DiffAreas as NumericValue, not through CompareValues like the other
             // attributes.
-            foreach (var change in global::Cadastre.RelationQueries.A((AreaBase)first?.Rzedna, (AreaBase)second?.Rzedna))
+            foreach (var change in global::Cadastre.RelationQueries.DiffAreas((NumericValue)first?.Rzedna, (NumericValue)second?.Rzedna))
                 yield return new ReferenceRecord()
                 {
                     Name = firstId,
@@ -159,7 +160,7 @@ namespace Cadastre
             string description = App.Strings.StringDecoder.Text276();
             string firstId = first?.IdIIP?.LokalnyId;
             string secondId = second?.IdIIP?.LokalnyId;
-            foreach (var change in global::Cadastre.RelationQueries.A((GMLLib2.BDOT500.OT_ObiektBDOT500)first, (GMLLib2.BDOT500.OT_ObiektBDOT500)second))
+            foreach (var change in global::Cadastre.RelationQueries.CompareBdot500Objects((GMLLib2.BDOT500.OT_ObiektBDOT500)first, (GMLLib2.BDOT500.OT_ObiektBDOT500)second))
                 yield return new ReferenceRecord()
                 {
                     Name = firstId,
@@ -171,7 +172,7 @@ namespace Cadastre
                     Payload = first,
                     Tag = second
                 };
-            foreach (var change in global::Cadastre.RelationQueries.dk(first?.Geometria, second?.Geometria))
+            foreach (var change in global::Cadastre.RelationQueries.CompareValues(first?.Geometria, second?.Geometria))
                 yield return new ReferenceRecord()
                 {
                     Name = firstId,
@@ -183,7 +184,7 @@ namespace Cadastre
                     Payload = first,
                     Tag = second
                 };
-            foreach (var change in global::Cadastre.RelationQueries.dk((System.Enum)first?.RodzajObiektu, (System.Enum)second?.RodzajObiektu))
+            foreach (var change in global::Cadastre.RelationQueries.CompareValues((System.Enum)first?.RodzajObiektu, (System.Enum)second?.RodzajObiektu))
                 yield return new ReferenceRecord()
                 {
                     Name = firstId,

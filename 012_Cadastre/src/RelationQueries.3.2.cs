@@ -20,7 +20,7 @@ namespace Cadastre
             var targetGmlId = targetAddress?.GmlId;
             // Records come out in the order Miejscowosc, Ulica, NumerPorzadkowy, so all
             // differences for one member precede the next.
-            foreach (var item in dk(sourceAddress?.Miejscowosc, targetAddress?.Miejscowosc))
+            foreach (var item in CompareValues(sourceAddress?.Miejscowosc, targetAddress?.Miejscowosc))
             {
                 yield return new ReferenceRecord
                 {
@@ -34,7 +34,7 @@ namespace Cadastre
                     Tag = targetAddress
                 };
             };
-            foreach (var item in dk(sourceAddress?.Ulica, targetAddress?.Ulica))
+            foreach (var item in CompareValues(sourceAddress?.Ulica, targetAddress?.Ulica))
             {
                 yield return new ReferenceRecord
                 {
@@ -48,7 +48,7 @@ namespace Cadastre
                     Tag = targetAddress
                 };
             };
-            foreach (var item in dk(sourceAddress?.NumerPorzadkowy, targetAddress?.NumerPorzadkowy))
+            foreach (var item in CompareValues(sourceAddress?.NumerPorzadkowy, targetAddress?.NumerPorzadkowy))
             {
                 yield return new ReferenceRecord
                 {

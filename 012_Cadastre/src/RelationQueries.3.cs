@@ -1,3 +1,4 @@
+using App.Geometry;
 using App.Strings;
 using GMLLib2.EGiB;
 using System.Collections.Generic;
@@ -12,7 +13,7 @@ namespace Cadastre
         /// <param name="first"> Pierwszy obiekt porównywany. </param>
         /// <param name="second"> Drugi obiekt porównywany. </param>
         /// <returns> Zwraca opisy różnic jednostki miary oraz wartości powierzchni. </returns>
-        public static IEnumerable<ReferenceRecord> DiffAreas(AreaBase first, AreaBase second)
+        public static IEnumerable<ReferenceRecord> DiffAreas(NumericValue first, NumericValue second)
         {
             // This is an iterator, so nothing is compared until the result is enumerated. A null
             // object is compared as if its unit and value were null.

@@ -22,7 +22,7 @@ namespace Cadastre
             // ShortName.
             var firstLocalId = firstWater?.IdIIP?.LokalnyId;
             var secondLocalId = secondWater?.IdIIP?.LokalnyId;
-            foreach (var item in A(firstWater, secondWater))
+            foreach (var item in CompareBdot500Objects(firstWater, secondWater))
             {
                 // Only this group takes Note from the item. The groups below set a fixed note per
                 // compared member.
@@ -39,7 +39,7 @@ namespace Cadastre
                 };
             };
             // Records come out in the order of these loops, with whole-object results first.
-            foreach (var item in dk(firstWater?.Geometria, secondWater?.Geometria))
+            foreach (var item in CompareValues(firstWater?.Geometria, secondWater?.Geometria))
             {
                 yield return new ReferenceRecord
                 {
@@ -53,7 +53,7 @@ namespace Cadastre
                     Tag = secondWater
                 };
             };
-            foreach (var item in dk(firstWater?.RodzajObiektu, secondWater?.RodzajObiektu))
+            foreach (var item in CompareValues(firstWater?.RodzajObiektu, secondWater?.RodzajObiektu))
             {
                 yield return new ReferenceRecord
                 {
@@ -67,7 +67,7 @@ namespace Cadastre
                     Tag = secondWater
                 };
             };
-            foreach (var item in dk(firstWater?.PoczatekGorySkarpy, secondWater?.PoczatekGorySkarpy))
+            foreach (var item in CompareValues(firstWater?.PoczatekGorySkarpy, secondWater?.PoczatekGorySkarpy))
             {
                 yield return new ReferenceRecord
                 {
@@ -81,7 +81,7 @@ namespace Cadastre
                     Tag = secondWater
                 };
             };
-            foreach (var item in dk(firstWater?.KoniecGorySkarpy, secondWater?.KoniecGorySkarpy))
+            foreach (var item in CompareValues(firstWater?.KoniecGorySkarpy, secondWater?.KoniecGorySkarpy))
             {
                 yield return new ReferenceRecord
                 {

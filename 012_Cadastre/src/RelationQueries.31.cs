@@ -1,18 +1,8 @@
 using System.Collections.Generic;
-using NetTopologySuite.Geometries;
 using GMLLib2.GML;
-using GeoAPI.Geometries;
 using System.Xml.XPath;
-using GMLLib2.BT;
 using GMLLib2.RCN;
-using GMLLib2.SWDE;
-using GMLLib2.CTK;
-using GMLLib2.GPOZ;
-using GMLLib2.Util;
-using GMLLib2.SWE;
-using GMLLib2.RCiWTM;
 using App.Strings;
-using Point = NetTopologySuite.Geometries.Point;
 
 namespace Cadastre {
     public static partial class RelationQueries {
@@ -57,10 +47,6 @@ namespace Cadastre {
             var typ_referencji = StringDecoder.Text283();
             var gmlid1         = lokal1?.GmlId;
             var gmlid2         = lokal2?.GmlId;
-            // The Note labels for id, georeference, function, usable area, gross price, VAT, extra
-            // info and address are the same calls used in DiffBuildings. A premises row and a
-            // building row for the same attribute therefore carry the same label, and changing one
-            // side alone breaks that match.
             foreach (var wynik in global::Cadastre.RelationQueries.CompareValues( lokal1?.IdLokalu,  lokal2?.IdLokalu)) {
                 yield return new ReferenceRecord { Name = gmlid1, ShortName = gmlid2, Description = typ_referencji, Note = StringDecoder.Text153(), Reference = wynik.Reference, Key = wynik.Key, Payload = lokal1, Tag = lokal2 };
             }
@@ -81,14 +67,14 @@ namespace Cadastre {
                 yield return new ReferenceRecord { Name = gmlid1, ShortName = gmlid2, Description = typ_referencji, Note = StringDecoder.Text159(), Reference = wynik.Reference, Key = wynik.Key, Payload = lokal1, Tag = lokal2 };
             }
             
-            // Both usable-area fields of a premises go through CompareAreas rather than
+            // Both usable-area fields of a premises go through DiffAreas rather than
             // CompareValues.
-            foreach (var wynik in global::Cadastre.RelationQueries.CompareAreas( lokal1?.PowUzytkowaLokalu,  lokal2?.PowUzytkowaLokalu)) {
+            foreach (var wynik in global::Cadastre.RelationQueries.DiffAreas( lokal1?.PowUzytkowaLokalu,  lokal2?.PowUzytkowaLokalu)) {
                 yield return new ReferenceRecord { Name = gmlid1, ShortName = gmlid2, Description = typ_referencji, Note = StringDecoder.Text287(), Reference = wynik.Reference, Key = wynik.Key, Payload = lokal1, Tag = lokal2 };
             }
             
             // The ancillary-rooms area gets its own label, which building rows never use.
-            foreach (var wynik in global::Cadastre.RelationQueries.CompareAreas( lokal1?.PowUzytkowaPomieszczenPrzynal,  lokal2?.PowUzytkowaPomieszczenPrzynal)) {
+            foreach (var wynik in global::Cadastre.RelationQueries.DiffAreas( lokal1?.PowUzytkowaPomieszczenPrzynal,  lokal2?.PowUzytkowaPomieszczenPrzynal)) {
                 yield return new ReferenceRecord { Name = gmlid1, ShortName = gmlid2, Description = typ_referencji, Note = StringDecoder.Text288(), Reference = wynik.Reference, Key = wynik.Key, Payload = lokal1, Tag = lokal2 };
             }
             
@@ -106,54 +92,6 @@ namespace Cadastre {
             
             foreach (var wynik in global::Cadastre.RelationQueries.CompareValues( lokal1?.AdresBudynkuZLokalem,  lokal2?.AdresBudynkuZLokalem)) {
                 yield return new ReferenceRecord { Name = gmlid1, ShortName = gmlid2, Description = typ_referencji, Note = StringDecoder.Text291(), Reference = wynik.Reference, Key = wynik.Key, Payload = lokal1, Tag = lokal2 };
-            }
-        }
-
-        #endregion
-        #region Porównywanie danych budynków pomiędzy 2 obiektami klasy RCN_Budynek
-
-        /// <summary>
-        /// Rows for buildings come out in this field order, with the same null handling and row
-        /// layout as DiffDocuments.
-        /// </summary>
-        public static IEnumerable<ReferenceRecord> DiffBuildings(this RCN_Budynek budynek1, RCN_Budynek budynek2) {
-            var typ_referencji = StringDecoder.Text293();
-            var gmlid1         = budynek1?.GmlId;
-            var gmlid2         = budynek2?.GmlId;
-            // The labels match those in DiffLocals for the same attributes, so rows from both
-            // kinds can be read side by side.
-            foreach (var wynik in global::Cadastre.RelationQueries.CompareValues( budynek1?.IdBudynku,  budynek2?.IdBudynku)) {
-                yield return new ReferenceRecord { Name = gmlid1, ShortName = gmlid2, Description = typ_referencji, Note = StringDecoder.Text153(), Reference = wynik.Reference, Key = wynik.Key, Payload = budynek1, Tag = budynek2 };
-            }
-            
-            foreach (var wynik in global::Cadastre.RelationQueries.CompareValues( budynek1?.Georeferencja,  budynek2?.Georeferencja)) {
-                yield return new ReferenceRecord { Name = gmlid1, ShortName = gmlid2, Description = typ_referencji, Note = StringDecoder.Text284(), Reference = wynik.Reference, Key = wynik.Key, Payload = budynek1, Tag = budynek2 };
-            }
-            
-            foreach (var wynik in global::Cadastre.RelationQueries.CompareValues( budynek1?.FunkcjaBudynku,  budynek2?.FunkcjaBudynku)) {
-                yield return new ReferenceRecord { Name = gmlid1, ShortName = gmlid2, Description = typ_referencji, Note = StringDecoder.Text285(), Reference = wynik.Reference, Key = wynik.Key, Payload = budynek1, Tag = budynek2 };
-            }
-            
-            // The building's usable area goes through CompareValues, unlike the premises areas, so
-            // the two kinds may report this attribute differently.
-            foreach (var wynik in global::Cadastre.RelationQueries.CompareValues( budynek1?.PowUzytkowaBudynku,  budynek2?.PowUzytkowaBudynku)) {
-                yield return new ReferenceRecord { Name = gmlid1, ShortName = gmlid2, Description = typ_referencji, Note = StringDecoder.Text287(), Reference = wynik.Reference, Key = wynik.Key, Payload = budynek1, Tag = budynek2 };
-            }
-            
-            foreach (var wynik in global::Cadastre.RelationQueries.CompareValues( budynek1?.CenaBudynkuBrutto,  budynek2?.CenaBudynkuBrutto)) {
-                yield return new ReferenceRecord { Name = gmlid1, ShortName = gmlid2, Description = typ_referencji, Note = StringDecoder.Text289(), Reference = wynik.Reference, Key = wynik.Key, Payload = budynek1, Tag = budynek2 };
-            }
-            
-            foreach (var wynik in global::Cadastre.RelationQueries.CompareValues( budynek1?.KwotaPodatkuVATBudynku,  budynek2?.KwotaPodatkuVATBudynku)) {
-                yield return new ReferenceRecord { Name = gmlid1, ShortName = gmlid2, Description = typ_referencji, Note = StringDecoder.Text290(), Reference = wynik.Reference, Key = wynik.Key, Payload = budynek1, Tag = budynek2 };
-            }
-            
-            foreach (var wynik in global::Cadastre.RelationQueries.CompareValues( budynek1?.DodatkoweInformacje,  budynek2?.DodatkoweInformacje)) {
-                yield return new ReferenceRecord { Name = gmlid1, ShortName = gmlid2, Description = typ_referencji, Note = StringDecoder.Text75(), Reference = wynik.Reference, Key = wynik.Key, Payload = budynek1, Tag = budynek2 };
-            }
-            
-            foreach (var wynik in global::Cadastre.RelationQueries.CompareValues( budynek1?.AdresBudynku,  budynek2?.AdresBudynku)) {
-                yield return new ReferenceRecord { Name = gmlid1, ShortName = gmlid2, Description = typ_referencji, Note = StringDecoder.Text291(), Reference = wynik.Reference, Key = wynik.Key, Payload = budynek1, Tag = budynek2 };
             }
         }
 

@@ -72,9 +72,9 @@ namespace Cadastre
                 };
             }
 
-            // Usable area goes through CompareAreas rather than CompareValues. Area attributes on
+            // Usable area goes through DiffAreas rather than CompareValues. Area attributes on
             // both object types use that path.
-            foreach (ReferenceRecord sectionItem4 in CompareAreas(firstBuilding?.PowierzchniaUzytkowaBudynku, compareBuilding?.PowierzchniaUzytkowaBudynku))
+            foreach (ReferenceRecord sectionItem4 in DiffAreas(firstBuilding?.PowierzchniaUzytkowaBudynku, compareBuilding?.PowierzchniaUzytkowaBudynku))
             {
                 yield return new ReferenceRecord
                 {
@@ -137,8 +137,7 @@ namespace Cadastre
                 };
             }
 
-            // Addresses go through CompareReferences rather than CompareValues.
-            foreach (ReferenceRecord addressItem in CompareReferences(firstBuilding?.AdresBudynku, compareBuilding?.AdresBudynku))
+            foreach (ReferenceRecord addressItem in CompareValues(firstBuilding?.AdresBudynku, compareBuilding?.AdresBudynku))
             {
                 yield return new ReferenceRecord
                 {
@@ -199,7 +198,7 @@ namespace Cadastre
 
             // Zoning designations go through CompareLists, unlike the single-valued attributes
             // around them.
-            foreach (ReferenceRecord zoningItem in CompareLists(plotSource?.PrzeznaczenieWMPZP, compareParcel?.PrzeznaczenieWMPZP))
+            foreach (ReferenceRecord zoningItem in DiffPurposes(plotSource?.PrzeznaczenieWMPZP, compareParcel?.PrzeznaczenieWMPZP))
             {
                 yield return new ReferenceRecord
                 {
@@ -214,8 +213,8 @@ namespace Cadastre
                 };
             }
 
-            // Registry area uses CompareAreas, matching the building's usable area.
-            foreach (ReferenceRecord registryAreaItem in CompareAreas(plotSource?.PolePowierzchniEwidencyjnej, compareParcel?.PolePowierzchniEwidencyjnej))
+            // Registry area uses DiffAreas, matching the building's usable area.
+            foreach (ReferenceRecord registryAreaItem in DiffAreas(plotSource?.PolePowierzchniEwidencyjnej, compareParcel?.PolePowierzchniEwidencyjnej))
             {
                 yield return new ReferenceRecord
                 {
@@ -292,7 +291,7 @@ namespace Cadastre
 
             // Plot addresses take the reference comparison as building addresses do, but carry
             // their own label, Text123 rather than Text136.
-            foreach (ReferenceRecord addressItem in CompareReferences(plotSource?.AdresDzialki, compareParcel?.AdresDzialki))
+            foreach (ReferenceRecord addressItem in CompareValues(plotSource?.AdresDzialki, compareParcel?.AdresDzialki))
             {
                 yield return new ReferenceRecord
                 {

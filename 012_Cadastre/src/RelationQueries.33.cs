@@ -60,7 +60,7 @@ namespace Cadastre
                     Payload = firstProperty,
                     Tag = secondProperty
                 };
-            foreach (var item in CompareAreas(firstProperty?.PolePowierzchniNieruchomosciGruntowej, secondProperty?.PolePowierzchniNieruchomosciGruntowej))
+            foreach (var item in DiffAreas(firstProperty?.PolePowierzchniNieruchomosciGruntowej, secondProperty?.PolePowierzchniNieruchomosciGruntowej))
                 yield return new ReferenceRecord()
                 {
                     Name = firstGmlId,
@@ -108,9 +108,8 @@ namespace Cadastre
                     Payload = firstProperty,
                     Tag = secondProperty
                 };
-            // Plots, buildings and premises are reference lists compared with CompareReferences,
-            // so a single attribute can yield several records.
-            foreach (var item in CompareReferences(firstProperty?.Dzialka, secondProperty?.Dzialka))
+            // Plots, buildings and premises are reference lists, each compared as a whole list.
+            foreach (var item in CompareValues(firstProperty?.Dzialka, secondProperty?.Dzialka))
                 yield return new ReferenceRecord()
                 {
                     Name = firstGmlId,
@@ -122,7 +121,7 @@ namespace Cadastre
                     Payload = firstProperty,
                     Tag = secondProperty
                 };
-            foreach (var item in CompareReferences(firstProperty?.Budynek, secondProperty?.Budynek))
+            foreach (var item in CompareValues(firstProperty?.Budynek, secondProperty?.Budynek))
                 yield return new ReferenceRecord()
                 {
                     Name = firstGmlId,
@@ -134,7 +133,7 @@ namespace Cadastre
                     Payload = firstProperty,
                     Tag = secondProperty
                 };
-            foreach (var item in CompareReferences(firstProperty?.Lokal, secondProperty?.Lokal))
+            foreach (var item in CompareValues(firstProperty?.Lokal, secondProperty?.Lokal))
                 yield return new ReferenceRecord()
                 {
                     Name = firstGmlId,

@@ -117,9 +117,8 @@ namespace Cadastre {
                 };
             }
 
-            // Explicit type arguments pick the overload for document references owned by a
-            // transaction.
-            foreach (ReferenceRecord legalBasisItem in CompareValues<GMLLib2.RCN.RCN_Transakcja, GMLLib2.RCN.RCN_Dokument>(firstTransaction?.PodstawaPrawna, secondTransaction?.PodstawaPrawna)) {
+            // The legal basis is a single document reference.
+            foreach (ReferenceRecord legalBasisItem in CompareValues(firstTransaction?.PodstawaPrawna, secondTransaction?.PodstawaPrawna)) {
                 yield return new ReferenceRecord
                 {
                     Name = primaryId,
@@ -135,7 +134,7 @@ namespace Cadastre {
 
             // Properties are a list of references, so they are compared as lists rather than as
             // single values.
-            foreach (ReferenceRecord propertyItem in CompareReferenceLists<GMLLib2.RCN.RCN_Transakcja, GMLLib2.RCN.RCN_Nieruchomosc>(firstTransaction?.Nieruchomosc, secondTransaction?.Nieruchomosc)) {
+            foreach (ReferenceRecord propertyItem in CompareValues(firstTransaction?.Nieruchomosc, secondTransaction?.Nieruchomosc)) {
                 yield return new ReferenceRecord
                 {
                     Name = primaryId,
@@ -151,13 +150,6 @@ namespace Cadastre {
         }
 
         private sealed partial class MergeState {
-            /// <summary>
-            /// Must be assigned before IsAllowedDistrict is called, or the lookup throws
-            /// NullReferenceException.
-            /// </summary>
-            public System.Collections.Generic.HashSet<string> AllowedDistrictIds;
-            public StringListExtensions.FeatureCollection Resolver;
-            public StringListExtensions.FeatureCollection FallbackResolver;
             public System.Func<GMLLib2.EGiB.EGB_ObrebEwidencyjny, bool> DistrictFilter;
             public System.Action<GMLLib2.GML.Reference<GMLLib2.EGiB.EGB_OgolnyObiekt, GMLLib2.EGiB.EGB_OperatTechniczny>> FixOperatTechnicalReference;
             public System.Action<GMLLib2.GML.Reference<GMLLib2.EGiB.EGB_OgolnyObiekt, GMLLib2.EGiB.EGB_Dokument>> FixDocumentReference;
@@ -179,12 +171,12 @@ namespace Cadastre {
             /// <summary>
             /// A null district throws. A null IdObrebu matches only if null was added to the set.
             /// </summary>
-            internal bool IsAllowedDistrict(GMLLib2.EGiB.EGB_ObrebEwidencyjny district) => AllowedDistrictIds.Contains(district.IdObrebu);
+            internal bool IsAllowedDistrict(GMLLib2.EGiB.EGB_ObrebEwidencyjny district) => DistrictIds.Contains(district.IdObrebu);
 
             /// <summary>
-            /// Registers with Resolver only, so FallbackResolver never learns this identifier here.
+            /// Removes the feature with this identifier from Resolver only; FallbackResolver keeps it.
             /// </summary>
-            internal void ApplyIdentifier(string identifier) => Resolver.RegisterIdentifier(identifier);
+            internal void ApplyIdentifier(string identifier) => Resolver.RemoveFeature(identifier);
 
             /// <summary>
             /// Replaces the target with the record that has the same identifier key. A null target

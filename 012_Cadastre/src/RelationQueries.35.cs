@@ -18,7 +18,7 @@ namespace Cadastre
                 // A link with no target is left as it is; without this check the cast below would
                 // read IdIIP from a null object and throw.
                 if ((object)ax.TargetObject != null)
-                    ax.TargetObject = (EGB_AdresNieruchomosci)(object)Resolver.b(RelationQueries.A(((EGB_ObiektReferencyjnyIIP)ax.TargetObject).IdIIP));
+                    ax.TargetObject = (EGB_AdresNieruchomosci)(object)Resolver.FindById(RelationQueries.IdentifierKey(((EGB_ObiektReferencyjnyIIP)ax.TargetObject).IdIIP));
             }
 
             internal void RebindBuildingRegisterToLandRegister(Reference<EGB_LokalSamodzielny, EGB_PomieszczeniePrzynalezneDoLokalu> ax)
@@ -27,57 +27,57 @@ namespace Cadastre
                 // IdIIP, and that base type is where the code reads it. A target that is not of
                 // that type fails the cast and throws.
                 if ((object)ax.TargetObject != null)
-                    ax.TargetObject = (EGB_PomieszczeniePrzynalezneDoLokalu)(object)Resolver.b(RelationQueries.A(((EGB_ObiektReferencyjnyIIP)ax.TargetObject).IdIIP));
+                    ax.TargetObject = (EGB_PomieszczeniePrzynalezneDoLokalu)(object)Resolver.FindById(RelationQueries.IdentifierKey(((EGB_ObiektReferencyjnyIIP)ax.TargetObject).IdIIP));
             }
 
             internal void RebindBuildingRegisterToLandRegister(Reference<EGB_JednostkaRejestrowaBudynkow, EGB_JednostkaRejestrowaGruntow> ax)
             {
-                // Whatever Resolver.b returns is cast to the declared target type, so an object of
+                // Whatever Resolver.FindById returns is cast to the declared target type, so an object of
                 // another type found under the same identifier throws InvalidCastException.
                 if ((object)ax.TargetObject != null)
-                    ax.TargetObject = (EGB_JednostkaRejestrowaGruntow)(object)Resolver.b(RelationQueries.A(((EGB_ObiektReferencyjnyIIP)ax.TargetObject).IdIIP));
+                    ax.TargetObject = (EGB_JednostkaRejestrowaGruntow)(object)Resolver.FindById(RelationQueries.IdentifierKey(((EGB_ObiektReferencyjnyIIP)ax.TargetObject).IdIIP));
             }
 
             internal void RebindBuildingRegisterToLandRegister(Reference<EGB_JednostkaRejestrowaLokali, EGB_Budynek> ax)
             {
                 if ((object)ax.TargetObject != null)
-                    ax.TargetObject = (EGB_Budynek)(object)Resolver.b(RelationQueries.A(((EGB_ObiektReferencyjnyIIP)ax.TargetObject).IdIIP));
+                    ax.TargetObject = (EGB_Budynek)(object)Resolver.FindById(RelationQueries.IdentifierKey(((EGB_ObiektReferencyjnyIIP)ax.TargetObject).IdIIP));
             }
 
             internal void RebindBuildingRegisterToLandRegister(Reference<EGB_JednostkaRejestrowaLokali, EGB_JednostkaRejestrowaGruntow> ax)
             {
                 if ((object)ax.TargetObject != null)
-                    ax.TargetObject = (EGB_JednostkaRejestrowaGruntow)(object)Resolver.b(RelationQueries.A(((EGB_ObiektReferencyjnyIIP)ax.TargetObject).IdIIP));
+                    ax.TargetObject = (EGB_JednostkaRejestrowaGruntow)(object)Resolver.FindById(RelationQueries.IdentifierKey(((EGB_ObiektReferencyjnyIIP)ax.TargetObject).IdIIP));
             }
 
             internal void RebindBuildingRegisterToLandRegister(Reference<EGB_Instytucja, EGB_OsobaFizyczna> ax)
             {
                 if ((object)ax.TargetObject != null)
-                    ax.TargetObject = (EGB_OsobaFizyczna)(object)Resolver.b(RelationQueries.A(((EGB_ObiektReferencyjnyIIP)ax.TargetObject).IdIIP));
+                    ax.TargetObject = (EGB_OsobaFizyczna)(object)Resolver.FindById(RelationQueries.IdentifierKey(((EGB_ObiektReferencyjnyIIP)ax.TargetObject).IdIIP));
             }
 
             internal void RebindBuildingRegisterToLandRegister(Reference<EGB_PodmiotGrupowy, EGB_Instytucja> ax)
             {
                 if ((object)ax.TargetObject != null)
-                    ax.TargetObject = (EGB_Instytucja)(object)Resolver.b(RelationQueries.A(((EGB_ObiektReferencyjnyIIP)ax.TargetObject).IdIIP));
+                    ax.TargetObject = (EGB_Instytucja)(object)Resolver.FindById(RelationQueries.IdentifierKey(((EGB_ObiektReferencyjnyIIP)ax.TargetObject).IdIIP));
             }
 
             internal void RebindBuildingRegisterToLandRegister(Reference<EGB_PodmiotGrupowy, EGB_OsobaFizyczna> ax)
             {
                 if ((object)ax.TargetObject != null)
-                    ax.TargetObject = (EGB_OsobaFizyczna)(object)Resolver.b(RelationQueries.A(((EGB_ObiektReferencyjnyIIP)ax.TargetObject).IdIIP));
+                    ax.TargetObject = (EGB_OsobaFizyczna)(object)Resolver.FindById(RelationQueries.IdentifierKey(((EGB_ObiektReferencyjnyIIP)ax.TargetObject).IdIIP));
             }
 
             internal void RebindBuildingRegisterToLandRegister(Reference<EGB_PodmiotGrupowy, EGB_Malzenstwo> ax)
             {
                 if ((object)ax.TargetObject != null)
-                    ax.TargetObject = (EGB_Malzenstwo)(object)Resolver.b(RelationQueries.A(((EGB_ObiektReferencyjnyIIP)ax.TargetObject).IdIIP));
+                    ax.TargetObject = (EGB_Malzenstwo)(object)Resolver.FindById(RelationQueries.IdentifierKey(((EGB_ObiektReferencyjnyIIP)ax.TargetObject).IdIIP));
             }
 
             internal void RebindBuildingRegisterToLandRegister(Reference<EGB_WspolnotaGruntowa, EGB_OsobaFizyczna> ax)
             {
                 if ((object)ax.TargetObject != null)
-                    ax.TargetObject = (EGB_OsobaFizyczna)(object)Resolver.b(RelationQueries.A(((EGB_ObiektReferencyjnyIIP)ax.TargetObject).IdIIP));
+                    ax.TargetObject = (EGB_OsobaFizyczna)(object)Resolver.FindById(RelationQueries.IdentifierKey(((EGB_ObiektReferencyjnyIIP)ax.TargetObject).IdIIP));
             }
         }
     }

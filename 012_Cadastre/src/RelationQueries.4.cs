@@ -21,8 +21,8 @@ namespace Cadastre
             // list (null text) from an empty one.
             var la1 = g1?.Select(a => a.ToString()).ToList();
             var la2 = g2?.Select(a => a.ToString()).ToList();
-            // Whenever HasChanges returns true, the sequence ends without a record.
-            if (HasChanges(la1, la2)) yield break;
+            // Whenever AreEqual returns true, the sequence ends without a record.
+            if (AreEqual(la1, la2)) yield break;
 
             // Reference and Key hold the joined text. Payload and Tag keep the original lists for
             // later use.
@@ -38,7 +38,7 @@ namespace Cadastre
         {
             var la1 = g1?.Select(a => a.ToString()).ToList();
             var la2 = g2?.Select(a => a.ToString()).ToList();
-            if (HasChanges(la1, la2)) yield break;
+            if (AreEqual(la1, la2)) yield break;
 
             yield return new ReferenceRecord
             {
@@ -53,7 +53,7 @@ namespace Cadastre
         {
             var la1 = g1?.Select(a => a.ToString()).ToList();
             var la2 = g2?.Select(a => a.ToString()).ToList();
-            if (HasChanges(la1, la2)) yield break;
+            if (AreEqual(la1, la2)) yield break;
 
             yield return new ReferenceRecord
             {
@@ -68,7 +68,7 @@ namespace Cadastre
         {
             var la1 = g1?.Select(a => a.ToString()).ToList();
             var la2 = g2?.Select(a => a.ToString()).ToList();
-            if (HasChanges(la1, la2)) yield break;
+            if (AreEqual(la1, la2)) yield break;
 
             yield return new ReferenceRecord
             {
@@ -85,7 +85,7 @@ namespace Cadastre
             // elements that differ only there compare equal.
             var r0 = g1?.InnerText;
             var r1 = g2?.InnerText;
-            if (HasChanges(r0, r1))
+            if (AreEqual(r0, r1))
             {
                 yield break;
             }
@@ -104,7 +104,7 @@ namespace Cadastre
             // compared.
             var la1 = g1?.Select(a => a.InnerText).ToList();
             var la2 = g2?.Select(a => a.InnerText).ToList();
-            if (HasChanges(la1, la2)) yield break;
+            if (AreEqual(la1, la2)) yield break;
 
             yield return new ReferenceRecord
             {
@@ -115,11 +115,14 @@ namespace Cadastre
             };
         }
 
+        // LinkedObject is declared nowhere and nothing calls these two diffs, so they stay out of
+        // the build.
+#if false
         public static IEnumerable<ReferenceRecord> DiffLinkedObject(this LinkedObject g1, LinkedObject g2)
         {
-            // The single-object overload passes the objects themselves to HasChanges, not their
+            // The single-object overload passes the objects themselves to AreEqual, not their
             // GetText output as the list overload does.
-            if (HasChanges(g1, g2))
+            if (AreEqual(g1, g2))
             {
                 yield break;
             }
@@ -137,7 +140,7 @@ namespace Cadastre
             // Order is kept, so the same objects in a different order give different lists.
             var la1 = g1?.Select(a => a.GetText()).ToList();
             var la2 = g2?.Select(a => a.GetText()).ToList();
-            if (HasChanges(la1, la2)) yield break;
+            if (AreEqual(la1, la2)) yield break;
 
             yield return new ReferenceRecord
             {
@@ -147,12 +150,13 @@ namespace Cadastre
                 Tag = g2
             };
         }
+#endif
         public static IEnumerable<ReferenceRecord> DiffNetworkTypes(this List<GES_RodzajSieci?> g1, List<GES_RodzajSieci?> g2)
         {
             // A null entry in the list becomes an empty string through Nullable<T>.ToString.
             var la1 = g1?.Select(a => a.ToString()).ToList();
             var la2 = g2?.Select(a => a.ToString()).ToList();
-            if (HasChanges(la1, la2)) yield break;
+            if (AreEqual(la1, la2)) yield break;
 
             yield return new ReferenceRecord
             {

@@ -10,32 +10,6 @@ namespace Cadastre
     public static partial class RelationQueries
     {
         /// <summary>
-        /// Emits at most one record for the whole list rather than one per entry, so a single
-        /// changed entry reports both complete lists side by side.
-        /// </summary>
-        internal static IEnumerable<ReferenceRecord> DiffNetworkTypes(this List<GES.GES_RodzajSieci?> networkTypes, List<GES.GES_RodzajSieci?> otherNetworkTypes)
-        {
-            // A null list stays null instead of becoming empty, so ListsEqual can tell a missing
-            // list from an empty one. Nullable enum entries that are null become empty strings
-            // here.
-            List<string> typeNames = networkTypes?.Select(type => type.ToString()).ToList();
-            List<string> otherTypeNames = otherNetworkTypes?.Select(type => type.ToString()).ToList();
-
-            // Nothing is yielded when the lists match; because this is an iterator, the comparison
-            // runs only once the caller enumerates.
-            if (ListsEqual(typeNames, otherTypeNames)) yield break;
-
-            // Reference and Key take the joined text of the first and second list; a null list
-            // gives null, not an empty string. Payload and Tag keep the original lists.
-            yield return new ReferenceRecord
-            {
-                Reference = typeNames == null ? null : StringListExtensions.JoinNonEmpty(typeNames, StringDecoder.Text28()),
-                Key = otherTypeNames == null ? null : StringListExtensions.JoinNonEmpty(otherTypeNames, StringDecoder.Text28()),
-                Payload = networkTypes,
-                Tag = otherNetworkTypes
-            };
-        }
-        /// <summary>
         /// Same pattern as DiffNetworkTypes, applied to zoning purposes: one record for the whole
         /// list, and only when the lists differ.
         /// </summary>
@@ -44,7 +18,7 @@ namespace Cadastre
             List<string> typeNames = purposes?.Select(purpose => purpose.ToString()).ToList();
             List<string> otherTypeNames = otherPurposes?.Select(purpose => purpose.ToString()).ToList();
 
-            if (ListsEqual(typeNames, otherTypeNames)) yield break;
+            if (AreEqual(typeNames, otherTypeNames)) yield break;
 
             yield return new ReferenceRecord
             {
@@ -66,7 +40,7 @@ namespace Cadastre
             // Every record from this method carries both local ids in Name and ShortName, so a
             // difference in any section can be traced to the object pair. Note tells the sections
             // apart.
-            foreach (var identity in CompareFeatures(localId, otherLocalId))
+            foreach (var identity in CompareValues(localId, otherLocalId))
             {
                 yield return new ReferenceRecord
                 {
@@ -86,9 +60,8 @@ namespace Cadastre
             {
                 var documents = obj?.Dokument2;
                 var otherDocuments = otherObject?.Dokument2;
-                // One record per difference the list comparison reports, with no single summary
-                // for the whole list as the enum lists get.
-                foreach (var document in CompareReferenceLists(documents, otherDocuments))
+                // The whole list gives one record when it differs, as the enum lists do.
+                foreach (var document in CompareValues(documents, otherDocuments))
                 {
                     yield return new ReferenceRecord
                     {
@@ -104,7 +77,7 @@ namespace Cadastre
 
                 var operats = obj?.OperatTechniczny2;
                 var otherOperats = otherObject?.OperatTechniczny2;
-                foreach (var operat in CompareReferenceLists(operats, otherOperats))
+                foreach (var operat in CompareValues(operats, otherOperats))
                 {
                     yield return new ReferenceRecord
                     {
@@ -125,7 +98,7 @@ namespace Cadastre
             {
                 var creation = obj?.PodstawaUtworzeniaWersjiObiektu;
                 var otherCreation = otherObject?.PodstawaUtworzeniaWersjiObiektu;
-                foreach (var change in CompareReferences(creation, otherCreation))
+                foreach (var change in CompareValues(creation, otherCreation))
                 {
                     yield return new ReferenceRecord
                     {
@@ -141,7 +114,7 @@ namespace Cadastre
 
                 var deletion = obj?.PodstawaUsunieciaObiektu;
                 var otherDeletion = otherObject?.PodstawaUsunieciaObiektu;
-                foreach (var change in CompareReferences(deletion, otherDeletion))
+                foreach (var change in CompareValues(deletion, otherDeletion))
                 {
                     yield return new ReferenceRecord
                     {
@@ -170,7 +143,7 @@ namespace Cadastre
             var otherLocalId = otherOperat?.IdIIP?.LokalnyId;
             var reception = operat?.DataPrzyjeciaDoPZGIK;
             var otherReception = otherOperat?.DataPrzyjeciaDoPZGIK;
-            foreach (var item in CompareFeatures(reception, otherReception))
+            foreach (var item in CompareValues(reception, otherReception))
             {
                 yield return new ReferenceRecord
                 {
@@ -186,7 +159,7 @@ namespace Cadastre
             }
             var drafting = operat?.DataSporzadzenia;
             var otherDrafting = otherOperat?.DataSporzadzenia;
-            foreach (var item in CompareFeatures(drafting, otherDrafting))
+            foreach (var item in CompareValues(drafting, otherDrafting))
             {
                 yield return new ReferenceRecord
                 {
@@ -202,7 +175,7 @@ namespace Cadastre
             }
             var identifier = operat?.IdentyfikatorOperatuWgPZGIK;
             var otherIdentifier = otherOperat?.IdentyfikatorOperatuWgPZGIK;
-            foreach (var item in CompareFeatures(identifier, otherIdentifier))
+            foreach (var item in CompareValues(identifier, otherIdentifier))
             {
                 yield return new ReferenceRecord
                 {
@@ -218,7 +191,7 @@ namespace Cadastre
             }
             var creator = operat?.NazwaTworcy;
             var otherCreator = otherOperat?.NazwaTworcy;
-            foreach (var item in CompareFeatures(creator, otherCreator))
+            foreach (var item in CompareValues(creator, otherCreator))
             {
                 yield return new ReferenceRecord
                 {
@@ -234,7 +207,7 @@ namespace Cadastre
             }
             var description = operat?.OpisOperatu;
             var otherDescription = otherOperat?.OpisOperatu;
-            foreach (var item in CompareFeatures(description, otherDescription))
+            foreach (var item in CompareValues(description, otherDescription))
             {
                 yield return new ReferenceRecord
                 {
@@ -250,7 +223,7 @@ namespace Cadastre
             }
             var resource = operat?.ZasobSieciowy;
             var otherResource = otherOperat?.ZasobSieciowy;
-            foreach (var item in CompareFeatures(resource, otherResource))
+            foreach (var item in CompareValues(resource, otherResource))
             {
                 yield return new ReferenceRecord
                 {

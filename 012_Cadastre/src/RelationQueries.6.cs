@@ -46,7 +46,7 @@ namespace Cadastre
         /// <summary>
         /// Compares two documents attribute by attribute. Records come out in the order of the
         /// loops below, so reordering them changes the output order. Either argument may be null:
-        /// every access uses ?., so a missing side reaches CompareValues or CompareCollections as
+        /// every access uses ?., so a missing side reaches CompareValues as
         /// null.
         /// </summary>
         public static IEnumerable<ReferenceRecord> CompareDocuments(EGB_Dokument dokument1, EGB_Dokument dokument2)
@@ -146,7 +146,7 @@ namespace Cadastre
                 };
             // Collection comparisons follow the scalar ones, so reference-list differences always
             // come after attribute differences for the same document.
-            foreach (var zmienioneAtrybuty in RelationQueries.CompareCollections(dokument1?.ZasobSieciowy, dokument2?.ZasobSieciowy))
+            foreach (var zmienioneAtrybuty in RelationQueries.CompareValues(dokument1?.ZasobSieciowy, dokument2?.ZasobSieciowy))
                 yield return new ReferenceRecord
                 {
                     Name = LokalnyIdOperat1,
@@ -158,10 +158,7 @@ namespace Cadastre
                     Payload = dokument1,
                     Tag = dokument2
                 };
-            // The type arguments are given explicitly here and in the CompareCollections calls in
-            // CompareChanges. Changing them changes the element type used to match the two
-            // reference lists.
-            foreach (var zmienioneAtrybuty in RelationQueries.CompareCollections<EGB_Dokument, EGB_Dokument>(dokument1?.ZalacznikDokumentu, dokument2?.ZalacznikDokumentu))
+            foreach (var zmienioneAtrybuty in RelationQueries.CompareValues(dokument1?.ZalacznikDokumentu, dokument2?.ZalacznikDokumentu))
                 yield return new ReferenceRecord
                 {
                     Name = LokalnyIdOperat1,
@@ -236,7 +233,7 @@ namespace Cadastre
                 };
             // Dokument1 and OperatTechniczny1 are reference lists on the change. They are compared
             // as lists, not recursively attribute by attribute.
-            foreach (var zmienioneAtrybuty in RelationQueries.CompareCollections<EGB_Zmiana, EGB_Dokument>(zmiana1?.Dokument1, zmiana2?.Dokument1))
+            foreach (var zmienioneAtrybuty in RelationQueries.CompareValues(zmiana1?.Dokument1, zmiana2?.Dokument1))
                 yield return new ReferenceRecord
                 {
                     Name = LokalnyIdOperat1,
@@ -248,7 +245,7 @@ namespace Cadastre
                     Payload = zmiana1,
                     Tag = zmiana2
                 };
-            foreach (var zmienioneAtrybuty in RelationQueries.CompareCollections<EGB_Zmiana, EGB_OperatTechniczny>(zmiana1?.OperatTechniczny1, zmiana2?.OperatTechniczny1))
+            foreach (var zmienioneAtrybuty in RelationQueries.CompareValues(zmiana1?.OperatTechniczny1, zmiana2?.OperatTechniczny1))
                 yield return new ReferenceRecord
                 {
                     Name = LokalnyIdOperat1,

@@ -23,7 +23,7 @@ namespace Cadastre
       var endId = endPoint?.IdIIP?.LokalnyId;
       // Object-level changes keep the helper's own Note, while every later field gets a fixed Note
       // naming that field, so the record for a field can be told apart only by its Note.
-      foreach (var change in CompareObjects(startPoint, endPoint))
+      foreach (var change in DiffObjects(startPoint, endPoint))
         yield return new ReferenceRecord
         {
           Name = startId, ShortName = endId, Description = label, Note = change.Note,
@@ -31,13 +31,13 @@ namespace Cadastre
         };
       // The order of these loops fixes the order of the output: identity first, then geometry,
       // then the scalar fields.
-      foreach (var change in CompareGeometry(startPoint?.Geometria, endPoint?.Geometria))
+      foreach (var change in CompareValues(startPoint?.Geometria, endPoint?.Geometria))
         yield return new ReferenceRecord
         {
           Name = startId, ShortName = endId, Description = label, Note = StringDecoder.Text68(),
           Reference = change.Reference, Key = change.Key, Payload = startPoint, Tag = endPoint
         };
-      foreach (var change in CompareText(startPoint?.IdPunktu, endPoint?.IdPunktu))
+      foreach (var change in CompareValues(startPoint?.IdPunktu, endPoint?.IdPunktu))
         yield return new ReferenceRecord
         {
           Name = startId, ShortName = endId, Description = label, Note = StringDecoder.Text69(),
@@ -45,37 +45,37 @@ namespace Cadastre
         };
       // Acquisition method, accuracy and stabilisation are compared as enums, and the identifier,
       // source marking, survey file number and notes are compared as text.
-      foreach (var change in CompareEnum(startPoint?.SposobPozyskania, endPoint?.SposobPozyskania))
+      foreach (var change in CompareValues(startPoint?.SposobPozyskania, endPoint?.SposobPozyskania))
         yield return new ReferenceRecord
         {
           Name = startId, ShortName = endId, Description = label, Note = StringDecoder.Text70(),
           Reference = change.Reference, Key = change.Key, Payload = startPoint, Tag = endPoint
         };
-      foreach (var change in CompareEnum(startPoint?.SpelnienieWarunkowDokl, endPoint?.SpelnienieWarunkowDokl))
+      foreach (var change in CompareValues(startPoint?.SpelnienieWarunkowDokl, endPoint?.SpelnienieWarunkowDokl))
         yield return new ReferenceRecord
         {
           Name = startId, ShortName = endId, Description = label, Note = StringDecoder.Text71(),
           Reference = change.Reference, Key = change.Key, Payload = startPoint, Tag = endPoint
         };
-      foreach (var change in CompareEnum(startPoint?.RodzajStabilizacji, endPoint?.RodzajStabilizacji))
+      foreach (var change in CompareValues(startPoint?.RodzajStabilizacji, endPoint?.RodzajStabilizacji))
         yield return new ReferenceRecord
         {
           Name = startId, ShortName = endId, Description = label, Note = StringDecoder.Text72(),
           Reference = change.Reference, Key = change.Key, Payload = startPoint, Tag = endPoint
         };
-      foreach (var change in CompareText(startPoint?.OznWMaterialeZrodlowym, endPoint?.OznWMaterialeZrodlowym))
+      foreach (var change in CompareValues(startPoint?.OznWMaterialeZrodlowym, endPoint?.OznWMaterialeZrodlowym))
         yield return new ReferenceRecord
         {
           Name = startId, ShortName = endId, Description = label, Note = StringDecoder.Text73(),
           Reference = change.Reference, Key = change.Key, Payload = startPoint, Tag = endPoint
         };
-      foreach (var change in CompareText(startPoint?.NumerOperatuTechnicznego, endPoint?.NumerOperatuTechnicznego))
+      foreach (var change in CompareValues(startPoint?.NumerOperatuTechnicznego, endPoint?.NumerOperatuTechnicznego))
         yield return new ReferenceRecord
         {
           Name = startId, ShortName = endId, Description = label, Note = StringDecoder.Text74(),
           Reference = change.Reference, Key = change.Key, Payload = startPoint, Tag = endPoint
         };
-      foreach (var change in CompareText(startPoint?.DodatkoweInformacje, endPoint?.DodatkoweInformacje))
+      foreach (var change in CompareValues(startPoint?.DodatkoweInformacje, endPoint?.DodatkoweInformacje))
         yield return new ReferenceRecord
         {
           Name = startId, ShortName = endId, Description = label, Note = StringDecoder.Text75(),
@@ -92,26 +92,26 @@ namespace Cadastre
       var label = StringDecoder.Text76();
       var startId = startUnit?.IdIIP?.LokalnyId;
       var endId = endUnit?.IdIIP?.LokalnyId;
-      foreach (var change in CompareObjects(startUnit, endUnit))
+      foreach (var change in DiffObjects(startUnit, endUnit))
         yield return new ReferenceRecord
         {
           Name = startId, ShortName = endId, Description = label, Note = change.Note,
           Reference = change.Reference, Key = change.Key, Payload = startUnit, Tag = endUnit
         };
       // Geometry changes reuse the same Note text as the boundary-point comparison.
-      foreach (var change in CompareGeometry(startUnit?.Geometria, endUnit?.Geometria))
+      foreach (var change in CompareValues(startUnit?.Geometria, endUnit?.Geometria))
         yield return new ReferenceRecord
         {
           Name = startId, ShortName = endId, Description = label, Note = StringDecoder.Text68(),
           Reference = change.Reference, Key = change.Key, Payload = startUnit, Tag = endUnit
         };
-      foreach (var change in CompareText(startUnit?.IdJednostkiEwid, endUnit?.IdJednostkiEwid))
+      foreach (var change in CompareValues(startUnit?.IdJednostkiEwid, endUnit?.IdJednostkiEwid))
         yield return new ReferenceRecord
         {
           Name = startId, ShortName = endId, Description = label, Note = StringDecoder.Text77(),
           Reference = change.Reference, Key = change.Key, Payload = startUnit, Tag = endUnit
         };
-      foreach (var change in CompareText(startUnit?.NazwaWlasna, endUnit?.NazwaWlasna))
+      foreach (var change in CompareValues(startUnit?.NazwaWlasna, endUnit?.NazwaWlasna))
         yield return new ReferenceRecord
         {
           Name = startId, ShortName = endId, Description = label, Note = StringDecoder.Text78(),
@@ -120,7 +120,7 @@ namespace Cadastre
       // Boundary-point links are compared as references, so changes show up in which points the
       // unit points to, not in the point data itself.
       foreach (var change in
-        CompareReferences<EGB_JednostkaEwidencyjna, EGB_PunktGraniczny>(startUnit?.PunktGranicyJednEwid, endUnit?.PunktGranicyJednEwid))
+        CompareValues(startUnit?.PunktGranicyJednEwid, endUnit?.PunktGranicyJednEwid))
         yield return new ReferenceRecord
         {
           Name = startId, ShortName = endId, Description = label, Note = StringDecoder.Text79(),

@@ -19,7 +19,7 @@ namespace Cadastre
             // and the null operands are passed on to the comparers.
             string id1 = OE1?.IdIIP?.LokalnyId;
             string id2 = OE2?.IdIIP?.LokalnyId;
-            foreach (var x in RelationQueries.CompareGeneral(OE1, OE2))
+            foreach (var x in RelationQueries.DiffObjects(OE1, OE2))
             {
                 // Name and ShortName hold the first and second object's ids, and Payload and Tag
                 // hold the objects themselves, so each difference can be traced back to both
@@ -37,7 +37,7 @@ namespace Cadastre
                 };
             }
 
-            foreach (var x in RelationQueries.CompareFeatures(OE1?.Geometria, OE2?.Geometria))
+            foreach (var x in RelationQueries.CompareValues(OE1?.Geometria, OE2?.Geometria))
             {
                 yield return new ReferenceRecord()
                 {
@@ -52,7 +52,7 @@ namespace Cadastre
                 };
             }
 
-            foreach (var x in RelationQueries.CompareFeatures(OE1?.IdObrebu, OE2?.IdObrebu))
+            foreach (var x in RelationQueries.CompareValues(OE1?.IdObrebu, OE2?.IdObrebu))
             {
                 yield return new ReferenceRecord()
                 {
@@ -67,7 +67,7 @@ namespace Cadastre
                 };
             }
             
-            foreach (var x in RelationQueries.CompareFeatures(OE1?.NazwaWlasna, OE2?.NazwaWlasna))
+            foreach (var x in RelationQueries.CompareValues(OE1?.NazwaWlasna, OE2?.NazwaWlasna))
             {
                 yield return new ReferenceRecord()
                 {
@@ -82,9 +82,8 @@ namespace Cadastre
                 };
             }
 
-            // Boundary points are a list of references, so they use the list comparer rather than
-            // CompareFeatures; any pairing or ordering rule comes from CompareReferenceLists.
-            foreach (var x in RelationQueries.CompareReferenceLists(OE1?.PunktGranicyObrebu, OE2?.PunktGranicyObrebu))
+            // Boundary points are a list of references, compared as a whole list.
+            foreach (var x in RelationQueries.CompareValues(OE1?.PunktGranicyObrebu, OE2?.PunktGranicyObrebu))
             {
                 yield return new ReferenceRecord()
                 {
@@ -99,7 +98,7 @@ namespace Cadastre
                 };
             }
 
-            foreach (var x in RelationQueries.CompareFeatures(OE1?.LokalizacjaObrebu, OE2?.LokalizacjaObrebu))
+            foreach (var x in RelationQueries.CompareValues(OE1?.LokalizacjaObrebu, OE2?.LokalizacjaObrebu))
             {
                 yield return new ReferenceRecord()
                 {
@@ -126,7 +125,7 @@ namespace Cadastre
             // A null contour or missing IdIIP gives a null id rather than an exception.
             string id1 = KU1?.IdIIP?.LokalnyId;
             string id2 = KU2?.IdIIP?.LokalnyId;
-            foreach (var x in RelationQueries.CompareGeneral(KU1, KU2))
+            foreach (var x in RelationQueries.DiffObjects(KU1, KU2))
             {
                 yield return new ReferenceRecord()
                 {
@@ -141,7 +140,7 @@ namespace Cadastre
                 };
             }
 
-            foreach (var x in RelationQueries.CompareFeatures(KU1?.Geometria, KU2?.Geometria))
+            foreach (var x in RelationQueries.CompareValues(KU1?.Geometria, KU2?.Geometria))
             {
                 // Geometry differences reuse the same Note label as in BoundedBy, so geometry
                 // changes read alike for both object kinds.
@@ -158,7 +157,7 @@ namespace Cadastre
                 };
             }
 
-            foreach (var x in RelationQueries.CompareFeatures(KU1?.IdUzytku, KU2?.IdUzytku))
+            foreach (var x in RelationQueries.CompareValues(KU1?.IdUzytku, KU2?.IdUzytku))
             {
                 yield return new ReferenceRecord()
                 {
@@ -173,7 +172,7 @@ namespace Cadastre
                 };
             }
 
-            foreach (var x in RelationQueries.CompareFeatures(KU1?.OFU, KU2?.OFU))
+            foreach (var x in RelationQueries.CompareValues(KU1?.OFU, KU2?.OFU))
             {
                 yield return new ReferenceRecord()
                 {
@@ -188,7 +187,7 @@ namespace Cadastre
                 };
             }
 
-            foreach (var x in RelationQueries.CompareFeatures(KU1?.LokalizacjaUzytku, KU2?.LokalizacjaUzytku))
+            foreach (var x in RelationQueries.CompareValues(KU1?.LokalizacjaUzytku, KU2?.LokalizacjaUzytku))
             {
                 yield return new ReferenceRecord()
                 {

@@ -1,8 +1,4 @@
 using GMLLib2.BDOT500;
-using GMLLib2.BDOZ;
-using NetTopologySuite.Algorithm;
-using NetTopologySuite.Geometries;
-using NetTopologySuite.Operation.Union;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.Reflection.Emit;
@@ -49,7 +45,7 @@ namespace Cadastre
 
             // From here on, the note is replaced with a fixed label for each check, so the report
             // shows which check found the difference.
-            foreach (var item in RelationQueries.CompareGeometries(first?.Geometria, second?.Geometria))
+            foreach (var item in RelationQueries.CompareValues(first?.Geometria, second?.Geometria))
             {
                 yield return new ReferenceRecord
                 {
@@ -66,7 +62,7 @@ namespace Cadastre
 
 
             //sprawdzenie RodzajObiektu
-            foreach (var item in RelationQueries.CompareEnums(first?.RodzajBudowli_SkreWarstw, second?.RodzajBudowli_SkreWarstw))
+            foreach (var item in RelationQueries.CompareValues(first?.RodzajBudowli, second?.RodzajBudowli))
             {
                 yield return new ReferenceRecord
                 {
@@ -107,7 +103,7 @@ namespace Cadastre
                 };
             }
 
-            foreach (var item in RelationQueries.CompareGeometries(first?.Geometria, second?.Geometria))
+            foreach (var item in RelationQueries.CompareValues(first?.Geometria, second?.Geometria))
             {
                 yield return new ReferenceRecord
                 {
@@ -124,7 +120,7 @@ namespace Cadastre
 
 
             //sprawdzenie RodzajObiektu
-            foreach (var item in RelationQueries.CompareEnums(first?.RodzajOgrodzenia, second?.RodzajOgrodzenia))
+            foreach (var item in RelationQueries.CompareValues(first?.RodzajOgrodzenia, second?.RodzajOgrodzenia))
             {
                 yield return new ReferenceRecord
                 {
@@ -166,7 +162,7 @@ namespace Cadastre
                 };
             }
 
-            foreach (var item in RelationQueries.CompareGeometries(first?.Geometria, second?.Geometria))
+            foreach (var item in RelationQueries.CompareValues(first?.Geometria, second?.Geometria))
             {
                 yield return new ReferenceRecord
                 {
@@ -183,7 +179,7 @@ namespace Cadastre
 
 
             //sprawdzenie RodzajObiektu
-            foreach (var item in RelationQueries.CompareEnums(first?.RodzajObiektu, second?.RodzajObiektu))
+            foreach (var item in RelationQueries.CompareValues(first?.RodzajObiektu, second?.RodzajObiektu))
             {
                 yield return new ReferenceRecord
                 {
@@ -199,7 +195,7 @@ namespace Cadastre
             }
 
             //sprawdzenie RodzajNawierzchni
-            foreach (var item in RelationQueries.CompareEnums(first?.RodzajNawierzchni, second?.RodzajNawierzchni))
+            foreach (var item in RelationQueries.CompareValues(first?.RodzajNawierzchni, second?.RodzajNawierzchni))
             {
                 yield return new ReferenceRecord
                 {
@@ -216,7 +212,7 @@ namespace Cadastre
 
 
             //sprawdzenie Polozenie
-            foreach (var item in RelationQueries.CompareEnums(first?.Polozenie, second?.Polozenie))
+            foreach (var item in RelationQueries.CompareValues(first?.Polozenie, second?.Polozenie))
             {
                 // Position is compared as an enum value, the same way as object kind and surface,
                 // each under its own label.
@@ -237,7 +233,7 @@ namespace Cadastre
 
             //sprawdzenie PoliliniaKierunkowa
 
-            foreach (var item in RelationQueries.CompareGeometries(first?.PoliliniaKierunkowa, second?.PoliliniaKierunkowa))
+            foreach (var item in RelationQueries.CompareValues(first?.PoliliniaKierunkowa, second?.PoliliniaKierunkowa))
             {
                 // The direction line is compared as a geometry, like the main shape, but under its
                 // own label so the two kinds of change stay apart in the report.
@@ -282,7 +278,7 @@ namespace Cadastre
                 };
             }
 
-            foreach (var item in RelationQueries.CompareGeometries(first?.Geometria, second?.Geometria))
+            foreach (var item in RelationQueries.CompareValues(first?.Geometria, second?.Geometria))
             {
                 yield return new ReferenceRecord
                 {
@@ -299,7 +295,7 @@ namespace Cadastre
 
 
             //sprawdzenie RodzajObiektu
-            foreach (var item in RelationQueries.CompareEnums(first?.RodzajObiektu, second?.RodzajObiektu))
+            foreach (var item in RelationQueries.CompareValues(first?.RodzajObiektu, second?.RodzajObiektu))
             {
                 yield return new ReferenceRecord
                 {

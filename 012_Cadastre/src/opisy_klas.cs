@@ -29,7 +29,7 @@ namespace Cadastre { public static partial class RelationQueries {
 					this.secondLocalId = ((this.secondBuilding == null) ? null : ((GMLLib2.EGiB.EGB_ObiektReferencyjnyIIP)this.secondBuilding).IdIIP?.LokalnyId);
 					// The comparison is built here, not in GetEnumerator, so nothing is compared
 					// until the first MoveNext.
-					this.sharedPartsEnumerator = RelationQueries.CompareAttributes(this.firstBuilding, this.secondBuilding).GetEnumerator();
+					this.sharedPartsEnumerator = RelationQueries.DiffObjects(this.firstBuilding, this.secondBuilding).GetEnumerator();
 					this.state = -3;
 					break;
 				// Resuming after a yield: go back to the section's running state and release the
@@ -139,7 +139,7 @@ namespace Cadastre { public static partial class RelationQueries {
 					}
 					this.DisposeGroups();
 					this.groupEnumerator = null;
-					this.landEnumerator = RelationQueries.CompareReferenceLists(this.firstBuilding?.JRGZwiazanaZJRB, this.secondBuilding?.JRGZwiazanaZJRB).GetEnumerator();
+					this.landEnumerator = RelationQueries.CompareValues(this.firstBuilding?.JRGZwiazanaZJRB, this.secondBuilding?.JRGZwiazanaZJRB).GetEnumerator();
 					this.state = -6;
 				}
 				if (this.state == -6)
@@ -163,7 +163,7 @@ namespace Cadastre { public static partial class RelationQueries {
 					}
 					this.DisposeLand();
 					this.landEnumerator = null;
-					this.extraEnumerator = RelationQueries.CompareReference(this.firstBuilding?.LokalizacjaJRB, this.secondBuilding?.LokalizacjaJRB).GetEnumerator();
+					this.extraEnumerator = RelationQueries.CompareValues(this.firstBuilding?.LokalizacjaJRB, this.secondBuilding?.LokalizacjaJRB).GetEnumerator();
 					this.state = -7;
 				}
 				if (this.state == -7)
@@ -428,7 +428,7 @@ namespace Cadastre { public static partial class RelationQueries {
 					// A null unit gives a null local id, and records are still produced.
 					this.firstLocalId = ((this.firstUnit == null) ? null : ((GMLLib2.EGiB.EGB_ObiektReferencyjnyIIP)this.firstUnit).IdIIP?.LokalnyId);
 					this.secondLocalId = ((this.secondUnit == null) ? null : ((GMLLib2.EGiB.EGB_ObiektReferencyjnyIIP)this.secondUnit).IdIIP?.LokalnyId);
-					this.sharedPartsEnumerator = RelationQueries.CompareAttributes(this.firstUnit, this.secondUnit).GetEnumerator();
+					this.sharedPartsEnumerator = RelationQueries.DiffObjects(this.firstUnit, this.secondUnit).GetEnumerator();
 					this.state = -3;
 					break;
 				case 1:
@@ -585,7 +585,7 @@ namespace Cadastre { public static partial class RelationQueries {
 					}
 					this.DisposeGroups();
 					this.groupEnumerator = null;
-					this.landEnumerator = RelationQueries.CompareReferenceLists(this.firstUnit?.JRGZwiazanaZJRL, this.secondUnit?.JRGZwiazanaZJRL).GetEnumerator();
+					this.landEnumerator = RelationQueries.CompareValues(this.firstUnit?.JRGZwiazanaZJRL, this.secondUnit?.JRGZwiazanaZJRL).GetEnumerator();
 					this.state = -8;
 				}
 				if (this.state == -8)
@@ -611,7 +611,7 @@ namespace Cadastre { public static partial class RelationQueries {
 					this.landEnumerator = null;
 					// Common parts are compared as reference lists, like the linked land units.
 					// Location is a single reference.
-					this.commonPartEnumerator = RelationQueries.CompareReferenceLists(this.firstUnit?.CzescWspolnaDlaLokalu, this.secondUnit?.CzescWspolnaDlaLokalu).GetEnumerator();
+					this.commonPartEnumerator = RelationQueries.CompareValues(this.firstUnit?.CzescWspolnaDlaLokalu, this.secondUnit?.CzescWspolnaDlaLokalu).GetEnumerator();
 					this.state = -9;
 				}
 				if (this.state == -9)
@@ -635,7 +635,7 @@ namespace Cadastre { public static partial class RelationQueries {
 					}
 					this.DisposeCommonParts();
 					this.commonPartEnumerator = null;
-					this.localityEnumerator = RelationQueries.CompareReference(this.firstUnit?.LokalizacjaJRL, this.secondUnit?.LokalizacjaJRL).GetEnumerator();
+					this.localityEnumerator = RelationQueries.CompareValues(this.firstUnit?.LokalizacjaJRL, this.secondUnit?.LokalizacjaJRL).GetEnumerator();
 					this.state = -10;
 				}
 				if (this.state == -10)
@@ -850,6 +850,9 @@ namespace Cadastre { public static partial class RelationQueries {
 		private ReferenceRecord localityItem;
 	}
 
+	// An unfinished repeat of DiffEgbObjects(EGB_AdresPodmiotu) in RelationQueries.10.cs: it has no
+	// MoveNext, Current or GetEnumerator and nothing creates it, so it stays out of the build.
+#if false
 	private sealed partial class SubjectAddressEnumerator:System.Collections.Generic.IEnumerable<ReferenceRecord>, System.Collections.IEnumerable, System.Collections.Generic.IEnumerator<ReferenceRecord>, System.IDisposable, System.Collections.IEnumerator
 	{
 		/// <summary>
@@ -998,4 +1001,5 @@ namespace Cadastre { public static partial class RelationQueries {
 			}
 		}
 	}
+#endif
 }}

@@ -4,6 +4,9 @@ using System.Linq;
 using GMLLib2;
 using GMLLib2.EGiB;
 using App.Text;
+using App.Geometry;
+using Feature = App.Geometry.IGmlClassInfo;
+using GmlFile = GMLLib2.GML.Manager;
 
 namespace Cadastre
 {
@@ -18,18 +21,18 @@ namespace Cadastre
             // Local to this method. A null soil class is neither arable nor non-arable, so a
             // missing OZK counts as a mismatch in rules 20085, 20104 and 20105.
             bool IsArableLandClass(EGB_OZK? soilClass) =>
-                soilClass == EGB_OZK.I || soilClass == EGB_OZK.II || soilClass == EGB_OZK.IIIa || soilClass == EGB_OZK.IIIb || soilClass == EGB_OZK.IVa || soilClass == EGB_OZK.IVb || soilClass == EGB_OZK.V || soilClass == EGB_OZK.VI || soilClass == EGB_OZK.VIz;
+                soilClass == EGB_OZK.ClassI || soilClass == EGB_OZK.ClassII || soilClass == EGB_OZK.ClassIIIa || soilClass == EGB_OZK.ClassIIIb || soilClass == EGB_OZK.ClassIVa || soilClass == EGB_OZK.ClassIVb || soilClass == EGB_OZK.ClassV || soilClass == EGB_OZK.ClassVI || soilClass == EGB_OZK.ClassVIz;
 
             // This set uses the undivided classes III and IV, while the arable set uses the
             // subdivided IIIa/IIIb and IVa/IVb. A subdivided class therefore fails the non-arable
             // check.
             bool IsNonArableLandClass(EGB_OZK? soilClass) =>
-                soilClass == EGB_OZK.I || soilClass == EGB_OZK.II || soilClass == EGB_OZK.III || soilClass == EGB_OZK.IV || soilClass == EGB_OZK.V || soilClass == EGB_OZK.VI;
+                soilClass == EGB_OZK.ClassI || soilClass == EGB_OZK.ClassII || soilClass == EGB_OZK.ClassIII || soilClass == EGB_OZK.ClassIV || soilClass == EGB_OZK.ClassV || soilClass == EGB_OZK.ClassVI;
 
             // This guard must list every code tested below. A rule whose code is missing here
             // never runs, even when the caller asks for it.
             if (filterCodes == null || filterCodes.Contains(20022) || filterCodes.Contains(20077) || filterCodes.Contains(20082) || filterCodes.Contains(20083) || filterCodes.Contains(20084) || filterCodes.Contains(20085) || filterCodes.Contains(20103) || filterCodes.Contains(20104) || filterCodes.Contains(20105) || filterCodes.Contains(20126) || filterCodes.Contains(20130) || filterCodes.Contains(20142) || filterCodes.Contains(20174) || filterCodes.Contains(20185) || filterCodes.Contains(20187))
-                foreach (var featureMemberEgib in source.ath.Values.OfType<FeatureMemberEGiB>())
+                foreach (var featureMemberEgib in source.FeatureCollection.Values.OfType<FeatureMemberEGiB>())
                 {
                     #region Budynek
                     if (featureMemberEgib is EGB_Budynek egbBudynek)
@@ -38,7 +41,7 @@ namespace Cadastre
                         {
                             // Each feature type ends in continue, so a feature is matched against
                             // a single type region only.
-                            yield return new ExportRecord(20022, (Feature) egbBudynek, StringTable.aMJ(), StringTable.amj(), ((Geometry2) egbBudynek.Geometria)?.a(), null, null, null);
+                            yield return new ExportRecord(20022, (Feature) egbBudynek, StringTable.aMJ(), StringTable.amj(), ((Geometry2) egbBudynek.Geometria)?.GetKey(), null, null, null);
                             continue;
                         }
                         continue;
@@ -49,7 +52,7 @@ namespace Cadastre
                     {
                         if ((filterCodes == null || filterCodes.Contains(20077)) && egbJednostkaEwidencyjna.NazwaWlasna == null)
                         {
-                            yield return new ExportRecord(20077, (Feature) egbJednostkaEwidencyjna, StringTable.aNh(), StringTable.amj(), ((Geometry2) egbJednostkaEwidencyjna.Geometria)?.a(), null, null, null);
+                            yield return new ExportRecord(20077, (Feature) egbJednostkaEwidencyjna, StringTable.aNh(), StringTable.amj(), ((Geometry2) egbJednostkaEwidencyjna.Geometria)?.GetKey(), null, null, null);
                             continue;
                         }
                         continue;
@@ -71,27 +74,27 @@ namespace Cadastre
                                 // Reported only when all three attributes are absent. A partial
                                 // entry is left to 20083 and 20084.
                                 if ((filterCodes == null || filterCodes.Contains(20082)) && !ofu.HasValue && !ozu.HasValue && !ozk.HasValue)
-                                    yield return new ExportRecord(20082, (Feature) egbDzialkaEwidencyjna, StringTable.aNI(), StringTable.amj(), ((Geometry2) egbDzialkaEwidencyjna.Geometria)?.a(), null, null, null);
+                                    yield return new ExportRecord(20082, (Feature) egbDzialkaEwidencyjna, StringTable.aNI(), StringTable.amj(), ((Geometry2) egbDzialkaEwidencyjna.Geometria)?.GetKey(), null, null, null);
                                 if ((filterCodes == null || filterCodes.Contains(20083)) && ozk.HasValue && !ozu.HasValue)
-                                    yield return new ExportRecord(20083, (Feature) egbDzialkaEwidencyjna, StringTable.alZ(), string.Format(StringTable.aNi(), ozk), ((Geometry2) egbDzialkaEwidencyjna.Geometria)?.a(), null, StringTable.aNJ(), null);
+                                    yield return new ExportRecord(20083, (Feature) egbDzialkaEwidencyjna, StringTable.alZ(), string.Format(StringTable.aNi(), ozk), ((Geometry2) egbDzialkaEwidencyjna.Geometria)?.GetKey(), null, StringTable.aNJ(), null);
                                 if ((filterCodes == null || filterCodes.Contains(20084)) && ozu.HasValue && !ozk.HasValue)
-                                    yield return new ExportRecord(20084, (Feature) egbDzialkaEwidencyjna, StringTable.aNj(), string.Format(StringTable.aNK(), ozu), ((Geometry2) egbDzialkaEwidencyjna.Geometria)?.a(), null, StringTable.aNJ(), null);
+                                    yield return new ExportRecord(20084, (Feature) egbDzialkaEwidencyjna, StringTable.aNj(), string.Format(StringTable.aNK(), ozu), ((Geometry2) egbDzialkaEwidencyjna.Geometria)?.GetKey(), null, StringTable.aNJ(), null);
                                 if (filterCodes == null || filterCodes.Contains(20085))
                                 {
                                     // The else-if chain reports at most one 20085 record per
                                     // entry. OFU values S, Br, Wsr, W and Lzr occur in several
                                     // branches, so OZU decides which branch applies. An OZU
                                     // outside R, Ł, Ps, Ls and Lz is never reported here.
-                                    if ((ofu == EGB_OFU.R || ofu == EGB_OFU.S || ofu == EGB_OFU.Br || ofu == EGB_OFU.Wsr || ofu == EGB_OFU.W || ofu == EGB_OFU.Lzr) && ozu == EGB_OZU.R && !IsArableLandClass(ozk))
-                                        yield return new ExportRecord(20085, (Feature) egbDzialkaEwidencyjna, StringTable.aNk(), string.Format(StringTable.aNL(), ofu, ozu, ozk), ((Geometry2) egbDzialkaEwidencyjna.Geometria)?.a(), null, StringTable.aNl(), null);
-                                    else if ((ofu == EGB_OFU.Ł || ofu == EGB_OFU.S || ofu == EGB_OFU.Br || ofu == EGB_OFU.Wsr || ofu == EGB_OFU.W || ofu == EGB_OFU.Lzr) && ozu == EGB_OZU.Ł && !IsNonArableLandClass(ozk))
-                                        yield return new ExportRecord(20085, (Feature) egbDzialkaEwidencyjna, StringTable.aNk(), string.Format(StringTable.aNL(), ofu, ozu, ozk), ((Geometry2) egbDzialkaEwidencyjna.Geometria)?.a(), null, StringTable.aNl(), null);
-                                    else if ((ofu == EGB_OFU.Ps || ofu == EGB_OFU.S || ofu == EGB_OFU.Br || ofu == EGB_OFU.Wsr || ofu == EGB_OFU.W || ofu == EGB_OFU.Lzr) && ozu == EGB_OZU.Ps && !IsNonArableLandClass(ozk))
-                                        yield return new ExportRecord(20085, (Feature) egbDzialkaEwidencyjna, StringTable.aNk(), string.Format(StringTable.aNL(), ofu, ozu, ozk), ((Geometry2) egbDzialkaEwidencyjna.Geometria)?.a(), null, StringTable.aNl(), null);
-                                    else if (ofu == EGB_OFU.Ls && ozu == EGB_OZU.Ls && !IsNonArableLandClass(ozk))
-                                        yield return new ExportRecord(20085, (Feature) egbDzialkaEwidencyjna, StringTable.aNk(), string.Format(StringTable.aNL(), ofu, ozu, ozk), ((Geometry2) egbDzialkaEwidencyjna.Geometria)?.a(), null, StringTable.aNl(), null);
-                                    else if (ofu == EGB_OFU.Lz && ozu == EGB_OZU.Lz && !IsNonArableLandClass(ozk))
-                                        yield return new ExportRecord(20085, (Feature) egbDzialkaEwidencyjna, StringTable.aNj(), string.Format(StringTable.aNL(), ofu, ozu, ozk), ((Geometry2) egbDzialkaEwidencyjna.Geometria)?.a(), null, StringTable.aNl(), null);
+                                    if ((ofu == EGB_OFU.ArableLand || ofu == EGB_OFU.Orchard || ofu == EGB_OFU.BuiltUpAgriculturalLand || ofu == EGB_OFU.LandUnderPond || ofu == EGB_OFU.LandUnderDitch || ofu == EGB_OFU.AgriculturalWoodedLand) && ozu == EGB_OZU.ArableLand && !IsArableLandClass(ozk))
+                                        yield return new ExportRecord(20085, (Feature) egbDzialkaEwidencyjna, StringTable.aNk(), string.Format(StringTable.aNL(), ofu, ozu, ozk), ((Geometry2) egbDzialkaEwidencyjna.Geometria)?.GetKey(), null, StringTable.aNl(), null);
+                                    else if ((ofu == EGB_OFU.Ł || ofu == EGB_OFU.Orchard || ofu == EGB_OFU.BuiltUpAgriculturalLand || ofu == EGB_OFU.LandUnderPond || ofu == EGB_OFU.LandUnderDitch || ofu == EGB_OFU.AgriculturalWoodedLand) && ozu == EGB_OZU.Ł && !IsNonArableLandClass(ozk))
+                                        yield return new ExportRecord(20085, (Feature) egbDzialkaEwidencyjna, StringTable.aNk(), string.Format(StringTable.aNL(), ofu, ozu, ozk), ((Geometry2) egbDzialkaEwidencyjna.Geometria)?.GetKey(), null, StringTable.aNl(), null);
+                                    else if ((ofu == EGB_OFU.PermanentPasture || ofu == EGB_OFU.Orchard || ofu == EGB_OFU.BuiltUpAgriculturalLand || ofu == EGB_OFU.LandUnderPond || ofu == EGB_OFU.LandUnderDitch || ofu == EGB_OFU.AgriculturalWoodedLand) && ozu == EGB_OZU.PermanentPasture && !IsNonArableLandClass(ozk))
+                                        yield return new ExportRecord(20085, (Feature) egbDzialkaEwidencyjna, StringTable.aNk(), string.Format(StringTable.aNL(), ofu, ozu, ozk), ((Geometry2) egbDzialkaEwidencyjna.Geometria)?.GetKey(), null, StringTable.aNl(), null);
+                                    else if (ofu == EGB_OFU.Forest && ozu == EGB_OZU.Forest && !IsNonArableLandClass(ozk))
+                                        yield return new ExportRecord(20085, (Feature) egbDzialkaEwidencyjna, StringTable.aNk(), string.Format(StringTable.aNL(), ofu, ozu, ozk), ((Geometry2) egbDzialkaEwidencyjna.Geometria)?.GetKey(), null, StringTable.aNl(), null);
+                                    else if (ofu == EGB_OFU.WoodedLand && ozu == EGB_OZU.WoodedLand && !IsNonArableLandClass(ozk))
+                                        yield return new ExportRecord(20085, (Feature) egbDzialkaEwidencyjna, StringTable.aNj(), string.Format(StringTable.aNL(), ofu, ozu, ozk), ((Geometry2) egbDzialkaEwidencyjna.Geometria)?.GetKey(), null, StringTable.aNl(), null);
                                 }
                             }
                             continue;
@@ -109,19 +112,19 @@ namespace Cadastre
                         // null.
                         if ((filterCodes == null || filterCodes.Contains(20103)) && !egbKonturKlasyfikacyjny.OZU.HasValue)
                         {
-                            yield return new ExportRecord(20103, (Feature) egbKonturKlasyfikacyjny, StringTable.alZ(), StringTable.amj(), ((Geometry2) egbKonturKlasyfikacyjny.Geometria)?.a(), null, null, null);
+                            yield return new ExportRecord(20103, (Feature) egbKonturKlasyfikacyjny, StringTable.alZ(), StringTable.amj(), ((Geometry2) egbKonturKlasyfikacyjny.Geometria)?.GetKey(), null, null, null);
                             continue;
                         }
                         // 20104 and 20105 cannot both match, since they need different OZU values.
                         // The continue keeps each contour to at most one record.
-                        if ((filterCodes == null || filterCodes.Contains(20104)) && (contourOzu == EGB_OZU.Ł || contourOzu == EGB_OZU.Ps || contourOzu == EGB_OZU.Ls || contourOzu == EGB_OZU.Lz) && !IsNonArableLandClass(contourOzk))
+                        if ((filterCodes == null || filterCodes.Contains(20104)) && (contourOzu == EGB_OZU.Ł || contourOzu == EGB_OZU.PermanentPasture || contourOzu == EGB_OZU.Forest || contourOzu == EGB_OZU.WoodedLand) && !IsNonArableLandClass(contourOzk))
                         {
-                            yield return new ExportRecord(20104, (Feature) egbKonturKlasyfikacyjny, StringTable.aNj(), string.Format(StringTable.aNM(), contourOzu, contourOzk), ((Geometry2) egbKonturKlasyfikacyjny.Geometria)?.a(), null, StringTable.aNm(), null);
+                            yield return new ExportRecord(20104, (Feature) egbKonturKlasyfikacyjny, StringTable.aNj(), string.Format(StringTable.aNM(), contourOzu, contourOzk), ((Geometry2) egbKonturKlasyfikacyjny.Geometria)?.GetKey(), null, StringTable.aNm(), null);
                             continue;
                         }
-                        if ((filterCodes == null || filterCodes.Contains(20105)) && contourOzu == EGB_OZU.R && !IsArableLandClass(contourOzk))
+                        if ((filterCodes == null || filterCodes.Contains(20105)) && contourOzu == EGB_OZU.ArableLand && !IsArableLandClass(contourOzk))
                         {
-                            yield return new ExportRecord(20105, (Feature) egbKonturKlasyfikacyjny, StringTable.aNj(), string.Format(StringTable.aNM(), contourOzu, contourOzk), ((Geometry2) egbKonturKlasyfikacyjny.Geometria)?.a(), null, StringTable.aNN(), null);
+                            yield return new ExportRecord(20105, (Feature) egbKonturKlasyfikacyjny, StringTable.aNj(), string.Format(StringTable.aNM(), contourOzu, contourOzk), ((Geometry2) egbKonturKlasyfikacyjny.Geometria)?.GetKey(), null, StringTable.aNN(), null);
                             continue;
                         }
                         continue;
@@ -132,7 +135,7 @@ namespace Cadastre
                     {
                         if ((filterCodes == null || filterCodes.Contains(20126)) && !egbKonturUzytkuGruntowego.OFU.HasValue)
                         {
-                            yield return new ExportRecord(20126, (Feature) egbKonturUzytkuGruntowego, StringTable.alY(), StringTable.amj(), ((Geometry2) egbKonturUzytkuGruntowego.Geometria)?.a(), null, null, null);
+                            yield return new ExportRecord(20126, (Feature) egbKonturUzytkuGruntowego, StringTable.alY(), StringTable.amj(), ((Geometry2) egbKonturUzytkuGruntowego.Geometria)?.GetKey(), null, null, null);
                             continue;
                         }
                         continue;
@@ -144,14 +147,14 @@ namespace Cadastre
                         // Only stairs need a direction polyline, so other object types pass this
                         // rule. It can't overlap 20142, because stairs already implies the type
                         // has a value.
-                        if ((filterCodes == null || filterCodes.Contains(20130)) && trwaleZwiazanyZBudynkiem.RodzajObiektuZwiazanegoZBudynkiem == EGB_RodzajObiektu.schody && trwaleZwiazanyZBudynkiem.PoliliniaKierunkowa == null)
+                        if ((filterCodes == null || filterCodes.Contains(20130)) && trwaleZwiazanyZBudynkiem.RodzajObiektuZwiazanegoZBudynkiem == EGB_RodzajObiektu.Stairs && trwaleZwiazanyZBudynkiem.PoliliniaKierunkowa == null)
                         {
-                            yield return new ExportRecord(20130, (Feature) trwaleZwiazanyZBudynkiem, StringTable.aNn(), StringTable.amj(), ((Geometry2) trwaleZwiazanyZBudynkiem.Geometria)?.a(), null, StringTable.aNO(), null);
+                            yield return new ExportRecord(20130, (Feature) trwaleZwiazanyZBudynkiem, StringTable.aNn(), StringTable.amj(), ((Geometry2) trwaleZwiazanyZBudynkiem.Geometria)?.GetKey(), null, StringTable.aNO(), null);
                             continue;
                         }
                         if ((filterCodes == null || filterCodes.Contains(20142)) && !trwaleZwiazanyZBudynkiem.RodzajObiektuZwiazanegoZBudynkiem.HasValue)
                         {
-                            yield return new ExportRecord(20142, (Feature) trwaleZwiazanyZBudynkiem, StringTable.aMM(), StringTable.amj(), ((Geometry2) trwaleZwiazanyZBudynkiem.Geometria)?.a(), null, null, null);
+                            yield return new ExportRecord(20142, (Feature) trwaleZwiazanyZBudynkiem, StringTable.aMM(), StringTable.amj(), ((Geometry2) trwaleZwiazanyZBudynkiem.Geometria)?.GetKey(), null, null, null);
                             continue;
                         }
                         continue;
@@ -178,14 +181,14 @@ namespace Cadastre
                         // one is resolved, or when 20185 is filtered out.
                         if ((filterCodes == null || filterCodes.Contains(20185)) && !egbPunktGraniczny.SpelnienieWarunkowDokl.HasValue)
                         {
-                            yield return new ExportRecord(20185, (Feature) egbPunktGraniczny, StringTable.aNo(), StringTable.amj(), ((Geometry2) egbPunktGraniczny.Geometria)?.a(), null, null, null);
+                            yield return new ExportRecord(20185, (Feature) egbPunktGraniczny, StringTable.aNo(), StringTable.amj(), ((Geometry2) egbPunktGraniczny.Geometria)?.GetKey(), null, null, null);
                             continue;
                         }
                         // An empty string counts as missing here, unlike the plain null checks
                         // used for the other text attributes.
                         if ((filterCodes == null || filterCodes.Contains(20187)) && string.IsNullOrEmpty(egbPunktGraniczny.OznWMaterialeZrodlowym))
                         {
-                            yield return new ExportRecord(20187, (Feature) egbPunktGraniczny, StringTable.aNP(), StringTable.amj(), ((Geometry2) egbPunktGraniczny.Geometria)?.a(), null, null, null);
+                            yield return new ExportRecord(20187, (Feature) egbPunktGraniczny, StringTable.aNP(), StringTable.amj(), ((Geometry2) egbPunktGraniczny.Geometria)?.GetKey(), null, null, null);
                             continue;
                         }
                         continue;

@@ -1,11 +1,10 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using GeoAPI.Geometries;
 using GMLLib2.GESUT;
 using GMLLib2.GML;
 using App.Text;
-using PorownanieGML;
+using CadastralObject = App.Geometry.IMapFeature;
 
 namespace Cadastre
 {
@@ -16,7 +15,7 @@ namespace Cadastre
         /// codes, and null means all. The method is an iterator, so nothing below runs until the
         /// result is enumerated, and it runs again on every enumeration.
         /// </summary>
-        public IEnumerable<ExportRecord> CollectUtilityLineRecords(Warstwy w, List<int> t )
+        public IEnumerable<ExportRecord> CollectUtilityLineRecords(List<int> t )
         {
             // Prepare runs at the first MoveNext, not when this method is called, because the body
             // is deferred like the rest of the iterator.
@@ -49,7 +48,7 @@ namespace Cadastre
             {
                 // Features without geometry are never checked. The loop takes only CadastralObject
                 // values, in the dictionary's own enumeration order.
-                foreach( CadastralObject u in Features.Values.OfType<CadastralObject>().Where( z => z.Geometry != null)  )
+                foreach( CadastralObject u in FeatureCollection.Values.OfType<CadastralObject>().Where( z => z.Geometry != null)  )
                 {
                     // The line types are tested one after another with "as" instead of else-if. An
                     // object matching more than one type would be reported under each of them.

@@ -3,8 +3,15 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using App.Text;
-using GeoAPI.Geometries;
+using IGeometry = NetTopologySuite.Geometries.Geometry;
 using GMLLib2.BDOT500;
+using Geometry2 = Temporal.MultiSurface;
+using Feature = App.Geometry.IGmlClassInfo;
+using CadastralObject = App.Geometry.IMapFeature;
+using PointGeometry = Temporal.Point;
+using CurveGeometry = Temporal.CurveGeometry;
+using SurfaceGeometry = Temporal.PolygonSurface;
+using SolidGeometry = Temporal.SolidGeometry;
 
 namespace Cadastre {
 
@@ -20,7 +27,7 @@ namespace Cadastre {
                             // MoveNext after this point falls to the default branch and returns
                             // false.
                             state = -1;
-                            Exporter.aty();
+                            Exporter.Prepare();
                             // Gate for the whole run. If none of the listed check codes is
                             // requested, the enumeration yields nothing and the object collection
                             // is never touched. This list has to stay in step with the codes used
@@ -29,7 +36,7 @@ namespace Cadastre {
                                 return false;
                             // Only non-null CadastralObject values are walked, so the code below
                             // can read currentObject.Geometry without a null check.
-                            objectEnumerator = ((Dictionary<string, Feature>)Exporter.ath).Values.OfType<CadastralObject>().Where((kv) => ((kv != null))).GetEnumerator();
+                            objectEnumerator = ((Dictionary<string, GMLLib2.GML.FeatureMember>)Exporter.FeatureCollection).Values.OfType<CadastralObject>().Where((kv) => ((kv != null))).GetEnumerator();
                             state = -3;
                             break;
                         // Resume points after a yield. Positive states are where execution
@@ -368,7 +375,7 @@ namespace Cadastre {
                     // When neither code of the pair is requested, the object is finished here and
                     // nothing is enumerated for it.
                     if (IsRequested(22004, 22009)) {
-                        geometryEnumerator1 = Exporter.B<OT_BudynekNiewykazanyWEGIB>((CadastralObject)unlistedBuilding).GetEnumerator();
+                        geometryEnumerator1 = Exporter.PrimaryCheckGeometries<OT_BudynekNiewykazanyWEGIB>((CadastralObject)unlistedBuilding).GetEnumerator();
                         state = -4;
                     } else {
                         FinishObject();
@@ -421,14 +428,14 @@ namespace Cadastre {
             private void StartBuildings() {
                 if (IsSurface(buildings.Geometria)) {
                     if (IsRequested(22024, 22029)) {
-                        geometryEnumerator2 = Exporter.B<OT_Budowle>((CadastralObject)buildings).GetEnumerator();
+                        geometryEnumerator2 = Exporter.PrimaryCheckGeometries<OT_Budowle>((CadastralObject)buildings).GetEnumerator();
                         state = -5;
                     } else {
                         FinishObject();
                     }
                 } else if (IsCurveOrPoint(buildings.Geometria)) {
                     if (IsRequested(22028)) {
-                        geometryEnumerator3 = Exporter.a<OT_Budowle>((CadastralObject)buildings).GetEnumerator();
+                        geometryEnumerator3 = Exporter.PrimaryCheckGeometries<OT_Budowle>((CadastralObject)buildings).GetEnumerator();
                         state = -6;
                     } else {
                         StartBuildingsSecond();
@@ -440,7 +447,7 @@ namespace Cadastre {
 
             private void StartBuildingsSecond() {
                 if (IsRequested(22030)) {
-                    geometryEnumerator4 = Exporter.aty<OT_Budowle>((CadastralObject)buildings).GetEnumerator();
+                    geometryEnumerator4 = Exporter.SecondaryCheckGeometries<OT_Budowle>((CadastralObject)buildings).GetEnumerator();
                     state = -7;
                 } else {
                     FinishObject();
@@ -449,7 +456,7 @@ namespace Cadastre {
 
             private void StartFences() {
                 if (IsRequested(22046)) {
-                    geometryEnumerator5 = Exporter.a<OT_Ogrodzenia>((CadastralObject)fences).GetEnumerator();
+                    geometryEnumerator5 = Exporter.PrimaryCheckGeometries<OT_Ogrodzenia>((CadastralObject)fences).GetEnumerator();
                     state = -8;
                 } else {
                     StartFencesSecond();
@@ -458,7 +465,7 @@ namespace Cadastre {
 
             private void StartFencesSecond() {
                 if (IsRequested(22048)) {
-                    geometryEnumerator6 = Exporter.aty<OT_Ogrodzenia>((CadastralObject)fences).GetEnumerator();
+                    geometryEnumerator6 = Exporter.SecondaryCheckGeometries<OT_Ogrodzenia>((CadastralObject)fences).GetEnumerator();
                     state = -9;
                 } else {
                     FinishObject();
@@ -473,14 +480,14 @@ namespace Cadastre {
             private void StartCommunication() {
                 if (IsSurface(communication.Geometria)) {
                     if (IsRequested(22052, 22056)) {
-                        geometryEnumerator7 = Exporter.b<OT_Komunikacja>((CadastralObject)communication).GetEnumerator();
+                        geometryEnumerator7 = Exporter.SecondaryCheckGeometries<OT_Komunikacja>((CadastralObject)communication).GetEnumerator();
                         state = -10;
                     } else {
                         StartCommunicationSecond();
                     }
                 } else if (IsCurveOrPoint(communication.Geometria)) {
                     if (IsRequested(22057)) {
-                        geometryEnumerator9 = Exporter.a<OT_Komunikacja>((CadastralObject)communication).GetEnumerator();
+                        geometryEnumerator9 = Exporter.PrimaryCheckGeometries<OT_Komunikacja>((CadastralObject)communication).GetEnumerator();
                         state = -12;
                     } else {
                         StartCommunicationThird();
@@ -492,7 +499,7 @@ namespace Cadastre {
 
             private void StartCommunicationSecond() {
                 if (IsRequested(22053, 22058)) {
-                    geometryEnumerator8 = Exporter.B<OT_Komunikacja>((CadastralObject)communication).GetEnumerator();
+                    geometryEnumerator8 = Exporter.PrimaryCheckGeometries<OT_Komunikacja>((CadastralObject)communication).GetEnumerator();
                     state = -11;
                 } else {
                     FinishObject();
@@ -501,7 +508,7 @@ namespace Cadastre {
 
             private void StartCommunicationThird() {
                 if (IsRequested(22059)) {
-                    geometryEnumerator10 = Exporter.aty<OT_Komunikacja>((CadastralObject)communication).GetEnumerator();
+                    geometryEnumerator10 = Exporter.SecondaryCheckGeometries<OT_Komunikacja>((CadastralObject)communication).GetEnumerator();
                     state = -13;
                 } else {
                     FinishObject();
@@ -514,7 +521,7 @@ namespace Cadastre {
             /// </summary>
             private void StartLandDevelopment() {
                 if (IsSurface(landDevelopment.Geometria) && IsRequested(22072, 22076)) {
-                    geometryEnumerator11 = Exporter.B<OT_ZagospodarowanieTerenu>((CadastralObject)landDevelopment).GetEnumerator();
+                    geometryEnumerator11 = Exporter.PrimaryCheckGeometries<OT_ZagospodarowanieTerenu>((CadastralObject)landDevelopment).GetEnumerator();
                     state = -14;
                 } else {
                     FinishObject();
@@ -529,7 +536,7 @@ namespace Cadastre {
                 if (!IsSurface(waters.Geometria)) {
                     FinishObject();
                 } else if (IsRequested(22083)) {
-                    geometryEnumerator12 = Exporter.b<OT_Wody>((CadastralObject)waters).GetEnumerator();
+                    geometryEnumerator12 = Exporter.SecondaryCheckGeometries<OT_Wody>((CadastralObject)waters).GetEnumerator();
                     state = -15;
                 } else {
                     StartWatersSecond();
@@ -538,7 +545,7 @@ namespace Cadastre {
 
             private void StartWatersSecond() {
                 if (IsRequested(22084)) {
-                    geometryEnumerator13 = Exporter.B<OT_Wody>((CadastralObject)waters).GetEnumerator();
+                    geometryEnumerator13 = Exporter.PrimaryCheckGeometries<OT_Wody>((CadastralObject)waters).GetEnumerator();
                     state = -16;
                 } else {
                     FinishObject();
@@ -552,14 +559,14 @@ namespace Cadastre {
             private void StartSportAndRecreation() {
                 if (IsSurface(sportAndRecreation.Geometria)) {
                     if (IsRequested(22093, 22098)) {
-                        geometryEnumerator14 = Exporter.B<OT_SportIRekreacja>((CadastralObject)sportAndRecreation).GetEnumerator();
+                        geometryEnumerator14 = Exporter.PrimaryCheckGeometries<OT_SportIRekreacja>((CadastralObject)sportAndRecreation).GetEnumerator();
                         state = -17;
                     } else {
                         FinishObject();
                     }
                 } else if (IsCurveOrPoint(sportAndRecreation.Geometria)) {
                     if (IsRequested(22097)) {
-                        geometryEnumerator15 = Exporter.a<OT_Komunikacja>((CadastralObject)sportAndRecreation).GetEnumerator();
+                        geometryEnumerator15 = Exporter.PrimaryCheckGeometries<OT_Komunikacja>((CadastralObject)sportAndRecreation).GetEnumerator();
                         state = -18;
                     } else {
                         StartSportAndRecreationSecond();
@@ -571,7 +578,7 @@ namespace Cadastre {
 
             private void StartSportAndRecreationSecond() {
                 if (IsRequested(22099)) {
-                    geometryEnumerator16 = Exporter.aty<OT_Komunikacja>((CadastralObject)sportAndRecreation).GetEnumerator();
+                    geometryEnumerator16 = Exporter.SecondaryCheckGeometries<OT_Komunikacja>((CadastralObject)sportAndRecreation).GetEnumerator();
                     state = -19;
                 } else {
                     FinishObject();
@@ -580,7 +587,7 @@ namespace Cadastre {
 
             private void StartEmbankment() {
                 if (IsRequested(22106)) {
-                    geometryEnumerator17 = Exporter.B<OT_SportIRekreacja>((CadastralObject)embankment).GetEnumerator();
+                    geometryEnumerator17 = Exporter.PrimaryCheckGeometries<OT_SportIRekreacja>((CadastralObject)embankment).GetEnumerator();
                     state = -20;
                 } else {
                     FinishObject();

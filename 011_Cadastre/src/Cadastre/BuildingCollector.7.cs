@@ -1,8 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GeoAPI.Geometries;
+using NetTopologySuite.Geometries;
 using NetTopologySuite.Algorithm;
+using App.Geometry;
+using GeometryFeature = Temporal.LineString;
+using PointSequence = App.Geometry.PositionList;
+using ControlPoint = App.Geometry.Position;
+using CurveGeometry = Temporal.CurveGeometry;
+using CompositeCurve = Temporal.MultiCurveSet;
+using SurfaceGeometry = Temporal.PolyhedralSurface;
+using PolygonGeometry = Temporal.Polygon;
 
 namespace Cadastre
 {
@@ -34,7 +42,7 @@ namespace Cadastre
                     {
                         // The finding carries the three points that form the angle, so the report
                         // can show both legs.
-                        yield return new GeometryFeature(new PointSequence(new List<ControlPoint> { new ControlPoint(previousCoordinate.X, previousCoordinate.Y), new ControlPoint(centerCoordinate.X, centerCoordinate.Y), new ControlPoint(nextCoordinate.X, nextCoordinate.Y) }), null, string.Format(App.Text.StringTable.aoL(), ath.Srid));
+                        yield return new GeometryFeature(new PointSequence(new List<ControlPoint> { new ControlPoint(previousCoordinate.X, previousCoordinate.Y), new ControlPoint(centerCoordinate.X, centerCoordinate.Y), new ControlPoint(nextCoordinate.X, nextCoordinate.Y) }), null, string.Format(App.Text.StringTable.aoL(), Srid));
                     }
                 }
             }
@@ -68,10 +76,6 @@ namespace Cadastre
                     if (!seenKeys.Contains(reverseKey))
                     {
                         seenKeys.Add(reverseKey);
-                    }
-                    else
-                    {
-                        yield return new GeometryFeature(new PointSequence(new List<ControlPoint> { new ControlPoint(firstPoint), new ControlPoint(secondPoint) }), null, null);
                     }
                 }
             }

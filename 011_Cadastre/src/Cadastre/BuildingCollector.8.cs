@@ -5,11 +5,12 @@ using GMLLib2;
 using NetTopologySuite.Geometries;
 using System.Runtime.CompilerServices;
 using GMLLib2.EGiB;
-using GeoAPI.Geometries;
+using IGeometry = NetTopologySuite.Geometries.Geometry;
 using System.Diagnostics;
 using NetTopologySuite.Utilities;
 using System.Collections;
-using Raporty;
+using Feature = App.Geometry.IGmlClassInfo;
+using CadastralObject = App.Geometry.IMapFeature;
 
 namespace Cadastre
 {
@@ -139,7 +140,7 @@ namespace Cadastre
                     }
                     finally
                     {
-                        a();
+                        DisposeEntries();
                     }
                 }
             }

@@ -2,9 +2,11 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using GeoAPI.Geometries;
+using IGeometry = NetTopologySuite.Geometries.Geometry;
 using GMLLib2.EGiB;
 using NetTopologySuite.IO;
+using Feature = App.Geometry.IGmlClassInfo;
+using CadastralObject = App.Geometry.IMapFeature;
 
 namespace Cadastre
 {

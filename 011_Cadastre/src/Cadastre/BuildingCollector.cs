@@ -4,6 +4,7 @@ using System.Linq;
 using GMLLib2.GML;
 using GMLLib2.EGiB;
 using App.Text;
+using Feature = App.Geometry.IGmlClassInfo;
 
 namespace Cadastre
 {
@@ -24,7 +25,7 @@ namespace Cadastre
             {
                 // Every record in ath is visited. A type that matches none of the branches below
                 // is skipped silently and never yields an entry.
-                foreach (FeatureMember obiekt in ath.Values)
+                foreach (FeatureMember obiekt in FeatureCollection.Values)
                 {
                     // The branches form an else-if chain keyed on the runtime type, so each record
                     // is checked by exactly one branch. If one listed type ever derives from

@@ -3,10 +3,15 @@ using GMLLib2;
 using GMLLib2.BDOT500;
 using GMLLib2.EGiB;
 using GMLLib2.GESUT;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.Rendering;
+using GMLLib2.GML;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.Rendering;
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
+using MigraDocCore.DocumentObjectModel.Tables;
+using NetTopologySuite.Geometries;
 
 namespace Cadastre {
 	public class CadastreReport {
@@ -17,6 +22,66 @@ namespace Cadastre {
 		internal CadastreReport(BuildingCollector collector) {
 			this.collector = collector;
 			this.features = collector.FeatureCollection;
+		}
+
+		/// <summary>
+		/// Saves the parcels' registered against measured area as a PDF table; false when it could
+		/// not be written.
+		/// </summary>
+		public bool Save(string path) {
+			return SavePdf(BuildDocument(), path);
+		}
+
+		/// <summary>
+		/// One row per parcel of the collection that has both a registered area and a geometry. The
+		/// measured area is that of the parcel's rings (holes taken off), in the unit of the
+		/// registered area: hectares unless it is given in square metres.
+		/// </summary>
+		internal List<ParcelAreaComparison> CompareParcelAreas() {
+			List<ParcelAreaComparison> comparisons = new List<ParcelAreaComparison>();
+			foreach (EGB_DzialkaEwidencyjna parcel in features.Values.OfType<EGB_DzialkaEwidencyjna>()) {
+				double? registered = parcel.PoleEwidencyjne?.Value;
+				if (registered == null || parcel.Geometria?.Exterior == null)
+					continue;
+				double measured = NetTopologySuite.Algorithm.Area.OfRing(Coordinates(parcel.Geometria.Exterior.AllCoordinates));
+				foreach (var interior in parcel.Geometria.Interiors ?? new List<Temporal.InteriorRing>())
+					measured -= NetTopologySuite.Algorithm.Area.OfRing(Coordinates(interior.AllCoordinates));
+				comparisons.Add(new ParcelAreaComparison {
+					Parcel = parcel,
+					RegisteredArea = registered.Value,
+					MeasuredArea = parcel.PoleEwidencyjne.Uom == UOM.SquareMetre ? measured : measured / 10000.0
+				});
+			}
+			return comparisons;
+		}
+
+		static Coordinate[] Coordinates(App.Geometry.PointList points) {
+			return points.Select(point => new Coordinate(point.X, point.Y)).ToArray();
+		}
+
+		/// <summary>
+		/// A table of the comparisons, headed by the names of the values it shows.
+		/// </summary>
+		internal Document BuildDocument() {
+			Document document = new Document();
+			Table table = document.AddSection().AddTable();
+			table.Borders.Width = 0.5;
+			string[] headings = { nameof(EGB_DzialkaEwidencyjna.IdDzialki), nameof(ParcelAreaComparison.RegisteredArea), nameof(ParcelAreaComparison.MeasuredArea), nameof(ParcelAreaComparison.AreaDifference), nameof(ParcelAreaComparison.RoznicaProcent) };
+			foreach (string heading in headings)
+				table.AddColumn(Unit.FromCentimeter(3.4));
+			Row row = table.AddRow();
+			row.HeadingFormat = true;
+			for (int i = 0; i < headings.Length; i++)
+				row.Cells[i].AddParagraph(headings[i]);
+			foreach (ParcelAreaComparison comparison in CompareParcelAreas()) {
+				row = table.AddRow();
+				row.Cells[0].AddParagraph(comparison.Parcel.IdDzialki ?? comparison.Parcel.Id);
+				row.Cells[1].AddParagraph(comparison.RegisteredArea.ToString("0.0000"));
+				row.Cells[2].AddParagraph(comparison.MeasuredArea.ToString("0.0000"));
+				row.Cells[3].AddParagraph(comparison.AreaDifference.ToString("0.0000"));
+				row.Cells[4].AddParagraph(comparison.RoznicaProcent.ToString("0"));
+			}
+			return document;
 		}
 
 		/// <summary>

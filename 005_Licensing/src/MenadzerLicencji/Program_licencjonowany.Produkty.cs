@@ -32,5 +32,26 @@ namespace MenadzerLicencji
 
         [EnumLabel("NORLARA")]
         NORLARA,
+
+        [EnumLabel("P4")]
+        P4,
+
+        [EnumLabel("TM")]
+        TM,
+
+        [EnumLabel("PRO")]
+        PRO,
+
+        [EnumLabel("PME")]
+        PME,
+
+        [EnumLabel("Szybkie Poprawki")]
+        Szybkie_Poprawki,
+
+        [EnumLabel("Edytor AW22")]
+        Edytor_AW22,
+
+        [EnumLabel("Parametry AW22")]
+        Parametry_AW22,
     }
 }

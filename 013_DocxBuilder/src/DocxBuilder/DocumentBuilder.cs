@@ -1,6 +1,6 @@
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
 using Resources;
 using System;
 using System.Collections.Generic;
@@ -124,7 +124,10 @@ namespace DocxBuilder
             Document d = b.Document;
             // The image is embedded as base64 PNG data rather than a file path, so the caller's
             // Image object can be disposed afterwards.
-            MigraDoc.DocumentObjectModel.Shapes.Image e = b.AddImage(ResourceStrings.Text6() + Convert.ToBase64String(GetImageBytes(c)));
+            byte[] png = GetImageBytes(c);
+            if (MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.ImageSourceImpl == null)
+                MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.ImageSourceImpl = new PdfSharpCore.Utils.ImageSharpImageSource<SixLabors.ImageSharp.PixelFormats.Rgba32>();
+            MigraDocCore.DocumentObjectModel.Shapes.Image e = b.AddImage(MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.FromBinary(ResourceStrings.Text6() + Convert.ToBase64String(png), () => png));
             e.LockAspectRatio = true;
 
             // Unlike the table and header widths, this uses PageWidth without checking
@@ -191,7 +194,7 @@ namespace DocxBuilder
             for (int m = 0; m < i.Count(); m++)
             {
                 l.Cells[m].VerticalAlignment = VerticalAlignment.Center;
-                l.Shading.Color = new MigraDoc.DocumentObjectModel.Color(HeaderShadingColor);
+                l.Shading.Color = new MigraDocCore.DocumentObjectModel.Color(HeaderShadingColor);
 
                 Paragraph n = l.Cells[m].AddParagraph();
                 n.AddText(i[m] != null ? i[m] : ResourceStrings.Text4());

@@ -14,6 +14,7 @@ namespace LicenseActivation
     {
         private bool closeAutomatically;
         private Action licenseChanged;
+        private Licensing.ILicenseHolder ae;
         private IContainer components;
         private Label noticeLabel;
         private Label footerLabel;
@@ -32,6 +33,21 @@ namespace LicenseActivation
         private TextBox idTextBox;
         private Button copyButton;
         private ToolTip toolTip;
+
+        /// <summary>
+        /// The holder's licence is shown and replaced by a loaded one; licenseChanged runs after each
+        /// load. With closeAutomatically the form closes itself 3 s after it is shown.
+        /// </summary>
+        public LicenseForm(Licensing.ILicenseHolder licenseHolder, bool closeAutomatically, Action licenseChanged)
+        {
+            ae = licenseHolder;
+            this.closeAutomatically = closeAutomatically;
+            this.licenseChanged = licenseChanged;
+            InitializeComponent();
+            idTextBox.Text = ae.Licencja.ComputerIdNoBios;
+            websiteLinkLabel.Links[0].LinkData = websiteLinkLabel.Text;
+            RefreshLicenseInfo();
+        }
 
         /// <summary>
         /// Control names, texts and the font family all come from UiStrings by index. Renumbering
@@ -346,12 +362,12 @@ namespace LicenseActivation
             TopMost = true;
             if (g.cancelled) return;
 
-            // If A is false for all three Produkt values, the licence is replaced by a new B. The
+            // If IsValidFor is false for all three Produkt values, the licence is replaced by a demo one. The
             // file already written to Licencja_lokalizacja is left as it is.
-            if (!ae.Licencja.A(Produkt.Szybkie_Poprawki) && !ae.Licencja.A(Produkt.Edytor_AW22) && !ae.Licencja.A(Produkt.Parametry_AW22))
+            if (!ae.Licencja.IsValidFor(Produkt.Szybkie_Poprawki) && !ae.Licencja.IsValidFor(Produkt.Edytor_AW22) && !ae.Licencja.IsValidFor(Produkt.Parametry_AW22))
             {
                 MessageBox.Show(Localization.UiStrings.GetString5(), Localization.UiStrings.GetString6(), MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
-                ae.Licencja = new B();
+                ae.Licencja = new Licensing.License();
             }
             RefreshLicenseInfo();
             // licenseChanged is invoked without a null check, so it must be set before a licence
@@ -407,12 +423,12 @@ namespace LicenseActivation
                     try
                     {
                         // The licence is replaced before the directory is created and the file is
-                        // written. If either step fails, the new B stays in memory while the error
+                        // written. If either step fails, the new licence stays in memory while the error
                         // is shown and cancelled is set.
-                        owner.ae.Licencja = new B(owner.licenseFileDialog.FileName);
+                        owner.ae.Licencja = new Licensing.License(owner.licenseFileDialog.FileName);
                         string i = Path.GetDirectoryName(owner.ae.Licencja_lokalizacja);
                         if (!Directory.Exists(i)) Directory.CreateDirectory(i);
-                        owner.ae.Licencja.a(owner.ae.Licencja_lokalizacja);
+                        owner.ae.Licencja.Save(owner.ae.Licencja_lokalizacja);
                     }
                     catch
                     {

@@ -19,6 +19,7 @@ namespace Licensing
 
         private bool closeAutomatically;
         private Action licenseChanged;
+        private ILicenseHolder ab;
         private IContainer components;
         private System.Windows.Forms.Label noticeLabel;
         private System.Windows.Forms.Label footerLabel;
@@ -36,6 +37,21 @@ namespace Licensing
         private System.Windows.Forms.Button helpButton;
         private System.Windows.Forms.TextBox serialTextBox;
         private System.Windows.Forms.Button copyButton;
+
+        /// <summary>
+        /// The holder's licence is shown and replaced by a loaded one; licenseChanged runs after each
+        /// load. With closeAutomatically the form closes itself 3 s after it is shown (splash).
+        /// </summary>
+        public LicenseForm(ILicenseHolder licenseHolder, bool closeAutomatically, Action licenseChanged)
+        {
+            ab = licenseHolder;
+            this.closeAutomatically = closeAutomatically;
+            this.licenseChanged = licenseChanged;
+            InitializeComponent();
+            serialTextBox.Text = ab.Licencja.ComputerIdNoBios;
+            websiteLinkLabel.Links[0].LinkData = websiteLinkLabel.Text;
+            RefreshLicenseInfo();
+        }
 
         void RefreshLicenseInfo()
         {
@@ -80,10 +96,10 @@ namespace Licensing
             {
                 return;
             }
-            if(!ab.Licencja.A(new Produkt?(Produkt .TM),null,null)&&!ab.Licencja.A(new Produkt?(Produkt .PRO),null,null)&&!ab.Licencja.A(new Produkt?(Produkt .PME),null,null))
+            if(!ab.Licencja.IsValidFor(new Produkt?(Produkt .TM),null,null)&&!ab.Licencja.IsValidFor(new Produkt?(Produkt .PRO),null,null)&&!ab.Licencja.IsValidFor(new Produkt?(Produkt .PME),null,null))
             {
                 System.Windows.Forms.MessageBox.Show(Texts.GetInvalidLicenseMessage(),Texts.GetErrorCaption(),MessageBoxButtons.OK,MessageBoxIcon.Hand,MessageBoxDefaultButton .Button1);
-                ab.Licencja=new B();
+                ab.Licencja=new License();
             }
             RefreshLicenseInfo();
             licenseChanged();
@@ -140,7 +156,7 @@ namespace Licensing
             noticeLabel.BackColor=Color.Transparent;
             noticeLabel.Font=new Font(Texts.GetFontName(),8f,FontStyle.Italic,GraphicsUnit.Point,238);
             noticeLabel.ForeColor=Color.DimGray;
-            noticeLabel.Location=new Point(17,164);
+            noticeLabel.Location=new System.Drawing.Point(17,164);
             noticeLabel.Name=Texts.GetNoticeName();
             noticeLabel.Size=new Size(359,13);
             noticeLabel.TabIndex=2;
@@ -149,7 +165,7 @@ namespace Licensing
             footerLabel.BackColor=Color.Transparent;
             footerLabel.Font=new Font(Texts.GetFontName(),9f,FontStyle.Italic,GraphicsUnit.Point,238);
             footerLabel.ForeColor=Color.DimGray;
-            footerLabel.Location=new Point(248,331);
+            footerLabel.Location=new System.Drawing.Point(248,331);
             footerLabel.Name=Texts.GetFooterName();
             footerLabel.Size=new Size(136,16);
             footerLabel.TabIndex=12;
@@ -159,7 +175,7 @@ namespace Licensing
             licenseNumberLabel.BackColor=Color.Transparent;
             licenseNumberLabel.Font=new Font(Texts.GetFontName(),9f,FontStyle.Italic,GraphicsUnit.Point,238);
             licenseNumberLabel.ForeColor=Color.DimGray;
-            licenseNumberLabel.Location=new Point(42,218);
+            licenseNumberLabel.Location=new System.Drawing.Point(42,218);
             licenseNumberLabel.Name=Texts.GetLicenseNumberName();
             licenseNumberLabel.Size=new Size(345,18);
             licenseNumberLabel.TabIndex=5;
@@ -169,7 +185,7 @@ namespace Licensing
             websiteLinkLabel.BackColor=Color.Transparent;
             websiteLinkLabel.Font=new Font(Texts.GetFontName(),8f,FontStyle.Italic,GraphicsUnit.Point,238);
             websiteLinkLabel.LinkColor=Color.Blue;
-            websiteLinkLabel.Location=new Point(17,197);
+            websiteLinkLabel.Location=new System.Drawing.Point(17,197);
             websiteLinkLabel.Name=Texts.GetWebsiteLinkName();
             websiteLinkLabel.Size=new Size(90,13);
             websiteLinkLabel.TabIndex=4;
@@ -180,7 +196,7 @@ namespace Licensing
             detailLabel.BackColor=Color.Transparent;
             detailLabel.Font=new Font(Texts.GetFontName(),8f,FontStyle.Italic,GraphicsUnit.Point,238);
             detailLabel.ForeColor=Color.DimGray;
-            detailLabel.Location=new Point(17,181);
+            detailLabel.Location=new System.Drawing.Point(17,181);
             detailLabel.Name=Texts.GetDetailName();
             detailLabel.Size=new Size(352,13);
             detailLabel.TabIndex=3;
@@ -190,7 +206,7 @@ namespace Licensing
             licenseeLabel.BackColor=Color.Transparent;
             licenseeLabel.Font=new Font(Texts.GetFontName(),9f,FontStyle.Italic,GraphicsUnit.Point,238);
             licenseeLabel.ForeColor=Color.DimGray;
-            licenseeLabel.Location=new Point(45,243);
+            licenseeLabel.Location=new System.Drawing.Point(45,243);
             licenseeLabel.Name=Texts.GetLicenseeName();
             licenseeLabel.Size=new Size(343,30);
             licenseeLabel.TabIndex=6;
@@ -200,7 +216,7 @@ namespace Licensing
             buildLabel.BackColor=Color.Transparent;
             buildLabel.Font=new Font(Texts.GetFontName(),9f,FontStyle.Italic,GraphicsUnit.Point,238);
             buildLabel.ForeColor=Color.DimGray;
-            buildLabel.Location=new Point(248,350);
+            buildLabel.Location=new System.Drawing.Point(248,350);
             buildLabel.Name=Texts.GetBuildName();
             buildLabel.Size=new Size(136,20);
             buildLabel.TabIndex=13;
@@ -209,7 +225,7 @@ namespace Licensing
             logoPictureBox.BackColor=Color.Transparent;
             logoPictureBox.BackgroundImage=((Image)(resources.GetObject(Texts.GetLogoResourceName())));
             logoPictureBox.BackgroundImageLayout=ImageLayout.Stretch;
-            logoPictureBox.Location=new Point(20,23);
+            logoPictureBox.Location=new System.Drawing.Point(20,23);
             logoPictureBox.Name=Texts.GetLogoName();
             logoPictureBox.Size=new Size(122,122);
             logoPictureBox.TabIndex=10;
@@ -218,7 +234,7 @@ namespace Licensing
             titleLabel.BackColor=Color.Transparent;
             titleLabel.Font=new Font(Texts.GetFontName(),48f,FontStyle.Bold,GraphicsUnit.Point,238);
             titleLabel.ForeColor=SystemColors.ControlDarkDark;
-            titleLabel.Location=new Point(154,23);
+            titleLabel.Location=new System.Drawing.Point(154,23);
             titleLabel.Name=Texts.GetTitleName();
             titleLabel.Size=new Size(222,73);
             titleLabel.TabIndex=0;
@@ -227,7 +243,7 @@ namespace Licensing
             subtitleLabel.BackColor=Color.Transparent;
             subtitleLabel.Font=new Font(Texts.GetFontName(),21.75f,FontStyle.Bold,GraphicsUnit.Point,238);
             subtitleLabel.ForeColor=SystemColors.ControlDarkDark;
-            subtitleLabel.Location=new Point(198,96);
+            subtitleLabel.Location=new System.Drawing.Point(198,96);
             subtitleLabel.Name=Texts.GetSubtitleName();
             subtitleLabel.Size=new Size(170,33);
             subtitleLabel.TabIndex=1;
@@ -237,14 +253,14 @@ namespace Licensing
             serialCaptionLabel.BackColor=Color.Transparent;
             serialCaptionLabel.Font=new Font(Texts.GetFontName(),9f,FontStyle.Italic,GraphicsUnit.Point,238);
             serialCaptionLabel.ForeColor=Color.DimGray;
-            serialCaptionLabel.Location=new Point(29,282);
+            serialCaptionLabel.Location=new System.Drawing.Point(29,282);
             serialCaptionLabel.Name=Texts.GetSerialCaptionName();
             serialCaptionLabel.Size=new Size(88,22);
             serialCaptionLabel.TabIndex=7;
             serialCaptionLabel.Text=Texts.GetSerialCaptionText();
             serialCaptionLabel.TextAlign=ContentAlignment.TopRight;
             loadLicenseButton.Anchor=AnchorStyles.Bottom|AnchorStyles.Left;
-            loadLicenseButton.Location=new Point(12,346);
+            loadLicenseButton.Location=new System.Drawing.Point(12,346);
             loadLicenseButton.Name=Texts.GetLoadButtonName();
             loadLicenseButton.Size=new Size(130,23);
             loadLicenseButton.TabIndex=11;
@@ -257,7 +273,7 @@ namespace Licensing
             openLicenseDialog.RestoreDirectory=true;
             openLicenseDialog.Title=Texts.GetLoadButtonText();
             helpButton.Anchor=AnchorStyles.Bottom|AnchorStyles.Left;
-            helpButton.Location=new Point(12,317);
+            helpButton.Location=new System.Drawing.Point(12,317);
             helpButton.Name=Texts.GetHelpButtonName();
             helpButton.Size=new Size(130,23);
             helpButton.TabIndex=10;
@@ -269,12 +285,12 @@ namespace Licensing
             serialTextBox.BorderStyle=BorderStyle.FixedSingle;
             serialTextBox.Font=new Font(Texts.GetFontName(),8.25f,FontStyle.Regular,GraphicsUnit.Point,238);
             serialTextBox.ForeColor=Color.DimGray;
-            serialTextBox.Location=new Point(123,282);
+            serialTextBox.Location=new System.Drawing.Point(123,282);
             serialTextBox.Name=Texts.GetSerialTextBoxName();
             serialTextBox.ReadOnly=true;
             serialTextBox.Size=new Size(206,20);
             serialTextBox.TabIndex=8;
-            copyButton.Location=new Point(335,281);
+            copyButton.Location=new System.Drawing.Point(335,281);
             copyButton.Name=Texts.GetCopyButtonName();
             copyButton.Size=new Size(51,22);
             copyButton.TabIndex=9;
@@ -325,13 +341,13 @@ namespace Licensing
                 {
                     try
                     {
-                        owner.ab.Licencja=new B(owner.openLicenseDialog.FileName);
+                        owner.ab.Licencja=new License(owner.openLicenseDialog.FileName);
                         string directory=Path.GetDirectoryName(owner.ab.Licencja_lokalizacja);
                         if(!Directory .Exists(directory))
                         {
                             Directory.CreateDirectory(directory);
                         }
-                        owner.ab.Licencja.a(owner.ab.Licencja_lokalizacja);
+                        owner.ab.Licencja.Save(owner.ab.Licencja_lokalizacja);
                     }
                     catch
                     {

@@ -15,6 +15,13 @@ using GMLLib.GML.Geometry;
 using GMLLib.ModelPodstawowy;
 
 using GMLLib2.BDOT500;
+using RcnDataset = GMLLib2.GML.FeatureCollection;
+using RcnFeature = GMLLib2.GML.FeatureMember;
+using AddressGeometry = Temporal.Point;
+using BlockGeometry = Temporal.PolygonSurface;
+using PolylineGeometry = Temporal.CurveGeometry;
+using Position = App.Geometry.Position;
+using PositionList = App.Geometry.PositionList;
 
 namespace Bdot500Conversion
 {
@@ -71,15 +78,15 @@ namespace Bdot500Conversion
             // value not listed, so the target field stays unset.
             switch (value)
             {
-                case BDZ_Zrodlo.GiK: return OT_Zrodlo.GiK;
-                case BDZ_Zrodlo.Projekt: return OT_Zrodlo.Projekt;
-                case BDZ_Zrodlo.Pozyczkowe: return OT_Zrodlo.Pozyczkowe;
-                case BDZ_Zrodlo.Przeniesione: return OT_Zrodlo.Przeniesione;
-                case BDZ_Zrodlo.Przekształcone: return OT_Zrodlo.Przekształcone;
-                case BDZ_Zrodlo.Wektoryzacja: return OT_Zrodlo.Wektoryzacja;
-                // Ortofotomapa has no counterpart and is mapped to Przekształcone. ToBaseObject
+                case BDZ_Zrodlo.pomiarNaOsnowe: return OT_Zrodlo.DirectMeasurement;
+                case BDZ_Zrodlo.digitalizacjaIWektoryzacja: return OT_Zrodlo.Vectorization;
+                case BDZ_Zrodlo.fotogrametria: return OT_Zrodlo.PhotogrammetricMeasurement;
+                case BDZ_Zrodlo.pomiarWOparciuOElementyMapy: return OT_Zrodlo.DirectMeasurementToTerrainDetail;
+                case BDZ_Zrodlo.inne: return OT_Zrodlo.Other;
+                case BDZ_Zrodlo.nieokreslone: return OT_Zrodlo.Undetermined;
+                // niepoprawne has no counterpart and is mapped to Other. ToBaseObject
                 // records the original source in the additional information.
-                case BDZ_Zrodlo.Ortofotomapa: return OT_Zrodlo.Przekształcone;
+                case BDZ_Zrodlo.niepoprawne: return OT_Zrodlo.Other;
             }
 
             return null;
@@ -89,8 +96,8 @@ namespace Bdot500Conversion
         {
             switch (value)
             {
-                case BDZ_RodzajPunktu.InnyPunkt: return OT_RodzajRzednej.InnyPunkt;
-                case BDZ_RodzajPunktu.PunktWysokosciowy: return OT_RodzajRzednej.PunktWysokosciowy;
+                case BDZ_RodzajPunktu.punktWysokosciowyNaturalny: return OT_RodzajRzednej.NaturalLevel;
+                case BDZ_RodzajPunktu.punktWysokosciowySztuczny: return OT_RodzajRzednej.ArtificialLevel;
             }
 
             return null;
@@ -100,11 +107,11 @@ namespace Bdot500Conversion
         {
             switch (value)
             {
-                case BDZ_RodzajBudInz.Autostradowa: return OT_RodzajKomunikacja.Autostradowa;
-                case BDZ_RodzajBudInz.Kolejowa: return OT_RodzajKomunikacja.Inne;
-                case BDZ_RodzajBudInz.PoPodworzu: return OT_RodzajKomunikacja.Wewnetrzna;
-                case BDZ_RodzajBudInz.PolaznaCywilna: return OT_RodzajKomunikacja.Szybowa;
-                case BDZ_RodzajBudInz.PolaznaGorska: return OT_RodzajKomunikacja.Inne;
+                case BDZ_RodzajBudInz.estakada: return OT_RodzajKomunikacja.Overpass;
+                case BDZ_RodzajBudInz.kladka: return OT_RodzajKomunikacja.OtherTransportObject;
+                case BDZ_RodzajBudInz.most: return OT_RodzajKomunikacja.Bridge;
+                case BDZ_RodzajBudInz.wiadukt: return OT_RodzajKomunikacja.Viaduct;
+                case BDZ_RodzajBudInz.inna: return OT_RodzajKomunikacja.OtherTransportObject;
             }
 
             return null;
@@ -114,11 +121,11 @@ namespace Bdot500Conversion
         {
             switch (value)
             {
-                case BDZ_RodzajBudHydro.CiekPowierzchniowy: return OT_RodzajWody.Ciek;
-                case BDZ_RodzajBudHydro.CiekPowierzchniowyNaturalny: return OT_RodzajWody.Ciek;
-                case BDZ_RodzajBudHydro.CiekSztuczny: return OT_RodzajWody.Potok;
-                case BDZ_RodzajBudHydro.Kanal: return OT_RodzajWody.Kanal;
-                case BDZ_RodzajBudHydro.Zbiornik: return OT_RodzajWody.Stawprzemyslowy;
+                case BDZ_RodzajBudHydro.jazRuchomyLubZastawkaPietrzaca: return OT_RodzajWody.Weir;
+                case BDZ_RodzajBudHydro.jazStaly: return OT_RodzajWody.Weir;
+                case BDZ_RodzajBudHydro.sluza: return OT_RodzajWody.Lock;
+                case BDZ_RodzajBudHydro.zapora: return OT_RodzajWody.Dam;
+                case BDZ_RodzajBudHydro.inna: return OT_RodzajWody.OtherWaterObject;
             }
 
             return null;
@@ -128,7 +135,7 @@ namespace Bdot500Conversion
         {
             switch (value)
             {
-                case BDZ_RodzajUmocn.Brzegowe: return OT_RodzajWody.Umocnieniebrzegu;
+                case BDZ_RodzajUmocn.ostroga: return OT_RodzajWody.Groyne;
             }
 
             return null;
@@ -138,16 +145,16 @@ namespace Bdot500Conversion
         {
             switch (value)
             {
-                case BDZ_RodzajBudSport.Boisko: return OT_RodzajObiektuSport.Boisko;
-                case BDZ_RodzajBudSport.Basen: return OT_RodzajObiektuSport.ÂAkwen;
-                case BDZ_RodzajBudSport.Kapielisko: return OT_RodzajObiektuSport.ÂAkwen;
-                case BDZ_RodzajBudSport.Skocznia: return OT_RodzajObiektuSport.Skocznia;
-                case BDZ_RodzajBudSport.Stadion: return OT_RodzajObiektuSport.Tor;
-                case BDZ_RodzajBudSport.Stok: return OT_RodzajObiektuSport.ÂAkwen;
-                case BDZ_RodzajBudSport.Toropływowy: return OT_RodzajObiektuSport.ÂAkwen;
-                case BDZ_RodzajBudSport.Tor: return OT_RodzajObiektuSport.ÂAkwen;
-                case BDZ_RodzajBudSport.Základna: return OT_RodzajObiektuSport.ÂAkwen;
-                case BDZ_RodzajBudSport.Rekreacja: return OT_RodzajObiektuSport.ÂAkwen;
+                case BDZ_RodzajBudSport.basen: return OT_RodzajObiektuSport.OutdoorPool;
+                case BDZ_RodzajBudSport.bieznia: return OT_RodzajObiektuSport.OtherSportsFacility;
+                case BDZ_RodzajBudSport.kortTenisowy: return OT_RodzajObiektuSport.OtherSportsFacility;
+                case BDZ_RodzajBudSport.placGierZabaw: return OT_RodzajObiektuSport.Playground;
+                case BDZ_RodzajBudSport.placSportowy: return OT_RodzajObiektuSport.SportsPitch;
+                case BDZ_RodzajBudSport.skoczniaNarciarska: return OT_RodzajObiektuSport.OtherSportsFacility;
+                case BDZ_RodzajBudSport.sztucznyStok: return OT_RodzajObiektuSport.OtherSportsFacility;
+                case BDZ_RodzajBudSport.torSaneczkowy: return OT_RodzajObiektuSport.OtherSportsFacility;
+                case BDZ_RodzajBudSport.torZuzlowy: return OT_RodzajObiektuSport.OtherSportsFacility;
+                case BDZ_RodzajBudSport.inna: return OT_RodzajObiektuSport.OtherSportsFacility;
             }
 
             return null;
@@ -157,13 +164,13 @@ namespace Bdot500Conversion
         {
             switch (value)
             {
-                case BDZ_RodzajBudTechn.Chłodnia: return OT_RodzajBudowli.Chłodnia;
-                case BDZ_RodzajBudTechn.Gazometr: return OT_RodzajBudowli.Gazometr;
-                case BDZ_RodzajBudTechn.Komin: return OT_RodzajBudowli.Komin;
-                case BDZ_RodzajBudTechn.Silos: return OT_RodzajBudowli.Silos;
-                case BDZ_RodzajBudTechn.Zbiornik: return OT_RodzajBudowli.Zbiornik;
-                case BDZ_RodzajBudTechn.Zbrojownia: return OT_RodzajBudowli.Zbrojownia;
-                case BDZ_RodzajBudTechn.Elewator: return OT_RodzajBudowli.Górniczebudowletechniczne;
+                case BDZ_RodzajBudTechn.chlodniaKominowa: return OT_RodzajBudowli.CoolingTower;
+                case BDZ_RodzajBudTechn.kominPrzemyslowy: return OT_RodzajBudowli.IndustrialChimney;
+                case BDZ_RodzajBudTechn.wiezaCisnien: return OT_RodzajBudowli.WaterTower;
+                case BDZ_RodzajBudTechn.wiezaPrzeciwpozarowa: return OT_RodzajBudowli.FireTower;
+                case BDZ_RodzajBudTechn.wiezaSzybuKopalnianego: return OT_RodzajBudowli.MineShaftTower;
+                case BDZ_RodzajBudTechn.wiezaWidokowa: return OT_RodzajBudowli.ObservationTower;
+                case BDZ_RodzajBudTechn.inna: return OT_RodzajBudowli.OtherStructure;
             }
 
             return null;
@@ -173,12 +180,12 @@ namespace Bdot500Conversion
         {
             switch (value)
             {
-                case BDZ_RodzajObOrient.Maszt: return OT_RodzajBudowli.Maszt;
-                case BDZ_RodzajObOrient.PomnikPrzyrody: return OT_RodzajBudowli.Pomnik;
-                case BDZ_RodzajObOrient.Otokniepływające: return OT_RodzajBudowli.Górniczebudowletechniczne;
-                case BDZ_RodzajObOrient.Słup: return OT_RodzajBudowli.Słup;
-                case BDZ_RodzajObOrient.Wieża: return OT_RodzajBudowli.Wieża;
-                case BDZ_RodzajObOrient.Inny: return OT_RodzajBudowli.Górniczebudowletechniczne;
+                case BDZ_RodzajObOrient.figuraKapliczkaKrzyzPrzydrozny: return OT_RodzajBudowli.Figure;
+                case BDZ_RodzajObOrient.fontanna: return OT_RodzajBudowli.Fountain;
+                case BDZ_RodzajObOrient.murHistoryczny: return OT_RodzajBudowli.OtherStructure;
+                case BDZ_RodzajObOrient.pomnik: return OT_RodzajBudowli.Monument;
+                case BDZ_RodzajObOrient.ruinaZabytkowa: return OT_RodzajBudowli.HistoricRuin;
+                case BDZ_RodzajObOrient.inny: return OT_RodzajBudowli.OtherStructure;
             }
 
             return null;
@@ -188,10 +195,10 @@ namespace Bdot500Conversion
         {
             switch (value)
             {
-                case BDZ_RodzajBudZiemn.Skarpa: return OT_RodzajSkarpy.Skarpa;
-                case BDZ_RodzajBudZiemn.Nasyp: return OT_RodzajSkarpy.Skarpa;
-                case BDZ_RodzajBudZiemn.Wykop: return OT_RodzajSkarpy.Wykop;
-                case BDZ_RodzajBudZiemn.Urobisko: return OT_RodzajSkarpy.Skarpa;
+                case BDZ_RodzajBudZiemn.nasyp: return OT_RodzajSkarpy.ReinforcedSlope;
+                case BDZ_RodzajBudZiemn.skarpaUmocniona: return OT_RodzajSkarpy.ReinforcedSlope;
+                case BDZ_RodzajBudZiemn.skarpaNieumocniona: return OT_RodzajSkarpy.UnreinforcedSlope;
+                case BDZ_RodzajBudZiemn.wykop: return OT_RodzajSkarpy.ReinforcedSlope;
             }
 
             return null;
@@ -201,8 +208,8 @@ namespace Bdot500Conversion
         {
             switch (value)
             {
-                case BDZ_RodzajBudZiemn.Wyrobisko: return OT_RodzajWody.Szuwarzwklęsłości;
-                case BDZ_RodzajBudZiemn.Olęsienie: return OT_RodzajWody.Szuwarspłyczyzny;
+                case BDZ_RodzajBudZiemn.walPrzeciwpowodziowy: return OT_RodzajWody.FloodEmbankment;
+                case BDZ_RodzajBudZiemn.grobla: return OT_RodzajWody.Dyke;
             }
 
             return null;
@@ -212,7 +219,7 @@ namespace Bdot500Conversion
         {
             switch (value)
             {
-                case BDZ_RodzajUmocn.OplyRzeki: return OT_RodzajBudowli.Podpora;
+                case BDZ_RodzajUmocn.scianaOporowa: return OT_RodzajBudowli.RetainingWall;
             }
 
             return null;
@@ -222,9 +229,9 @@ namespace Bdot500Conversion
         {
             switch (value)
             {
-                case BDZ_RodzajTor.Autostradowy: return OT_RodzajKomunikacja.Tramkolejowy;
-                case BDZ_RodzajTor.Jezdny: return OT_RodzajKomunikacja.Tramkolejowy;
-                case BDZ_RodzajTor.Kolejowy: return OT_RodzajKomunikacja.Tramkolejowy;
+                case BDZ_RodzajTor.torKolejowy: return OT_RodzajKomunikacja.Track;
+                case BDZ_RodzajTor.torMetra: return OT_RodzajKomunikacja.Track;
+                case BDZ_RodzajTor.torTramwajowy: return OT_RodzajKomunikacja.Track;
             }
 
             return null;
@@ -234,18 +241,18 @@ namespace Bdot500Conversion
         {
             switch (value)
             {
-                case BDZ_RodzNaw.BrukKamienny: return OT_RodzajNawierzchni.Kamienna;
-                case BDZ_RodzNaw.BrukLazienkowy: return OT_RodzajNawierzchni.Brukowa;
-                case BDZ_RodzNaw.Drewniana: return OT_RodzajNawierzchni.Drewniana;
-                case BDZ_RodzNaw.BrukZbiornikowyWielkogabarytowy: return OT_RodzajNawierzchni.Brukowa;
-                case BDZ_RodzNaw.Lityna: return OT_RodzajNawierzchni.Brukowa;
-                case BDZ_RodzNaw.ZawlóczonaKamieniem: return OT_RodzajNawierzchni.Brukowa;
-                case BDZ_RodzNaw.Mozaikowa: return OT_RodzajNawierzchni.Trawiastakostka;
-                case BDZ_RodzNaw.Nieutwardzona: return OT_RodzajNawierzchni.Naziemna;
-                case BDZ_RodzNaw.BrukZbiornikowyKocionek: return OT_RodzajNawierzchni.Szutrowa;
-                case BDZ_RodzNaw.Ziemna: return OT_RodzajNawierzchni.Szutrowa;
-                case BDZ_RodzNaw.Żwirowa: return OT_RodzajNawierzchni.Szutrowa;
-                case BDZ_RodzNaw.Szutrowa: return OT_RodzajNawierzchni.Żwirowoszutrowa;
+                case BDZ_RodzNaw.beton: return OT_RodzajNawierzchni.Concrete;
+                case BDZ_RodzNaw.bruk: return OT_RodzajNawierzchni.PavingBlocks;
+                case BDZ_RodzNaw.gruntNaturalny: return OT_RodzajNawierzchni.NaturalGround;
+                case BDZ_RodzNaw.klinkier: return OT_RodzajNawierzchni.PavingBlocks;
+                case BDZ_RodzNaw.kostkaKamienna: return OT_RodzajNawierzchni.PavingBlocks;
+                case BDZ_RodzNaw.kostkaPrefabrykowana: return OT_RodzajNawierzchni.PavingBlocks;
+                case BDZ_RodzNaw.masaBitumiczna: return OT_RodzajNawierzchni.MasticAsphalt;
+                case BDZ_RodzNaw.plytyBetonowe: return OT_RodzajNawierzchni.ConcreteSlabs;
+                case BDZ_RodzNaw.stabilizowanaZwiremLubZuzlem: return OT_RodzajNawierzchni.GravelOrCrushedStone;
+                case BDZ_RodzNaw.tluczen: return OT_RodzajNawierzchni.GravelOrCrushedStone;
+                case BDZ_RodzNaw.zwir: return OT_RodzajNawierzchni.GravelOrCrushedStone;
+                case BDZ_RodzNaw.inny: return OT_RodzajNawierzchni.OtherSurface;
             }
 
             return null;
@@ -255,13 +262,13 @@ namespace Bdot500Conversion
         {
             switch (value)
             {
-                case BDZ_Poziom.PoziomMinusTrzy: return OT_PolozenieCiaguKomunikacyjnego.MinusdwaipółMinustrzypółPoziom;
-                case BDZ_Poziom.PoziomMinusDwa: return OT_PolozenieCiaguKomunikacyjnego.MinusdwaipółMinustrzypółPoziom;
-                case BDZ_Poziom.PoziomMinusJeden: return OT_PolozenieCiaguKomunikacyjnego.MinusjedenipółMinusdwaipółpoziom;
-                case BDZ_Poziom.Poziomzero: return OT_PolozenieCiaguKomunikacyjnego.MinuspółipółMinusjedenipółpoziom;
-                case BDZ_Poziom.PoziomPlusJeden: return OT_PolozenieCiaguKomunikacyjnego.PółipółMinuspółipółpoziom;
-                case BDZ_Poziom.PoziomPlusDwa: return OT_PolozenieCiaguKomunikacyjnego.JedenipółJedenipółpoziom;
-                case BDZ_Poziom.PoziomPlusTrzy: return OT_PolozenieCiaguKomunikacyjnego.DwaipółDwaipółpoziom;
+                case BDZ_Poziom.drugiPoziomPodPowierzchniaGruntu: return OT_PolozenieCiaguKomunikacyjnego.podPowierzchniaGruntu;
+                case BDZ_Poziom.pierwszyPoziomPodPowierzchniaGruntu: return OT_PolozenieCiaguKomunikacyjnego.podPowierzchniaGruntu;
+                case BDZ_Poziom.naPowierzchniGruntu: return OT_PolozenieCiaguKomunikacyjnego.naPowierzchniGruntu;
+                case BDZ_Poziom.pierwszyPoziomPonadPowierzchniaGruntu: return OT_PolozenieCiaguKomunikacyjnego.ponadPowierzchniaGruntuPoziom1;
+                case BDZ_Poziom.drugiPoziomPonadPowierzchniaGruntu: return OT_PolozenieCiaguKomunikacyjnego.ponadPowierzchniaGruntuPoziom2;
+                case BDZ_Poziom.trzeciPoziomPonadPowierzchniaGruntu: return OT_PolozenieCiaguKomunikacyjnego.ponadPowierzchniaGruntuPoziom3;
+                case BDZ_Poziom.czwartyPoziomPonadPowierzchniaGruntu: return OT_PolozenieCiaguKomunikacyjnego.ponadPowierzchniaGruntuPoziom4;
             }
 
             return null;
@@ -271,10 +278,10 @@ namespace Bdot500Conversion
         {
             switch (value)
             {
-                case BDZ_RodzajCRPIR.Drogapiesza: return OT_RodzajKomunikacja.Rowerowa;
-                case BDZ_RodzajCRPIR.DrogaRowerowa: return OT_RodzajKomunikacja.Rowerowa;
-                case BDZ_RodzajCRPIR.Alejka: return OT_RodzajKomunikacja.Rowerowa;
-                case BDZ_RodzajCRPIR.PasRowerowy: return OT_RodzajKomunikacja.Rowerowa;
+                case BDZ_RodzajCRPIR.alejka: return OT_RodzajKomunikacja.Pavement;
+                case BDZ_RodzajCRPIR.chodnik: return OT_RodzajKomunikacja.Pavement;
+                case BDZ_RodzajCRPIR.pasaz: return OT_RodzajKomunikacja.Pavement;
+                case BDZ_RodzajCRPIR.sciezka: return OT_RodzajKomunikacja.Pavement;
             }
 
             return null;
@@ -284,10 +291,10 @@ namespace Bdot500Conversion
         {
             switch (value)
             {
-                case BDZ_RodzajWodyPow.Jezioro: return OT_RodzajWody.Stawprzemyslowy;
-                case BDZ_RodzajWodyPow.Morze: return OT_RodzajWody.AkwenMorski;
-                case BDZ_RodzajWodyPow.Rzeka: return OT_RodzajWody.Rzeka;
-                case BDZ_RodzajWodyPow.Staw: return OT_RodzajWody.Stawprzemyslowy;
+                case BDZ_RodzajWodyPow.wodaMorska: return OT_RodzajWody.OtherWaterObject;
+                case BDZ_RodzajWodyPow.wodaPlynaca: return OT_RodzajWody.FlowingWater;
+                case BDZ_RodzajWodyPow.wodaStojaca: return OT_RodzajWody.StandingWater;
+                case BDZ_RodzajWodyPow.wodaWUrzadzeniuWodnym: return OT_RodzajWody.OtherWaterObject;
             }
 
             return null;
@@ -297,9 +304,9 @@ namespace Bdot500Conversion
         {
             switch (value)
             {
-                case BDZ_RodzajObKomun.MerostukPor: return OT_RodzajKomunikacja.Niwelacyjny;
-                case BDZ_RodzajObKomun.Pomostowy: return OT_RodzajKomunikacja.Sznurowa;
-                case BDZ_RodzajObKomun.PowierzchniaPomostu: return OT_RodzajKomunikacja.Pomostowa;
+                case BDZ_RodzajObKomun.barieraDrogowaOchronna: return OT_RodzajKomunikacja.Barrier;
+                case BDZ_RodzajObKomun.ekranAkustyczny: return OT_RodzajKomunikacja.NoiseScreen;
+                case BDZ_RodzajObKomun.schodyWCiaguKomunikacyjnym: return OT_RodzajKomunikacja.StairsInRoute;
             }
 
             return null;
@@ -309,9 +316,9 @@ namespace Bdot500Conversion
         {
             switch (value)
             {
-                case BDZ_RodzajObKomun.LinieZnoskoweGorne: return OT_RodzajOgrodzenia.Siatkowe;
-                case BDZ_RodzajObKomun.LinieZnoskoweDolne: return OT_RodzajOgrodzenia.Ażurowe;
-                case BDZ_RodzajObKomun.Murek: return OT_RodzajOgrodzenia.Pełne;
+                case BDZ_RodzajObKomun.brama: return OT_RodzajOgrodzenia.Gate;
+                case BDZ_RodzajObKomun.furtka: return OT_RodzajOgrodzenia.Wicket;
+                case BDZ_RodzajObKomun.ogrodzenieTrwale: return OT_RodzajOgrodzenia.PermanentFence;
             }
 
             return null;
@@ -321,14 +328,14 @@ namespace Bdot500Conversion
         {
             switch (value)
             {
-                case BDZ_RodzajBudInn.IGREK: return OT_RodzajBudowli.Górniczebudowletechniczne;
-                case BDZ_RodzajBudInn.Filar: return OT_RodzajBudowli.Podpora;
-                case BDZ_RodzajBudInn.Anteny: return OT_RodzajBudowli.Antena;
-                case BDZ_RodzajBudInn.Krzyz: return OT_RodzajBudowli.Górniczebudowletechniczne;
-                case BDZ_RodzajBudInn.Latarnia: return OT_RodzajBudowli.Latarnia;
-                case BDZ_RodzajBudInn.Symbol: return OT_RodzajBudowli.Górniczebudowletechniczne;
-                case BDZ_RodzajBudInn.Platforma: return OT_RodzajBudowli.Platforma;
-                case BDZ_RodzajBudInn.Wiadukt: return OT_RodzajBudowli.Górniczebudowletechniczne;
+                case BDZ_RodzajBudInn.estrada: return OT_RodzajBudowli.OtherStructure;
+                case BDZ_RodzajBudInn.murekOporowy: return OT_RodzajBudowli.RetainingWall;
+                case BDZ_RodzajBudInn.podpora: return OT_RodzajBudowli.Support;
+                case BDZ_RodzajBudInn.reklamaLubTablicaInformacyjna: return OT_RodzajBudowli.OtherStructure;
+                case BDZ_RodzajBudInn.smietnik: return OT_RodzajBudowli.WasteBin;
+                case BDZ_RodzajBudInn.trybuna: return OT_RodzajBudowli.OtherStructure;
+                case BDZ_RodzajBudInn.wiataPrzystankowa: return OT_RodzajBudowli.Canopy;
+                case BDZ_RodzajBudInn.inna: return OT_RodzajBudowli.OtherStructure;
             }
 
             return null;
@@ -338,13 +345,13 @@ namespace Bdot500Conversion
         {
             switch (value)
             {
-                // Anteny leaves the switch and reaches the final return null.
-                case BDZ_RodzajBudInn.Anteny:
+                // podpora leaves the switch and reaches the final return null.
+                case BDZ_RodzajBudInn.podpora:
                     break;
-                case BDZ_RodzajBudInn.Estakada: return OT_RodzajKomunikacja.Wyciągkolejkitowy;
-                case BDZ_RodzajBudInn.Tarasowanie: return OT_RodzajKomunikacja.Kolejkalinowa;
-                case BDZ_RodzajBudInn.Most: return OT_RodzajKomunikacja.Mostowa;
-                case BDZ_RodzajBudInn.Wiadukt: return OT_RodzajKomunikacja.Inne;
+                case BDZ_RodzajBudInn.peron: return OT_RodzajKomunikacja.Platform;
+                case BDZ_RodzajBudInn.przepust: return OT_RodzajKomunikacja.Culvert;
+                case BDZ_RodzajBudInn.rampa: return OT_RodzajKomunikacja.Ramp;
+                case BDZ_RodzajBudInn.inna: return OT_RodzajKomunikacja.OtherTransportObject;
             }
 
             return null;
@@ -391,71 +398,71 @@ namespace Bdot500Conversion
             {
                 // Budowla inżynierska -> OT_Komunikacja
                 if (feature is BDZ_BudowlaInzynierska)
-                    fc.A((RcnFeature)ToEngineeringStructure((BDZ_BudowlaInzynierska)feature), true);
+                    fc.AddFeature((RcnFeature)ToEngineeringStructure((BDZ_BudowlaInzynierska)feature), true);
                 // Budowe hydrotechniczna -> OT_Wody
                 else if (feature is BDZ_BudowlaHydrotechniczna)
-                    fc.A((RcnFeature)ToHydroStructure((BDZ_BudowlaHydrotechniczna)feature), true);
+                    fc.AddFeature((RcnFeature)ToHydroStructure((BDZ_BudowlaHydrotechniczna)feature), true);
                 // Budowla sportowa -> OT_SportIRekreacja
                 else if (feature is BDZ_BudowlaSportowa)
-                    fc.A((RcnFeature)ToSportsStructure((BDZ_BudowlaSportowa)feature), true);
+                    fc.AddFeature((RcnFeature)ToSportsStructure((BDZ_BudowlaSportowa)feature), true);
                 // Wysoka budowla techniczna - OT_Budowle
                 else if (feature is BDZ_WysokaBudowlaTechniczna)
-                    fc.A((RcnFeature)ToTallStructure((BDZ_WysokaBudowlaTechniczna)feature), true);
+                    fc.AddFeature((RcnFeature)ToTallStructure((BDZ_WysokaBudowlaTechniczna)feature), true);
                 // Umocnienie drogowe, kolejowe lub wodne - OT_? zależnie od rodzaju
                 else if (feature is BDZ_UmocnienieDrogoweKolejoweLubWodne)
-                    fc.A((RcnFeature)ToReinforcement((BDZ_UmocnienieDrogoweKolejoweLubWodne)feature), true);
+                    fc.AddFeature((RcnFeature)ToReinforcement((BDZ_UmocnienieDrogoweKolejoweLubWodne)feature), true);
                 // Budowla ziemna - OT_? zależnie od rodzaju
                 else if (feature is BDZ_BudowlaZiemna)
                 {
                     // Converters may return null for kinds they do not handle. The cast of null to
-                    // RcnFeature succeeds and null is passed on to A.
-                    fc.A((RcnFeature)ToEmbankment((BDZ_BudowlaZiemna)feature), true);
+                    // RcnFeature succeeds and null is passed on to AddFeature.
+                    fc.AddFeature((RcnFeature)ToEmbankment((BDZ_BudowlaZiemna)feature), true);
                 }
                 // Inna budowla - OT_Budowle lub OT_Komunikacja, zależnie od rodzaju
                 else if (feature is BDZ_InnaBudowla)
-                    fc.A((RcnFeature)ToOtherStructure((BDZ_InnaBudowla)feature, wiaduktJakoBudowla), true);
+                    fc.AddFeature((RcnFeature)ToOtherStructure((BDZ_InnaBudowla)feature, wiaduktJakoBudowla), true);
                 // Tor- OT_Komunikacja
                 else if (feature is BDZ_Tor)
-                    fc.A((RcnFeature)ToTrack((BDZ_Tor)feature), true);
+                    fc.AddFeature((RcnFeature)ToTrack((BDZ_Tor)feature), true);
                 // Krawężnik- OT_Komunikacja
                 else if (feature is BDZ_Kraweznik)
-                    fc.A((RcnFeature)ToCurb((BDZ_Kraweznik)feature), true);
+                    fc.AddFeature((RcnFeature)ToCurb((BDZ_Kraweznik)feature), true);
                 // Jezdnia- OT_Komunikacja
                 else if (feature is BDZ_Jezdnia)
-                    fc.A((RcnFeature)ToRoadway((BDZ_Jezdnia)feature), true);
+                    fc.AddFeature((RcnFeature)ToRoadway((BDZ_Jezdnia)feature), true);
                 // Ciąg ruchu pieszego, rowerowego lub pieszo-rowerowego - OT_Komunikacja
                 else if (feature is BDZ_CiagRuchuPieszegoIRowerowego)
-                    fc.A((RcnFeature)ToPedestrianBikePath((BDZ_CiagRuchuPieszegoIRowerowego)feature), true);
+                    fc.AddFeature((RcnFeature)ToPedestrianBikePath((BDZ_CiagRuchuPieszegoIRowerowego)feature), true);
                 // Plac - OT_Komunikacja
                 else if (feature is BDZ_Plac)
-                    fc.A((RcnFeature)ToSquare((BDZ_Plac)feature), true);
+                    fc.AddFeature((RcnFeature)ToSquare((BDZ_Plac)feature), true);
                 // Obiekt związany z komunikacją - OT? zależnie od rodzaju
                 else if (feature is BDZ_ObiektZwiazanyZKomunikacja)
-                    fc.A((RcnFeature)ToCommRelatedObject((BDZ_ObiektZwiazanyZKomunikacja)feature), true);
+                    fc.AddFeature((RcnFeature)ToCommRelatedObject((BDZ_ObiektZwiazanyZKomunikacja)feature), true);
                 // Cmentarz - OT_ZagospodarowanieTerenu
                 else if (feature is BDZ_Cmentarz)
-                    fc.A((RcnFeature)ToCemetery((BDZ_Cmentarz)feature), true);
+                    fc.AddFeature((RcnFeature)ToCemetery((BDZ_Cmentarz)feature), true);
                 // Row - OT_? zależnie od rodzaju
                 else if (feature is BDZ_Row)
-                    fc.A((RcnFeature)ToDitch((BDZ_Row)feature), true);
+                    fc.AddFeature((RcnFeature)ToDitch((BDZ_Row)feature), true);
                 // Teren leśny zadrzewiony lub zakrzewiony - OT_ZagospodarowanieTerenu
                 else if (feature is BDZ_TerenLesnyZadrzewionyLubZakrzewiony)
-                    fc.A((RcnFeature)ToForestLand((BDZ_TerenLesnyZadrzewionyLubZakrzewiony)feature), true);
+                    fc.AddFeature((RcnFeature)ToForestLand((BDZ_TerenLesnyZadrzewionyLubZakrzewiony)feature), true);
                 // Teren Upraw Trwałych I Trawnik - OT_ZagospodarowanieTerenu
                 else if (feature is BDZ_TerenUprawTrwalychITrawnik)
-                    fc.A((RcnFeature)ToPermanentCropLand((BDZ_TerenUprawTrwalychITrawnik)feature), true);
+                    fc.AddFeature((RcnFeature)ToPermanentCropLand((BDZ_TerenUprawTrwalychITrawnik)feature), true);
                 // Woda powierzchniowa - OT_Wody
                 else if (feature is BDZ_WodaPowierzchniowa)
-                    fc.A((RcnFeature)ToSurfaceWater((BDZ_WodaPowierzchniowa)feature), true);
+                    fc.AddFeature((RcnFeature)ToSurfaceWater((BDZ_WodaPowierzchniowa)feature), true);
                 // Obiekt Przyrodniczy - OT_ZagospodarowanieTerenu
                 else if (feature is BDZ_ObiektPrzyrodniczy)
-                    fc.A((RcnFeature)ToNaturalObject((BDZ_ObiektPrzyrodniczy)feature), true);
+                    fc.AddFeature((RcnFeature)ToNaturalObject((BDZ_ObiektPrzyrodniczy)feature), true);
                 // Obiekt O Znaczeniu Orientacyjnym W Terenie - OT_? zależnie od rodzaju
                 else if (feature is BDZ_ObiektOZnaczeniuOrientacyjnymWTerenie)
-                    fc.A((RcnFeature)ToOrientationMarker((BDZ_ObiektOZnaczeniuOrientacyjnymWTerenie)feature), true);
+                    fc.AddFeature((RcnFeature)ToOrientationMarker((BDZ_ObiektOZnaczeniuOrientacyjnymWTerenie)feature), true);
                 // Punkt o określonej wysokości - OT_Rzedna
                 else if (feature is BDZ_PunktOOkreslonejWysokosci)
-                    fc.A((RcnFeature)ToElevationPoint((BDZ_PunktOOkreslonejWysokosci)feature), true);
+                    fc.AddFeature((RcnFeature)ToElevationPoint((BDZ_PunktOOkreslonejWysokosci)feature), true);
                 // Obiekt kartograficzny - PrezentacjaGraficzna
                 else if (feature is KR_ObiektKarto)
                 {
@@ -469,21 +476,21 @@ namespace Bdot500Conversion
                             // marker case-insensitively (both sides compared after ToUpper).
                             // Presentations without an xlink href are dropped.
                             if (temp.ObiektPrzedstawiany.XLink.Href.ToUpper().Contains(LazyStringTable.LazyString2()))
-                                fc.A((RcnFeature)ToCartographicPresentation((KR_ObiektKarto)feature), true);
+                                fc.AddFeature((RcnFeature)ToCartographicPresentation((KR_ObiektKarto)feature), true);
                         }
                     }
                 }
             }
 
-            // B is called once, after every feature has been added.
-            fc.B();
+            // ResolveReferences is called once, after every feature has been added.
+            fc.ResolveReferences();
 
             return fc;
         }
         
         public static RcnDataset ConvertFeatureCollectionWithText(GMLLib.GML.FeatureCollection source)
         {
-            // Passing true makes Wiadukt convert to OT_Budowle instead of OT_Komunikacja in
+            // Passing true makes inna convert to OT_Budowle instead of OT_Komunikacja in
             // ToOtherStructure.
             var result = ConvertFeatureCollection(source, true);
 
@@ -506,28 +513,28 @@ namespace Bdot500Conversion
             {
                 if (feature.ObiektPrzedstawiany != null)
                 {
-                    // The lowercased A(true) form of the reference must match how result keys are
+                    // The lowercased TargetId(true) form of the reference must match how result keys are
                     // stored. If it does not, a presentation whose target was converted would
                     // still be treated as orphaned and removed.
-                    if (!result.A(feature.ObiektPrzedstawiany.XLink.A(true).ToLower()))
+                    if (!result.ContainsFeature(feature.ObiektPrzedstawiany.XLink.TargetId(true).ToLower()))
                         temp4.Add(feature.Id);
                 }
             }
 
             // Removal happens only after collection has finished. Everything below therefore sees
             // only presentations whose represented object exists in the result.
-            temp4.ForEach(x => result.a(x));
+            temp4.ForEach(x => result.RemoveFeature(x));
 
             // Dla wszystkich PrezentacjaGraficzna (KR_ObiektKarto) ustaw GmlId na podstawie referencji i zmień kod
             foreach (var feature in result.Values.OfType<GMLLib2.BDOT500.PrezentacjaGraficzna>())
             {
                 // The two lookups use different key forms. The source collection is searched with
-                // A(false) plus a string replacement, while the converted result is searched with
-                // A(true) lowercased, the same form used for orphan removal. A presentation whose
+                // TargetId(false) plus a string replacement, while the converted result is searched with
+                // TargetId(true) lowercased, the same form used for orphan removal. A presentation whose
                 // target is missing from either collection gets a null here, so no new GmlId or
                 // type-specific code is applied from that side.
-                var featureType = feature.ObiektPrzedstawiany != null ? source[feature.ObiektPrzedstawiany.XLink.A(false).Replace(LazyStringTable.LazyString3(), LazyStringTable.LazyString4())] as GMLLib.GML.FeatureMember : null;
-                var bdotFeature = feature.ObiektPrzedstawiany != null ? result[feature.ObiektPrzedstawiany.XLink.A(true).ToLower()] as GMLLib2.GML.FeatureMember : null;
+                var featureType = feature.ObiektPrzedstawiany != null ? source[feature.ObiektPrzedstawiany.XLink.TargetId(false).Replace(LazyStringTable.LazyString3(), LazyStringTable.LazyString4())] as GMLLib.GML.FeatureMember : null;
+                var bdotFeature = feature.ObiektPrzedstawiany != null ? result[feature.ObiektPrzedstawiany.XLink.TargetId(true).ToLower()] as GMLLib2.GML.FeatureMember : null;
 
                 // ustawiamy GmlId prezentacji graficznej na podstawie obiektu przedstawianego
                 if (bdotFeature != null)
@@ -542,16 +549,16 @@ namespace Bdot500Conversion
                     // the code is left unchanged.
                     if (featureType is BDZ_BudowlaZiemna bz)
                     {
-                        // Skarpa and Urobisko share a target code. Olęsienie and Wyrobisko each
+                        // nasyp and wykop share a target code. grobla and walPrzeciwpowodziowy each
                         // get their own, and every other earthwork kind falls back to a single
                         // default code.
-                        if (bz.RodzajBudZiemn == BDZ_RodzajBudZiemn.Skarpa)
+                        if (bz.RodzajBudZiemn == BDZ_RodzajBudZiemn.nasyp)
                             feature.KodObiektu = LazyStringTable.LazyString7();
-                        else if (bz.RodzajBudZiemn == BDZ_RodzajBudZiemn.Urobisko)
+                        else if (bz.RodzajBudZiemn == BDZ_RodzajBudZiemn.wykop)
                             feature.KodObiektu = LazyStringTable.LazyString7();
-                        else if (bz.RodzajBudZiemn == BDZ_RodzajBudZiemn.Olęsienie)
+                        else if (bz.RodzajBudZiemn == BDZ_RodzajBudZiemn.grobla)
                             feature.KodObiektu = LazyStringTable.LazyString8();
-                        else if (bz.RodzajBudZiemn == BDZ_RodzajBudZiemn.Wyrobisko)
+                        else if (bz.RodzajBudZiemn == BDZ_RodzajBudZiemn.walPrzeciwpowodziowy)
                             feature.KodObiektu = LazyStringTable.LazyString9();
                         else
                             feature.KodObiektu = LazyStringTable.LazyString10();
@@ -561,10 +568,10 @@ namespace Bdot500Conversion
                 {
                     if (featureType is BDZ_CiagRuchuPieszegoIRowerowego ciag)
                     {
-                        // One Konny entry anywhere in RodzajKomun is enough to choose the
-                        // horse-path code. This matches the kind override made in
+                        // One ruchRowerowy entry anywhere in RodzajKomun is enough to choose the
+                        // cycle-path code. This matches the kind override made in
                         // ToPedestrianBikePath.
-                        if (ciag.RodzajKomun.Any(rodz => rodz == BDZ_RodzKomun.Konny))
+                        if (ciag.RodzajKomun.Any(rodz => rodz == BDZ_RodzKomun.ruchRowerowy))
                             feature.KodObiektu = LazyStringTable.LazyString12();
                         else
                             feature.KodObiektu = LazyStringTable.LazyString13();
@@ -584,7 +591,7 @@ namespace Bdot500Conversion
             // Every versioned object in one run gets the same timestamp. The previous version
             // start becomes the object start, and the conversion moment becomes the new version
             // start. Running this twice on the same objects shifts the dates again.
-            foreach (VersionedObject temp in result.Values.OfType<VersionedObject>())
+            foreach (OT_ObiektWersjonowany temp in result.Values.OfType<OT_ObiektWersjonowany>())
             {
                 temp.StartObiekt = temp.StartWersjaObiekt;
                 temp.StartWersjaObiekt = endOfTime;
@@ -596,11 +603,11 @@ namespace Bdot500Conversion
                 // Identifier is regenerated only when one already exists. Objects without it are
                 // left without it.
                 if (temp.Identifier != null)
-                    temp.Identifier = temp.IdIIP.a(true);
+                    temp.Identifier = temp.IdIIP.GetIdentifier(true);
                 // This reassigns GmlId from the new version-stamped identifier, after
                 // presentations took their GmlId from the target object's GmlId in the previous
                 // loop. The presentation ids were therefore built from the pre-stamp ids.
-                temp.GmlId = temp.IdIIP.A(true);
+                temp.GmlId = temp.IdIIP.ResolveLocalId(true);
             }
 
             // PrezentacjaGraficzna zmiana obrotu
@@ -667,9 +674,9 @@ namespace Bdot500Conversion
                     InformacjaDodatkowa2 += LazyStringTable.LazyString18() + String.Join(LazyStringTable.LazyString14(), source.Dokument);
             }
 
-            // The orthophoto source is kept as text because ToSource maps Ortofotomapa to
-            // Przekształcone, which would otherwise lose the distinction.
-            if (source.Zrodlo == BDZ_Zrodlo.Ortofotomapa)
+            // The niepoprawne source is kept as text because ToSource maps niepoprawne to
+            // Other, which would otherwise lose the distinction.
+            if (source.Zrodlo == BDZ_Zrodlo.niepoprawne)
             {
                 if (String.IsNullOrEmpty(InformacjaDodatkowa2))
                     InformacjaDodatkowa2 = String.Format(LazyStringTable.LazyString19(), source.Zrodlo);
@@ -746,8 +753,8 @@ namespace Bdot500Conversion
         {
             Bdot500Object baseclass = ToBaseObject(source);
 
-            // Jeżeli jest OplyRzeki, to zwróć OT_Budowle, jeśli nie, OT_Wody.
-            if (source.RodzajUmocn == BDZ_RodzajUmocn.OplyRzeki)
+            // Jeżeli jest scianaOporowa, to zwróć OT_Budowle, jeśli nie, OT_Wody.
+            if (source.RodzajUmocn == BDZ_RodzajUmocn.scianaOporowa)
             {
                 return new OT_Budowle((OT_IdentyfikatorIIP)baseclass.IdIIP, baseclass.StartObiekt, baseclass.StartWersjaObiekt, baseclass.Zrodlo, GeometryConverter.ToGeometry(source.Geometria), ToReinforcementStructureKind(source.RodzajUmocn), baseclass.KoniecWersjaObiekt, baseclass.KoniecObiekt, baseclass.DataPrzyjeciaDoZasobu, baseclass.NumerOperatu, baseclass.InformacjaDodatkowa, (PolylineGeometry)GeometryConverter.ToGeometry(source.PoliliniaKierunkowa));
             }
@@ -763,7 +770,7 @@ namespace Bdot500Conversion
 
             BlockGeometry Lokalizacja = null;
             List<GMLLib.Blad> Bledy = new List<GMLLib.Blad>();
-            GMLLib.NilReason? nilReason = GMLLib.NilReason.Inapplicable;
+            GMLLib.NilReason? nilReason = GMLLib.NilReason.inapplicable;
             // The geometry check decides the Lokalizacja value. Geometry that is neither a surface
             // nor a multi-surface leaves Lokalizacja null.
             if (source.Geometria is GM_Surface)
@@ -781,29 +788,29 @@ namespace Bdot500Conversion
             if (source.KoniecGorySkarpy != null)
                 KoniecGorySkarpy = new AddressGeometry(source.KoniecGorySkarpy.X, source.KoniecGorySkarpy.Y, null, null, null);
 
-            // Only these four kinds produce an OT_Skarpa. Wyrobisko and Olęsienie produce water
+            // Only these four kinds produce an OT_Skarpa. walPrzeciwpowodziowy and grobla produce water
             // objects, and any other kind returns null.
-            if (source.RodzajBudZiemn == BDZ_RodzajBudZiemn.Wykop || source.RodzajBudZiemn == BDZ_RodzajBudZiemn.Nasyp || source.RodzajBudZiemn == BDZ_RodzajBudZiemn.Skarpa || source.RodzajBudZiemn == BDZ_RodzajBudZiemn.Urobisko)
+            if (source.RodzajBudZiemn == BDZ_RodzajBudZiemn.skarpaNieumocniona || source.RodzajBudZiemn == BDZ_RodzajBudZiemn.skarpaUmocniona || source.RodzajBudZiemn == BDZ_RodzajBudZiemn.nasyp || source.RodzajBudZiemn == BDZ_RodzajBudZiemn.wykop)
             {
                 var aSkarpy = ToEmbankmentKind(source.RodzajBudZiemn);
 
-                // For Skarpa and Urobisko the material decides the result, replacing the kind
-                // mapping. Only material Skarpa gives Skarpa, and anything else, including an
-                // unset material, gives Wykop.
-                if (source.RodzajBudZiemn == BDZ_RodzajBudZiemn.Skarpa || source.RodzajBudZiemn == BDZ_RodzajBudZiemn.Urobisko)
+                // For nasyp and wykop the material decides the result, replacing the kind
+                // mapping. Only material zOkladzinaBetonowa gives ReinforcedSlope, and anything else, including an
+                // unset material, gives UnreinforcedSlope.
+                if (source.RodzajBudZiemn == BDZ_RodzajBudZiemn.nasyp || source.RodzajBudZiemn == BDZ_RodzajBudZiemn.wykop)
                 {
-                    if (source.RodzajMatBudZiemn == BDZ_RodzajMatBudZiemn.Skarpa)
-                        aSkarpy = OT_RodzajSkarpy.Skarpa;
+                    if (source.RodzajMatBudZiemn == BDZ_RodzajMatBudZiemn.zOkladzinaBetonowa)
+                        aSkarpy = OT_RodzajSkarpy.ReinforcedSlope;
                     else
-                        aSkarpy = OT_RodzajSkarpy.Wykop;
+                        aSkarpy = OT_RodzajSkarpy.UnreinforcedSlope;
                 }
 
                 return new OT_Skarpa((OT_IdentyfikatorIIP)baseclass.IdIIP, baseclass.StartObiekt, baseclass.StartWersjaObiekt, baseclass.Zrodlo, Lokalizacja, aSkarpy, baseclass.KoniecWersjaObiekt, baseclass.KoniecObiekt, baseclass.DataPrzyjeciaDoZasobu, baseclass.NumerOperatu, baseclass.InformacjaDodatkowa, PoczatekGorySkarpy, KoniecGorySkarpy);
             }
-            else if (source.RodzajBudZiemn == BDZ_RodzajBudZiemn.Wyrobisko || source.RodzajBudZiemn == BDZ_RodzajBudZiemn.Olęsienie)
+            else if (source.RodzajBudZiemn == BDZ_RodzajBudZiemn.walPrzeciwpowodziowy || source.RodzajBudZiemn == BDZ_RodzajBudZiemn.grobla)
             {
                 // Water objects from earthworks keep the slope endpoints as well.
-                return new OT_Wody((OT_IdentyfikatorIIP)baseclass.IdIIP, baseclass.StartObiekt, baseclass.StartWersjaObiekt, baseclass.Zrodlo, (GeometryData)Lokalizacja, ToEmbankmentWaterKind(source.RodzajBudZiemn), baseclass.KoniecWersjaObiekt, baseclass.KoniecObiekt, baseclass.DataPrzyjeciaDoZasobu, baseclass.NumerOperatu, baseclass.InformacjaDodatkowa, PoczatekGorySkarpy, KoniecGorySkarpy);
+                return new OT_Wody((OT_IdentyfikatorIIP)baseclass.IdIIP, baseclass.StartObiekt, baseclass.StartWersjaObiekt, baseclass.Zrodlo, (App.Geometry.Geometry2)Lokalizacja, ToEmbankmentWaterKind(source.RodzajBudZiemn), baseclass.KoniecWersjaObiekt, baseclass.KoniecObiekt, baseclass.DataPrzyjeciaDoZasobu, baseclass.NumerOperatu, baseclass.InformacjaDodatkowa, PoczatekGorySkarpy, KoniecGorySkarpy);
             }
             else return null;
         }
@@ -819,7 +826,7 @@ namespace Bdot500Conversion
         {
             Bdot500Object baseclass = ToBaseObject(source);
 
-            return new OT_Komunikacja((OT_IdentyfikatorIIP)baseclass.IdIIP, baseclass.StartObiekt, baseclass.StartWersjaObiekt, baseclass.Zrodlo, GeometryConverter.ToGeometry(source.Geometria), OT_RodzajKomunikacja.Krawedziowa, baseclass.KoniecWersjaObiekt, baseclass.KoniecObiekt, baseclass.DataPrzyjeciaDoZasobu, baseclass.NumerOperatu, baseclass.InformacjaDodatkowa, null, null, null);
+            return new OT_Komunikacja((OT_IdentyfikatorIIP)baseclass.IdIIP, baseclass.StartObiekt, baseclass.StartWersjaObiekt, baseclass.Zrodlo, GeometryConverter.ToGeometry(source.Geometria), OT_RodzajKomunikacja.Kerb, baseclass.KoniecWersjaObiekt, baseclass.KoniecObiekt, baseclass.DataPrzyjeciaDoZasobu, baseclass.NumerOperatu, baseclass.InformacjaDodatkowa, null, null, null);
         }
 
         public static OT_Komunikacja ToRoadway(BDZ_Jezdnia source)
@@ -835,7 +842,7 @@ namespace Bdot500Conversion
                     baseclass.InformacjaDodatkowa = baseclass.InformacjaDodatkowa + LazyStringTable.LazyString24() + String.Join(LazyStringTable.LazyString14(), source.RodzajKomun.Select(x => x.ToString()));
             }
 
-            return new OT_Komunikacja((OT_IdentyfikatorIIP)baseclass.IdIIP, baseclass.StartObiekt, baseclass.StartWersjaObiekt, baseclass.Zrodlo, GeometryConverter.ToGeometry(source.Geometria), OT_RodzajKomunikacja.Drogowa, baseclass.KoniecWersjaObiekt, baseclass.KoniecObiekt, baseclass.DataPrzyjeciaDoZasobu, baseclass.NumerOperatu, baseclass.InformacjaDodatkowa, ToSurfaceKind(source.MaterialNaw), ToLevel(source.Poziom), null);
+            return new OT_Komunikacja((OT_IdentyfikatorIIP)baseclass.IdIIP, baseclass.StartObiekt, baseclass.StartWersjaObiekt, baseclass.Zrodlo, GeometryConverter.ToGeometry(source.Geometria), OT_RodzajKomunikacja.Carriageway, baseclass.KoniecWersjaObiekt, baseclass.KoniecObiekt, baseclass.DataPrzyjeciaDoZasobu, baseclass.NumerOperatu, baseclass.InformacjaDodatkowa, ToSurfaceKind(source.MaterialNaw), ToLevel(source.Poziom), null);
         }
 
         public static OT_Komunikacja ToPedestrianBikePath(BDZ_CiagRuchuPieszegoIRowerowego source)
@@ -859,9 +866,9 @@ namespace Bdot500Conversion
             {
                 foreach (var com in source.RodzajKomun)
                 {
-                    if (com == BDZ_RodzKomun.Konny)
+                    if (com == BDZ_RodzKomun.ruchRowerowy)
                     {
-                        rodzajKomunikacji = OT_RodzajKomunikacja.PrzyrodniczaScieżka;
+                        rodzajKomunikacji = OT_RodzajKomunikacja.Cycleway;
                         break;
                     }
                 }
@@ -874,7 +881,7 @@ namespace Bdot500Conversion
         {
             Bdot500Object baseclass = ToBaseObject(source);
 
-            return new OT_Komunikacja((OT_IdentyfikatorIIP)baseclass.IdIIP, baseclass.StartObiekt, baseclass.StartWersjaObiekt, baseclass.Zrodlo, GeometryConverter.ToGeometry(source.Geometria), OT_RodzajKomunikacja.Inne, baseclass.KoniecWersjaObiekt, baseclass.KoniecObiekt, baseclass.DataPrzyjeciaDoZasobu, baseclass.NumerOperatu, baseclass.InformacjaDodatkowa, ToSurfaceKind(source.MaterialNaw), null, null);
+            return new OT_Komunikacja((OT_IdentyfikatorIIP)baseclass.IdIIP, baseclass.StartObiekt, baseclass.StartWersjaObiekt, baseclass.Zrodlo, GeometryConverter.ToGeometry(source.Geometria), OT_RodzajKomunikacja.PavedArea, baseclass.KoniecWersjaObiekt, baseclass.KoniecObiekt, baseclass.DataPrzyjeciaDoZasobu, baseclass.NumerOperatu, baseclass.InformacjaDodatkowa, ToSurfaceKind(source.MaterialNaw), null, null);
         }
 
         public static OT_ZagospodarowanieTerenu ToCemetery(BDZ_Cmentarz source)
@@ -897,33 +904,33 @@ namespace Bdot500Conversion
                     baseclass.InformacjaDodatkowa += String.Format(LazyStringTable.LazyString28(), source.RodzajWyzn);
             }
 
-            return new OT_ZagospodarowanieTerenu((OT_IdentyfikatorIIP)baseclass.IdIIP, baseclass.StartObiekt, baseclass.StartWersjaObiekt, baseclass.Zrodlo, GeometryConverter.ToGeometry(source.Geometria), OT_RodzajZagospod.Teren, baseclass.KoniecWersjaObiekt, baseclass.KoniecObiekt, baseclass.DataPrzyjeciaDoZasobu, baseclass.NumerOperatu, baseclass.InformacjaDodatkowa);
+            return new OT_ZagospodarowanieTerenu((OT_IdentyfikatorIIP)baseclass.IdIIP, baseclass.StartObiekt, baseclass.StartWersjaObiekt, baseclass.Zrodlo, GeometryConverter.ToGeometry(source.Geometria), OT_RodzajZagospod.Cemetery, baseclass.KoniecWersjaObiekt, baseclass.KoniecObiekt, baseclass.DataPrzyjeciaDoZasobu, baseclass.NumerOperatu, baseclass.InformacjaDodatkowa);
         }
 
         public static GMLLib2.BDOT500.OT_ObiektBDOT500 ToDitch(BDZ_Row source)
         {
             Bdot500Object baseclass = ToBaseObject(source);
 
-            // Only Jaz and Szlabig ditches are converted. Every other kind returns null.
-            if (source.RodzajRowu == BDZ_RodzajRowu.Jaz)
+            // Only rowPrzydrozny and rowMelioracyjny ditches are converted. Every other kind returns null.
+            if (source.RodzajRowu == BDZ_RodzajRowu.rowPrzydrozny)
             {
-                return new OT_Komunikacja((OT_IdentyfikatorIIP)baseclass.IdIIP, baseclass.StartObiekt, baseclass.StartWersjaObiekt, baseclass.Zrodlo, GeometryConverter.ToGeometry(source.Geometria), OT_RodzajKomunikacja.Przeprawa, baseclass.KoniecWersjaObiekt, baseclass.KoniecObiekt, baseclass.DataPrzyjeciaDoZasobu, baseclass.NumerOperatu, baseclass.InformacjaDodatkowa, null, null, null);
+                return new OT_Komunikacja((OT_IdentyfikatorIIP)baseclass.IdIIP, baseclass.StartObiekt, baseclass.StartWersjaObiekt, baseclass.Zrodlo, GeometryConverter.ToGeometry(source.Geometria), OT_RodzajKomunikacja.RoadsideDitch, baseclass.KoniecWersjaObiekt, baseclass.KoniecObiekt, baseclass.DataPrzyjeciaDoZasobu, baseclass.NumerOperatu, baseclass.InformacjaDodatkowa, null, null, null);
             }
-            else if (source.RodzajRowu == BDZ_RodzajRowu.Szlabig)
+            else if (source.RodzajRowu == BDZ_RodzajRowu.rowMelioracyjny)
             {
-                return new OT_Wody((OT_IdentyfikatorIIP)baseclass.IdIIP, baseclass.StartObiekt, baseclass.StartWersjaObiekt, baseclass.Zrodlo, GeometryConverter.ToGeometry(source.Geometria), OT_RodzajWody.Kanałowy, baseclass.KoniecWersjaObiekt, baseclass.KoniecObiekt, baseclass.DataPrzyjeciaDoZasobu, baseclass.NumerOperatu, baseclass.InformacjaDodatkowa, null, null);
+                return new OT_Wody((OT_IdentyfikatorIIP)baseclass.IdIIP, baseclass.StartObiekt, baseclass.StartWersjaObiekt, baseclass.Zrodlo, GeometryConverter.ToGeometry(source.Geometria), OT_RodzajWody.DrainageDitch, baseclass.KoniecWersjaObiekt, baseclass.KoniecObiekt, baseclass.DataPrzyjeciaDoZasobu, baseclass.NumerOperatu, baseclass.InformacjaDodatkowa, null, null);
             }
             else return null;
         }
 
         public static OT_ZagospodarowanieTerenu ToForestLand(BDZ_TerenLesnyZadrzewionyLubZakrzewiony source)
         {
-            // Zadrzewienie is the fallback for any forest kind not listed below.
-            OT_RodzajZagospod rodzFix = OT_RodzajZagospod.Zadrzewienie;
-            if (source.RodzajTerLesn == BDZ_RodzajTerenuLZZ.Zakrzewienie || source.RodzajTerLesn == BDZ_RodzajTerenuLZZ.ZakrzewienieDrzewami)
-                rodzFix = OT_RodzajZagospod.Zawrzęcenie;
-            else if (source.RodzajTerLesn == BDZ_RodzajTerenuLZZ.Zadrzewiony || source.RodzajTerLesn == BDZ_RodzajTerenuLZZ.ZadrzewiońeZakrzewieniami || source.RodzajTerLesn == BDZ_RodzajTerenuLZZ.Zagajnik)
-                rodzFix = OT_RodzajZagospod.Las;
+            // OtherLandUse is the fallback for any forest kind not listed below.
+            OT_RodzajZagospod rodzFix = OT_RodzajZagospod.OtherLandUse;
+            if (source.RodzajTerLesn == BDZ_RodzajTerenuLZZ.zadrzewienie || source.RodzajTerLesn == BDZ_RodzajTerenuLZZ.zakrzewienie)
+                rodzFix = OT_RodzajZagospod.ShrubLand;
+            else if (source.RodzajTerLesn == BDZ_RodzajTerenuLZZ.lasIglasty || source.RodzajTerLesn == BDZ_RodzajTerenuLZZ.lasLisciasty || source.RodzajTerLesn == BDZ_RodzajTerenuLZZ.lasMieszany)
+                rodzFix = OT_RodzajZagospod.ForestedLand;
 
             Bdot500Object baseclass = ToBaseObject(source);
 
@@ -932,14 +939,14 @@ namespace Bdot500Conversion
 
         public static OT_ZagospodarowanieTerenu ToPermanentCropLand(BDZ_TerenUprawTrwalychITrawnik source)
         {
-            // Only permanent crops are converted. Lawns and other kinds return null before any
+            // Only lawns are converted. Allotments, orchards and other kinds return null before any
             // base data is built.
-            if (source.RodzajUpraw != BDZ_RodzajUpraw.Trwala)
+            if (source.RodzajUpraw != BDZ_RodzajUpraw.trawnik)
                 return null;
 
             Bdot500Object baseclass = ToBaseObject(source);
 
-            return new OT_ZagospodarowanieTerenu((OT_IdentyfikatorIIP)baseclass.IdIIP, baseclass.StartObiekt, baseclass.StartWersjaObiekt, baseclass.Zrodlo, GeometryConverter.ToGeometry(source.Geometria), OT_RodzajZagospod.Uprawatrwala, baseclass.KoniecWersjaObiekt, baseclass.KoniecObiekt, baseclass.DataPrzyjeciaDoZasobu, baseclass.NumerOperatu, baseclass.InformacjaDodatkowa);
+            return new OT_ZagospodarowanieTerenu((OT_IdentyfikatorIIP)baseclass.IdIIP, baseclass.StartObiekt, baseclass.StartWersjaObiekt, baseclass.Zrodlo, GeometryConverter.ToGeometry(source.Geometria), OT_RodzajZagospod.Lawn, baseclass.KoniecWersjaObiekt, baseclass.KoniecObiekt, baseclass.DataPrzyjeciaDoZasobu, baseclass.NumerOperatu, baseclass.InformacjaDodatkowa);
         }
 
         public static OT_Wody ToSurfaceWater(BDZ_WodaPowierzchniowa source)
@@ -951,15 +958,15 @@ namespace Bdot500Conversion
 
         public static OT_ZagospodarowanieTerenu ToNaturalObject(BDZ_ObiektPrzyrodniczy source)
         {
-            // Only trees and shrubs are converted. Other natural objects return null.
-            if (source.RodzajObPrzyrodn != BDZ_RodzajObPrzyrodn.Drzewo && source.RodzajObPrzyrodn != BDZ_RodzajObPrzyrodn.Krzew)
+            // Only conifer and deciduous trees are converted. Other natural objects return null.
+            if (source.RodzajObPrzyrodn != BDZ_RodzajObPrzyrodn.drzewoIglaste && source.RodzajObPrzyrodn != BDZ_RodzajObPrzyrodn.drzewoLisciaste)
                 return null;
 
             OT_RodzajZagospod rodzFix;
-            if (source.RodzajObPrzyrodn == BDZ_RodzajObPrzyrodn.Drzewo)
-                rodzFix = OT_RodzajZagospod.OsobnyElement;
+            if (source.RodzajObPrzyrodn == BDZ_RodzajObPrzyrodn.drzewoIglaste)
+                rodzFix = OT_RodzajZagospod.ConiferTree;
             else
-                rodzFix = OT_RodzajZagospod.PojedynczyKrzew;
+                rodzFix = OT_RodzajZagospod.DeciduousTree;
 
             Bdot500Object baseclass = ToBaseObject(source);
 
@@ -979,15 +986,15 @@ namespace Bdot500Conversion
         {
             Bdot500Object baseclass = ToBaseObject(source);
 
-            // Every kind except the orientation board becomes a structure, and the board becomes a
-            // water object of kind Tablica.
-            if (source.RodzajObOrient != BDZ_RodzajObOrient.TablicaOrientacyjna)
+            // Every kind except pomostLubMolo becomes a structure, and the pier becomes a
+            // water object of kind Pier.
+            if (source.RodzajObOrient != BDZ_RodzajObOrient.pomostLubMolo)
             {
                 return new OT_Budowle((OT_IdentyfikatorIIP)baseclass.IdIIP, baseclass.StartObiekt, baseclass.StartWersjaObiekt, baseclass.Zrodlo, GeometryConverter.ToGeometry(source.Geometria), ToOrientationStructureKind(source.RodzajObOrient), baseclass.KoniecWersjaObiekt, baseclass.KoniecObiekt, baseclass.DataPrzyjeciaDoZasobu, baseclass.NumerOperatu, baseclass.InformacjaDodatkowa, null);
             }
             else
             {
-                return new OT_Wody((OT_IdentyfikatorIIP)baseclass.IdIIP, baseclass.StartObiekt, baseclass.StartWersjaObiekt, baseclass.Zrodlo, GeometryConverter.ToGeometry(source.Geometria), OT_RodzajWody.Tablica, baseclass.KoniecWersjaObiekt, baseclass.KoniecObiekt, baseclass.DataPrzyjeciaDoZasobu, baseclass.NumerOperatu, baseclass.InformacjaDodatkowa, null, null);
+                return new OT_Wody((OT_IdentyfikatorIIP)baseclass.IdIIP, baseclass.StartObiekt, baseclass.StartWersjaObiekt, baseclass.Zrodlo, GeometryConverter.ToGeometry(source.Geometria), OT_RodzajWody.Pier, baseclass.KoniecWersjaObiekt, baseclass.KoniecObiekt, baseclass.DataPrzyjeciaDoZasobu, baseclass.NumerOperatu, baseclass.InformacjaDodatkowa, null, null);
             }
         }
 
@@ -996,17 +1003,17 @@ namespace Bdot500Conversion
             Bdot500Object baseclass = ToBaseObject(source);
 
             // These three kinds become communication objects that carry the direction polyline.
-            if (source.RodzajObKomun == BDZ_RodzajObKomun.MerostukPor || source.RodzajObKomun == BDZ_RodzajObKomun.Pomostowy || source.RodzajObKomun == BDZ_RodzajObKomun.PowierzchniaPomostu)
+            if (source.RodzajObKomun == BDZ_RodzajObKomun.barieraDrogowaOchronna || source.RodzajObKomun == BDZ_RodzajObKomun.ekranAkustyczny || source.RodzajObKomun == BDZ_RodzajObKomun.schodyWCiaguKomunikacyjnym)
             {
                 var abc = ToCommObjectKind(source.RodzajObKomun);
                 return new OT_Komunikacja((OT_IdentyfikatorIIP)baseclass.IdIIP, baseclass.StartObiekt, baseclass.StartWersjaObiekt, baseclass.Zrodlo, GeometryConverter.ToGeometry(source.Geometria), abc, baseclass.KoniecWersjaObiekt, baseclass.KoniecObiekt, baseclass.DataPrzyjeciaDoZasobu, baseclass.NumerOperatu, baseclass.InformacjaDodatkowa, null, null, (PolylineGeometry)GeometryConverter.ToGeometry(source.PoliliniaKierunkowa));
             }
-            else if (source.RodzajObKomun == BDZ_RodzajObKomun.LinieZnoskoweGorne || source.RodzajObKomun == BDZ_RodzajObKomun.Pomostowy || source.RodzajObKomun == BDZ_RodzajObKomun.LinieZnoskoweDolne || source.RodzajObKomun == BDZ_RodzajObKomun.Murek)
+            else if (source.RodzajObKomun == BDZ_RodzajObKomun.brama || source.RodzajObKomun == BDZ_RodzajObKomun.ekranAkustyczny || source.RodzajObKomun == BDZ_RodzajObKomun.furtka || source.RodzajObKomun == BDZ_RodzajObKomun.ogrodzenieTrwale)
             {
 
                 var rodzOgr = ToFenceKind(source.RodzajObKomun);
 
-                LocationGeometry lokalizacja = null;
+                Temporal.CurveGeometry lokalizacja = null;
                 // The geometry is flattened to a single line. A curve contributes its coordinates,
                 // and a surface contributes only its exterior ring. Any other geometry type yields
                 // an empty position list, but the source id and reference system are still kept.
@@ -1026,7 +1033,7 @@ namespace Bdot500Conversion
                         foreach (var cordsSurface in ((GMLLib.GML.Geometry.GM_Object)geometriaGM_Surface.Exterior).Coordinates)
                             pos.Add(new Position(cordsSurface.X, cordsSurface.Y));
                     }
-                    lokalizacja = new MultiCurveGeometry(new List<CurveMemberGeometry>() { new CurveMemberGeometry(new LineStringGeometry(new PositionList(pos), null, null, null), null, null, null) }, id, srsName, srsDimension);
+                    lokalizacja = new Temporal.LineString(new PositionList(pos), id, srsName, srsDimension);
                 }
 
                 return new OT_Ogrodzenia((OT_IdentyfikatorIIP)baseclass.IdIIP, baseclass.StartObiekt, baseclass.StartWersjaObiekt, baseclass.Zrodlo, lokalizacja, rodzOgr, baseclass.KoniecWersjaObiekt, baseclass.KoniecObiekt, baseclass.DataPrzyjeciaDoZasobu, baseclass.NumerOperatu, baseclass.InformacjaDodatkowa);
@@ -1038,15 +1045,15 @@ namespace Bdot500Conversion
         {
             Bdot500Object baseclass = ToBaseObject(source);
 
-            // Wiadukt is a structure only when the flag is set. Otherwise it falls through, and
+            // inna is a structure only when the flag is set. Otherwise it falls through, and
             // since it is not in the second list it returns null.
-            if ((wiaduktJakoBudowla && source.RodzajBudInn == BDZ_RodzajBudInn.Wiadukt) || source.RodzajBudInn == BDZ_RodzajBudInn.IGREK || source.RodzajBudInn == BDZ_RodzajBudInn.Filar || source.RodzajBudInn == BDZ_RodzajBudInn.Anteny || source.RodzajBudInn == BDZ_RodzajBudInn.Krzyz || source.RodzajBudInn == BDZ_RodzajBudInn.Latarnia || source.RodzajBudInn == BDZ_RodzajBudInn.Symbol || source.RodzajBudInn == BDZ_RodzajBudInn.Platforma)
+            if ((wiaduktJakoBudowla && source.RodzajBudInn == BDZ_RodzajBudInn.inna) || source.RodzajBudInn == BDZ_RodzajBudInn.estrada || source.RodzajBudInn == BDZ_RodzajBudInn.murekOporowy || source.RodzajBudInn == BDZ_RodzajBudInn.podpora || source.RodzajBudInn == BDZ_RodzajBudInn.reklamaLubTablicaInformacyjna || source.RodzajBudInn == BDZ_RodzajBudInn.smietnik || source.RodzajBudInn == BDZ_RodzajBudInn.trybuna || source.RodzajBudInn == BDZ_RodzajBudInn.wiataPrzystankowa)
             {
                 var abc = ToOtherStructureKind(source.RodzajBudInn);
 
                 return new OT_Budowle((OT_IdentyfikatorIIP)baseclass.IdIIP, baseclass.StartObiekt, baseclass.StartWersjaObiekt, baseclass.Zrodlo, GeometryConverter.ToGeometry(source.Geometria), abc, baseclass.KoniecWersjaObiekt, baseclass.KoniecObiekt, baseclass.DataPrzyjeciaDoZasobu, baseclass.NumerOperatu, baseclass.InformacjaDodatkowa, (PolylineGeometry)GeometryConverter.ToGeometry(source.PoliliniaKierunkowa));
             }
-            else if (source.RodzajBudInn == BDZ_RodzajBudInn.Estakada || source.RodzajBudInn == BDZ_RodzajBudInn.Tarasowanie || source.RodzajBudInn == BDZ_RodzajBudInn.Most)
+            else if (source.RodzajBudInn == BDZ_RodzajBudInn.peron || source.RodzajBudInn == BDZ_RodzajBudInn.przepust || source.RodzajBudInn == BDZ_RodzajBudInn.rampa)
             {
                 var abc = ToOtherStructureCommKind(source.RodzajBudInn);
 

@@ -18,17 +18,17 @@ namespace Bdot500Conversion
             // through to the null return.
             switch (c)
             {
-                case EGiB.DanePrzedmiotowe.EGB_OZK.ofuB: { return EGiB2.EGB_OZK.ofuB; }
-                case EGiB.DanePrzedmiotowe.EGB_OZK.ofuI: { return EGiB2.EGB_OZK.ofuI; }
-                case EGiB.DanePrzedmiotowe.EGB_OZK.ofuK: { return EGiB2.EGB_OZK.ofuK; }
-                case EGiB.DanePrzedmiotowe.EGB_OZK.ofuP: { return EGiB2.EGB_OZK.ofuP; }
-                case EGiB.DanePrzedmiotowe.EGB_OZK.ofuR: { return EGiB2.EGB_OZK.ofuR; }
-                case EGiB.DanePrzedmiotowe.EGB_OZK.ofuS: { return EGiB2.EGB_OZK.ofuS; }
-                case EGiB.DanePrzedmiotowe.EGB_OZK.ofuW: { return EGiB2.EGB_OZK.ofuW; }
-                case EGiB.DanePrzedmiotowe.EGB_OZK.ofuZ: { return EGiB2.EGB_OZK.ofuZ; }
-                case EGiB.DanePrzedmiotowe.EGB_OZK.ozu1: { return EGiB2.EGB_OZK.ozu1; }
-                case EGiB.DanePrzedmiotowe.EGB_OZK.ozu4: { return EGiB2.EGB_OZK.ozu4; }
-                case EGiB.DanePrzedmiotowe.EGB_OZK.ozu5: { return EGiB2.EGB_OZK.ozu5; }
+                case EGiB.DanePrzedmiotowe.EGB_OZK.I: { return EGiB2.EGB_OZK.ClassI; }
+                case EGiB.DanePrzedmiotowe.EGB_OZK.II: { return EGiB2.EGB_OZK.ClassII; }
+                case EGiB.DanePrzedmiotowe.EGB_OZK.III: { return EGiB2.EGB_OZK.ClassIII; }
+                case EGiB.DanePrzedmiotowe.EGB_OZK.IIIa: { return EGiB2.EGB_OZK.ClassIIIa; }
+                case EGiB.DanePrzedmiotowe.EGB_OZK.IIIb: { return EGiB2.EGB_OZK.ClassIIIb; }
+                case EGiB.DanePrzedmiotowe.EGB_OZK.IV: { return EGiB2.EGB_OZK.ClassIV; }
+                case EGiB.DanePrzedmiotowe.EGB_OZK.IVa: { return EGiB2.EGB_OZK.ClassIVa; }
+                case EGiB.DanePrzedmiotowe.EGB_OZK.IVb: { return EGiB2.EGB_OZK.ClassIVb; }
+                case EGiB.DanePrzedmiotowe.EGB_OZK.V: { return EGiB2.EGB_OZK.ClassV; }
+                case EGiB.DanePrzedmiotowe.EGB_OZK.VI: { return EGiB2.EGB_OZK.ClassVI; }
+                case EGiB.DanePrzedmiotowe.EGB_OZK.VIz: { return EGiB2.EGB_OZK.ClassVIz; }
             }
             return null;
         }
@@ -72,16 +72,16 @@ namespace Bdot500Conversion
         {
             switch (c)
             {
-                case EGiB.DanePrzedmiotowe.EGB_RodzajWgKST.budKub: { return EGiB2.EGB_RodzajWgKST.budKub; }
-                case EGiB.DanePrzedmiotowe.EGB_RodzajWgKST.budLit: { return EGiB2.EGB_RodzajWgKST.budLit; }
-                case EGiB.DanePrzedmiotowe.EGB_RodzajWgKST.budRol: { return EGiB2.EGB_RodzajWgKST.budRol; }
-                case EGiB.DanePrzedmiotowe.EGB_RodzajWgKST.budSzk: { return EGiB2.EGB_RodzajWgKST.budSzk; }
-                case EGiB.DanePrzedmiotowe.EGB_RodzajWgKST.budZbior: { return EGiB2.EGB_RodzajWgKST.budZbior; }
-                case EGiB.DanePrzedmiotowe.EGB_RodzajWgKST.iBud: { return EGiB2.EGB_RodzajWgKST.iBud; }
-                case EGiB.DanePrzedmiotowe.EGB_RodzajWgKST.komPrzem: { return EGiB2.EGB_RodzajWgKST.komPrzem; }
-                case EGiB.DanePrzedmiotowe.EGB_RodzajWgKST.komRolnHand: { return EGiB2.EGB_RodzajWgKST.komRolnHand; }
-                case EGiB.DanePrzedmiotowe.EGB_RodzajWgKST.komUsl: { return EGiB2.EGB_RodzajWgKST.komUsl; }
-                case EGiB.DanePrzedmiotowe.EGB_RodzajWgKST.nieZab: { return EGiB2.EGB_RodzajWgKST.nieZab; }
+                case EGiB.DanePrzedmiotowe.EGB_RodzajWgKST.budynekPrzemyslowy: { return EGiB2.EGB_RodzajWgKST.Industrial; }
+                case EGiB.DanePrzedmiotowe.EGB_RodzajWgKST.budynekTransportuILacznosci: { return EGiB2.EGB_RodzajWgKST.TransportAndCommunication; }
+                case EGiB.DanePrzedmiotowe.EGB_RodzajWgKST.budynekHandlowoUslugowy: { return EGiB2.EGB_RodzajWgKST.CommercialService; }
+                case EGiB.DanePrzedmiotowe.EGB_RodzajWgKST.zbiornikSilosIBudynekMagazynowy: { return EGiB2.EGB_RodzajWgKST.StorageBuilding; }
+                case EGiB.DanePrzedmiotowe.EGB_RodzajWgKST.budynekBiurowy: { return EGiB2.EGB_RodzajWgKST.Office; }
+                case EGiB.DanePrzedmiotowe.EGB_RodzajWgKST.budynekSzpitalaIInneBudynkiOpiekiZdrowotnej: { return EGiB2.EGB_RodzajWgKST.HealthcareBuilding; }
+                case EGiB.DanePrzedmiotowe.EGB_RodzajWgKST.budynekOswiatyNaukiIKulturyOrazSportu: { return EGiB2.EGB_RodzajWgKST.EducationCultureSport; }
+                case EGiB.DanePrzedmiotowe.EGB_RodzajWgKST.budynekProdukcyjnyUslugowyIGospodarczyudynekBiurowy: { return EGiB2.EGB_RodzajWgKST.IndustrialOrServiceUse; }
+                case EGiB.DanePrzedmiotowe.EGB_RodzajWgKST.pozostalyBudynekNiemieszkalny: { return EGiB2.EGB_RodzajWgKST.NonResidentialBuilding; }
+                case EGiB.DanePrzedmiotowe.EGB_RodzajWgKST.budynekMieszkalny: { return EGiB2.EGB_RodzajWgKST.Residential; }
             }
             return null;
         }
@@ -94,29 +94,29 @@ namespace Bdot500Conversion
         {
             switch( c )
             {
-                case EGiB.DanePrzedmiotowe.EGB_RodzajBloku.kubatura:
+                case EGiB.DanePrzedmiotowe.EGB_RodzajBloku.kondygnacjeNadziemne:
                 {
-                    return EGiB2.EGB_RodzajBloku.kubatura;
+                    return EGiB2.EGB_RodzajBloku.AboveGroundFloors;
                 }
-                case EGiB.DanePrzedmiotowe.EGB_RodzajBloku.litera:
+                case EGiB.DanePrzedmiotowe.EGB_RodzajBloku.kondygnacjePodziemne:
                 {
-                    return EGiB2.EGB_RodzajBloku.litera;
+                    return EGiB2.EGB_RodzajBloku.UndergroundFloors;
                 }
-                case EGiB.DanePrzedmiotowe.EGB_RodzajBloku.rola:
+                case EGiB.DanePrzedmiotowe.EGB_RodzajBloku.lacznik:
                 {
-                    return EGiB2.EGB_RodzajBloku.rola;
+                    return EGiB2.EGB_RodzajBloku.Connector;
                 }
-                case EGiB.DanePrzedmiotowe.EGB_RodzajBloku.szkic:
+                case EGiB.DanePrzedmiotowe.EGB_RodzajBloku.nawis:
                 {
-                    return EGiB2.EGB_RodzajBloku.szkic;
+                    return EGiB2.EGB_RodzajBloku.Overhang;
                 }
-                case EGiB.DanePrzedmiotowe.EGB_RodzajBloku.wartoscSzkolna:
+                case EGiB.DanePrzedmiotowe.EGB_RodzajBloku.przejazdPrzezBudynek:
                 {
-                    return EGiB2.EGB_RodzajBloku.wartoscSzkolna;
+                    return EGiB2.EGB_RodzajBloku.DriveThroughPassage;
                 }
-                case EGiB.DanePrzedmiotowe.EGB_RodzajBloku.wieloliniowy:
+                case EGiB.DanePrzedmiotowe.EGB_RodzajBloku.inny:
                 {
-                    return EGiB2.EGB_RodzajBloku.wieloliniowy;
+                    return EGiB2.EGB_RodzajBloku.Other;
                 }
             }
             return null;
@@ -130,14 +130,14 @@ namespace Bdot500Conversion
         {
             switch (c)
             {
-                case EGiB.DanePrzedmiotowe.EGB_RodzajObiektuZwiazanegoZBudynkiem.instalSieciOchrony : { return EGiB2.EGB_RodzajObiektu.instalSieciOchrony; }
-                case EGiB.DanePrzedmiotowe.EGB_RodzajObiektuZwiazanegoZBudynkiem.obiektInzynieryjny : { return EGiB2.EGB_RodzajObiektu.obiektInzynieryjny; }
-                case EGiB.DanePrzedmiotowe.EGB_RodzajObiektuZwiazanegoZBudynkiem.obiektMalejArchitektury : { return EGiB2.EGB_RodzajObiektu.obiektMalejArchitektury; }
-                case EGiB.DanePrzedmiotowe.EGB_RodzajObiektuZwiazanegoZBudynkiem.studnia : { return EGiB2.EGB_RodzajObiektu.studnia; }
-                case EGiB.DanePrzedmiotowe.EGB_RodzajObiektuZwiazanegoZBudynkiem.urzadzBud : { return EGiB2.EGB_RodzajObiektu.urzadzBud; }
-                case EGiB.DanePrzedmiotowe.EGB_RodzajObiektuZwiazanegoZBudynkiem.wiezaMaszt : { return EGiB2.EGB_RodzajObiektu.wiezaMaszt; }
-                case EGiB.DanePrzedmiotowe.EGB_RodzajObiektuZwiazanegoZBudynkiem.zbiornikSilos : { return EGiB2.EGB_RodzajObiektu.zbiornikSilos; }
-                case EGiB.DanePrzedmiotowe.EGB_RodzajObiektuZwiazanegoZBudynkiem.przesylInszeDoBud : { return EGiB2.EGB_RodzajObiektu.przesylInszeDoBud; }
+                case EGiB.DanePrzedmiotowe.EGB_RodzajObiektuZwiazanegoZBudynkiem.taras : { return EGiB2.EGB_RodzajObiektu.Terrace; }
+                case EGiB.DanePrzedmiotowe.EGB_RodzajObiektuZwiazanegoZBudynkiem.werandaGanek : { return EGiB2.EGB_RodzajObiektu.Veranda; }
+                case EGiB.DanePrzedmiotowe.EGB_RodzajObiektuZwiazanegoZBudynkiem.wiatrolap : { return EGiB2.EGB_RodzajObiektu.Vestibule; }
+                case EGiB.DanePrzedmiotowe.EGB_RodzajObiektuZwiazanegoZBudynkiem.schody : { return EGiB2.EGB_RodzajObiektu.Stairs; }
+                case EGiB.DanePrzedmiotowe.EGB_RodzajObiektuZwiazanegoZBudynkiem.podpora : { return EGiB2.EGB_RodzajObiektu.Support; }
+                case EGiB.DanePrzedmiotowe.EGB_RodzajObiektuZwiazanegoZBudynkiem.rampa : { return EGiB2.EGB_RodzajObiektu.Ramp; }
+                case EGiB.DanePrzedmiotowe.EGB_RodzajObiektuZwiazanegoZBudynkiem.wjazdDoPodziemia : { return EGiB2.EGB_RodzajObiektu.UndergroundEntrance; }
+                case EGiB.DanePrzedmiotowe.EGB_RodzajObiektuZwiazanegoZBudynkiem.podjazdDlaOsobNiepelnosprawnych : { return EGiB2.EGB_RodzajObiektu.DisabledAccessRamp; }
             }
             return null;
         }
@@ -166,60 +166,60 @@ namespace Bdot500Conversion
             switch (c)
             {
                 // Several older status values collapse into one newer value here and further down
-                // (for example both older forms map to DMS), so the conversion cannot be reversed
+                // (for example both natural-person forms map to osobaFizyczna), so the conversion cannot be reversed
                 // to recover the original status. Any value without a case, including null,
                 // returns null rather than throwing.
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.adminMajatkuSkarbuPanstwaDawny : { return EGiB2.EGB_StatusPodmiotuEwid.DMS; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.adminMajatkuSkarbuPanstwaDawnyProv4 : { return EGiB2.EGB_StatusPodmiotuEwid.DMS; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.adminMajatkuSkarbuPanstwaDawny3 : { return EGiB2.EGB_StatusPodmiotuEwid.adminMajatkuSkarbuPanstwaDawny3; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.adminMajatkuSkarbuPanstwaDawnyProv2 : { return EGiB2.EGB_StatusPodmiotuEwid.adminMajatkuSkarbuPanstwaDawnyProv2; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.banki : { return EGiB2.EGB_StatusPodmiotuEwid.banki; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.bankiDawne : { return EGiB2.EGB_StatusPodmiotuEwid.bankiDawne; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.bankKomunalny : { return EGiB2.EGB_StatusPodmiotuEwid.bankKomunalny; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.bankKomunalnyDawny : { return EGiB2.EGB_StatusPodmiotuEwid.bankKomunalnyDawny; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.bankTerenowy : { return EGiB2.EGB_StatusPodmiotuEwid.bankTerenowy; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.osobaFizycznaLegitymujacaSieObywatelstwemPolskim : { return EGiB2.EGB_StatusPodmiotuEwid.osobaFizyczna; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.osobaFizycznaBezObywatelstwaPolskiego : { return EGiB2.EGB_StatusPodmiotuEwid.osobaFizyczna; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.skarbPanstwa : { return EGiB2.EGB_StatusPodmiotuEwid.skarbPanstwa; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.gminaLubZwiazekMiedzygminny : { return EGiB2.EGB_StatusPodmiotuEwid.gminaLubZwiazekMiedzygminny; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.solectwo : { return EGiB2.EGB_StatusPodmiotuEwid.solectwo; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.panstwowaOsobaPrawnaLubJednoosobowaSpolkaSkarbuPanstwa : { return EGiB2.EGB_StatusPodmiotuEwid.panstwowaOsobaPrawnaLubJednoosobowaSpolkaSkarbuPanstwa; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.panstwoweGospodarstwoLesneLasyPanstwowe : { return EGiB2.EGB_StatusPodmiotuEwid.panstwoweGospodarstwoLesneLasyPanstwowe; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.agencjaNieruchomosciRolnych : { return EGiB2.EGB_StatusPodmiotuEwid.krajowyOsrodekWsparciaRolnictwa; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.agencjaMieniaWojskowego : { return EGiB2.EGB_StatusPodmiotuEwid.agencjaMieniaWojskowego; }
                 // The older value maps to the same newer member as the non-older form on the line
                 // above, so the two become indistinguishable after conversion.
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.bankTerenowyDawny : { return EGiB2.EGB_StatusPodmiotuEwid.bankTerenowy; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.gminaDawna2 : { return EGiB2.EGB_StatusPodmiotuEwid.gminaDawna2; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.gminaDawnaProv2 : { return EGiB2.EGB_StatusPodmiotuEwid.gminaDawnaProv2; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.gminaDawnaProv4 : { return EGiB2.EGB_StatusPodmiotuEwid.gminaDawnaProv4; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.gminaProp2 : { return EGiB2.EGB_StatusPodmiotuEwid.gminaProp2; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.gminaProp3 : { return EGiB2.EGB_StatusPodmiotuEwid.gminaProp3; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.gminaPropProv2 : { return EGiB2.EGB_StatusPodmiotuEwid.gminaPropProv2; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.gminaPropProv3 : { return EGiB2.EGB_StatusPodmiotuEwid.gminaPropProv3; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.gminySpoz : { return EGiB2.EGB_StatusPodmiotuEwid.adminMajatkuSkarbuPanstwaDawny3; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.wojskowaAgencjaMieszkaniowa : { return EGiB2.EGB_StatusPodmiotuEwid.agencjaMieniaWojskowego; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.panstwowaJednostkaOrganizacyjnaBezOsobowosciPrawnej : { return EGiB2.EGB_StatusPodmiotuEwid.panstwowaJednostkaOrganizacyjnaBezOsobowosciPrawnej; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.gminnaJednostkaOrganizacyjnaBezOsobowosciPrawnej : { return EGiB2.EGB_StatusPodmiotuEwid.gminnaJednostkaOrganizacyjnaBezOsobowosciPrawnej; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.powiatowaJednostkaOrganizacyjnaBezOsobowosciPrawnej : { return EGiB2.EGB_StatusPodmiotuEwid.powiatowaJednostkaOrganizacyjnaBezOsobowosciPrawnej; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.wojewodzkaJednostkaOrganizacyjnaBezOsobowosciPrawnej : { return EGiB2.EGB_StatusPodmiotuEwid.wojewodzkaJednostkaOrganizacyjnaBezOsobowosciPrawnej; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.gminnaOsobaPrawnaLubJednoosobowaSpolkaGminy : { return EGiB2.EGB_StatusPodmiotuEwid.gminnaOsobaPrawnaLubJednoosobowaSpolkaGminy; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.powiatowaOsobaPrawnaLubJednoosobowaSpolkaPowiatu : { return EGiB2.EGB_StatusPodmiotuEwid.powiatowaOsobaPrawnaLubJednoosobowaSpolkaPowiatu; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.wojewodzkaOsobaPrawnaLubJednoosobowaSpolkaWojewodztwa : { return EGiB2.EGB_StatusPodmiotuEwid.wojewodzkaOsobaPrawnaLubJednoosobowaSpolkaWojewodztwa; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.ministerSkarbuPanstwa : { return EGiB2.EGB_StatusPodmiotuEwid.skarbPanstwa; }
                 // These older values are deliberately mapped to newer members with different
                 // names, not to a same-named counterpart; keep this pairing when editing, because
                 // the lines look like copy slips but define the output.
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.kosciolWyzDawny : { return EGiB2.EGB_StatusPodmiotuEwid.spoldiellniaProv3; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.kosciolWyzDawnyProv2 : { return EGiB2.EGB_StatusPodmiotuEwid.adminMajatkuSkarbuPanstwaDawnyProv2; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.kosciolWyzDawnyProv3 : { return EGiB2.EGB_StatusPodmiotuEwid.spoldiellniaProv3; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.poz : { return EGiB2.EGB_StatusPodmiotuEwid.spoldiellniaProv2; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.rolDRGD : { return EGiB2.EGB_StatusPodmiotuEwid.rolDRGD; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.roloot : { return EGiB2.EGB_StatusPodmiotuEwid.roloot; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.rzadDawny : { return EGiB2.EGB_StatusPodmiotuEwid.rzadDawny; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.rzadProv3 : { return EGiB2.EGB_StatusPodmiotuEwid.rzadProv3; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.rzadProv4 : { return EGiB2.EGB_StatusPodmiotuEwid.rzadProv4; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.skarbPansDawny : { return EGiB2.EGB_StatusPodmiotuEwid.skarbPansDawny; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.skarbPansDawnyProv3 : { return EGiB2.EGB_StatusPodmiotuEwid.skarbPansDawnyProv3; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.skarbPansDawnyProv4 : { return EGiB2.EGB_StatusPodmiotuEwid.skarbPansDawnyProv4; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.sp : { return EGiB2.EGB_StatusPodmiotuEwid.sp; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.spoldiellnia : { return EGiB2.EGB_StatusPodmiotuEwid.spoldiellnia; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.spoldiellniaDawna : { return EGiB2.EGB_StatusPodmiotuEwid.spoldiellniaDawna; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.spoldiellniaDawnaProv2 : { return EGiB2.EGB_StatusPodmiotuEwid.spoldiellniaDawnaProv2; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.spoldiellniaDawnaProv3 : { return EGiB2.EGB_StatusPodmiotuEwid.spoldiellniaDawnaProv3; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.spoldiellniaProv2 : { return EGiB2.EGB_StatusPodmiotuEwid.spoldiellniaProv2; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.spoldiellniaProv3 : { return EGiB2.EGB_StatusPodmiotuEwid.spoldiellniaProv3; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.spoldiellniaRolnicza : { return EGiB2.EGB_StatusPodmiotuEwid.spoldiellniaRolnicza; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.spoldzielnia3 : { return EGiB2.EGB_StatusPodmiotuEwid.spoldielnia3; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.spoldzielnia4 : { return EGiB2.EGB_StatusPodmiotuEwid.spoldielnia4; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.spoldzielnia4Provide : { return EGiB2.EGB_StatusPodmiotuEwid.spoldzielnia4Provide; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.spoldzielniaDawna : { return EGiB2.EGB_StatusPodmiotuEwid.spoldzielniaDawna; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.spolka : { return EGiB2.EGB_StatusPodmiotuEwid.spolka; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.staremiasto : { return EGiB2.EGB_StatusPodmiotuEwid.staremiasto; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.stoz : { return EGiB2.EGB_StatusPodmiotuEwid.stoz; }
-                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.stowarzReformDawnyProv4 : { return EGiB2.EGB_StatusPodmiotuEwid.stowarzReformDawnyProv4; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.starosta : { return EGiB2.EGB_StatusPodmiotuEwid.powiat; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.wojtBurmistrzPrezydentMiasta : { return EGiB2.EGB_StatusPodmiotuEwid.gminaLubZwiazekMiedzygminny; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.zarzadPowiatu : { return EGiB2.EGB_StatusPodmiotuEwid.powiat; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.zarzadWojewodztwa : { return EGiB2.EGB_StatusPodmiotuEwid.wojewodztwo; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.spoldzielniaMieszkaniowa : { return EGiB2.EGB_StatusPodmiotuEwid.spoldzielniaMieszkaniowa; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.spoldzielniaLubZwiazekSpoldzielni : { return EGiB2.EGB_StatusPodmiotuEwid.spoldzielniaLubZwiazekSpoldzielni; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.kosciolyLubZwiazkiWyznaniowe : { return EGiB2.EGB_StatusPodmiotuEwid.kosciolyLubZwiazkiWyznaniowe; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.spolkaHandlowaNieBedacaCudzoziemcem : { return EGiB2.EGB_StatusPodmiotuEwid.spolkaHandlowaNieBedacaCudzoziemcem; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.spolkaHandlowaBedacaCudzoziemcem : { return EGiB2.EGB_StatusPodmiotuEwid.spolkaHandlowaBedacaCudzoziemcem; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.osobaPrawnaInnaNizSpolkaHandlowaBedacaCudzoziemcem : { return EGiB2.EGB_StatusPodmiotuEwid.osobaPrawnaInnaNizSpolkaHandlowaBedacaCudzoziemcem; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.partiaPolityczna : { return EGiB2.EGB_StatusPodmiotuEwid.partiaPolityczna; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.stowarzyszenie : { return EGiB2.EGB_StatusPodmiotuEwid.stowarzyszenie; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.jednOrganizacyjnaNieBedacaOsobaPrawnaZeZdolnosciaPrawna : { return EGiB2.EGB_StatusPodmiotuEwid.jednOrganizacyjnaNieBedacaOsobaPrawnaZeZdolnosciaPrawna; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.podmiotyPozostajaceWeWspolwlasnosciLacznej : { return EGiB2.EGB_StatusPodmiotuEwid.podmiotyPozostajaceWeWspolwlasnosciLacznej; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.spolkaCywilna : { return EGiB2.EGB_StatusPodmiotuEwid.spolkaCywilna; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.malzenstwoObywateliPolskich : { return EGiB2.EGB_StatusPodmiotuEwid.malzenstwoObywateliPolskich; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.malzenstwoJedenCudzoziemiec : { return EGiB2.EGB_StatusPodmiotuEwid.malzenstwoObywatelaPolskiICudzoziemca; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.wojewodztwo : { return EGiB2.EGB_StatusPodmiotuEwid.wojewodztwo; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.powiat : { return EGiB2.EGB_StatusPodmiotuEwid.powiat; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.spoldzielniaRolnicza : { return EGiB2.EGB_StatusPodmiotuEwid.spoldzielniaRolnicza; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.wlascicielNieustalony : { return EGiB2.EGB_StatusPodmiotuEwid.wlascicielNieustalony; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.wspolnotaGruntowa : { return EGiB2.EGB_StatusPodmiotuEwid.wspolnotaGruntowa; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.ministerGospodarkiMorskiej : { return EGiB2.EGB_StatusPodmiotuEwid.ministerGospodarkiMorskiej; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.prezesKrajowegoZarzaduGospodarkiWodnej : { return EGiB2.EGB_StatusPodmiotuEwid.panstwoweGospodarstwoWodneWodyPolskie; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.generalnyDyrektorDrogKrajowychIAutostrad : { return EGiB2.EGB_StatusPodmiotuEwid.generalnaDyrekcjaDrogKrajowychIAutostrad; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.dyrektorParkuNarodowego : { return EGiB2.EGB_StatusPodmiotuEwid.parkNarodowy; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.marszalekWojewodztwa : { return EGiB2.EGB_StatusPodmiotuEwid.marszalekWojewodztwa; }
+                case EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.inne : { return EGiB2.EGB_StatusPodmiotuEwid.inne; }
             }
             return null;
         }
@@ -228,14 +228,14 @@ namespace Bdot500Conversion
         {
             switch (c)
             {
-                case EGiB.PodstawaPrawna.EGB_RodzajPrawa.udzwlas : { return EGiB2.EGB_RodzajPrawa.udzwlas; }
-                case EGiB.PodstawaPrawna.EGB_RodzajPrawa.udzwuzytwiecz : { return EGiB2.EGB_RodzajPrawa.udzwuzytwiecz; }
-                // Three older right kinds become udzwlas and two become udzwuzytwiecz, so the
+                case EGiB.PodstawaPrawna.EGB_RodzajPrawa.wlasnosc : { return EGiB2.EGB_RodzajPrawa.wlasnosc; }
+                case EGiB.PodstawaPrawna.EGB_RodzajPrawa.wladanieSamoistne : { return EGiB2.EGB_RodzajPrawa.wladanieSamoistne; }
+                // Three older right kinds become wlasnosc and two become wladanieSamoistne, so the
                 // newer model holds only those two values for this input. Unlisted values and null
                 // give null.
-                case EGiB.PodstawaPrawna.EGB_RodzajPrawa.udzwuzytwiecz_izba_rolnicza : { return EGiB2.EGB_RodzajPrawa.udzwlas; }
-                case EGiB.PodstawaPrawna.EGB_RodzajPrawa.udzwuzytwiecz_sp_wsp_mieszkaniowa : { return EGiB2.EGB_RodzajPrawa.udzwuzytwiecz; }
-                case EGiB.PodstawaPrawna.EGB_RodzajPrawa.wlasnosc : { return EGiB2.EGB_RodzajPrawa.udzwlas; }
+                case EGiB.PodstawaPrawna.EGB_RodzajPrawa.udzialWeWspolnocieGruntowej : { return EGiB2.EGB_RodzajPrawa.wlasnosc; }
+                case EGiB.PodstawaPrawna.EGB_RodzajPrawa.nieustalonaWlasnosc : { return EGiB2.EGB_RodzajPrawa.wladanieSamoistne; }
+                case EGiB.PodstawaPrawna.EGB_RodzajPrawa.wspolnotaGruntowa : { return EGiB2.EGB_RodzajPrawa.wlasnosc; }
             }
             return null;
         }

@@ -33,8 +33,8 @@ namespace Bdot500Conversion {
       var operats = state.OperatTechniczny2;
       var creationChange = state.PodstawaUtworzeniaWersjiObiektu;
       var deletionChange = state.PodstawaUsunieciaObiektu;
-      // The explicit cast throws if the converter returns geometry that is not a.F.
-      var geometry = (global::a.F)GeometryConverter.ToGeometry(c.Geometria);
+      // The explicit cast throws if the converter returns geometry that is not a PolygonSurface.
+      var geometry = (Temporal.PolygonSurface)GeometryConverter.ToGeometry(c.Geometria);
       var contourId = c.IdKonturu;
       var landUse = ConvertAccuracyConditionStatus(c.Ozu);
       var soilClass = ConvertAccuracyConditionStatus(c.Ozk);
@@ -94,7 +94,7 @@ namespace Bdot500Conversion {
       var creationChange = state.PodstawaUtworzeniaWersjiObiektu;
       var deletionChange = state.PodstawaUsunieciaObiektu;
       // Each linked land unit is turned into a reference through the shared converter cache.
-      return new(id, start, versionStart, c.IdJednostkiRejestrowej, group, new(c.JRGZwiazanaZJRB.ConvertAll(ConverterCache.Instance.ToRegisterLandBuildingsRef)), district, versionEnd, end, documents, operats, creationChange, deletionChange);
+      return new(id, start, versionStart, c.IdJednostkiRejestrowej, group, new(c.JRGZwiazanaZJRB.ConvertAll(ToRegisterLandBuildingsRef)), district, versionEnd, end, documents, operats, creationChange, deletionChange);
     }
 
     public static EGB_JednostkaRejestrowaLokali MapPremisesRegistryUnit(GMLLib.EGiB.PrawaDoNieruchomosci.EGB_JednostkaRejestrowaLokali c)
@@ -130,8 +130,8 @@ namespace Bdot500Conversion {
       var shareDenominator = c.MianownikUdzialuWNieruchomosciWspolnej is long denominator ? (int?) denominator : default;
       // Land units and common-property buildings are converted through the shared cache, one
       // reference per source entry, preserving source order.
-      var landUnits = new ReferenceList<EGB_JednostkaRejestrowaLokali, EGB_JednostkaRejestrowaGruntow>(c.JRGZwiazanaZJRL.ConvertAll(ConverterCache.Instance.ToRegisterLandPremisesRef));
-      var commonBuildings = new ReferenceList<EGB_JednostkaRejestrowaLokali, EGB_Budynek>(c.NieruchomoscWspolnaDlaLokalu.ConvertAll(ConverterCache.Instance.ToPremisesRegisterBuildingRef));
+      var landUnits = new ReferenceList<EGB_JednostkaRejestrowaLokali, EGB_JednostkaRejestrowaGruntow>(c.JRGZwiazanaZJRL.ConvertAll(ToRegisterLandPremisesRef));
+      var commonBuildings = new ReferenceList<EGB_JednostkaRejestrowaLokali, EGB_Budynek>(c.NieruchomoscWspolnaDlaLokalu.ConvertAll(ToPremisesRegisterBuildingRef));
       return new(id, start, versionStart, unitId, unitGroup, shareNumerator, shareDenominator, landUnits, district, versionEnd, end, documents, operats, creationChange, deletionChange, commonBuildings);
     }
 
@@ -200,9 +200,9 @@ namespace Bdot500Conversion {
       var creationChange = state.PodstawaUtworzeniaWersjiObiektu;
       var deletionChange = state.PodstawaUsunieciaObiektu;
       var locality = c.Miejscowosc;
-      // Address geometry is cast to a.G, while contours and parcels cast to a.F; the cast throws
+      // Address geometry is cast to Point, while contours and parcels cast to PolygonSurface; the cast throws
       // if the converter returns another geometry type.
-      var geometry = (global::a.G)GeometryConverter.ToGeometry(c.Geometria);
+      var geometry = (Temporal.Point)GeometryConverter.ToGeometry(c.Geometria);
       var localityTeryt = c.TerytMiejscowosci;
       var street = c.Ulica;
       var streetTeryt = c.TerytUlicy;
@@ -233,10 +233,10 @@ namespace Bdot500Conversion {
       // The registered area goes through the area converter instead of being copied as is.
       var area = GeometryConverter.ConvertArea(c.PowierzchniaEwidencyjna);
       var areaAccuracy = ConvertAccuracyConditionStatus(c.InformacjaODokladnReprezentacjiPola);
-      var geometry = (global::a.F)GeometryConverter.ToGeometry(c.Geometria);
-      var landUseClasses = new List<EGB_Klasouzytek>(c.KlasouzytekWGranicachDzialki.ConvertAll(ConverterCache.Instance.ToLandUseClass));
-      var boundaryPoints = new ReferenceList<EGB_DzialkaEwidencyjna, EGB_PunktGraniczny>(c.PunktGranicyDzialki.ConvertAll(ConverterCache.Instance.ToPlotPointRef));
-      var addresses = new ReferenceList<EGB_DzialkaEwidencyjna, EGB_AdresNieruchomosci>(c.AdresDzialki.ConvertAll(ConverterCache.Instance.ToPlotAddressRef));
+      var geometry = (Temporal.PolygonSurface)GeometryConverter.ToGeometry(c.Geometria);
+      var landUseClasses = new List<EGB_Klasouzytek>(c.KlasouzytekWGranicachDzialki.ConvertAll(ToLandUseClass));
+      var boundaryPoints = new ReferenceList<EGB_DzialkaEwidencyjna, EGB_PunktGraniczny>(c.PunktGranicyDzialki.ConvertAll(ToPlotPointRef));
+      var addresses = new ReferenceList<EGB_DzialkaEwidencyjna, EGB_AdresNieruchomosci>(c.AdresDzialki.ConvertAll(ToPlotAddressRef));
       // Electronic land-register numbers come first, then the older numbers, in one list;
       // duplicates across the two sources are kept, and both sequences must be non-null for the
       // spread to succeed.

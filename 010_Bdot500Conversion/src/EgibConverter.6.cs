@@ -5,7 +5,7 @@ namespace Bdot500Conversion
         /// <summary>
         /// Maps a group subject from the older schema to the newer one. Shared lifecycle data comes
         /// from MapGeneralObject; names, REGON and member links are copied, and every member list
-        /// is converted entry by entry into references through ConverterCache.
+        /// is converted entry by entry into references through the reference builders.
         /// </summary>
         public static GMLLib2.EGiB.EGB_PodmiotGrupowy ToGroupEntity(GMLLib.EGiB.DanePodmiotowe.EGB_PodmiotGrupowy source)
         {
@@ -37,9 +37,9 @@ namespace Bdot500Conversion
                 source.NazwaPelna,
                 source.NazwaSkrocona,
                 source.Regon,
-                new GMLLib2.GML.ReferenceList<GMLLib2.EGiB.EGB_PodmiotGrupowy, GMLLib2.EGiB.EGB_Instytucja>(source.Instytucja.ConvertAll(ConverterCache.Instance.ToGroupInstitutionRef)),
-                new GMLLib2.GML.ReferenceList<GMLLib2.EGiB.EGB_PodmiotGrupowy, GMLLib2.EGiB.EGB_OsobaFizyczna>(source.OsobaFizyczna4.ConvertAll(ConverterCache.Instance.ToGroupPersonRef)),
-                new GMLLib2.GML.ReferenceList<GMLLib2.EGiB.EGB_PodmiotGrupowy, GMLLib2.EGiB.EGB_Malzenstwo>(source.Malzenstwo3.ConvertAll(ConverterCache.Instance.ToGroupMarriageRef)),
+                new GMLLib2.GML.ReferenceList<GMLLib2.EGiB.EGB_PodmiotGrupowy, GMLLib2.EGiB.EGB_Instytucja>(source.Instytucja.ConvertAll(ToGroupInstitutionRef)),
+                new GMLLib2.GML.ReferenceList<GMLLib2.EGiB.EGB_PodmiotGrupowy, GMLLib2.EGiB.EGB_OsobaFizyczna>(source.OsobaFizyczna4.ConvertAll(ToGroupPersonRef)),
+                new GMLLib2.GML.ReferenceList<GMLLib2.EGiB.EGB_PodmiotGrupowy, GMLLib2.EGiB.EGB_Malzenstwo>(source.Malzenstwo3.ConvertAll(ToGroupMarriageRef)),
                 addressRef
             );
         }
@@ -73,7 +73,7 @@ namespace Bdot500Conversion
                 communityRef,
                 null,
                 null,
-                new GMLLib2.GML.ReferenceList<GMLLib2.EGiB.EGB_WspolnotaGruntowa, GMLLib2.EGiB.EGB_OsobaFizyczna>(source.OsobaFizyczna1.ConvertAll(ConverterCache.Instance.ToCommonOwnerPersonRef))
+                new GMLLib2.GML.ReferenceList<GMLLib2.EGiB.EGB_WspolnotaGruntowa, GMLLib2.EGiB.EGB_OsobaFizyczna>(source.OsobaFizyczna1.ConvertAll(ToCommonOwnerPersonRef))
             );
         }
 

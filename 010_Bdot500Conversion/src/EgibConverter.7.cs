@@ -17,7 +17,7 @@ namespace Bdot500Conversion
 		public static GMLLib2.EGiB.PrezentacjaGraficzna BuildPresentation(GMLLib.ModelPodstawowy.KR_ObiektKarto cartoObject) =>
 			new GMLLib2.EGiB.PrezentacjaGraficzna(
 				cartoObject.GmlId,
-				MapObjectReference(cartoObject.ObiektPrzedstawiany),
+				MapObjectReferences(cartoObject.ObiektPrzedstawiany),
 				cartoObject.KodKarto,
 				cartoObject?.Geom?.Select(ms => ToModelGeometry(ms)).ToList(),
 				cartoObject?.KatObrotu * (1 / 360d * 2 * Math.PI),
@@ -99,7 +99,7 @@ namespace Bdot500Conversion
 		/// Geometry goes through GeometryConverter so that every converted object shares one
 		/// geometry mapping.
 		/// </summary>
-		private static GeometryData ToModelGeometry(GMLLib.GML.Geometry.GM_Object source) => GeometryConverter.ToGeometry(source);
+		private static App.Geometry.Geometry2 ToModelGeometry(GMLLib.GML.Geometry.GM_Object source) => GeometryConverter.ToGeometry(source);
 		/// <summary>
 		/// Labels go through MapLabel, and BuildPresentation calls this once per entry of Etykieta.
 		/// </summary>

@@ -27,29 +27,30 @@ namespace Bdot500Conversion
 		{
 			switch (c)
 			{
-				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.AktNotarialny: return GMLLib2.EGiB.EGB_RodzajDokumentu.AktNotarialny;
-				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.DokumentBankowy: return GMLLib2.EGiB.EGB_RodzajDokumentu.DokumentBankowy;
-				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.DokumentFinansowyOswiadczenie: return GMLLib2.EGiB.EGB_RodzajDokumentu.DokumentFinansowyOswiadczenie;
-				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.DokumentScaleniaPodzialu: return GMLLib2.EGiB.EGB_RodzajDokumentu.DokumentScaleniaPodzialu;
-				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.ExpertyzaTechniczna: return GMLLib2.EGiB.EGB_RodzajDokumentu.ExpertyzaTechniczna;
-				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.FormularzGeodezyjny: return GMLLib2.EGiB.EGB_RodzajDokumentu.FormularzGeodezyjny;
-				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.ObwieszczenieNormalizacyjne: return GMLLib2.EGiB.EGB_RodzajDokumentu.ObwieszczenieNormalizacyjne;
-				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.PostanowienieSadowe: return GMLLib2.EGiB.EGB_RodzajDokumentu.PostanowienieSadowe;
-				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.RuchLandRejestracji: return GMLLib2.EGiB.EGB_RodzajDokumentu.RuchLandRejestracji;
-				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.RuchLandWpisGranicy: return GMLLib2.EGiB.EGB_RodzajDokumentu.RuchLandWpisGranicy;
-				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.SprawozdanieZWykonania: return GMLLib2.EGiB.EGB_RodzajDokumentu.SprawozdanieZWykonania;
-				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.UstalenieWskazowZastabilizowaniemPunktu: return GMLLib2.EGiB.EGB_RodzajDokumentu.UstalenieWskazowZastabilizowaniemPunktu;
-				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.WierszBazodanowy: return GMLLib2.EGiB.EGB_RodzajDokumentu.WierszBazodanowy;
-				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.ZawiadomienieOZaliczeniuDoEwidencji: return GMLLib2.EGiB.EGB_RodzajDokumentu.ZawiadomienieOZaliczeniuDoEwidencji;
-				// KartaWegla has no counterpart of its own and shares the AktNotarialny target.
+				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.umowaAktNotarialny: return GMLLib2.EGiB.EGB_RodzajDokumentu.umowaAktNotarialny;
+				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.aktWlasnosciZiemi: return GMLLib2.EGiB.EGB_RodzajDokumentu.aktWlasnosciZiemi;
+				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.decyzjaAdminInnaNizAWZ: return GMLLib2.EGiB.EGB_RodzajDokumentu.decyzjaAdminInnaNizAWZ;
+				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.orzeczenieSaduPostanowienieWyrok: return GMLLib2.EGiB.EGB_RodzajDokumentu.orzeczenieSaduPostanowienieWyrok;
+				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.wyciagOdpisZKsiegiWieczystej: return GMLLib2.EGiB.EGB_RodzajDokumentu.wyciagOdpisZKsiegiWieczystej;
+				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.wyciagOdpisZKsiegiHipotecznej: return GMLLib2.EGiB.EGB_RodzajDokumentu.wyciagOdpisZKsiegiHipotecznej;
+				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.odpisAktKWLubZbioruDokumentu: return GMLLib2.EGiB.EGB_RodzajDokumentu.odpisAktKWLubZbioruDokumentu;
+				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.zawiadomienieZWydzialuKW: return GMLLib2.EGiB.EGB_RodzajDokumentu.zawiadomienieZWydzialuKW;
+				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.wniosekWSprawieZmiany: return GMLLib2.EGiB.EGB_RodzajDokumentu.wniosekWSprawieZmiany;
+				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.wyciagZDokumentacjiBudowyBudynku: return GMLLib2.EGiB.EGB_RodzajDokumentu.wyciagZDokumentacjiBudowyBudynku;
+				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.protokol: return GMLLib2.EGiB.EGB_RodzajDokumentu.protokol;
+				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.ustawa: return GMLLib2.EGiB.EGB_RodzajDokumentu.ustawa;
+				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.rozporzadzenie: return GMLLib2.EGiB.EGB_RodzajDokumentu.rozporzadzenie;
+				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.uchwala: return GMLLib2.EGiB.EGB_RodzajDokumentu.uchwala;
+				// umowaDzierzawy has no counterpart of its own and shares the umowaAktNotarialny target.
 				// Two source values therefore become one, and the original cannot be recovered
 				// from the converted record.
-				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.KartaWegla: return GMLLib2.EGiB.EGB_RodzajDokumentu.AktNotarialny;
-				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.DokumentKsiegiWieczystej: return GMLLib2.EGiB.EGB_RodzajDokumentu.DokumentKsiegiWieczystej;
-				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.DzialkaEwidencyjna: return GMLLib2.EGiB.EGB_RodzajDokumentu.DzialkaEwidencyjna;
-				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.Budynek: return GMLLib2.EGiB.EGB_RodzajDokumentu.Budynek;
-				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.Lokal: return GMLLib2.EGiB.EGB_RodzajDokumentu.Lokal;
-				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.InnyDokument: return GMLLib2.EGiB.EGB_RodzajDokumentu.InnyDokument;
+				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.umowaDzierzawy: return GMLLib2.EGiB.EGB_RodzajDokumentu.umowaAktNotarialny;
+				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.zarzadzenie: return GMLLib2.EGiB.EGB_RodzajDokumentu.zarzadzenie;
+				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.odpisWyciagZInnegoRejestruPublicznego: return GMLLib2.EGiB.EGB_RodzajDokumentu.odpisWyciagZInnegoRejestruPublicznego;
+				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.pelnomocnictwo: return GMLLib2.EGiB.EGB_RodzajDokumentu.pelnomocnictwo;
+				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.innyDokument: return GMLLib2.EGiB.EGB_RodzajDokumentu.innyDokument;
+				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.dokArchitektoniczoBud: return GMLLib2.EGiB.EGB_RodzajDokumentu.dokArchitektoniczoBud;
+				case GMLLib.ModelPodstawowy.DC_RodzajDokumentu.dokPlanistyczny: return GMLLib2.EGiB.EGB_RodzajDokumentu.dokPlanistyczny;
 			}
 			// Null input, and any source value without a case, yield null. The result does not
 			// default to InnyDokument.
@@ -61,13 +62,13 @@ namespace Bdot500Conversion
 			if (c == null) return null;
 			switch (c)
 			{
-				case GMLLib.EGiB.PunktGraniczny.EGB_BladPolozeniaWzgledemOsnowy.WieszczaSieOni:
-				case GMLLib.EGiB.PunktGraniczny.EGB_BladPolozeniaWzgledemOsnowy.MiejscaPoLozone: return GMLLib2.EGiB.EGB_SpelnienieWarunkowDokladnosciowych.Spelnione;
+				case GMLLib.EGiB.PunktGraniczny.EGB_BladPolozeniaWzgledemOsnowy.BPP_0_00_0_10:
+				case GMLLib.EGiB.PunktGraniczny.EGB_BladPolozeniaWzgledemOsnowy.BPP_0_11_0_30: return GMLLib2.EGiB.EGB_SpelnienieWarunkowDokladnosciowych.spelnia;
 			}
-			// Every non-null value not listed above becomes NieSpelnione. That includes any member
+			// Every non-null value not listed above becomes niespelnia. That includes any member
 			// added to the source enum later, so a new member needs a case here if it should count
-			// as Spelnione.
-			return GMLLib2.EGiB.EGB_SpelnienieWarunkowDokladnosciowych.NieSpelnione;
+			// as spelnia.
+			return GMLLib2.EGiB.EGB_SpelnienieWarunkowDokladnosciowych.niespelnia;
 		}
 		/// <summary>
 		/// Null in gives null out. Every non-null value gives exactly one of two acquisition
@@ -78,15 +79,14 @@ namespace Bdot500Conversion
 			if (c == null) return null;
 			switch (c)
 			{
-				case GMLLib.EGiB.PunktGraniczny.EGB_ZrodloDanychZRD.DoSurowki:
-				case GMLLib.EGiB.PunktGraniczny.EGB_ZrodloDanychZRD.W_domu_wzyscy_tanczyliscie:
-				case GMLLib.EGiB.PunktGraniczny.EGB_ZrodloDanychZRD.Z_doliny:
-				case GMLLib.EGiB.PunktGraniczny.EGB_ZrodloDanychZRD.Zielonykonik:
-				case GMLLib.EGiB.PunktGraniczny.EGB_ZrodloDanychZRD.X_y:	return GMLLib2.EGiB.EGB_SposobPozyskania.Pomiar;
+				case GMLLib.EGiB.PunktGraniczny.EGB_ZrodloDanychZRD.ZRD1:
+				case GMLLib.EGiB.PunktGraniczny.EGB_ZrodloDanychZRD.ZRD3:
+				case GMLLib.EGiB.PunktGraniczny.EGB_ZrodloDanychZRD.ZRD5:
+				case GMLLib.EGiB.PunktGraniczny.EGB_ZrodloDanychZRD.ZRD6:	return GMLLib2.EGiB.EGB_SposobPozyskania.ustalony;
 			}
-			// Every non-null value not listed above becomes Numeryczny. Only the five listed
-			// values give Pomiar, and a new source member lands here unless it gets a case.
-			return GMLLib2.EGiB.EGB_SposobPozyskania.Numeryczny;
+			// Every non-null value not listed above becomes nieustalony. Only the four listed
+			// values give ustalony, and a new source member lands here unless it gets a case.
+			return GMLLib2.EGiB.EGB_SposobPozyskania.nieustalony;
 		}
 		public static GMLLib2.EGiB.EGB_KodStabilizacji? ConvertAccuracyConditionStatus(GMLLib.EGiB.PunktGraniczny.EGB_KodStabilizacji? c)
 		{
@@ -105,122 +105,122 @@ namespace Bdot500Conversion
 		{
 			switch (c)
 			{
-				case GMLLib.EGiB.PodstawaPrawna.EGB_GrupaRej.ObwarowanieGranicy:return GMLLib2.EGiB.EGB_GrupaRej.ObwarowanieGranicy;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_GrupaRej.PowierzchniaEwidencyjnaJednostekEwidencyjnych: return GMLLib2.EGiB.EGB_GrupaRej.PowierzchniaEwidencyjnaJednostekEwidencyjnych;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_GrupaRej.ProstaWynikowa: return GMLLib2.EGiB.EGB_GrupaRej.ProstaWynikowa;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_GrupaRej.panstwowaOsobaPrawna:return GMLLib2.EGiB.EGB_GrupaRej.panstwowaOsobaPrawna;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_GrupaRej.kosciolIZwiazekWyznaniowy: return GMLLib2.EGiB.EGB_GrupaRej.kosciolyIZwiazkiWyznaniowe;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_GrupaRej.wspolnotaGruntowa: return GMLLib2.EGiB.EGB_GrupaRej.wspolnotaGruntowa;
 			}
 			return null;
 		}
 		/// <summary>
 		/// This overload takes a subgroup but returns the group enum. Several subgroups share each
-		/// target, so the subgroup detail is dropped. Mapa and Ortofotomapa, for example, both
-		/// become MapaZasadnicza.
+		/// target, so the subgroup detail is dropped. agencjaNieruchomRolnych and lasPanstwowy, for example, both
+		/// become skarbPanstwa.
 		/// </summary>
 		public static GMLLib2.EGiB.EGB_GrupaRej? ConvertAccuracyConditionStatus(GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej? c)
 		{
 			switch (c)
 			{
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.AktWyjasnieniaGranic: return GMLLib2.EGiB.EGB_GrupaRej.MapaZasadnicza;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.KalkulacjaPowierzchni: return GMLLib2.EGiB.EGB_GrupaRej.MapaZasadnicza;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.Mapa: return GMLLib2.EGiB.EGB_GrupaRej.MapaZasadnicza;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.MapaPodzialuNieruchomosci: return GMLLib2.EGiB.EGB_GrupaRej.MapaZasadnicza;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.MapaZewidencjaGruntowIBudynkow:return GMLLib2.EGiB.EGB_GrupaRej.MapaZasadnicza;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.ObliczeniaPowierzchni: return GMLLib2.EGiB.EGB_GrupaRej.MapaZasadnicza;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.OpisSytuacyjnoWysokosciowy: return GMLLib2.EGiB.EGB_GrupaRej.MapaZasadnicza;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.Ortofotomapa: return GMLLib2.EGiB.EGB_GrupaRej.MapaZasadnicza;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.PlanSyruacyjnyNieruchomisci: return GMLLib2.EGiB.EGB_GrupaRej.GruntyRolneILesne;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.SzkicGranic: return GMLLib2.EGiB.EGB_GrupaRej.GruntyRolneILesne;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.SzkicPolowy: return GMLLib2.EGiB.EGB_GrupaRej.GruntyRolneILesne;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.SzkicSytuacyjny: return GMLLib2.EGiB.EGB_GrupaRej.GruntyRolneILesne;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.WyjasnienieTozsamosciGranic: return GMLLib2.EGiB.EGB_GrupaRej.KsiegaArchiwalna;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.ZalaczniGraficznyPWG: return GMLLib2.EGiB.EGB_GrupaRej.KsiegaArchiwalna;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.ZalacznikKartograficzny: return GMLLib2.EGiB.EGB_GrupaRej.KsiegaArchiwalna;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.Zalegalizowany: return GMLLib2.EGiB.EGB_GrupaRej.RejestrPodzialowInformacji;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.ZalegalizowanyFragmentRoboczo: return GMLLib2.EGiB.EGB_GrupaRej.RejestrPodzialowInformacji;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.Mozaika: return GMLLib2.EGiB.EGB_GrupaRej.RejestrPodzialowInformacji;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.ObliczeniaFragmenty: return GMLLib2.EGiB.EGB_GrupaRej.RejestrPodzialowInformacji;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.ObliczeniaOpracowan: return GMLLib2.EGiB.EGB_GrupaRej.ObrzedyGruntowe;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.ObliczeniaOperatu: return GMLLib2.EGiB.EGB_GrupaRej.ObrzedyGruntowe;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.ObliczeniaUsytuowaniaBudynkow: return GMLLib2.EGiB.EGB_GrupaRej.ObrzedyGruntowe;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.ObliczeniaWielkosciIPolozeniaBudynkow: return GMLLib2.EGiB.EGB_GrupaRej.DziennikPomiarow;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.ODDLZ: return GMLLib2.EGiB.EGB_GrupaRej.DziennikPomiarow;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.Swiadectwo: return GMLLib2.EGiB.EGB_GrupaRej.RejestrPracGeodezyjnychIKartograficznych;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.Wieza: return GMLLib2.EGiB.EGB_GrupaRej.RejestrPracGeodezyjnychIKartograficznych;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.WyrysGranic: return GMLLib2.EGiB.EGB_GrupaRej.RejestrPracGeodezyjnychIKartograficznych;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.WyrysKomasacji: return GMLLib2.EGiB.EGB_GrupaRej.Grupa11;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.WyrysMiezowania1982r: return GMLLib2.EGiB.EGB_GrupaRej.Grupa11;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.WyrysMiezowania1996r: return GMLLib2.EGiB.EGB_GrupaRej.Grupa11;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.WyrysPrzekroju: return GMLLib2.EGiB.EGB_GrupaRej.Grupa12;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.WyrysRoznicowy: return GMLLib2.EGiB.EGB_GrupaRej.Grupa12;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.WyrysSytuacyjnyPozostalosciCiekuwod: return GMLLib2.EGiB.EGB_GrupaRej.Grupa12;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.WyrysWartoscPowierzchni: return GMLLib2.EGiB.EGB_GrupaRej.Grupa12;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.WyrysZGruntow: return GMLLib2.EGiB.EGB_GrupaRej.Grupa13;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.WzorWando: return GMLLib2.EGiB.EGB_GrupaRej.Grupa13;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.ZapisBonitacyjny: return GMLLib2.EGiB.EGB_GrupaRej.Grupa13;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.ZapisDoJOPolygon: return GMLLib2.EGiB.EGB_GrupaRej.Grupa14;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.ZapisPowierzchni: return GMLLib2.EGiB.EGB_GrupaRej.Grupa14;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.ZapisSM1: return GMLLib2.EGiB.EGB_GrupaRej.Grupa14;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.ZapisSM2: return GMLLib2.EGiB.EGB_GrupaRej.Grupa14;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.ZapisSM3: return GMLLib2.EGiB.EGB_GrupaRej.Grupa15;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.ZapisSM4: return GMLLib2.EGiB.EGB_GrupaRej.Grupa16;
-				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.ZapisSM5: return GMLLib2.EGiB.EGB_GrupaRej.Grupa16;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.agencjaNieruchomRolnych: return GMLLib2.EGiB.EGB_GrupaRej.skarbPanstwa;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.lasPanstwowy: return GMLLib2.EGiB.EGB_GrupaRej.skarbPanstwa;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.panstwowaJednOrganizacyjnaNiePosiadajacaOsobowosciPrawnej: return GMLLib2.EGiB.EGB_GrupaRej.skarbPanstwa;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.organAdmPubGospodarujacyGruntamiSP: return GMLLib2.EGiB.EGB_GrupaRej.skarbPanstwa;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.agencjaMieniaWojsk:return GMLLib2.EGiB.EGB_GrupaRej.skarbPanstwa;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.wojskAgencjaMieszk: return GMLLib2.EGiB.EGB_GrupaRej.skarbPanstwa;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.organGospodarujacyGruntamiSPPodWodami: return GMLLib2.EGiB.EGB_GrupaRej.skarbPanstwa;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.organJednOrganizZadaniaZarzadcyDrogKraj: return GMLLib2.EGiB.EGB_GrupaRej.skarbPanstwa;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.osobaFizUzytkownikWieczSP: return GMLLib2.EGiB.EGB_GrupaRej.skarbPanstwaZUW;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.panstwowaOsobaPrawnaUzytkownikWieczSP: return GMLLib2.EGiB.EGB_GrupaRej.skarbPanstwaZUW;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.spoldzMieszkanUzytkownikWieczSP: return GMLLib2.EGiB.EGB_GrupaRej.skarbPanstwaZUW;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.innaOsobaUzytkownikWieczSP: return GMLLib2.EGiB.EGB_GrupaRej.skarbPanstwaZUW;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.organGminyGospodarujacyGminnymZasobem: return GMLLib2.EGiB.EGB_GrupaRej.gminyIZwiazkiMiędzygminne;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.jednOrganGminy: return GMLLib2.EGiB.EGB_GrupaRej.gminyIZwiazkiMiędzygminne;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.organJednOrganizZadaniaZarzadcyDrogGminnych: return GMLLib2.EGiB.EGB_GrupaRej.gminyIZwiazkiMiędzygminne;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.osobaFizUzytkownikWieczGruntowGminy: return GMLLib2.EGiB.EGB_GrupaRej.gminyIZwiazkiMiędzygminneZUW;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.gminnaOsobaPrawnaUzytkownikWieczGruntowGminn: return GMLLib2.EGiB.EGB_GrupaRej.gminyIZwiazkiMiędzygminneZUW;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.spoldzMieszkUzytkownikWieczGruntowGmin: return GMLLib2.EGiB.EGB_GrupaRej.gminyIZwiazkiMiędzygminneZUW;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.innaOsobaUzytkownikWieczGruntowGmin: return GMLLib2.EGiB.EGB_GrupaRej.gminyIZwiazkiMiędzygminneZUW;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.gminnaOsobaPrawna: return GMLLib2.EGiB.EGB_GrupaRej.JSTOsobaPrawna;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.powiatowaOsobaPrawna: return GMLLib2.EGiB.EGB_GrupaRej.JSTOsobaPrawna;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.wojewodzkaOsobaPrawna: return GMLLib2.EGiB.EGB_GrupaRej.JSTOsobaPrawna;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.wlascicielWladajacyGruntemGospodarstwaRolnego: return GMLLib2.EGiB.EGB_GrupaRej.osobyFizyczne;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.wlascicielWladajacyGruntem: return GMLLib2.EGiB.EGB_GrupaRej.osobyFizyczne;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.rolniczaSpoldzielniaProdukcyjna: return GMLLib2.EGiB.EGB_GrupaRej.spoldzielnie;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.spoldzielniaMieszkaniowa: return GMLLib2.EGiB.EGB_GrupaRej.spoldzielnie;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.innaSpoldzielnia: return GMLLib2.EGiB.EGB_GrupaRej.spoldzielnie;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.organPowiatuGospodarujacyZasobemPowiatu: return GMLLib2.EGiB.EGB_GrupaRej.powiatyIZwiązkiPowiatow;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.jednOrganizacyjnaPowiatu: return GMLLib2.EGiB.EGB_GrupaRej.powiatyIZwiązkiPowiatow;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.organJednOrganizZadaniaZarzadcyDrogPowiatowych: return GMLLib2.EGiB.EGB_GrupaRej.powiatyIZwiązkiPowiatow;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.osobaFizUzytkownikWieczGruntowPowiatow: return GMLLib2.EGiB.EGB_GrupaRej.powiatyIZwiązkiPowiatowZUW;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.powiatowaOsobaPrawnaUzytkownikWieczGruntowPowiatow: return GMLLib2.EGiB.EGB_GrupaRej.powiatyIZwiązkiPowiatowZUW;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.spoldzMieszkUzytkownikWieczGruntowPowiatow: return GMLLib2.EGiB.EGB_GrupaRej.powiatyIZwiązkiPowiatowZUW;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.innaOsobaUzytkownikWieczGruntowPowiatow: return GMLLib2.EGiB.EGB_GrupaRej.powiatyIZwiązkiPowiatowZUW;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.organGospodZasobemWojewodzkim: return GMLLib2.EGiB.EGB_GrupaRej.wojewodztwa;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.jednOrganizacyjnaWojew: return GMLLib2.EGiB.EGB_GrupaRej.wojewodztwa;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.organIJednOrganizZadaniaZarzadcyDrogWoj: return GMLLib2.EGiB.EGB_GrupaRej.wojewodztwa;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.osobaFizUzytkownikWieczGruntowWoj: return GMLLib2.EGiB.EGB_GrupaRej.wojewodztwaZUW;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.wojewodzkaOsobaPrawnaUzytkownikWieczGruntowWoj: return GMLLib2.EGiB.EGB_GrupaRej.wojewodztwaZUW;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.spoldzMieszkUzytkownikWieczGruntowWoj: return GMLLib2.EGiB.EGB_GrupaRej.wojewodztwaZUW;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.innaOsobaUzytkownikWieczGruntowWoj: return GMLLib2.EGiB.EGB_GrupaRej.wojewodztwaZUW;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.spolkaHandlowa: return GMLLib2.EGiB.EGB_GrupaRej.spolkiPrawaHandlowego;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.partiaPolityczna: return GMLLib2.EGiB.EGB_GrupaRej.innePodmioty;
+				case GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.inneOsoby: return GMLLib2.EGiB.EGB_GrupaRej.innePodmioty;
 			}
 			// Null, and any subgroup without a case, yield null rather than a default group.
 			// Callers must allow for a missing group on output.
 			return null;
 		}
 		/// <summary>
-		/// Most cases pair members with the same meaning whose casing changes after the prefix. For
-		/// example, BM_budynekMieszkalny becomes BM_BudynekMieszkalny.
+		/// Most cases pair members with the same meaning whose names differ between the models. For
+		/// example, gruntOrny becomes ArableLand.
 		/// </summary>
 		public static GMLLib2.EGiB.EGB_OFU? ConvertAccuracyConditionStatus(GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU? c)
 		{
 			switch (c)
 			{
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_budowlaRuchuKolejowego: return GMLLib2.EGiB.EGB_OFU.BM_BudowlaRuchuKolejowego;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_budowlaRuchuLotniczego: return GMLLib2.EGiB.EGB_OFU.BM_BudowlaRuchuLotniczego;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_budowlaRuchuMorskiego: return GMLLib2.EGiB.EGB_OFU.BM_BudowlaRuchuMorskiego;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_budynekHandlowoUslugowy: return GMLLib2.EGiB.EGB_OFU.BM_BudynekHandlowoUslugowy;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_budynekLacznosci: return GMLLib2.EGiB.EGB_OFU.BM_BudynekLacznosci;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_budynekMieszkalny: return GMLLib2.EGiB.EGB_OFU.BM_BudynekMieszkalny;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_budynekMieszkalnyZUslugami: return GMLLib2.EGiB.EGB_OFU.BM_BudynekMieszkalnyZUslugami;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_budynekMuzeum: return GMLLib2.EGiB.EGB_OFU.BM_BudynekMuzeum;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_budynekOPieceZbiorowejZasilaniaWCieplo: return GMLLib2.EGiB.EGB_OFU.BM_BudynekOPieceZbiorowejZasilaniaWCieplo;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_budynekObslugujacyHandel: return GMLLib2.EGiB.EGB_OFU.BM_BudynekObslugujacyHandel;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_budynekUslugaMazyniowa: return GMLLib2.EGiB.EGB_OFU.BM_BudynekUslugaMazyniowa;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_budynekUslugaTechniczna: return GMLLib2.EGiB.EGB_OFU.BM_BudynekUslugaTechniczna;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_budynekUslugiOswiaty: return GMLLib2.EGiB.EGB_OFU.BM_BudynekUslugiOswiaty;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_budynekUslugiOswiatyINaukiZWspolnymLokaluPracowni: return GMLLib2.EGiB.EGB_OFU.BM_BudynekUslugiOswiatyINaukiZWspolnymLokaluPracowni;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_budynekUslugowyHandlowy: return GMLLib2.EGiB.EGB_OFU.BM_BudynekUslugowyHandlowy;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_budynekUslugowyMieszkalny: return GMLLib2.EGiB.EGB_OFU.BM_BudynekUslugowyMieszkalny;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_dzwigowka: return GMLLib2.EGiB.EGB_OFU.BM_Dzwigowka;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_innaBudowlaNaPowierzchniZiemi: return GMLLib2.EGiB.EGB_OFU.BM_InnaBudowlaNaPowierzchniZiemi;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_referencjaNaBudynek: return GMLLib2.EGiB.EGB_OFU.BM_ReferencjaNaBudynek;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_urzadzenieTechniczne: return GMLLib2.EGiB.EGB_OFU.BM_UrzadzenieTechniczne;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BP_BudowlaMelioracjiWodnych: return GMLLib2.EGiB.EGB_OFU.BP_BudowlaMelioracjiWodnych;
-				// The source member name contains a Polish diacritic, while the target name is
-				// plain ASCII. The two members are paired explicitly because their spellings
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.gruntOrny: return GMLLib2.EGiB.EGB_OFU.ArableLand;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.sad: return GMLLib2.EGiB.EGB_OFU.Orchard;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.lakaTrwala: return GMLLib2.EGiB.EGB_OFU.Ł;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.pastwiskoTrwale: return GMLLib2.EGiB.EGB_OFU.PermanentPasture;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.gruntRolnyZabudowany: return GMLLib2.EGiB.EGB_OFU.BuiltUpAgriculturalLand;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.gruntPodStawem: return GMLLib2.EGiB.EGB_OFU.LandUnderPond;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.gruntPodRowem: return GMLLib2.EGiB.EGB_OFU.LandUnderDitch;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.rolnyGruntZadrzewionyIZakrzewiony: return GMLLib2.EGiB.EGB_OFU.AgriculturalWoodedLand;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.las: return GMLLib2.EGiB.EGB_OFU.Forest;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.gruntZadrzewionyIZakrzewiony: return GMLLib2.EGiB.EGB_OFU.WoodedLand;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.terenMieszkaniowy: return GMLLib2.EGiB.EGB_OFU.ResidentialArea;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.terenPrzemyslowy: return GMLLib2.EGiB.EGB_OFU.IndustrialArea;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.innyTerenZabudowany: return GMLLib2.EGiB.EGB_OFU.OtherBuiltUpArea;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.zurbanizowanyTerenNiezabudowanyLubWTrakcieZabudowy: return GMLLib2.EGiB.EGB_OFU.UrbanUndevelopedArea;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.terenRekreacyjnoWypoczynkowy: return GMLLib2.EGiB.EGB_OFU.RecreationArea;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.uzytekKopalny: return GMLLib2.EGiB.EGB_OFU.MiningLand;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.droga: return GMLLib2.EGiB.EGB_OFU.Road;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.terenKolejowy: return GMLLib2.EGiB.EGB_OFU.RailwayArea;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.innyTerenKomunikacyjny: return GMLLib2.EGiB.EGB_OFU.OtherTransportArea;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.gruntPrzeznaczonyPodBudoweDrogPublLubLiniiKolej: return GMLLib2.EGiB.EGB_OFU.LandReservedForRoadOrRailway;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.nieuzytek: return GMLLib2.EGiB.EGB_OFU.Wasteland;
+				// The source member name is Polish, while the target name is
+				// English. The two members are paired explicitly because their spellings
 				// differ.
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BP_BudowlaUjeciaIPiętrzeniaWody: return GMLLib2.EGiB.EGB_OFU.BP_BudowlaUjeciaIPietrzeniaWody;
-				// BP_BudowlaUjeciaOponUrzadzen maps to a target with a different name,
-				// BP_BudowlaUjeciaWod. BM_przeznaczenie28 also maps to that target.
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BP_BudowlaUjeciaOponUrzadzen: return GMLLib2.EGiB.EGB_OFU.BP_BudowlaUjeciaWod;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BP_InnaBudowlaGospodarkiWodnej: return GMLLib2.EGiB.EGB_OFU.BP_InnaBudowlaGospodarkiWodnej;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BP_LamaHydrogeologiczna: return GMLLib2.EGiB.EGB_OFU.BP_LamaHydrogeologiczna;
-				// The numbered przeznaczenie21 to przeznaczenie30 values have no members of their
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.gruntPodWodamiPowierzchniowymiPlynacymi: return GMLLib2.EGiB.EGB_OFU.LandUnderFlowingWater;
+				// gruntPodWodamiPowierzchniowymiStojacymi maps to a target with a different name,
+				// LandUnderStandingWater. uzytekEkologicznyNaGrunciePodWodaPowierzchniowaStojaca also maps to that target.
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.gruntPodWodamiPowierzchniowymiStojacymi: return GMLLib2.EGiB.EGB_OFU.LandUnderStandingWater;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.gruntPodMorskimiWodamiWewnetrznymi: return GMLLib2.EGiB.EGB_OFU.LandUnderInternalSeaWaters;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.terenRozny: return GMLLib2.EGiB.EGB_OFU.MixedArea;
+				// The ecological uses (values 21 to 30) have no members of their
 				// own in the target list. Each is folded onto a named member that another case
-				// also produces. BM_przeznaczenie21 and BM_budowlaRuchuKolejowego, for example,
-				// both yield BM_BudowlaRuchuKolejowego.
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_przeznaczenie21: return GMLLib2.EGiB.EGB_OFU.BM_BudowlaRuchuKolejowego;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_przeznaczenie22: return GMLLib2.EGiB.EGB_OFU.BM_BudynekHandlowoUslugowy;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_przeznaczenie23: return GMLLib2.EGiB.EGB_OFU.BM_BudowlaRuchuMorskiego;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_przeznaczenie24: return GMLLib2.EGiB.EGB_OFU.BM_BudynekObslugujacyHandel;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_przeznaczenie25: return GMLLib2.EGiB.EGB_OFU.BM_BudynekMuzeum;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_przeznaczenie26: return GMLLib2.EGiB.EGB_OFU.BM_BudynekOPieceZbiorowejZasilaniaWCieplo;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_przeznaczenie27: return GMLLib2.EGiB.EGB_OFU.BP_BudowlaUjeciaIPietrzeniaWody;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_przeznaczenie28: return GMLLib2.EGiB.EGB_OFU.BP_BudowlaUjeciaWod;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_przeznaczenie29: return GMLLib2.EGiB.EGB_OFU.BM_BudynekMieszkalnyZUslugami;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.BM_przeznaczenie30: return GMLLib2.EGiB.EGB_OFU.BP_BudowlaMelioracjiWodnych;
+				// also produces. uzytekEkologicznyNaGruncieOrnym and gruntOrny, for example,
+				// both yield ArableLand.
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.uzytekEkologicznyNaGruncieOrnym: return GMLLib2.EGiB.EGB_OFU.ArableLand;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.uzytekEkologicznyNaPastwiskuTrwalym: return GMLLib2.EGiB.EGB_OFU.PermanentPasture;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.uzytekEkologicznyNaLaceTrwalej: return GMLLib2.EGiB.EGB_OFU.Ł;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.uzytekEkologicznyNaGruncieZadrzewionymIZakrzewionym: return GMLLib2.EGiB.EGB_OFU.WoodedLand;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.uzytekEkologicznyNaRolnymGruncieZadrzewionymIZakrzewionym: return GMLLib2.EGiB.EGB_OFU.AgriculturalWoodedLand;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.uzytekEkologicznyNaLesie: return GMLLib2.EGiB.EGB_OFU.Forest;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.uzytekEkologicznyNaGrunciePodWodaPowierzchniowaPlynaca: return GMLLib2.EGiB.EGB_OFU.LandUnderFlowingWater;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.uzytekEkologicznyNaGrunciePodWodaPowierzchniowaStojaca: return GMLLib2.EGiB.EGB_OFU.LandUnderStandingWater;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.uzytekEkologicznyNaGrunciePodRowem: return GMLLib2.EGiB.EGB_OFU.LandUnderDitch;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.uzytekEkologicznyNaNieuzytku: return GMLLib2.EGiB.EGB_OFU.Wasteland;
 			}
 			// Null, and any building function without a case, yield null.
 			return null;
@@ -232,13 +232,13 @@ namespace Bdot500Conversion
 		{
 			switch (c)
 			{
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OZU.BP_Kopalnia: return GMLLib2.EGiB.EGB_OZU.BP_Kopalnia;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OZU.gruntOrny: return GMLLib2.EGiB.EGB_OZU.ArableLand;
 				// Both the source and target names differ here, so the pairing is explicit rather
 				// than by matching names.
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OZU.BZ_BPlaceSkladowe: return GMLLib2.EGiB.EGB_OZU.BZ_PlacSkladowy;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OZU.P_ZM_PlacParkingowyLukaInneMiejscaParkingowe: return GMLLib2.EGiB.EGB_OZU.P_Zm_PlacParkingowyLukaInneMiejscaParkingowe;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OZU.S_WDFruwarnie: return GMLLib2.EGiB.EGB_OZU.S_WDFruwarnie;
-				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OZU.T_STKolejowe: return GMLLib2.EGiB.EGB_OZU.T_STKolejowe;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OZU.lakaTrwala: return GMLLib2.EGiB.EGB_OZU.Ł;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OZU.pastwiskoTrwale: return GMLLib2.EGiB.EGB_OZU.PermanentPasture;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OZU.las: return GMLLib2.EGiB.EGB_OZU.Forest;
+				case GMLLib.EGiB.DanePrzedmiotowe.EGB_OZU.gruntZadrzewionyIZakrzewiony: return GMLLib2.EGiB.EGB_OZU.WoodedLand;
 			}
 			return null;
 		}

@@ -17,7 +17,7 @@ namespace Bdot500Conversion
         public static GMLLib2.RCN.RCN_IdentyfikatorIIP ConvertIdentifier(GMLLib.ModelPodstawowy.BT_Identyfikator identifier) => identifier == null ? (GMLLib2.RCN.RCN_IdentyfikatorIIP)null : new GMLLib2.RCN.RCN_IdentyfikatorIIP(identifier.LokalnyId, identifier.PrzestrzenNazw, identifier.WersjaId);
 
         /// <summary>
-        /// Null input, or any value not listed here, returns null. komorka_w_spoldzielnii has no
+        /// Null input, or any value not listed here, returns null. innaNiemieszkalna has no
         /// matching target value and falls back to the generic inna.
         /// </summary>
         public static GMLLib2.RCN.RCN_FunkcjaLokalu? ConvertBuildingKind(GMLLib.RCW.RCW_FunkcjaLokalu? value)
@@ -25,54 +25,54 @@ namespace Bdot500Conversion
             // A null nullable value matches no case and falls through to the return of null.
             switch (value)
             {
-                case GMLLib.RCW.RCW_FunkcjaLokalu.mieszkanie: return GMLLib2.RCN.RCN_FunkcjaLokalu.mieszkanie;
+                case GMLLib.RCW.RCW_FunkcjaLokalu.handlowoUslugowa: return GMLLib2.RCN.RCN_FunkcjaLokalu.handlowoUslugowa;
+                case GMLLib.RCW.RCW_FunkcjaLokalu.biurowa: return GMLLib2.RCN.RCN_FunkcjaLokalu.biurowa;
+                case GMLLib.RCW.RCW_FunkcjaLokalu.produkcyjna: return GMLLib2.RCN.RCN_FunkcjaLokalu.produkcyjna;
                 case GMLLib.RCW.RCW_FunkcjaLokalu.garaz: return GMLLib2.RCN.RCN_FunkcjaLokalu.garaz;
-                case GMLLib.RCW.RCW_FunkcjaLokalu.gabinet: return GMLLib2.RCN.RCN_FunkcjaLokalu.gabinet;
-                case GMLLib.RCW.RCW_FunkcjaLokalu.dzialka_garazowa: return GMLLib2.RCN.RCN_FunkcjaLokalu.dzialka_garazowa;
-                case GMLLib.RCW.RCW_FunkcjaLokalu.komorka_w_spoldzielnii: return GMLLib2.RCN.RCN_FunkcjaLokalu.inna;
+                case GMLLib.RCW.RCW_FunkcjaLokalu.innaNiemieszkalna: return GMLLib2.RCN.RCN_FunkcjaLokalu.inna;
             }
             return null;
         }
 
         /// <summary>
-        /// Each case maps to the target value of the same name, except poligraficzne, whose target
-        /// name is spelled poligraficzna. Null or unlisted values return null.
+        /// Each case maps to the target value with the same plan code (MN, MW, U and so on); brakDanych
+        /// maps to BP. Null or unlisted values return null.
         /// </summary>
         public static GMLLib2.RCN.RCN_PrzeznaczenieWMPZP? ConvertBuildingKind(GMLLib.RCW.RCW_PrzeznaczenieWMPZP? value)
         {
             switch (value)
             {
-                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.funkcja_mieszkaniowa: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.funkcja_mieszkaniowa;
-                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.funkcja_biurowa: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.funkcja_biurowa;
-                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.funkcja_handlowa: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.funkcja_handlowa;
-                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.funkcja_hotelarska: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.funkcja_hotelarska;
-                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.funkcja_wystawiennicza: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.funkcja_wystawiennicza;
-                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.funkcja_naukowo_badawcza: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.funkcja_naukowo_badawcza;
-                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.przemysl: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.przemysl;
-                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.motoryzacja: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.motoryzacja;
-                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.magazynowanie_i_skladowanie: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.magazynowanie_i_skladowanie;
-                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.poligraficzne: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.poligraficzna;
-                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.rekreacji_i_wypoczynku: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.rekreacji_i_wypoczynku;
-                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.sportu: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.sportu;
-                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.kultury: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.kultury;
-                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.kultury_fizycznej: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.kultury_fizycznej;
-                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.szkolnictwa: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.szkolnictwa;
-                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.przedszkoli: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.przedszkoli;
-                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.zlobkow: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.zlobkow;
-                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.opieki_zdrowotnej: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.opieki_zdrowotnej;
-                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.opieki_spolecznej: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.opieki_spolecznej;
-                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.boisko: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.boisko;
-                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.zieleni_urzadzonej: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.zieleni_urzadzonej;
-                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.komunikacji: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.komunikacji;
-                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.inne: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.inne;
+                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.brakDanych: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.BP;
+                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.budownictwoMieszkanioweJednorodzinne: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.MN;
+                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.budownictwoMieszkanioweWielorodzinne: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.MW;
+                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.terenZabudowyUslugowej: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.U;
+                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.terenSportuIRekreacji: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.US;
+                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.terenRozmieszczeniaDuzychObiektowHandlowych: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.UC;
+                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.terenRolniczy: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.R;
+                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.terenObslugiProdukcjiWGospodarstwachRolnychHodowlanychOgrodniczychLesnych: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.RU;
+                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.terenZabudowyZagrodowejWGospodarstwachRolnychHodowlanychIOgrodniczych: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.RM;
+                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.terenObiektowProdukcyjnychSkladowIMagazynow: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.P;
+                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.obszarITerenGorniczy: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.PG;
+                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.terenZieleniObjetyFormaOchronyPrzyrody: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.ZN;
+                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.las: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.ZL;
+                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.terenZieleniUrzadzonej: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.ZP;
+                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.terenOgrodowDzialkowych: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.ZD;
+                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.cmentarz: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.ZC;
+                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.terenWodPowierzchniowychMorskich: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.WM;
+                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.terenWodPowierzchniowychSrodladowych: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.WS;
+                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.terenDrogPublicznych: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.KD;
+                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.terenDrogWewnetrznych: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.KDW;
+                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.terenKomunikacjiWodnejSzlakWodny: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.KW;
+                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.terenInfrastrukturyTechnicznej: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.TIT;
+                case GMLLib.RCW.RCW_PrzeznaczenieWMPZP.innyNiewymieniony: return GMLLib2.RCN.RCN_PrzeznaczenieWMPZP.INN;
             }
             return null;
         }
 
         /// <summary>
-        /// This mapping is many-to-one. dzialka, dzialka_niezabudowana, dzialka_zabudowana and
-        /// budynek_1_lokal all become dzialka. The recreational plot kind,
-        /// budynek_2_lub_wiecej_lokali, czesc_budynku and garaz_lokal all become nieodrolna.
+        /// This mapping is many-to-one. The four undeveloped kinds all become
+        /// nieruchomoscGruntowaNiezabudowana, and the four developed kinds all become
+        /// nieruchomoscGruntowaZabudowana. innaNieruchomosc has no case.
         /// Reversing the conversion therefore cannot recover the source kind. Null or unlisted
         /// values return null.
         /// </summary>
@@ -80,18 +80,18 @@ namespace Bdot500Conversion
         {
             switch (value)
             {
-                case GMLLib.RCW.RCW_RodzajNieruchomosci.dzialka: return GMLLib2.RCN.RCN_RodzajNieruchomosci.dzialka;
-                case GMLLib.RCW.RCW_RodzajNieruchomosci.dzialka_niezabudowana: return GMLLib2.RCN.RCN_RodzajNieruchomosci.dzialka;
-                case GMLLib.RCW.RCW_RodzajNieruchomosci.dzialka_zabudowana: return GMLLib2.RCN.RCN_RodzajNieruchomosci.dzialka;
-                case GMLLib.RCW.RCW_RodzajNieruchomosci.dzialka_niezabudowana_na_cele_rekreacyjno_wypoczynkowe: return GMLLib2.RCN.RCN_RodzajNieruchomosci.nieodrolna;
-                case GMLLib.RCW.RCW_RodzajNieruchomosci.budynek_1_lokal: return GMLLib2.RCN.RCN_RodzajNieruchomosci.dzialka;
-                case GMLLib.RCW.RCW_RodzajNieruchomosci.budynek_2_lub_wiecej_lokali: return GMLLib2.RCN.RCN_RodzajNieruchomosci.nieodrolna;
-                case GMLLib.RCW.RCW_RodzajNieruchomosci.czesc_budynku: return GMLLib2.RCN.RCN_RodzajNieruchomosci.nieodrolna;
-                // Units in residential buildings map to lokalInny and units in non-residential
-                // buildings map to lokalNiemieszkalny. The two are kept apart.
-                case GMLLib.RCW.RCW_RodzajNieruchomosci.lokal_w_budynku_mieszkalnym: return GMLLib2.RCN.RCN_RodzajNieruchomosci.lokalInny;
-                case GMLLib.RCW.RCW_RodzajNieruchomosci.lokal_w_budynku_niemieszkalnym: return GMLLib2.RCN.RCN_RodzajNieruchomosci.lokalNiemieszkalny;
-                case GMLLib.RCW.RCW_RodzajNieruchomosci.garaz_lokal: return GMLLib2.RCN.RCN_RodzajNieruchomosci.nieodrolna;
+                case GMLLib.RCW.RCW_RodzajNieruchomosci.niezabudowanaNieruchomoscJednouzytkowaRolna: return GMLLib2.RCN.RCN_RodzajNieruchomosci.nieruchomoscGruntowaNiezabudowana;
+                case GMLLib.RCW.RCW_RodzajNieruchomosci.niezabudowanaNieruchomoscRolnaWielouzytkowa: return GMLLib2.RCN.RCN_RodzajNieruchomosci.nieruchomoscGruntowaNiezabudowana;
+                case GMLLib.RCW.RCW_RodzajNieruchomosci.niezabudowanaNieruchomoscLesna: return GMLLib2.RCN.RCN_RodzajNieruchomosci.nieruchomoscGruntowaNiezabudowana;
+                case GMLLib.RCW.RCW_RodzajNieruchomosci.zabudowanaNieruchomoscRolna: return GMLLib2.RCN.RCN_RodzajNieruchomosci.nieruchomoscGruntowaZabudowana;
+                case GMLLib.RCW.RCW_RodzajNieruchomosci.niezabudowanaNieruchomoscPrzeznaczonaPodZabudoweInnaNizZagrodowa: return GMLLib2.RCN.RCN_RodzajNieruchomosci.nieruchomoscGruntowaNiezabudowana;
+                case GMLLib.RCW.RCW_RodzajNieruchomosci.nieruchomoscZabudowanaBudynkiemLubBudynkamiMieszkalnymi: return GMLLib2.RCN.RCN_RodzajNieruchomosci.nieruchomoscGruntowaZabudowana;
+                case GMLLib.RCW.RCW_RodzajNieruchomosci.nieruchomoscZabudowanaBudynkamiPelniacymiInneFunkcje: return GMLLib2.RCN.RCN_RodzajNieruchomosci.nieruchomoscGruntowaZabudowana;
+                // Building property maps to nieruchomoscBudynkowa and unit property maps to
+                // nieruchomoscLokalowa. The two are kept apart.
+                case GMLLib.RCW.RCW_RodzajNieruchomosci.nieruchomoscBudynkowa: return GMLLib2.RCN.RCN_RodzajNieruchomosci.nieruchomoscBudynkowa;
+                case GMLLib.RCW.RCW_RodzajNieruchomosci.nieruchomoscLokalowa: return GMLLib2.RCN.RCN_RodzajNieruchomosci.nieruchomoscLokalowa;
+                case GMLLib.RCW.RCW_RodzajNieruchomosci.zabudowanaNieruchomoscLesna: return GMLLib2.RCN.RCN_RodzajNieruchomosci.nieruchomoscGruntowaZabudowana;
             }
             return null;
         }
@@ -104,10 +104,10 @@ namespace Bdot500Conversion
         {
             switch (value)
             {
-                case GMLLib.RCW.RCW_RodzajPrawa.wlasnosc: return GMLLib2.RCN.RCN_RodzajPrawa.wlasnosc;
-                case GMLLib.RCW.RCW_RodzajPrawa.uzytkowanie_wieczyste: return GMLLib2.RCN.RCN_RodzajPrawa.uzytkowanie_wieczyste;
-                case GMLLib.RCW.RCW_RodzajPrawa.uzytkowanie: return GMLLib2.RCN.RCN_RodzajPrawa.uzytkowanie;
-                case GMLLib.RCW.RCW_RodzajPrawa.wlasnosc_lub_uzytkowanie_wieczyste_w_czesci: return GMLLib2.RCN.RCN_RodzajPrawa.wlasnosc_lub_uzytkowanie_wieczyste_w_czesci;
+                case GMLLib.RCW.RCW_RodzajPrawa.wlasnoscNieruchomosciGruntowej: return GMLLib2.RCN.RCN_RodzajPrawa.wlasnoscNieruchomosciGruntowej;
+                case GMLLib.RCW.RCW_RodzajPrawa.uzytkowanieWieczyste: return GMLLib2.RCN.RCN_RodzajPrawa.uzytkowanieWieczyste;
+                case GMLLib.RCW.RCW_RodzajPrawa.wlasnoscLokaluWrazZPrawemZwiazanym: return GMLLib2.RCN.RCN_RodzajPrawa.wlasnoscLokaluWrazZPrawemZwiazanym;
+                case GMLLib.RCW.RCW_RodzajPrawa.wlasnoscBudynkuWrazZPrawemZwiazanym: return GMLLib2.RCN.RCN_RodzajPrawa.wlasnoscBudynkuWrazZPrawemZwiazanym;
             }
             return null;
         }
@@ -120,8 +120,8 @@ namespace Bdot500Conversion
         {
             switch (value)
             {
-                case GMLLib.RCW.RCW_RodzajRynku.pierwotny: return GMLLib2.RCN.RCN_RodzajRynku.pierwotny;
-                case GMLLib.RCW.RCW_RodzajRynku.wtorny: return GMLLib2.RCN.RCN_RodzajRynku.wtorny;
+                case GMLLib.RCW.RCW_RodzajRynku.rynekPierwotny: return GMLLib2.RCN.RCN_RodzajRynku.rynekPierwotny;
+                case GMLLib.RCW.RCW_RodzajRynku.rynekWtorny: return GMLLib2.RCN.RCN_RodzajRynku.rynekWtorny;
             }
             return null;
         }
@@ -134,12 +134,12 @@ namespace Bdot500Conversion
         {
             switch (value)
             {
-                case GMLLib.RCW.RCW_RodzajTransakcji.sprzedaz_w_drodze_przetargu: return GMLLib2.RCN.RCN_RodzajTransakcji.sprzedaz_w_drodze_przetargu;
-                case GMLLib.RCW.RCW_RodzajTransakcji.sprzedaz_w_drodze_bezprzetargowej: return GMLLib2.RCN.RCN_RodzajTransakcji.sprzedaz_w_drodze_bezprzetargowej;
-                case GMLLib.RCW.RCW_RodzajTransakcji.sprzedaz_w_drodze_wolnej_reki: return GMLLib2.RCN.RCN_RodzajTransakcji.sprzedaz_w_drodze_wolnej_reki;
-                case GMLLib.RCW.RCW_RodzajTransakcji.zamiana: return GMLLib2.RCN.RCN_RodzajTransakcji.zamiana;
-                case GMLLib.RCW.RCW_RodzajTransakcji.darowizna: return GMLLib2.RCN.RCN_RodzajTransakcji.darowizna;
-                case GMLLib.RCW.RCW_RodzajTransakcji.eksploatacja: return GMLLib2.RCN.RCN_RodzajTransakcji.eksploatacja;
+                case GMLLib.RCW.RCW_RodzajTransakcji.wolnyRynek: return GMLLib2.RCN.RCN_RodzajTransakcji.wolnyRynek;
+                case GMLLib.RCW.RCW_RodzajTransakcji.sprzedazBezprzetargowa: return GMLLib2.RCN.RCN_RodzajTransakcji.sprzedazBezprzetargowa;
+                case GMLLib.RCW.RCW_RodzajTransakcji.sprzedazPrzetargowa: return GMLLib2.RCN.RCN_RodzajTransakcji.sprzedazPrzetargowa;
+                case GMLLib.RCW.RCW_RodzajTransakcji.sprzedazWPostepowaniuEgzekucyjnym: return GMLLib2.RCN.RCN_RodzajTransakcji.sprzedazWPostepowaniuEgzekucyjnym;
+                case GMLLib.RCW.RCW_RodzajTransakcji.sprzedazNaCelPubliczny: return GMLLib2.RCN.RCN_RodzajTransakcji.sprzedazNaCelPubliczny;
+                case GMLLib.RCW.RCW_RodzajTransakcji.sprzedazZBonifikata: return GMLLib2.RCN.RCN_RodzajTransakcji.sprzedazZBonifikata;
             }
             return null;
         }
@@ -152,204 +152,204 @@ namespace Bdot500Conversion
         {
             switch (value)
             {
-                case GMLLib.RCW.RCW_StronaSprzedajacaKupujaca.bank: return GMLLib2.RCN.RCN_StronaSprzedajacaKupujaca.bank;
-                case GMLLib.RCW.RCW_StronaSprzedajacaKupujaca.jednostka_samorzadu_terytorialnego: return GMLLib2.RCN.RCN_StronaSprzedajacaKupujaca.jednostka_samorzadu_terytorialnego;
-                case GMLLib.RCW.RCW_StronaSprzedajacaKupujaca.osoba_fizyczna: return GMLLib2.RCN.RCN_StronaSprzedajacaKupujaca.osoba_fizyczna;
-                case GMLLib.RCW.RCW_StronaSprzedajacaKupujaca.przedsiebiorstwo_samorzadowe: return GMLLib2.RCN.RCN_StronaSprzedajacaKupujaca.przedsiebiorstwo_samorzadowe;
+                case GMLLib.RCW.RCW_StronaSprzedajacaKupujaca.skarbPanstwa: return GMLLib2.RCN.RCN_StronaSprzedajacaKupujaca.skarbPanstwa;
+                case GMLLib.RCW.RCW_StronaSprzedajacaKupujaca.jednostkaSamorzaduTerytorialnego: return GMLLib2.RCN.RCN_StronaSprzedajacaKupujaca.jednostkaSamorzaduTerytorialnego;
+                case GMLLib.RCW.RCW_StronaSprzedajacaKupujaca.osobaFizyczna: return GMLLib2.RCN.RCN_StronaSprzedajacaKupujaca.osobaFizyczna;
+                case GMLLib.RCW.RCW_StronaSprzedajacaKupujaca.osobaPrawna: return GMLLib2.RCN.RCN_StronaSprzedajacaKupujaca.osobaPrawna;
             }
             return null;
         }
 
         /// <summary>
         /// Folds the detailed cadastral building-function codes into the ten target building
-        /// classes, _101 to _110. The numeric prefix alone does not decide the class. For example,
-        /// _1130_Hr goes to _110 residential but _1130_Ar goes to _109 other non-residential, and
-        /// _1274_Dm goes to _110 while _1274_Pr goes to _101. Any code not listed here, or null,
+        /// classes, przemyslowy (101) to mieszkalny (110). The numeric prefix alone does not decide the
+        /// class. For example, hotelRobotniczy (1130.Hr) goes to mieszkalny but klasztor (1130.Kl)
+        /// goes to pozostaleNiemieszkalne. Any code not listed here, or null,
         /// reaches the default branch and returns null.
         /// </summary>
         public static GMLLib2.RCN.RCN_RodzajBudynku? ConvertBuildingKind(GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku? value)
         {
             switch (value)
             {
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1230_Ct: return GMLLib2.RCN.RCN_RodzajBudynku._103_budynki_handlowo_uslugowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1261_Wk: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1273_Pm: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1274_Dm: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1211_Mt: return GMLLib2.RCN.RCN_RodzajBudynku._103_budynki_handlowo_uslugowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1262_Mz: return GMLLib2.RCN.RCN_RodzajBudynku._107_budynki_oswiaty_nauki_i_kultury_oraz_sportowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1271_Kn: return GMLLib2.RCN.RCN_RodzajBudynku._108_budynki_produkcyjne_uslugowe_i_gospodarcze_dla_rolnictwa;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1241_Nz: return GMLLib2.RCN.RCN_RodzajBudynku._102_budynki_transportu_i_lacznosci;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1241_Lt: return GMLLib2.RCN.RCN_RodzajBudynku._102_budynki_transportu_i_lacznosci;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1241_Rd: return GMLLib2.RCN.RCN_RodzajBudynku._102_budynki_transportu_i_lacznosci;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1251_Ck: return GMLLib2.RCN.RCN_RodzajBudynku._101_budynki_przemyslowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1251_Ek: return GMLLib2.RCN.RCN_RodzajBudynku._101_budynki_przemyslowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1271_Bg: return GMLLib2.RCN.RCN_RodzajBudynku._108_budynki_produkcyjne_uslugowe_i_gospodarcze_dla_rolnictwa;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1110_Dj: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1241_Dw: return GMLLib2.RCN.RCN_RodzajBudynku._102_budynki_transportu_i_lacznosci;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1241_Dk: return GMLLib2.RCN.RCN_RodzajBudynku._102_budynki_transportu_i_lacznosci;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1251_Kt: return GMLLib2.RCN.RCN_RodzajBudynku._101_budynki_przemyslowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1130_Hr: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1274_Ps: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1121_Db: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1252_Sp: return GMLLib2.RCN.RCN_RodzajBudynku._108_budynki_produkcyjne_uslugowe_i_gospodarcze_dla_rolnictwa;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1251_Pr: return GMLLib2.RCN.RCN_RodzajBudynku._101_budynki_przemyslowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1251_Sp: return GMLLib2.RCN.RCN_RodzajBudynku._101_budynki_przemyslowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1265_Tr: return GMLLib2.RCN.RCN_RodzajBudynku._107_budynki_oswiaty_nauki_i_kultury_oraz_sportowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1271_Sl: return GMLLib2.RCN.RCN_RodzajBudynku._104_zbiorniki_silosy_i_budynki_magazynowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1251_Oc: return GMLLib2.RCN.RCN_RodzajBudynku._101_budynki_przemyslowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1251_Tr: return GMLLib2.RCN.RCN_RodzajBudynku._102_budynki_transportu_i_lacznosci;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1271_Ob: return GMLLib2.RCN.RCN_RodzajBudynku._108_budynki_produkcyjne_uslugowe_i_gospodarcze_dla_rolnictwa;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1251_Rl: return GMLLib2.RCN.RCN_RodzajBudynku._108_budynki_produkcyjne_uslugowe_i_gospodarcze_dla_rolnictwa;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1122_Dw: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1242_Zj: return GMLLib2.RCN.RCN_RodzajBudynku._102_budynki_transportu_i_lacznosci;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1242_Pk: return GMLLib2.RCN.RCN_RodzajBudynku._102_budynki_transportu_i_lacznosci;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1242_Sm: return GMLLib2.RCN.RCN_RodzajBudynku._102_budynki_transportu_i_lacznosci;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1122_Bl: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1230_Dh: return GMLLib2.RCN.RCN_RodzajBudynku._103_budynki_handlowo_uslugowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1262_Rs: return GMLLib2.RCN.RCN_RodzajBudynku._103_budynki_handlowo_uslugowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1211_Pj: return GMLLib2.RCN.RCN_RodzajBudynku._103_budynki_handlowo_uslugowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1241_Tl: return GMLLib2.RCN.RCN_RodzajBudynku._102_budynki_transportu_i_lacznosci;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1272_Ks: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1251_Zk: return GMLLib2.RCN.RCN_RodzajBudynku._101_budynki_przemyslowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1122_Kk: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1122_Ap: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1130_Bz: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1261_Kn: return GMLLib2.RCN.RCN_RodzajBudynku._107_budynki_oswiaty_nauki_i_kultury_oraz_sportowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1110_Dl: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1122_Sg: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1122_Wz: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1272_Kp: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1130_Dn: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1130_Bs: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1230_Ht: return GMLLib2.RCN.RCN_RodzajBudynku._103_budynki_handlowo_uslugowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1211_Ht: return GMLLib2.RCN.RCN_RodzajBudynku._103_budynki_handlowo_uslugowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1130_Dm: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1130_Dd: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1272_Ck: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1252_Sl: return GMLLib2.RCN.RCN_RodzajBudynku._104_zbiorniki_silosy_i_budynki_magazynowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1261_Ks: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1262_Bl: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1242_Ps: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1242_Wg: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1265_Hs: return GMLLib2.RCN.RCN_RodzajBudynku._107_budynki_oswiaty_nauki_i_kultury_oraz_sportowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1230_Rs: return GMLLib2.RCN.RCN_RodzajBudynku._103_budynki_handlowo_uslugowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1261_Tr: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1230_Sp: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1265_Kp: return GMLLib2.RCN.RCN_RodzajBudynku._107_budynki_oswiaty_nauki_i_kultury_oraz_sportowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1241_Pp: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1230_Sk: return GMLLib2.RCN.RCN_RodzajBudynku._103_budynki_handlowo_uslugowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1264_Sp: return GMLLib2.RCN.RCN_RodzajBudynku._106_budynki_szpitali_i_zakladow_opieki_medycznej;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1130_Dk: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1130_Dp: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1230_Kw: return GMLLib2.RCN.RCN_RodzajBudynku._103_budynki_handlowo_uslugowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1272_Dz: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1265_Sk: return GMLLib2.RCN.RCN_RodzajBudynku._107_budynki_oswiaty_nauki_i_kultury_oraz_sportowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1252_Sk: return GMLLib2.RCN.RCN_RodzajBudynku._104_zbiorniki_silosy_i_budynki_magazynowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1110_Dr: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1262_Gs: return GMLLib2.RCN.RCN_RodzajBudynku._107_budynki_oswiaty_nauki_i_kultury_oraz_sportowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1263_Ls: return GMLLib2.RCN.RCN_RodzajBudynku._107_budynki_oswiaty_nauki_i_kultury_oraz_sportowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1264_Pg: return GMLLib2.RCN.RCN_RodzajBudynku._106_budynki_szpitali_i_zakladow_opieki_medycznej;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1130_Hs: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1251_Pw: return GMLLib2.RCN.RCN_RodzajBudynku._101_budynki_przemyslowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1242_Mr: return GMLLib2.RCN.RCN_RodzajBudynku._102_budynki_transportu_i_lacznosci;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1271_Sz: return GMLLib2.RCN.RCN_RodzajBudynku._108_budynki_produkcyjne_uslugowe_i_gospodarcze_dla_rolnictwa;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1261_Pl: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1130_Rz: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1130_Ps: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1220_Ob: return GMLLib2.RCN.RCN_RodzajBudynku._105_budynki_biurowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1130_Ds: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1264_Wt: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1264_Pz: return GMLLib2.RCN.RCN_RodzajBudynku._106_budynki_szpitali_i_zakladow_opieki_medycznej;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1272_Mc: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1261_Fh: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1261_Op: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1130_Ar: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1264_Ld: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1261_Cr: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1265_Lk: return GMLLib2.RCN.RCN_RodzajBudynku._107_budynki_oswiaty_nauki_i_kultury_oraz_sportowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1265_Kr: return GMLLib2.RCN.RCN_RodzajBudynku._107_budynki_oswiaty_nauki_i_kultury_oraz_sportowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1272_Sn: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1265_St: return GMLLib2.RCN.RCN_RodzajBudynku._107_budynki_oswiaty_nauki_i_kultury_oraz_sportowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1272_Kr: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1211_Sw: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1241_Sk: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1110_Ls: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1242_Gr: return GMLLib2.RCN.RCN_RodzajBudynku._102_budynki_transportu_i_lacznosci;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1252_Zb: return GMLLib2.RCN.RCN_RodzajBudynku._104_zbiorniki_silosy_i_budynki_magazynowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1272_Dp: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1220_Bi: return GMLLib2.RCN.RCN_RodzajBudynku._105_budynki_biurowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1251_Mn: return GMLLib2.RCN.RCN_RodzajBudynku._108_budynki_produkcyjne_uslugowe_i_gospodarcze_dla_rolnictwa;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1130_Sc: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1262_Ar: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1274_Sc: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1262_Sp: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1261_Kl: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1264_Hs: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1130_Kr: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1230_Ap: return GMLLib2.RCN.RCN_RodzajBudynku._103_budynki_handlowo_uslugowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1130_Zo: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1262_Zw: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1220_Km: return GMLLib2.RCN.RCN_RodzajBudynku._105_budynki_biurowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1264_Zb: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1130_Zk: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1230_Bk: return GMLLib2.RCN.RCN_RodzajBudynku._103_budynki_handlowo_uslugowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1265_Uj: return GMLLib2.RCN.RCN_RodzajBudynku._107_budynki_oswiaty_nauki_i_kultury_oraz_sportowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1220_Sd: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1220_Sp: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1262_Kt: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1220_Pc: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1130_Pz: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1130_In: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1130_Dr: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1130_Dz: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1220_Rl: return GMLLib2.RCN.RCN_RodzajBudynku._108_budynki_produkcyjne_uslugowe_i_gospodarcze_dla_rolnictwa;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1264_Dp: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1274_Lk: return GMLLib2.RCN.RCN_RodzajBudynku._110_budynki_mieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1261_Dk: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1130_Zp: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1220_Ug: return GMLLib2.RCN.RCN_RodzajBudynku._105_budynki_biurowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1252_Mg: return GMLLib2.RCN.RCN_RodzajBudynku._104_zbiorniki_silosy_i_budynki_magazynowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1274_Pr: return GMLLib2.RCN.RCN_RodzajBudynku._101_budynki_przemyslowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1262_Pr: return GMLLib2.RCN.RCN_RodzajBudynku._101_budynki_przemyslowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1242_Hg: return GMLLib2.RCN.RCN_RodzajBudynku._102_budynki_transportu_i_lacznosci;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1264_Sn: return GMLLib2.RCN.RCN_RodzajBudynku._106_budynki_szpitali_i_zakladow_opieki_medycznej;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1262_Dk: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1242_Pw: return GMLLib2.RCN.RCN_RodzajBudynku._102_budynki_transportu_i_lacznosci;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1230_Tr: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1230_Ws: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1274_Tr: return GMLLib2.RCN.RCN_RodzajBudynku._101_budynki_przemyslowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1264_Kr: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1274_Ws: return GMLLib2.RCN.RCN_RodzajBudynku._101_budynki_przemyslowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1220_Um: return GMLLib2.RCN.RCN_RodzajBudynku._105_budynki_biurowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1220_Uc: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1220_Ps: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1265_Sz: return GMLLib2.RCN.RCN_RodzajBudynku._107_budynki_oswiaty_nauki_i_kultury_oraz_sportowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1272_Zb: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1271_St: return GMLLib2.RCN.RCN_RodzajBudynku._108_budynki_produkcyjne_uslugowe_i_gospodarcze_dla_rolnictwa;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1263_Sz: return GMLLib2.RCN.RCN_RodzajBudynku._107_budynki_oswiaty_nauki_i_kultury_oraz_sportowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1263_Ps: return GMLLib2.RCN.RCN_RodzajBudynku._107_budynki_oswiaty_nauki_i_kultury_oraz_sportowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1263_Uc: return GMLLib2.RCN.RCN_RodzajBudynku._107_budynki_oswiaty_nauki_i_kultury_oraz_sportowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1264_Zk: return GMLLib2.RCN.RCN_RodzajBudynku._106_budynki_szpitali_i_zakladow_opieki_medycznej;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1265_Bs: return GMLLib2.RCN.RCN_RodzajBudynku._107_budynki_oswiaty_nauki_i_kultury_oraz_sportowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1261_Sw: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1242_Wt: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1274_Bt: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1265_Kg: return GMLLib2.RCN.RCN_RodzajBudynku._107_budynki_oswiaty_nauki_i_kultury_oraz_sportowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1220_Us: return GMLLib2.RCN.RCN_RodzajBudynku._105_budynki_biurowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1220_Uw: return GMLLib2.RCN.RCN_RodzajBudynku._105_budynki_biurowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1220_Ks: return GMLLib2.RCN.RCN_RodzajBudynku._105_budynki_biurowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1220_Bp: return GMLLib2.RCN.RCN_RodzajBudynku._105_budynki_biurowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1220_Kn: return GMLLib2.RCN.RCN_RodzajBudynku._105_budynki_biurowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1220_Zu: return GMLLib2.RCN.RCN_RodzajBudynku._105_budynki_biurowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1251_Wt: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1273_Zb: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1130_Os: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1130_Ko: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1274_Sw: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1130_Kl: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1252_Gz: return GMLLib2.RCN.RCN_RodzajBudynku._104_zbiorniki_silosy_i_budynki_magazynowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1252_Ch: return GMLLib2.RCN.RCN_RodzajBudynku._104_zbiorniki_silosy_i_budynki_magazynowe;
-                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku._1264_Lb: return GMLLib2.RCN.RCN_RodzajBudynku._109_pozostale_budynki_niemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.innyBudynekMieszkalnyJednorodzinny: return GMLLib2.RCN.RCN_RodzajBudynku.mieszkalny;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.domDlaBezdomnych: return GMLLib2.RCN.RCN_RodzajBudynku.mieszkalny;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.internat: return GMLLib2.RCN.RCN_RodzajBudynku.mieszkalny;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.budynekMieszkalnyNaTerenieKoszar: return GMLLib2.RCN.RCN_RodzajBudynku.mieszkalny;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.motel: return GMLLib2.RCN.RCN_RodzajBudynku.handlowoUslugowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.muzeum: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.placowkaOpiekunczoWychowawcza: return GMLLib2.RCN.RCN_RodzajBudynku.mieszkalny;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.rezydencjaAmbasadora: return GMLLib2.RCN.RCN_RodzajBudynku.mieszkalny;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.rezydencjaBiskupia: return GMLLib2.RCN.RCN_RodzajBudynku.mieszkalny;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.rezydencjaPrezydencka: return GMLLib2.RCN.RCN_RodzajBudynku.mieszkalny;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.domWeselny: return GMLLib2.RCN.RCN_RodzajBudynku.handlowoUslugowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.budynekElektrowni: return GMLLib2.RCN.RCN_RodzajBudynku.przemyslowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.budynekSkladowyWGospodarstwieRolnym: return GMLLib2.RCN.RCN_RodzajBudynku.gospodarczy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.budynekJednorodzinny: return GMLLib2.RCN.RCN_RodzajBudynku.mieszkalny;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.restauracja: return GMLLib2.RCN.RCN_RodzajBudynku.handlowoUslugowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.budynekDworcaKolejowego: return GMLLib2.RCN.RCN_RodzajBudynku.transportuILacznosci;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.budynekKotlowni: return GMLLib2.RCN.RCN_RodzajBudynku.przemyslowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.hotelRobotniczy: return GMLLib2.RCN.RCN_RodzajBudynku.mieszkalny;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.zajazd: return GMLLib2.RCN.RCN_RodzajBudynku.handlowoUslugowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.budynekODwochMieszkaniach: return GMLLib2.RCN.RCN_RodzajBudynku.mieszkalny;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.budynekSpedycji: return GMLLib2.RCN.RCN_RodzajBudynku.gospodarczy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.budynekPrzeznaczonyNaProdukcje: return GMLLib2.RCN.RCN_RodzajBudynku.przemyslowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.innyBudynekPelniacyFunkcjeHotelu: return GMLLib2.RCN.RCN_RodzajBudynku.handlowoUslugowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.domekKempingowy: return GMLLib2.RCN.RCN_RodzajBudynku.handlowoUslugowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.domRekolekcyjnyZZakwaterowaniemTurystycznym: return GMLLib2.RCN.RCN_RodzajBudynku.handlowoUslugowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.domWypoczynkowy: return GMLLib2.RCN.RCN_RodzajBudynku.handlowoUslugowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.osrodekSzkoleniowoWypoczynkowy: return GMLLib2.RCN.RCN_RodzajBudynku.handlowoUslugowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.schroniskoTurystyczne: return GMLLib2.RCN.RCN_RodzajBudynku.handlowoUslugowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.innyBudynekZakwaterowaniaTurystycznego: return GMLLib2.RCN.RCN_RodzajBudynku.handlowoUslugowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.budynekWielorodzinny: return GMLLib2.RCN.RCN_RodzajBudynku.mieszkalny;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.bank: return GMLLib2.RCN.RCN_RodzajBudynku.biurowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.centrumKonferencyjne: return GMLLib2.RCN.RCN_RodzajBudynku.biurowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.ministerstwo: return GMLLib2.RCN.RCN_RodzajBudynku.biurowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.placowkaDyplomatycznaLubKonsularna: return GMLLib2.RCN.RCN_RodzajBudynku.biurowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.domTowarowyLubHandlowy: return GMLLib2.RCN.RCN_RodzajBudynku.handlowoUslugowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.prokuratura: return GMLLib2.RCN.RCN_RodzajBudynku.biurowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.pensjonat: return GMLLib2.RCN.RCN_RodzajBudynku.handlowoUslugowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.przejscieGraniczne: return GMLLib2.RCN.RCN_RodzajBudynku.biurowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.kosciol: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.siedzibaFirmyLubFirm: return GMLLib2.RCN.RCN_RodzajBudynku.biurowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.starostwoPowiatowe: return GMLLib2.RCN.RCN_RodzajBudynku.biurowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.strazGraniczna: return GMLLib2.RCN.RCN_RodzajBudynku.biurowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.urzadMiastaIGminy: return GMLLib2.RCN.RCN_RodzajBudynku.biurowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.kino: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.domLetniskowy: return GMLLib2.RCN.RCN_RodzajBudynku.mieszkalny;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.urzadMarszalkowski: return GMLLib2.RCN.RCN_RodzajBudynku.biurowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.placowkaPocztowa: return GMLLib2.RCN.RCN_RodzajBudynku.biurowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.kaplica: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.innyUrzadAdministracjiPublicznej: return GMLLib2.RCN.RCN_RodzajBudynku.biurowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.bursaSzkolna: return GMLLib2.RCN.RCN_RodzajBudynku.mieszkalny;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.halaTargowa: return GMLLib2.RCN.RCN_RodzajBudynku.handlowoUslugowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.hotel: return GMLLib2.RCN.RCN_RodzajBudynku.handlowoUslugowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.centrumHandlowe: return GMLLib2.RCN.RCN_RodzajBudynku.handlowoUslugowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.domDziecka: return GMLLib2.RCN.RCN_RodzajBudynku.mieszkalny;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.cerkiew: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.silos: return GMLLib2.RCN.RCN_RodzajBudynku.zbiornikiSilosyMagazyny;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.kasyno: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.biblioteka: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.halaWystawowa: return GMLLib2.RCN.RCN_RodzajBudynku.handlowoUslugowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.hipermarketLubSupermarket: return GMLLib2.RCN.RCN_RodzajBudynku.handlowoUslugowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.halaSportowa: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.pawilonHandlowoUslugowy: return GMLLib2.RCN.RCN_RodzajBudynku.handlowoUslugowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.stacjaObslugiPojazdow: return GMLLib2.RCN.RCN_RodzajBudynku.handlowoUslugowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.stacjaPaliw: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.innyBudynekHandlowoUslugowy: return GMLLib2.RCN.RCN_RodzajBudynku.handlowoUslugowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.budynekKontroliRuchuKolejowego: return GMLLib2.RCN.RCN_RodzajBudynku.transportuILacznosci;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.budynekKontroliRuchuPowietrznego: return GMLLib2.RCN.RCN_RodzajBudynku.transportuILacznosci;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.centrumTelekomunikacyjne: return GMLLib2.RCN.RCN_RodzajBudynku.transportuILacznosci;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.budynekDworcaAutobusowego: return GMLLib2.RCN.RCN_RodzajBudynku.transportuILacznosci;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.domParafialny: return GMLLib2.RCN.RCN_RodzajBudynku.mieszkalny;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.budynekDworcaLotniczego: return GMLLib2.RCN.RCN_RodzajBudynku.transportuILacznosci;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.dzwonnica: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.hangar: return GMLLib2.RCN.RCN_RodzajBudynku.transportuILacznosci;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.latarniaMorska: return GMLLib2.RCN.RCN_RodzajBudynku.transportuILacznosci;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.lokomotywowniaLubWagonownia: return GMLLib2.RCN.RCN_RodzajBudynku.transportuILacznosci;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.galeriaSztuki: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.stacjaKolejkiGorskiejLubWyciaguKrzeselkowego: return GMLLib2.RCN.RCN_RodzajBudynku.transportuILacznosci;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.stacjaNadawczaRadiaITelewizji: return GMLLib2.RCN.RCN_RodzajBudynku.transportuILacznosci;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.terminalPortowy: return GMLLib2.RCN.RCN_RodzajBudynku.transportuILacznosci;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.budynekZajezdniAutobusowej: return GMLLib2.RCN.RCN_RodzajBudynku.transportuILacznosci;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.budynekZajezdniTramwajowej: return GMLLib2.RCN.RCN_RodzajBudynku.transportuILacznosci;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.szklarniaLubCieplarnia: return GMLLib2.RCN.RCN_RodzajBudynku.gospodarczy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.budynekZajezdniTrolejbusowej: return GMLLib2.RCN.RCN_RodzajBudynku.transportuILacznosci;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.innyBudynekTransportuLubLacznosci: return GMLLib2.RCN.RCN_RodzajBudynku.transportuILacznosci;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.budynekElektrocieplowni: return GMLLib2.RCN.RCN_RodzajBudynku.przemyslowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.budynekRafinerii: return GMLLib2.RCN.RCN_RodzajBudynku.przemyslowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.domStudencki: return GMLLib2.RCN.RCN_RodzajBudynku.mieszkalny;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.budynekSpalarniSmieci: return GMLLib2.RCN.RCN_RodzajBudynku.przemyslowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.warsztatRemontowoNaprawczy: return GMLLib2.RCN.RCN_RodzajBudynku.przemyslowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.meczet: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.filharmonia: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.opera: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.innyBudynekPrzemyslowy: return GMLLib2.RCN.RCN_RodzajBudynku.przemyslowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.elewator: return GMLLib2.RCN.RCN_RodzajBudynku.zbiornikiSilosyMagazyny;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.zbiornikNaCiecz: return GMLLib2.RCN.RCN_RodzajBudynku.zbiornikiSilosyMagazyny;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.innyBudynekMagazynowy: return GMLLib2.RCN.RCN_RodzajBudynku.zbiornikiSilosyMagazyny;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.kregielnia: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.synagoga: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.strzelnica: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.krematorium: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.budynekOgroduZooLubBotanicznego: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.halaWidowiskowa: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.lesniczowka: return GMLLib2.RCN.RCN_RodzajBudynku.mieszkalny;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.garazJednopoziomowy: return GMLLib2.RCN.RCN_RodzajBudynku.transportuILacznosci;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.schroniskoDlaZwierzat: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.domPogrzebowy: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.teatr: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.mlyn: return GMLLib2.RCN.RCN_RodzajBudynku.gospodarczy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.innyBudynekWykorzystywanyNaCeleKultury: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.archiwum: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.schroniskoDlaNieletnich: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.centrumInformacyjne: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.klubDyskoteka: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.hospicjum: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.innyBudynekMuzealnyLubBiblioteczny: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.apteka: return GMLLib2.RCN.RCN_RodzajBudynku.handlowoUslugowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.obserwatoriumLubPlanetarium: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.placowkaBadawcza: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.kuriaMetropolitarna: return GMLLib2.RCN.RCN_RodzajBudynku.biurowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.zlobek: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.zakladKarnyAreszt: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.stacjaHydrologiczna: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.ujezdzalnia: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.sad: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.strazPozarna: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.stacjaMeteorologiczna: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.policja: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.szkolaPodstawowa: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.innyBudynekZbiorowegoZamieszkania: return GMLLib2.RCN.RCN_RodzajBudynku.mieszkalny;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.szkolaPonadpodstawowa: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.domZakonny: return GMLLib2.RCN.RCN_RodzajBudynku.mieszkalny;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.szkolaWyzsza: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.innyBudynekOCharakterzeEdukacyjnym: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.izbaWytrzezwien: return GMLLib2.RCN.RCN_RodzajBudynku.szpitale;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.domKultury: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.zakladPoprawczy: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.urzadGminy: return GMLLib2.RCN.RCN_RodzajBudynku.biurowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.magazyn: return GMLLib2.RCN.RCN_RodzajBudynku.zbiornikiSilosyMagazyny;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.jednostkaRatownictwaMedycznego: return GMLLib2.RCN.RCN_RodzajBudynku.szpitale;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.klinikaWeterynaryjna: return GMLLib2.RCN.RCN_RodzajBudynku.szpitale;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.osrodekOpiekiSpolecznej: return GMLLib2.RCN.RCN_RodzajBudynku.szpitale;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.placowkaOchronyZdrowia: return GMLLib2.RCN.RCN_RodzajBudynku.szpitale;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.sanatorium: return GMLLib2.RCN.RCN_RodzajBudynku.szpitale;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.garazWielopoziomowy: return GMLLib2.RCN.RCN_RodzajBudynku.transportuILacznosci;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.stacjaKrwiodawstwa: return GMLLib2.RCN.RCN_RodzajBudynku.szpitale;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.stacjaSanitarnoEpidemiologiczna: return GMLLib2.RCN.RCN_RodzajBudynku.szpitale;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.szpital: return GMLLib2.RCN.RCN_RodzajBudynku.szpitale;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.innyBudynekOpiekiMedycznej: return GMLLib2.RCN.RCN_RodzajBudynku.szpitale;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.halowyTorGokartowy: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.urzadMiasta: return GMLLib2.RCN.RCN_RodzajBudynku.biurowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.urzadCelny: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.klubSportowy: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.kortyTenisowe: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.plywalnia: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.budynekStadninyKoni: return GMLLib2.RCN.RCN_RodzajBudynku.gospodarczy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.budynekSaliGimnastycznej: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.przedszkole: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.sztuczneLodowisko: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.innyBudynekKulturyFizycznej: return GMLLib2.RCN.RCN_RodzajBudynku.oswiatyISportu;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.budynekInwentarskiWGospodarstwieRolnym: return GMLLib2.RCN.RCN_RodzajBudynku.gospodarczy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.innyBudynekWGospodarstwieRolnym: return GMLLib2.RCN.RCN_RodzajBudynku.gospodarczy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.budynekCmentarny: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.innyBudynekKultuReligijnego: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.aresztSledczy: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.bacowka: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.urzadWojewodzki: return GMLLib2.RCN.RCN_RodzajBudynku.biurowy;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.stacjaGazowa: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.stacjaPomp: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.stacjaTransformatorowa: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.toaletaPubliczna: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.budynekWiatraka: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.zabytekBezFunkcjiUzytkowej: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.domOpiekiSpolecznej: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.niemieszkalneZabudowaniaKoszarowe: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.zakladKarnyLubPoprawczy: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.klasztor: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.zbiornikNaGaz: return GMLLib2.RCN.RCN_RodzajBudynku.zbiornikiSilosyMagazyny;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.chlodnia: return GMLLib2.RCN.RCN_RodzajBudynku.zbiornikiSilosyMagazyny;
+                case GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.budynekNieOkreslonyInnymAtrybutemFSB: return GMLLib2.RCN.RCN_RodzajBudynku.pozostaleNiemieszkalne;
                 // Catches both null and every code not listed above.
                 default: return null;
             }
@@ -360,26 +360,26 @@ namespace Bdot500Conversion
         /// matching none of the seven types is skipped without any message. Because each branch
         /// ends with continue, only the first type test that matches applies to a member.
         /// </summary>
-        public static RcnDataset BuildDataset(GMLLib.GML.FeatureCollection collection)
+        public static GMLLib2.GML.FeatureCollection BuildDataset(GMLLib.GML.FeatureCollection collection)
         {
-            RcnDataset dataset = new RcnDataset();
+            GMLLib2.GML.FeatureCollection dataset = new GMLLib2.GML.FeatureCollection();
             // Features are converted in collection order. Cross-references are carried as href
             // links rather than object pointers, so a member can refer to one that comes later in
             // the collection.
             foreach (GMLLib.GML.FeatureMember member in collection.Values)
             {
-                if (member is GMLLib.EGiB.Adres.EGB_Adres address) { dataset.A(ConvertAddress(address), true); continue; }
-                if (member is GMLLib.ModelPodstawowy.BT_Dokument document) { dataset.A(ConvertDocument(document), true); continue; }
-                if (member is GMLLib.RCW.RCW_OpisLokalu unit) { dataset.A(ConvertUnit(unit), true); continue; }
-                if (member is GMLLib.RCW.RCW_OpisBudynku building) { dataset.A(ConvertBuilding(building), true); continue; }
-                if (member is GMLLib.RCW.RCW_OpisDzialki plot) { dataset.A(ConvertPlot(plot), true); continue; }
-                if (member is GMLLib.RCW.RCW_Nieruchomosc realEstate) { dataset.A(ConvertRealEstate(realEstate), true); continue; }
-                if (member is GMLLib.RCW.RCW_Transakcja transaction) { dataset.A(ConvertTransaction(transaction), true); continue; }
+                if (member is GMLLib.EGiB.Adres.EGB_Adres address) { dataset.AddFeature(ConvertAddress(address), true); continue; }
+                if (member is GMLLib.ModelPodstawowy.BT_Dokument document) { dataset.AddFeature(ConvertDocument(document), true); continue; }
+                if (member is GMLLib.RCW.RCW_OpisLokalu unit) { dataset.AddFeature(ConvertUnit(unit), true); continue; }
+                if (member is GMLLib.RCW.RCW_OpisBudynku building) { dataset.AddFeature(ConvertBuilding(building), true); continue; }
+                if (member is GMLLib.RCW.RCW_OpisDzialki plot) { dataset.AddFeature(ConvertPlot(plot), true); continue; }
+                if (member is GMLLib.RCW.RCW_Nieruchomosc realEstate) { dataset.AddFeature(ConvertRealEstate(realEstate), true); continue; }
+                if (member is GMLLib.RCW.RCW_Transakcja transaction) { dataset.AddFeature(ConvertTransaction(transaction), true); continue; }
             }
 
-            // Called once, after every converted feature has been passed to A. Calling it inside
+            // Called once, after every converted feature has been passed to AddFeature. Calling it inside
             // the loop would run it before later features are present.
-            dataset.B();
+            dataset.ResolveReferences();
             return dataset;
         }
 

@@ -3,6 +3,9 @@ using System;
 using System.Linq;
 using System.Xml;
 using GML = GMLLib.GML.Geometry;
+using GeometryData = App.Geometry.Geometry2;
+using AreaMeasure = App.Geometry.PrecisionValue;
+using DistanceMeasure = App.Geometry.UnitValue;
 
 namespace Bdot500Conversion
 {
@@ -14,36 +17,36 @@ namespace Bdot500Conversion
         private static readonly XmlDocument Document = new XmlDocument();
         public static GeometryData ToGeometry(GML.GM_Object c)
         {
-            return GeometryData.A((object)c?.ToXml(Document, false));
+            return GeometryData.FromXmlElement(c?.ToXml(Document, false));
         }
         public static GMLLib2.GML.UOM? ConvertPrecision(GMLLib.UOM? c)
         {
             switch (c)
             {
-                case GMLLib.UOM.m:
-                    return GMLLib2.GML.UOM.m;
                 case GMLLib.UOM.m2:
-                    return GMLLib2.GML.UOM.m2;
+                    return GMLLib2.GML.UOM.SquareMetre;
+                case GMLLib.UOM.ha:
+                    return GMLLib2.GML.UOM.Hectare;
             }
-            // Any unit other than m or m2 maps to null instead of failing.
+            // Any unit other than m2 or ha maps to null instead of failing.
             return null;
         }
         public static GMLLib2.GML.Precyzja? ConvertPrecision(GMLLib.Precyzja? c)
         {
             switch (c)
             {
-                case GMLLib.Precyzja.I_2:
-                    return GMLLib2.GML.Precyzja.I_2;
-                case GMLLib.Precyzja.I_1:
-                    return GMLLib2.GML.Precyzja.I_1;
-                case GMLLib.Precyzja.I:
-                    return GMLLib2.GML.Precyzja.I;
-                case GMLLib.Precyzja.II:
-                    return GMLLib2.GML.Precyzja.II;
-                case GMLLib.Precyzja.III:
-                    return GMLLib2.GML.Precyzja.III;
-                case GMLLib.Precyzja.IV:
-                    return GMLLib2.GML.Precyzja.IV;
+                case GMLLib.Precyzja.calkowita:
+                    return GMLLib2.GML.Precyzja.Calkowita;
+                case GMLLib.Precyzja.jednoMiejscePoPrzecinku:
+                    return GMLLib2.GML.Precyzja.JednoMiejscePoPrzecinku;
+                case GMLLib.Precyzja.dwaMiejscaPoPrzecinku:
+                    return GMLLib2.GML.Precyzja.DwaMiejscaPoPrzecinku;
+                case GMLLib.Precyzja.trzyMiejscaPoPrzecinku:
+                    return GMLLib2.GML.Precyzja.TrzyMiejscaPoPrzecinku;
+                case GMLLib.Precyzja.czteryMiejscaPoPrzecinku:
+                    return GMLLib2.GML.Precyzja.CzteryMiejscaPoPrzecinku;
+                case GMLLib.Precyzja.rzeczywista:
+                    return GMLLib2.GML.Precyzja.Rzeczywista;
             }
             return null;
         }
@@ -55,7 +58,7 @@ namespace Bdot500Conversion
         {
             return c == null ? null : new DistanceMeasure(c.Value, ConvertPrecision(c.Uom), ConvertPrecision(c.Precyzja));
         }
-        public static Bdot500Converter.AddressGeometry ComputeCentroid(GeometryData c)
+        public static Temporal.Point ComputeCentroid(GeometryData c)
         {
             // Averages every listed coordinate, so a closed ring that repeats its first point
             // counts that point twice. With no coordinates the count is zero and the sums become
@@ -68,7 +71,7 @@ namespace Bdot500Conversion
             // A fresh Guid makes the id unique per call, so converting the same geometry twice
             // yields different ids.
             string Id = LazyStringTable.LazyString0() + Guid.NewGuid().ToString();
-            return new Bdot500Converter.AddressGeometry(x, y, Id, c.SrsName, c.SrsDimension);
+            return new Temporal.Point(x, y, Id, c.SrsName, c.SrsDimension);
         }
     }
 }

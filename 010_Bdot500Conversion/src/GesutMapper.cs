@@ -3,11 +3,16 @@ using System.Collections.Generic;
 using System.Linq;
 using GMLLib2.GESUT;
 using GMLLib2.GML;
-using GmlModel;
 using static App.Resources.LazyStringTable;
 using GESGML = GMLLib.GESUT;
 using MP = GMLLib.ModelPodstawowy;
 using ATTGML = GMLLib.GML;
+using PointGeometry = Temporal.Point;
+using PolygonGeometry = Temporal.PolygonSurface;
+using CurveGeometry = Temporal.CurveGeometry;
+using LineStringGeometry = Temporal.LineString;
+using Position = App.Geometry.Position;
+using PositionList = App.Geometry.PositionList;
 
 namespace Bdot500Conversion
 {
@@ -93,19 +98,19 @@ namespace Bdot500Conversion
         {
             switch (e)
             {
-                case GESGML.GES_Zrodlo.dane_z_geodezji: return GES_Zrodlo.dane_z_geodezji;
-                case GESGML.GES_Zrodlo.dane_wytworzone_z_istniejacych: return GES_Zrodlo.dane_wytworzone_z_istniejacych;
-                case GESGML.GES_Zrodlo.dane_zastane: return GES_Zrodlo.dane_zastane;
-                case GESGML.GES_Zrodlo.pozyskane_z_dokumentacji: return GES_Zrodlo.pozyskane_z_dokumentacji;
-                case GESGML.GES_Zrodlo.wywiad: return GES_Zrodlo.wywiad;
-                case GESGML.GES_Zrodlo.obserwacja_toczacego_sie_procesu: return GES_Zrodlo.obserwacja_toczącego_się_procesu;
-                case GESGML.GES_Zrodlo.dane_z_powietrza: return GES_Zrodlo.inne;
-                case GESGML.GES_Zrodlo.wyznaczenie_ze_współrzednych: return GES_Zrodlo.wyznaczone_ze_współrzędnych;
-                case GESGML.GES_Zrodlo.wyznaczone_ze_wspolrzenych_geodezyjnych: return GES_Zrodlo.wyznaczone_ze_współrzędnych;
-                case GESGML.GES_Zrodlo.pochodzace_z_pomiarow_inżynieryjnych: return GES_Zrodlo.pochodzące_z_pomiarów_inżynieryjnych;
-                case GESGML.GES_Zrodlo.iipInt: return GES_Zrodlo.inne;
-                case GESGML.GES_Zrodlo.inne: return GES_Zrodlo.inne;
-                case GESGML.GES_Zrodlo.nieokreslone: return GES_Zrodlo.inne;
+                case GESGML.GES_Zrodlo.pomiarNaOsnowe: return GES_Zrodlo.DirectMeasurement;
+                case GESGML.GES_Zrodlo.pomiarWykrywaczemPrzewodow: return GES_Zrodlo.ApparatusMeasurement;
+                case GESGML.GES_Zrodlo.digitalizacjaIWektoryzacja: return GES_Zrodlo.Vectorization;
+                case GESGML.GES_Zrodlo.fotogrametria: return GES_Zrodlo.Photogrammetry;
+                case GESGML.GES_Zrodlo.pomiarWOparciuOElementyMapy: return GES_Zrodlo.DirectMeasurementToTerrainDetail;
+                case GESGML.GES_Zrodlo.daneBranzowe: return GES_Zrodlo.IndustryData;
+                case GESGML.GES_Zrodlo.inne: return GES_Zrodlo.Other;
+                case GESGML.GES_Zrodlo.nieokreslone: return GES_Zrodlo.Undetermined;
+                case GESGML.GES_Zrodlo.niepoprawne: return GES_Zrodlo.Undetermined;
+                case GESGML.GES_Zrodlo.dokumentacjaZNarady: return GES_Zrodlo.NarrativeDocument;
+                case GESGML.GES_Zrodlo.pozwolenieNaBudowe: return GES_Zrodlo.Other;
+                case GESGML.GES_Zrodlo.zgloszenieBudowy: return GES_Zrodlo.Other;
+                case GESGML.GES_Zrodlo.dokumentacjaZWytyczenia: return GES_Zrodlo.Other;
             }
             return null;
         }
@@ -113,8 +118,8 @@ namespace Bdot500Conversion
         {
             switch (e)
             {
-                case GESGML.GES_Istnienie.projektowane: return GES_Status.projektowane;
-                case GESGML.GES_Istnienie.istniejace: return GES_Status.istniejące;
+                case GESGML.GES_Istnienie.istniejacy: return GES_Status.Existing;
+                case GESGML.GES_Istnienie.projektowany: return GES_Status.Planned;
             }
             return null;
         }
@@ -122,8 +127,8 @@ namespace Bdot500Conversion
         {
             switch (e)
             {
-                case GESGML.GES_Eksploatacja.eksploatowane: return GES_Eksploatacja.eksploatowane;
-                case GESGML.GES_Eksploatacja.poza_eksploatacja: return GES_Eksploatacja.poza_eksploatacją;
+                case GESGML.GES_Eksploatacja.czynny: return GES_Eksploatacja.Active;
+                case GESGML.GES_Eksploatacja.nieczynny: return GES_Eksploatacja.Inactive;
             }
             return null;
         }
@@ -131,9 +136,9 @@ namespace Bdot500Conversion
         {
             switch (e)
             {
-                case GESGML.GES_Funkcja.doziemny: return GES_Funkcja.doziemny;
-                case GESGML.GES_Funkcja.doziemno_podziemny: return GES_Funkcja.doziemny;
-                case GESGML.GES_Funkcja.napowietrzny: return GES_Funkcja.naziemny;
+                case GESGML.GES_Funkcja.przesylowy: return GES_Funkcja.Main;
+                case GESGML.GES_Funkcja.rozdzielczy: return GES_Funkcja.Main;
+                case GESGML.GES_Funkcja.przylacze: return GES_Funkcja.Connection;
             }
             return null;
         }
@@ -141,9 +146,9 @@ namespace Bdot500Conversion
         {
             switch (e)
             {
-                case GESGML.GES_Przebieg.podziemny: return GES_Przebieg.podziemny;
-                case GESGML.GES_Przebieg.naziemny: return GES_Przebieg.naziemny;
-                case GESGML.GES_Przebieg.nadziemny: return GES_Przebieg.nadziemny;
+                case GESGML.GES_Przebieg.podziemny: return GES_Przebieg.Underground;
+                case GESGML.GES_Przebieg.naziemny: return GES_Przebieg.GroundLevel;
+                case GESGML.GES_Przebieg.nadziemny: return GES_Przebieg.Aboveground;
             }
             return null;
         }
@@ -151,8 +156,8 @@ namespace Bdot500Conversion
         {
             switch (e)
             {
-                case GESGML.GES_TypCiep.woda: return GES_TypSUCP.woda;
-                case GESGML.GES_TypCiep.para: return GES_TypSUCP.para_nasycona;
+                case GESGML.GES_TypCiep.wysokiParametr: return GES_TypSUCP.HighHeatParameter;
+                case GESGML.GES_TypCiep.niskiParametr: return GES_TypSUCP.LowHeatParameter;
             }
             return null;
         }
@@ -160,10 +165,10 @@ namespace Bdot500Conversion
         {
             switch (e)
             {
-                case GESGML.GES_TypElektr.elektroenergetyczny: return GES_TypSUEP.wysoki;
-                case GESGML.GES_TypElektr.ogrzewanieElektryczne: return GES_TypSUEP.nieskreślony;
-                case GESGML.GES_TypElektr.oswietleniowy: return GES_TypSUEP.niski;
-                case GESGML.GES_TypElektr.trakcyjny: return GES_TypSUEP.nieskreślony;
+                case GESGML.GES_TypElektr.najwyzszegoNapiecia: return GES_TypSUEP.ExtraHighVoltage;
+                case GESGML.GES_TypElektr.wysokiegoNapiecia: return GES_TypSUEP.HighVoltage;
+                case GESGML.GES_TypElektr.sredniegoNapiecia: return GES_TypSUEP.MediumVoltage;
+                case GESGML.GES_TypElektr.niskiegoNapiecia: return GES_TypSUEP.LowVoltage;
             }
             return null;
         }
@@ -171,10 +176,10 @@ namespace Bdot500Conversion
         {
             switch (e)
             {
-                case GESGML.GES_TypGaz.wysokiego_cisnienia: return GES_TypSUGP.wysokiego_ciśnienia;
-                case GESGML.GES_TypGaz.niskiego_cisnienia: return GES_TypSUGP.niskiego_ciśnienia;
-                case GESGML.GES_TypGaz.sredniego_cisnienia: return GES_TypSUGP.średniego_ciśnienia;
-                case GESGML.GES_TypGaz.seria_cisnienia: return GES_TypSUGP.zmienne_ciśnienia;
+                case GESGML.GES_TypGaz.wysokiegoCisnienia: return GES_TypSUGP.HighPressure;
+                case GESGML.GES_TypGaz.podwyzszonegoSredniegoCisnienia: return GES_TypSUGP.MediumHighPressure;
+                case GESGML.GES_TypGaz.sredniegoCisnienia: return GES_TypSUGP.MediumPressure;
+                case GESGML.GES_TypGaz.niskiegoCisnienia: return GES_TypSUGP.LowPressure;
             }
             return null;
         }
@@ -182,11 +187,11 @@ namespace Bdot500Conversion
         {
             switch (e)
             {
-                case GESGML.GES_TypKanal.deszczowa: return GES_TypSUKP.deszczowa;
-                case GESGML.GES_TypKanal.ogolnospawna: return GES_TypSUKP.ogólnospawna;
-                case GESGML.GES_TypKanal.sanitarna: return GES_TypSUKP.sanitarna;
-                case GESGML.GES_TypKanal.transportowa: return GES_TypSUKP.transportowa;
-                case GESGML.GES_TypKanal.kablowa: return GES_TypSUKP.kablowa;
+                case GESGML.GES_TypKanal.deszczowy: return GES_TypSUKP.Storm;
+                case GESGML.GES_TypKanal.lokalny: return GES_TypSUKP.Local;
+                case GESGML.GES_TypKanal.ogolnosplawny: return GES_TypSUKP.Combined;
+                case GESGML.GES_TypKanal.przemyslowy: return GES_TypSUKP.Industrial;
+                case GESGML.GES_TypKanal.sanitarny: return GES_TypSUKP.Sanitary;
             }
             return null;
         }
@@ -194,8 +199,8 @@ namespace Bdot500Conversion
         {
             switch (e)
             {
-                case GESGML.GES_TypWodoc.pitna: return GES_TypSUWP.pitna;
-                case GESGML.GES_TypWodoc.wielofunkcyjna: return GES_TypSUWP.wielofunkcyjna;
+                case GESGML.GES_TypWodoc.ogolny: return GES_TypSUWP.General;
+                case GESGML.GES_TypWodoc.lokalny: return GES_TypSUWP.Local;
             }
             return null;
         }
@@ -203,12 +208,12 @@ namespace Bdot500Conversion
         {
             switch (e)
             {
-                case GESGML.GES_Obudowa.otwarta: return GES_RodzUrzadzTowLiniowe.inny;
-                case GESGML.GES_Obudowa.dwukanałowa: return GES_RodzUrzadzTowLiniowe.inny;
-                case GESGML.GES_Obudowa.jednokanałowa: return GES_RodzUrzadzTowLiniowe.inny;
-                case GESGML.GES_Obudowa.wielokanałowa: return GES_RodzUrzadzTowLiniowe.inny;
-                case GESGML.GES_Obudowa.zamknieta: return GES_RodzUrzadzTowLiniowe.tunel;
-                case GESGML.GES_Obudowa.przeploty: return GES_RodzUrzadzTowLiniowe.inny;
+                case GESGML.GES_Obudowa.kanalizacjaKablowa: return GES_RodzUrzadzTowLiniowe.ProtectiveCasing;
+                case GESGML.GES_Obudowa.kanalCieplowniczy: return GES_RodzUrzadzTowLiniowe.ProtectiveCasing;
+                case GESGML.GES_Obudowa.ruraOchronna: return GES_RodzUrzadzTowLiniowe.ProtectiveCasing;
+                case GESGML.GES_Obudowa.inna: return GES_RodzUrzadzTowLiniowe.ProtectiveCasing;
+                case GESGML.GES_Obudowa.kanalTechnologiczny: return GES_RodzUrzadzTowLiniowe.TechnologicalChannel;
+                case GESGML.GES_Obudowa.rurociagTelekomunikacyjny: return GES_RodzUrzadzTowLiniowe.ProtectiveCasing;
             }
             return null;
         }
@@ -216,16 +221,16 @@ namespace Bdot500Conversion
         {
             switch (e)
             {
-                case GESGML.GES_RodzSieci.benzynowa: return GES_RodzajSieci.specjalna;
-                case GESGML.GES_RodzSieci.cieplownicza: return GES_RodzajSieci.ciepłownicza;
-                case GESGML.GES_RodzSieci.elektroenergetyczna: return GES_RodzajSieci.elektroenergetyczna;
-                case GESGML.GES_RodzSieci.gazowa: return GES_RodzajSieci.gazowa;
-                case GESGML.GES_RodzSieci.kanalizacyjna: return GES_RodzajSieci.kanalizacyjna;
-                case GESGML.GES_RodzSieci.naftowa: return GES_RodzajSieci.specjalna;
-                case GESGML.GES_RodzSieci.telekomunikacyjna: return GES_RodzajSieci.telekomunikacyjna;
-                case GESGML.GES_RodzSieci.wodociagowa: return GES_RodzajSieci.wodociągowa;
-                case GESGML.GES_RodzSieci.niezidentyfikowana: return GES_RodzajSieci.niezidentyfikowana;
-                case GESGML.GES_RodzSieci.inna: return GES_RodzajSieci.specjalna;
+                case GESGML.GES_RodzSieci.benzynowy: return GES_RodzajSieci.SpecialNetwork;
+                case GESGML.GES_RodzSieci.cieplowniczy: return GES_RodzajSieci.HeatingNetwork;
+                case GESGML.GES_RodzSieci.elektroenergetyczny: return GES_RodzajSieci.PowerNetwork;
+                case GESGML.GES_RodzSieci.gazowy: return GES_RodzajSieci.GasNetwork;
+                case GESGML.GES_RodzSieci.kanalizacyjny: return GES_RodzajSieci.SewerNetwork;
+                case GESGML.GES_RodzSieci.naftowy: return GES_RodzajSieci.SpecialNetwork;
+                case GESGML.GES_RodzSieci.telekomunikacyjny: return GES_RodzajSieci.TelecomNetwork;
+                case GESGML.GES_RodzSieci.wodociagowy: return GES_RodzajSieci.WaterNetwork;
+                case GESGML.GES_RodzSieci.niezidentyfikowany: return GES_RodzajSieci.UnidentifiedNetwork;
+                case GESGML.GES_RodzSieci.inny: return GES_RodzajSieci.SpecialNetwork;
             }
             return null;
         }
@@ -233,14 +238,14 @@ namespace Bdot500Conversion
         {
             switch (e)
             {
-                case GESGML.GES_RodzBud.tunel: return GES_RodzajInneUrzadzTow.kanał_techniczny;
-                case GESGML.GES_RodzBud.bunkier: return GES_RodzajInneUrzadzTow.inne;
-                case GESGML.GES_RodzBud.kanalTechniczny: return GES_RodzajInneUrzadzTow.inne;
-                case GESGML.GES_RodzBud.kanałowód: return GES_RodzajInneUrzadzTow.inne;
-                case GESGML.GES_RodzBud.kolektor: return GES_RodzajInneUrzadzTow.inne;
-                case GESGML.GES_RodzBud.przejście: return GES_RodzajInneUrzadzTow.inne;
-                case GESGML.GES_RodzBud.przepust: return GES_RodzajInneUrzadzTow.inne;
-                case GESGML.GES_RodzBud.rurociag: return GES_RodzajInneUrzadzTow.inne;
+                case GESGML.GES_RodzBud.komoraPodziemna: return GES_RodzajInneUrzadzTow.UndergroundChamber;
+                case GESGML.GES_RodzBud.osadnik: return GES_RodzajInneUrzadzTow.UndergroundStructure;
+                case GESGML.GES_RodzBud.przejsciePodziemne: return GES_RodzajInneUrzadzTow.UndergroundStructure;
+                case GESGML.GES_RodzBud.tunelDrogowy: return GES_RodzajInneUrzadzTow.UndergroundStructure;
+                case GESGML.GES_RodzBud.tunelKolejowy: return GES_RodzajInneUrzadzTow.UndergroundStructure;
+                case GESGML.GES_RodzBud.tunelMetra: return GES_RodzajInneUrzadzTow.UndergroundStructure;
+                case GESGML.GES_RodzBud.tunelTramwajowy: return GES_RodzajInneUrzadzTow.UndergroundStructure;
+                case GESGML.GES_RodzBud.inna: return GES_RodzajInneUrzadzTow.UndergroundStructure;
             }
             return null;
         }
@@ -248,58 +253,58 @@ namespace Bdot500Conversion
         {
             switch (e)
             {
-                case GESGML.GES_KsztaltUrzadz.eliptyczny: return GES_KsztaltUrzadz.eliptyczny;
-                case GESGML.GES_KsztaltUrzadz.jajowaty: return GES_KsztaltUrzadz.jajowaty;
-                case GESGML.GES_KsztaltUrzadz.prostokatny: return GES_KsztaltUrzadz.prostokątny;
-                case GESGML.GES_KsztaltUrzadz.kolowy: return GES_KsztaltUrzadz.kołowy;
-                case GESGML.GES_KsztaltUrzadz.nieskreslony: return GES_KsztaltUrzadz.nieskreślony;
+                case GESGML.GES_KsztaltUrzadz.kwadratowy: return GES_KsztaltUrzadz.Square;
+                case GESGML.GES_KsztaltUrzadz.okragly: return GES_KsztaltUrzadz.Round;
+                case GESGML.GES_KsztaltUrzadz.prostokatny: return GES_KsztaltUrzadz.Rectangular;
+                case GESGML.GES_KsztaltUrzadz.owalny: return GES_KsztaltUrzadz.Oval;
+                case GESGML.GES_KsztaltUrzadz.inny: return GES_KsztaltUrzadz.Undetermined;
             }
             return null;
         }
         /// <summary>
         /// The case labels stacked above default share its return value. Every non-null input maps
-        /// to inne.
+        /// to TechnicalDevice.
         /// </summary>
         public static GES_RodzajUrzadzSpecj? ConvertBuildingKind(GESGML.GES_Urzadz? e)
         {
             switch (e)
             {
                 case null: return null;
-                case GESGML.GES_Urzadz.wlaz:
-                case GESGML.GES_Urzadz.odpowietrznik:
-                case GESGML.GES_Urzadz.skrzynka:
-                default: return GES_RodzajUrzadzSpecj.inne;
-                case GESGML.GES_Urzadz.urzadzenieSpecjalne: return GES_RodzajUrzadzSpecj.inne;
-                case GESGML.GES_Urzadz.zawor: return GES_RodzajUrzadzSpecj.inne;
-                case GESGML.GES_Urzadz.punktPomiarowy: return GES_RodzajUrzadzSpecj.inne;
-                case GESGML.GES_Urzadz.inne: return GES_RodzajUrzadzSpecj.inne;
-                case GESGML.GES_Urzadz.nieokreslone: return GES_RodzajUrzadzSpecj.inne;
+                case GESGML.GES_Urzadz.zasuwaLubZawor:
+                case GESGML.GES_Urzadz.zdrojUliczny:
+                case GESGML.GES_Urzadz.zlaczeKablowe:
+                default: return GES_RodzajUrzadzSpecj.TechnicalDevice;
+                case GESGML.GES_Urzadz.dystrybutorPaliw: return GES_RodzajUrzadzSpecj.TechnicalDevice;
+                case GESGML.GES_Urzadz.wywietrznik: return GES_RodzajUrzadzSpecj.TechnicalDevice;
+                case GESGML.GES_Urzadz.zbiornik: return GES_RodzajUrzadzSpecj.TechnicalDevice;
+                case GESGML.GES_Urzadz.niezidentyfikowane: return GES_RodzajUrzadzSpecj.TechnicalDevice;
+                case GESGML.GES_Urzadz.inne: return GES_RodzajUrzadzSpecj.TechnicalDevice;
             }
         }
         /// <summary>
-        /// Inputs that are not listed fall to default and map to inne. Only null returns null.
+        /// Inputs that are not listed fall to default and map to TechnicalDevice. Only null returns null.
         /// </summary>
         public static GES_RodzajUrzadzTelekom? ConvertDeviceTelecomKind(GESGML.GES_Urzadz? e)
         {
             switch (e)
             {
                 case null: return null;
-                case GESGML.GES_Urzadz.szafaTelekomunikacyjna: return GES_RodzajUrzadzTelekom.szafa;
-                case GESGML.GES_Urzadz.antena: return GES_RodzajUrzadzTelekom.antena;
-                case GESGML.GES_Urzadz.wzmacniacz: return GES_RodzajUrzadzTelekom.szafa;
-                case GESGML.GES_Urzadz.skrzynka: return GES_RodzajUrzadzTelekom.inne;
-                case GESGML.GES_Urzadz.inne: return GES_RodzajUrzadzTelekom.szafa;
-                case GESGML.GES_Urzadz.nieokreslone: return GES_RodzajUrzadzTelekom.inne;
-                case GESGML.GES_Urzadz.szafa: return GES_RodzajUrzadzTelekom.szafa;
-                default: return GES_RodzajUrzadzTelekom.inne;
+                case GESGML.GES_Urzadz.kontenerTelekomunikacyjny: return GES_RodzajUrzadzTelekom.TelecomCabinet;
+                case GESGML.GES_Urzadz.slupekTelekomunikacyjny: return GES_RodzajUrzadzTelekom.TelecomPole;
+                case GESGML.GES_Urzadz.szafaTelekomunikacyjna: return GES_RodzajUrzadzTelekom.TelecomCabinet;
+                case GESGML.GES_Urzadz.zlaczeKablowe: return GES_RodzajUrzadzTelekom.TechnicalDevice;
+                case GESGML.GES_Urzadz.niezidentyfikowane: return GES_RodzajUrzadzTelekom.TelecomCabinet;
+                case GESGML.GES_Urzadz.inne: return GES_RodzajUrzadzTelekom.TechnicalDevice;
+                case GESGML.GES_Urzadz.szafaSterownicza: return GES_RodzajUrzadzTelekom.TelecomCabinet;
+                default: return GES_RodzajUrzadzTelekom.TechnicalDevice;
             }
         }
         public static GES_RodzajUrzadzTelekom? ConvertBuildingKind(GESGML.GES_RodzSlup? e)
         {
             switch (e)
             {
-                case GESGML.GES_RodzSlup.telekomunikacyjny: return GES_RodzajUrzadzTelekom.maszt;
-                case GESGML.GES_RodzSlup.maszt: return GES_RodzajUrzadzTelekom.maszt;
+                case GESGML.GES_RodzSlup.masztTelekomunikacyjny: return GES_RodzajUrzadzTelekom.TelecomTower;
+                case GESGML.GES_RodzSlup.wiezaTelekomunikacyjna: return GES_RodzajUrzadzTelekom.TelecomTower;
             }
             return null;
         }
@@ -308,20 +313,20 @@ namespace Bdot500Conversion
             switch (e)
             {
                 case null: return null;
-                case GESGML.GES_Urzadz.zawor:
-                case GESGML.GES_Urzadz.odpowietrznik:
-                case GESGML.GES_Urzadz.skrzynka:
-                default: return GES_RodzajUrzadzKanal.inne;
-                case GESGML.GES_Urzadz.wpust: return GES_RodzajUrzadzKanal.wpust;
-                case GESGML.GES_Urzadz.osadnik: return GES_RodzajUrzadzKanal.osadnik;
-                case GESGML.GES_Urzadz.separator: return GES_RodzajUrzadzKanal.separator;
-                case GESGML.GES_Urzadz.wylot: return GES_RodzajUrzadzKanal.wylot;
-                case GESGML.GES_Urzadz.kanalTechniczny: return GES_RodzajUrzadzKanal.kanał;
-                case GESGML.GES_Urzadz.przepompownia: return GES_RodzajUrzadzKanal.przepompownia;
-                case GESGML.GES_Urzadz.wlaz: return GES_RodzajUrzadzKanal.studzienka;
-                case GESGML.GES_Urzadz.punktPomiarowy: return GES_RodzajUrzadzKanal.punkt_pomiarowy;
-                case GESGML.GES_Urzadz.inne: return GES_RodzajUrzadzKanal.inne;
-                case GESGML.GES_Urzadz.nieokreslone: return GES_RodzajUrzadzKanal.inne;
+                case GESGML.GES_Urzadz.wywietrznik:
+                case GESGML.GES_Urzadz.zdrojUliczny:
+                case GESGML.GES_Urzadz.zlaczeKablowe:
+                default: return GES_RodzajUrzadzKanal.TechnicalDevice;
+                case GESGML.GES_Urzadz.kratkaSciekowa: return GES_RodzajUrzadzKanal.SewerGrate;
+                case GESGML.GES_Urzadz.odwodnienieLiniowe: return GES_RodzajUrzadzKanal.LinearDrain;
+                case GESGML.GES_Urzadz.osadnikKanalizacjiLokalnej: return GES_RodzajUrzadzKanal.SepticTank;
+                case GESGML.GES_Urzadz.przepompownia: return GES_RodzajUrzadzKanal.PumpingStation;
+                case GESGML.GES_Urzadz.studzienka: return GES_RodzajUrzadzKanal.SewerShaft;
+                case GESGML.GES_Urzadz.wylotKanalu: return GES_RodzajUrzadzKanal.ChannelOutlet;
+                case GESGML.GES_Urzadz.zasuwaLubZawor: return GES_RodzajUrzadzKanal.ValveGate;
+                case GESGML.GES_Urzadz.zbiornik: return GES_RodzajUrzadzKanal.OnSiteTreatmentPlant;
+                case GESGML.GES_Urzadz.niezidentyfikowane: return GES_RodzajUrzadzKanal.TechnicalDevice;
+                case GESGML.GES_Urzadz.inne: return GES_RodzajUrzadzKanal.TechnicalDevice;
             }
         }
         public static GES_RodzajUrzadzWod? ConvertDeviceWaterKind(GESGML.GES_Urzadz? e)
@@ -329,16 +334,16 @@ namespace Bdot500Conversion
             switch (e)
             {
                 case null: return null;
-                case GESGML.GES_Urzadz.hydrant: return GES_RodzajUrzadzWod.hydrant;
-                case GESGML.GES_Urzadz.zasuwa: return GES_RodzajUrzadzWod.zasuwa;
-                case GESGML.GES_Urzadz.studnia: return GES_RodzajUrzadzWod.studnia;
-                case GESGML.GES_Urzadz.ujecie: return GES_RodzajUrzadzWod.ujęcie;
-                case GESGML.GES_Urzadz.wlaz: return GES_RodzajUrzadzWod.studzienka;
-                case GESGML.GES_Urzadz.punktPomiarowy: return GES_RodzajUrzadzWod.inne;
-                case GESGML.GES_Urzadz.odpowietrznik: return GES_RodzajUrzadzWod.odpowietrznik;
-                case GESGML.GES_Urzadz.inne: return GES_RodzajUrzadzWod.inne;
-                case GESGML.GES_Urzadz.nieokreslone: return GES_RodzajUrzadzWod.inne;
-                default: return GES_RodzajUrzadzWod.inne;
+                case GESGML.GES_Urzadz.hydrant: return GES_RodzajUrzadzWod.Hydrant;
+                case GESGML.GES_Urzadz.hydrofornia: return GES_RodzajUrzadzWod.PumpHouse;
+                case GESGML.GES_Urzadz.studnia: return GES_RodzajUrzadzWod.SimpleWell;
+                case GESGML.GES_Urzadz.studniaGlebinowa: return GES_RodzajUrzadzWod.DeepWell;
+                case GESGML.GES_Urzadz.zasuwaLubZawor: return GES_RodzajUrzadzWod.ValveGate;
+                case GESGML.GES_Urzadz.zbiornik: return GES_RodzajUrzadzWod.TechnicalDevice;
+                case GESGML.GES_Urzadz.zdrojUliczny: return GES_RodzajUrzadzWod.StreetFountain;
+                case GESGML.GES_Urzadz.niezidentyfikowane: return GES_RodzajUrzadzWod.TechnicalDevice;
+                case GESGML.GES_Urzadz.inne: return GES_RodzajUrzadzWod.TechnicalDevice;
+                default: return GES_RodzajUrzadzWod.TechnicalDevice;
             }
         }
         public static GES_RodzajUrzadzElektr? ConvertDeviceElectricKind(GESGML.GES_Urzadz? e)
@@ -346,24 +351,24 @@ namespace Bdot500Conversion
             switch (e)
             {
                 case null: return null;
-                case GESGML.GES_Urzadz.stacjaTransformatorowa: return GES_RodzajUrzadzElektr.stacja_transformatorowa;
-                case GESGML.GES_Urzadz.rozdzielnia: return GES_RodzajUrzadzElektr.stacja_transformatorowa;
-                case GESGML.GES_Urzadz.zlacze: return GES_RodzajUrzadzElektr.inne;
-                case GESGML.GES_Urzadz.szafaOswietleniowa: return GES_RodzajUrzadzElektr.szafa;
-                case GESGML.GES_Urzadz.skrzynka: return GES_RodzajUrzadzElektr.inne;
-                case GESGML.GES_Urzadz.inne: return GES_RodzajUrzadzElektr.inne;
-                case GESGML.GES_Urzadz.nieokreslone: return GES_RodzajUrzadzElektr.inne;
-                case GESGML.GES_Urzadz.szafa: return GES_RodzajUrzadzElektr.szafa;
-                default: return GES_RodzajUrzadzElektr.inne;
+                case GESGML.GES_Urzadz.slupowaStacjaTransformatorowa: return GES_RodzajUrzadzElektr.TransformerStation;
+                case GESGML.GES_Urzadz.stacjaTransformatorowa: return GES_RodzajUrzadzElektr.TransformerStation;
+                case GESGML.GES_Urzadz.sygnalizatorSwietlny: return GES_RodzajUrzadzElektr.TechnicalDevice;
+                case GESGML.GES_Urzadz.szafaElektroenergetyczna: return GES_RodzajUrzadzElektr.PowerCabinet;
+                case GESGML.GES_Urzadz.zlaczeKablowe: return GES_RodzajUrzadzElektr.TechnicalDevice;
+                case GESGML.GES_Urzadz.niezidentyfikowane: return GES_RodzajUrzadzElektr.TechnicalDevice;
+                case GESGML.GES_Urzadz.inne: return GES_RodzajUrzadzElektr.TechnicalDevice;
+                case GESGML.GES_Urzadz.szafaSterownicza: return GES_RodzajUrzadzElektr.PowerCabinet;
+                default: return GES_RodzajUrzadzElektr.TechnicalDevice;
             }
         }
         public static GES_RodzajUrzadzElektr? ConvertDeviceTelecomKind(GESGML.GES_RodzSlup? e)
         {
             switch (e)
             {
-                case GESGML.GES_RodzSlup.energetycznyNN: return GES_RodzajUrzadzElektr.słup_nn;
-                case GESGML.GES_RodzSlup.energetycznySN: return GES_RodzajUrzadzElektr.słup_sn;
-                case GESGML.GES_RodzSlup.oswietleniowy: return GES_RodzajUrzadzElektr.słup_oświetleniowy;
+                case GESGML.GES_RodzSlup.latarnia: return GES_RodzajUrzadzElektr.Lamp;
+                case GESGML.GES_RodzSlup.masztOswietleniowy: return GES_RodzajUrzadzElektr.LightingMast;
+                case GESGML.GES_RodzSlup.turbinaWiatrowa: return GES_RodzajUrzadzElektr.WindTurbine;
             }
             return null;
         }
@@ -372,20 +377,20 @@ namespace Bdot500Conversion
             switch (e)
             {
                 case null: return null;
-                case GESGML.GES_Urzadz.odwadniacz:
-                case GESGML.GES_Urzadz.komora:
-                case GESGML.GES_Urzadz.przepompownia:
-                case GESGML.GES_Urzadz.odpowietrznik:
-                case GESGML.GES_Urzadz.skrzynka:
-                default: return GES_RodzajUrzadzGaz.inne;
-                case GESGML.GES_Urzadz.stacjaGazowa: return GES_RodzajUrzadzGaz.stacja_gazowa;
-                case GESGML.GES_Urzadz.szafkaGazowa: return GES_RodzajUrzadzGaz.szafka;
-                case GESGML.GES_Urzadz.zawor: return GES_RodzajUrzadzGaz.inne;
-                case GESGML.GES_Urzadz.wlaz: return GES_RodzajUrzadzGaz.studzienka;
-                case GESGML.GES_Urzadz.punktPomiarowy: return GES_RodzajUrzadzGaz.punkt_pomiarowy;
-                case GESGML.GES_Urzadz.inne: return GES_RodzajUrzadzGaz.inne;
-                case GESGML.GES_Urzadz.nieokreslone: return GES_RodzajUrzadzGaz.inne;
-                case GESGML.GES_Urzadz.szafa: return GES_RodzajUrzadzGaz.szafka;
+                case GESGML.GES_Urzadz.trojnik:
+                case GESGML.GES_Urzadz.wlaz:
+                case GESGML.GES_Urzadz.wylotKanalu:
+                case GESGML.GES_Urzadz.zdrojUliczny:
+                case GESGML.GES_Urzadz.zlaczeKablowe:
+                default: return GES_RodzajUrzadzGaz.TechnicalDevice;
+                case GESGML.GES_Urzadz.stacjaGazowa: return GES_RodzajUrzadzGaz.GasStation;
+                case GESGML.GES_Urzadz.szafaGazowa: return GES_RodzajUrzadzGaz.GasCabinet;
+                case GESGML.GES_Urzadz.wywietrznik: return GES_RodzajUrzadzGaz.TechnicalDevice;
+                case GESGML.GES_Urzadz.zasuwaLubZawor: return GES_RodzajUrzadzGaz.ValveGate;
+                case GESGML.GES_Urzadz.zbiornik: return GES_RodzajUrzadzGaz.GasTank;
+                case GESGML.GES_Urzadz.niezidentyfikowane: return GES_RodzajUrzadzGaz.TechnicalDevice;
+                case GESGML.GES_Urzadz.inne: return GES_RodzajUrzadzGaz.TechnicalDevice;
+                case GESGML.GES_Urzadz.szafaSterownicza: return GES_RodzajUrzadzGaz.GasCabinet;
             }
         }
         public static GES_RodzajUrzadzCiepl? ConvertDeviceHeatKind(GESGML.GES_Urzadz? e)
@@ -393,20 +398,20 @@ namespace Bdot500Conversion
             switch (e)
             {
                 case null: return null;
-                case GESGML.GES_Urzadz.zawor: return GES_RodzajUrzadzCiepl.inne;
-                case GESGML.GES_Urzadz.wlaz: return GES_RodzajUrzadzCiepl.studzienka;
-                case GESGML.GES_Urzadz.punktPomiarowy: return GES_RodzajUrzadzCiepl.inne;
-                case GESGML.GES_Urzadz.inne: return GES_RodzajUrzadzCiepl.inne;
-                case GESGML.GES_Urzadz.nieokreslone: return GES_RodzajUrzadzCiepl.inne;
-                default: return GES_RodzajUrzadzCiepl.inne;
+                case GESGML.GES_Urzadz.wywietrznik: return GES_RodzajUrzadzCiepl.TechnicalDevice;
+                case GESGML.GES_Urzadz.zasuwaLubZawor: return GES_RodzajUrzadzCiepl.ValveGate;
+                case GESGML.GES_Urzadz.zbiornik: return GES_RodzajUrzadzCiepl.TechnicalDevice;
+                case GESGML.GES_Urzadz.niezidentyfikowane: return GES_RodzajUrzadzCiepl.TechnicalDevice;
+                case GESGML.GES_Urzadz.inne: return GES_RodzajUrzadzCiepl.TechnicalDevice;
+                default: return GES_RodzajUrzadzCiepl.TechnicalDevice;
             }
         }
         public static GES_RodzajInneUrzadzTow? ConvertDeviceOtherKind(GESGML.GES_Urzadz? e)
         {
             switch (e)
             {
-                case GESGML.GES_Urzadz.kanalTechniczny: return GES_RodzajInneUrzadzTow.kanał_techniczny;
-                case GESGML.GES_Urzadz.komora: return GES_RodzajInneUrzadzTow.komora;
+                case GESGML.GES_Urzadz.studzienka: return GES_RodzajInneUrzadzTow.UndergroundChamber;
+                case GESGML.GES_Urzadz.wlaz: return GES_RodzajInneUrzadzTow.ChamberAccessManhole;
             }
             return null;
         }
@@ -418,13 +423,13 @@ namespace Bdot500Conversion
             switch (e)
             {
                 case null: return null;
-                case GESGML.GES_RodzSlup.stalowy: return GES_RodzajInneUrzadzTow.słup;
-                case GESGML.GES_RodzSlup.betonowy: return GES_RodzajInneUrzadzTow.słup;
-                case GESGML.GES_RodzSlup.drewniany: return GES_RodzajInneUrzadzTow.słup;
-                case GESGML.GES_RodzSlup.kratowy: return GES_RodzajInneUrzadzTow.maszt;
-                case GESGML.GES_RodzSlup.rurowy: return GES_RodzajInneUrzadzTow.maszt;
-                case GESGML.GES_RodzSlup.odciagowy: return GES_RodzajInneUrzadzTow.maszt;
-                default: return GES_RodzajInneUrzadzTow.konstrukcja_wsporcza;
+                case GESGML.GES_RodzSlup.slup: return GES_RodzajInneUrzadzTow.OverheadLinePole;
+                case GESGML.GES_RodzSlup.slupLaczony: return GES_RodzajInneUrzadzTow.OverheadLinePole;
+                case GESGML.GES_RodzSlup.slupKratowy: return GES_RodzajInneUrzadzTow.OverheadLinePole;
+                case GESGML.GES_RodzSlup.slupTrakcjiKolejowej: return GES_RodzajInneUrzadzTow.TractionPole;
+                case GESGML.GES_RodzSlup.slupTrakcjiTramwajowej: return GES_RodzajInneUrzadzTow.TractionPole;
+                case GESGML.GES_RodzSlup.slupTrakcjiTrolejbusowej: return GES_RodzajInneUrzadzTow.TractionPole;
+                default: return GES_RodzajInneUrzadzTow.LineSupport;
             }
         }
         public static Etykieta ConvertLabel(MP.KR_Etykieta e)
@@ -443,54 +448,54 @@ namespace Bdot500Conversion
             // null angle stays null.
             return new Etykieta(punkt, e.Justyfikacja, e?.KatObrotu * d2r, odnosnik, null);
         }
-        public static RcnDataset ConvertNetworkFeatures(ATTGML.FeatureCollection e)
+        public static FeatureCollection ConvertNetworkFeatures(ATTGML.FeatureCollection e)
         {
-            RcnDataset f = new RcnDataset();
+            FeatureCollection f = new FeatureCollection();
             foreach (ATTGML.FeatureMember i in e.Values)
             {
                 // The first matching type test wins. A subtype must therefore be tested before any
                 // of its base types, or it would be converted as the base type.
                 if (i is GESGML.GES_PrzewodBenzynowy)
-                    f.Dodaj(GESGML_PrzewodBenzynowy(i as GESGML.GES_PrzewodBenzynowy), true);
+                    f.AddFeature(GESGML_PrzewodBenzynowy(i as GESGML.GES_PrzewodBenzynowy), true);
                 else if (i is GESGML.GES_PrzewodCieplowniczy)
-                    f.Dodaj(GESGML_PrzewodCieplowniczy(i as GESGML.GES_PrzewodCieplowniczy), true);
+                    f.AddFeature(GESGML_PrzewodCieplowniczy(i as GESGML.GES_PrzewodCieplowniczy), true);
                 else if (i is GESGML.GES_PrzewodElektroenergetyczny)
-                    f.Dodaj(GESGML_PrzewodElektroenergetyczny(i as GESGML.GES_PrzewodElektroenergetyczny), true);
+                    f.AddFeature(GESGML_PrzewodElektroenergetyczny(i as GESGML.GES_PrzewodElektroenergetyczny), true);
                 else if (i is GESGML.GES_PrzewodGazowy)
-                    f.Dodaj(GESGML_PrzewodGazowy(i as GESGML.GES_PrzewodGazowy), true);
+                    f.AddFeature(GESGML_PrzewodGazowy(i as GESGML.GES_PrzewodGazowy), true);
                 else if (i is GESGML.GES_PrzewodKanalizacyjny)
-                    f.Dodaj(GESGML_PrzewodKanalizacyjny(i as GESGML.GES_PrzewodKanalizacyjny), true);
+                    f.AddFeature(GESGML_PrzewodKanalizacyjny(i as GESGML.GES_PrzewodKanalizacyjny), true);
                 else if (i is GESGML.GES_PrzewodNaftowy)
-                    f.Dodaj(GESGML_PrzewodSpecjalny(i as GESGML.GES_PrzewodNaftowy), true);
+                    f.AddFeature(GESGML_PrzewodSpecjalny(i as GESGML.GES_PrzewodNaftowy), true);
                 else if (i is GESGML.GES_PrzewodTelekomunikacyjny)
-                    f.Dodaj(GESGML_PrzewodTelekomunikacyjny(i as GESGML.GES_PrzewodTelekomunikacyjny), true);
+                    f.AddFeature(GESGML_PrzewodTelekomunikacyjny(i as GESGML.GES_PrzewodTelekomunikacyjny), true);
                 else if (i is GESGML.GES_PrzewodWodociagowy)
-                    f.Dodaj(GESGML_PrzewodWodociagowy(i as GESGML.GES_PrzewodWodociagowy), true);
+                    f.AddFeature(GESGML_PrzewodWodociagowy(i as GESGML.GES_PrzewodWodociagowy), true);
                 else if (i is GESGML.GES_PrzewodNiezidentyfikowany)
-                    f.Dodaj(GESGML_PrzewodNiezidentyfikowany(i as GESGML.GES_PrzewodNiezidentyfikowany), true);
+                    f.AddFeature(GESGML_PrzewodNiezidentyfikowany(i as GESGML.GES_PrzewodNiezidentyfikowany), true);
                 else if (i is GESGML.GES_PrzewodInny)
-                    f.Dodaj(GESGML_PrzewodSpecjalny(i as GESGML.GES_PrzewodInny), true);
+                    f.AddFeature(GESGML_PrzewodSpecjalny(i as GESGML.GES_PrzewodInny), true);
                 else if (i is GESGML.GES_ObudowaPrzewodu)
-                    f.Dodaj(GESGML_UrzadzenieTowarzyszaceLiniowe(i as GESGML.GES_ObudowaPrzewodu), true);
+                    f.AddFeature(GESGML_UrzadzenieTowarzyszaceLiniowe(i as GESGML.GES_ObudowaPrzewodu), true);
                 else if (i is GESGML.GES_BudowlaPodziemna)
-                    f.Dodaj(GESGML_InneUrzadzeniaTowarzyszace(i as GESGML.GES_BudowlaPodziemna), true);
+                    f.AddFeature(GESGML_InneUrzadzeniaTowarzyszace(i as GESGML.GES_BudowlaPodziemna), true);
                 else if (i is GESGML.GES_SlupIMaszt)
-                    f.Dodaj(GESGML_SlupIMaszt(i as GESGML.GES_SlupIMaszt), true);
+                    f.AddFeature(GESGML_SlupIMaszt(i as GESGML.GES_SlupIMaszt), true);
                 else if (i is GESGML.GES_UrzadzenieTechniczneZwiazaneZSiecia)
                 {
-                    f.Dodaj(GESGML_UrzadzenieTechniczneZwiazaneZSiecia(i as GESGML.GES_UrzadzenieTechniczneZwiazaneZSiecia), true);
-                    if (i is GESGML.GES_UrzadzenieTechniczneZwiazaneZSiecia _tzs && _tzs.RodzajSieci == GESGML.GES_RodzSieci.elektroenergetyczna && _tzs.RodzajUrzadzenia == GESGML.GES_Urzadz.stacjaTransformatorowa)
-                        f.Dodaj(GESGML_InneUrzadzeniaTowarzyszace(i as GESGML.GES_UrzadzenieTechniczneZwiazaneZSiecia), true);
+                    f.AddFeature(GESGML_UrzadzenieTechniczneZwiazaneZSiecia(i as GESGML.GES_UrzadzenieTechniczneZwiazaneZSiecia), true);
+                    if (i is GESGML.GES_UrzadzenieTechniczneZwiazaneZSiecia _tzs && _tzs.RodzajSieci == GESGML.GES_RodzSieci.elektroenergetyczny && _tzs.RodzajUrzadzenia == GESGML.GES_Urzadz.slupowaStacjaTransformatorowa)
+                        f.AddFeature(GESGML_InneUrzadzeniaTowarzyszace(i as GESGML.GES_UrzadzenieTechniczneZwiazaneZSiecia), true);
                 }
                 else if (i is GESGML.GES_PunktOOkreslonejWysokosci)
-                    f.Dodaj(GESGML_Rzedna(i as GESGML.GES_PunktOOkreslonejWysokosci), true);
+                    f.AddFeature(GESGML_Rzedna(i as GESGML.GES_PunktOOkreslonejWysokosci), true);
                 else if (i is MP.KR_ObiektKarto _ok)
                 {
                     var pg = BuildPresentation(_ok);
                     // A presentation is added only when the href of the object it presents,
                     // upper-cased, contains the fixed marker. All others are discarded here.
                     if (pg != null && pg.ObiektPrzedstawiany?.XLink?.Href?.ToUpper().Contains(LazyString243()) == true)
-                       f.Dodaj(BuildPresentation(_ok), true);
+                       f.AddFeature(BuildPresentation(_ok), true);
                 }
             }
             // References are resolved only after every feature has been added, so the order of
@@ -498,9 +503,9 @@ namespace Bdot500Conversion
             f.ResolveReferences();
             return f;
         }
-        public static RcnDataset ConvertAndFinalizeFeatures(ATTGML.FeatureCollection e)
+        public static FeatureCollection ConvertAndFinalizeFeatures(ATTGML.FeatureCollection e)
         {
-            RcnDataset result;
+            FeatureCollection result;
             List<string> toRemove;
             DateTime now;
             foreach (MP.KR_ObiektKarto obiekt in e.Values.OfType<MP.KR_ObiektKarto>())
@@ -660,7 +665,7 @@ namespace Bdot500Conversion
             // One timestamp is taken for the whole run, so every feature gets the same version
             // start and version id.
             now = DateTime.Now;
-            foreach (VersionedFeature feature in result.Values.OfType<VersionedFeature>())
+            foreach (GES_ObiektWersjonowany feature in result.Values.OfType<GES_ObiektWersjonowany>())
             {
                 // The old version start becomes the object start before it is overwritten with the
                 // run timestamp. Swapping these two lines would put the run time into StartObiekt.
@@ -669,8 +674,8 @@ namespace Bdot500Conversion
                 feature.IdIIP.WersjaId = now;
                 // The identifier is regenerated only for features that already had one. GmlId is
                 // always rebuilt from the updated IdIIP.
-                if (feature.Identifier != null) feature.Identifier = feature.IdIIP.ToIdentifier(true);
-                feature.GmlId = feature.IdIIP.ToGmlId(true);
+                if (feature.Identifier != null) feature.Identifier = feature.IdIIP.GetIdentifier(true);
+                feature.GmlId = feature.IdIIP.ResolveLocalId(true);
             }
             foreach (PrezentacjaGraficzna pg in result.Values.OfType<PrezentacjaGraficzna>())
             {
@@ -693,12 +698,12 @@ namespace Bdot500Conversion
                 // rewritten as the above-ground one.
                 if (conduit is GES_PrzewodElektroenergetyczny || conduit is GES_PrzewodTelekomunikacyjny)
                 {
-                    if (conduit.Przebieg == GES_Przebieg.naziemny) conduit.Przebieg = GES_Przebieg.nadziemny;
+                    if (conduit.Przebieg == GES_Przebieg.GroundLevel) conduit.Przebieg = GES_Przebieg.Aboveground;
                 }
             }
             // Transformer stations drawn as polygons are reduced to their centroid. Other geometry
             // types are kept.
-            foreach (GES_UrzadzeniaSiecElektroenergetyczna device in result.Values.OfType<GES_UrzadzeniaSiecElektroenergetyczna>().Where(_ => _.RodzajUrzadzenia == GES_RodzajUrzadzElektr.stacja_transformatorowa))
+            foreach (GES_UrzadzeniaSiecElektroenergetyczna device in result.Values.OfType<GES_UrzadzeniaSiecElektroenergetyczna>().Where(_ => _.RodzajUrzadzenia == GES_RodzajUrzadzElektr.TransformerStation))
             {
                 if (device.Geometria is PolygonGeometry polygon)
                 {
@@ -707,16 +712,16 @@ namespace Bdot500Conversion
             }
             foreach (GES_InneUrzadzeniaTowarzyszace device in result.Values.OfType<GES_InneUrzadzeniaTowarzyszace>())
             {
-                if (device.RodzajUrzadzenia == GES_RodzajInneUrzadzTow.słup)
+                if (device.RodzajUrzadzenia == GES_RodzajInneUrzadzTow.OverheadLinePole)
                 {
                     // Poles that arrive as lines or polygons are turned into a multipoint of their
                     // vertices. A closed ring contributes its repeated first vertex twice.
                     if (device.Geometria is CurveGeometry || device.Geometria is PolygonGeometry)
                     {
-                        var points = new PointGeometryList();
-                        foreach (Coordinate coordinate in device.Geometria.Coordinates)
-                            points.Add(new PointGeometry(new Position(coordinate), null, null, null));
-                        device.Geometria = new MultiPointGeometry(points, device.Geometria.GmlId, device.Geometria.SrsName, device.Geometria.SrsDimension);
+                        var points = new List<Temporal.PointMember>();
+                        foreach (App.Geometry.Point coordinate in device.Geometria.Coordinates)
+                            points.Add(new Temporal.PointMember(new PointGeometry(new Position(coordinate), null, null, null)));
+                        device.Geometria = new Temporal.MultiPoint(points, device.Geometria.GmlId, device.Geometria.SrsName, device.Geometria.SrsDimension);
                     }
                 }
             }
@@ -739,12 +744,12 @@ namespace Bdot500Conversion
                     GES_OgolnyObiekt target = pg.ObiektPrzedstawiany?.TargetObject;
                     if (target == null)
                         continue;
-                    if (target is GeometricFeature feature && feature.Geometry is PointGeometry) pg.Geometria.Add(feature.Geometry);
+                    if (target is App.Geometry.IMapFeature feature && feature.Geometry is PointGeometry) pg.Geometria.Add(feature.Geometry);
                 }
             }
             foreach (PrezentacjaGraficzna pg in result.Values.OfType<PrezentacjaGraficzna>())
             {
-                GeometryData geometry = pg.Geometria.FirstOrDefault();
+                App.Geometry.Geometry2 geometry = pg.Geometria.FirstOrDefault();
                 Etykieta label = pg.Etykieta.FirstOrDefault();
                 // The leader endpoint of the first label is replaced with the presentation's first
                 // point, but only when a leader already exists. A label without a leader stays
@@ -809,16 +814,16 @@ namespace Bdot500Conversion
         private static ConduitRecord CreateConduitRecord(GESGML.GES_Przewod e)
         {
             GesutObjectRecord f = CreateGesutRecord(e);
-            // The function value inna has no counterpart in the mapping (it converts to null), so
+            // The function value inny has no counterpart in the mapping (it converts to null), so
             // it is kept as text.
-            if (e.Funkcja == GESGML.GES_Funkcja.inna)
+            if (e.Funkcja == GESGML.GES_Funkcja.inny)
             {
                 if (string.IsNullOrEmpty(f.InformacjaDodatkowa)) f.InformacjaDodatkowa = string.Format(LazyString280(), e.Funkcja);
                 else f.InformacjaDodatkowa += string.Format(LazyString281(), e.Funkcja);
             }
             // Fibre-optic is carried by the telecom conduit type. Every other conduit kind is kept
             // only as text.
-            if (e.RodzajPrzewodu.HasValue && e.RodzajPrzewodu != GESGML.GES_RodzPrzewodu.swiatlowodowy)
+            if (e.RodzajPrzewodu.HasValue && e.RodzajPrzewodu != GESGML.GES_RodzPrzewodu.swiatlowod)
             {
                 if (string.IsNullOrEmpty(f.InformacjaDodatkowa)) f.InformacjaDodatkowa = string.Format(LazyString282(), e.RodzajPrzewodu);
                 else f.InformacjaDodatkowa += string.Format(LazyString283(), e.RodzajPrzewodu);
@@ -859,7 +864,7 @@ namespace Bdot500Conversion
             ConduitRecord f = CreateConduitRecord(e);
             return new GES_PrzewodSpecjalny((GES_IdentyfikatorIIP)f.IdIIP, f.StartObiekt, f.StartWersjaObiekt, f.Zrodlo, f.Status, f.Geometria,
                 f.KoniecWersjaObiekt, f.KoniecObiekt, f.DataPrzyjeciaDoZasobu, f.NumerOperatu, f.Eksploatacja, f.Wladajacy, f.IdBranzowy,
-                f.InformacjaDodatkowa, f.RzednaObiektu, f.Funkcja, f.Przebieg, GES_TypSUSP.benzynowa, e.Srednica);
+                f.InformacjaDodatkowa, f.RzednaObiektu, f.Function, f.Przebieg, GES_TypSUSP.Petrol, e.Srednica);
         }
         private static GES_PrzewodCieplowniczy GESGML_PrzewodCieplowniczy(GESGML.GES_PrzewodCieplowniczy e)
         {
@@ -871,7 +876,7 @@ namespace Bdot500Conversion
             }
             return new GES_PrzewodCieplowniczy((GES_IdentyfikatorIIP)f.IdIIP, f.StartObiekt, f.StartWersjaObiekt, f.Zrodlo, f.Status, f.Geometria,
                 f.KoniecWersjaObiekt, f.KoniecObiekt, f.DataPrzyjeciaDoZasobu, f.NumerOperatu, f.Eksploatacja, f.Wladajacy, f.IdBranzowy,
-                f.InformacjaDodatkowa, f.RzednaObiektu, f.Funkcja, f.Przebieg, ConvertBuildingKind(e.TypCiep), e.Srednica);
+                f.InformacjaDodatkowa, f.RzednaObiektu, f.Function, f.Przebieg, ConvertBuildingKind(e.TypCiep), e.Srednica);
         }
         private static GES_PrzewodElektroenergetyczny GESGML_PrzewodElektroenergetyczny(GESGML.GES_PrzewodElektroenergetyczny e)
         {
@@ -893,38 +898,38 @@ namespace Bdot500Conversion
             }
             return new GES_PrzewodElektroenergetyczny((GES_IdentyfikatorIIP)f.IdIIP, f.StartObiekt, f.StartWersjaObiekt, f.Zrodlo, f.Status, f.Geometria,
                 f.KoniecWersjaObiekt, f.KoniecObiekt, f.DataPrzyjeciaDoZasobu, f.NumerOperatu, f.Eksploatacja, f.Wladajacy, f.IdBranzowy,
-                f.InformacjaDodatkowa, f.RzednaObiektu, f.Funkcja, f.Przebieg, ConvertBuildingKind(e.TypElektr));
+                f.InformacjaDodatkowa, f.RzednaObiektu, f.Function, f.Przebieg, ConvertBuildingKind(e.TypElektr));
         }
         private static GES_PrzewodGazowy GESGML_PrzewodGazowy(GESGML.GES_PrzewodGazowy e)
         {
             ConduitRecord f = CreateConduitRecord(e);
             return new GES_PrzewodGazowy((GES_IdentyfikatorIIP)f.IdIIP, f.StartObiekt, f.StartWersjaObiekt, f.Zrodlo, f.Status, f.Geometria,
                 f.KoniecWersjaObiekt, f.KoniecObiekt, f.DataPrzyjeciaDoZasobu, f.NumerOperatu, f.Eksploatacja, f.Wladajacy, f.IdBranzowy,
-                f.InformacjaDodatkowa, f.RzednaObiektu, f.Funkcja, f.Przebieg, ConvertBuildingKind(e.TypGaz), e.Srednica);
+                f.InformacjaDodatkowa, f.RzednaObiektu, f.Function, f.Przebieg, ConvertBuildingKind(e.TypGaz), e.Srednica);
         }
         private static GES_PrzewodKanalizacyjny GESGML_PrzewodKanalizacyjny(GESGML.GES_PrzewodKanalizacyjny e)
         {
             ConduitRecord f = CreateConduitRecord(e);
             // Sewers default to gravitational. Only an explicit true for Tloczny gives the
             // pressure kind, so null counts as gravitational.
-            GES_RodzajKanalizacji? rodzaj = GES_RodzajKanalizacji.grawitacyjna;
-            if (e.Tloczny == true) rodzaj = GES_RodzajKanalizacji.tłoczna;
+            GES_RodzajKanalizacji? rodzaj = GES_RodzajKanalizacji.Gravity;
+            if (e.Tloczny == true) rodzaj = GES_RodzajKanalizacji.Pressure;
             return new GES_PrzewodKanalizacyjny((GES_IdentyfikatorIIP)f.IdIIP, f.StartObiekt, f.StartWersjaObiekt, f.Zrodlo, f.Status, f.Geometria,
                 f.KoniecWersjaObiekt, f.KoniecObiekt, f.DataPrzyjeciaDoZasobu, f.NumerOperatu, f.Eksploatacja, f.Wladajacy, f.IdBranzowy,
-                f.InformacjaDodatkowa, f.RzednaObiektu, f.Funkcja, f.Przebieg, ConvertBuildingKind(e.TypKanal), rodzaj, e.Srednica, e.WymiarPoziomy, e.WymiarPionowy);
+                f.InformacjaDodatkowa, f.RzednaObiektu, f.Function, f.Przebieg, ConvertBuildingKind(e.TypKanal), rodzaj, e.Srednica, e.WymiarPoziomy, e.WymiarPionowy);
         }
         private static GES_PrzewodSpecjalny GESGML_PrzewodSpecjalny(GESGML.GES_PrzewodNaftowy e)
         {
             ConduitRecord f = CreateConduitRecord(e);
             return new GES_PrzewodSpecjalny((GES_IdentyfikatorIIP)f.IdIIP, f.StartObiekt, f.StartWersjaObiekt, f.Zrodlo, f.Status, f.Geometria,
                 f.KoniecWersjaObiekt, f.KoniecObiekt, f.DataPrzyjeciaDoZasobu, f.NumerOperatu, f.Eksploatacja, f.Wladajacy, f.IdBranzowy,
-                f.InformacjaDodatkowa, f.RzednaObiektu, f.Funkcja, f.Przebieg, GES_TypSUSP.naftowa, e.Srednica);
+                f.InformacjaDodatkowa, f.RzednaObiektu, f.Function, f.Przebieg, GES_TypSUSP.Kerosene, e.Srednica);
         }
         private static GES_PrzewodTelekomunikacyjny GESGML_PrzewodTelekomunikacyjny(GESGML.GES_PrzewodTelekomunikacyjny e)
         {
             ConduitRecord f = CreateConduitRecord(e);
             GES_TypSUTP? typ = null;
-            if (e.RodzajPrzewodu == GESGML.GES_RodzPrzewodu.swiatlowodowy) typ = GES_TypSUTP.światłowodowa;
+            if (e.RodzajPrzewodu == GESGML.GES_RodzPrzewodu.swiatlowod) typ = GES_TypSUTP.FiberOptic;
             if (e.LiczbaPrzewodow.HasValue)
             {
                 if (string.IsNullOrEmpty(f.InformacjaDodatkowa)) f.InformacjaDodatkowa = string.Format(LazyString290(), e.LiczbaPrzewodow);
@@ -932,28 +937,28 @@ namespace Bdot500Conversion
             }
             return new GES_PrzewodTelekomunikacyjny((GES_IdentyfikatorIIP)f.IdIIP, f.StartObiekt, f.StartWersjaObiekt, f.Zrodlo, f.Status, f.Geometria, e.Wiazka,
                 f.KoniecWersjaObiekt, f.KoniecObiekt, f.DataPrzyjeciaDoZasobu, f.NumerOperatu, f.Eksploatacja, f.Wladajacy, f.IdBranzowy,
-                f.InformacjaDodatkowa, f.RzednaObiektu, f.Funkcja, f.Przebieg, typ);
+                f.InformacjaDodatkowa, f.RzednaObiektu, f.Function, f.Przebieg, typ);
         }
         private static GES_PrzewodWodociagowy GESGML_PrzewodWodociagowy(GESGML.GES_PrzewodWodociagowy e)
         {
             ConduitRecord f = CreateConduitRecord(e);
             return new GES_PrzewodWodociagowy((GES_IdentyfikatorIIP)f.IdIIP, f.StartObiekt, f.StartWersjaObiekt, f.Zrodlo, f.Status, f.Geometria,
                 f.KoniecWersjaObiekt, f.KoniecObiekt, f.DataPrzyjeciaDoZasobu, f.NumerOperatu, f.Eksploatacja, f.Wladajacy, f.IdBranzowy,
-                f.InformacjaDodatkowa, f.RzednaObiektu, f.Funkcja, f.Przebieg, ConvertBuildingKind(e.TypWodoc), e.Srednica);
+                f.InformacjaDodatkowa, f.RzednaObiektu, f.Function, f.Przebieg, ConvertBuildingKind(e.TypWodoc), e.Srednica);
         }
         private static GES_PrzewodNiezidentyfikowany GESGML_PrzewodNiezidentyfikowany(GESGML.GES_PrzewodNiezidentyfikowany e)
         {
             ConduitRecord f = CreateConduitRecord(e);
             return new GES_PrzewodNiezidentyfikowany((GES_IdentyfikatorIIP)f.IdIIP, f.StartObiekt, f.StartWersjaObiekt, f.Zrodlo, f.Status, f.Geometria,
                 f.KoniecWersjaObiekt, f.KoniecObiekt, f.DataPrzyjeciaDoZasobu, f.NumerOperatu, f.Eksploatacja, f.Wladajacy, f.IdBranzowy,
-                f.InformacjaDodatkowa, f.RzednaObiektu, f.Funkcja, f.Przebieg, e.Srednica);
+                f.InformacjaDodatkowa, f.RzednaObiektu, f.Function, f.Przebieg, e.Srednica);
         }
         private static GES_PrzewodSpecjalny GESGML_PrzewodSpecjalny(GESGML.GES_PrzewodInny e)
         {
             ConduitRecord f = CreateConduitRecord(e);
             return new GES_PrzewodSpecjalny((GES_IdentyfikatorIIP)f.IdIIP, f.StartObiekt, f.StartWersjaObiekt, f.Zrodlo, f.Status, f.Geometria,
                 f.KoniecWersjaObiekt, f.KoniecObiekt, f.DataPrzyjeciaDoZasobu, f.NumerOperatu, f.Eksploatacja, f.Wladajacy, f.IdBranzowy,
-                f.InformacjaDodatkowa, f.RzednaObiektu, f.Funkcja, f.Przebieg, GES_TypSUSP.inna, e.Srednica);
+                f.InformacjaDodatkowa, f.RzednaObiektu, f.Function, f.Przebieg, GES_TypSUSP.Other, e.Srednica);
         }
         private static GES_UrzadzeniaTowarzyszczaceLiniowe GESGML_UrzadzenieTowarzyszaceLiniowe(GESGML.GES_ObudowaPrzewodu e)
         {
@@ -963,9 +968,9 @@ namespace Bdot500Conversion
                 if (string.IsNullOrEmpty(f.InformacjaDodatkowa)) f.InformacjaDodatkowa = string.Format(LazyString292(), e.LiczbaRur);
                 else f.InformacjaDodatkowa += string.Format(LazyString293(), e.LiczbaRur);
             }
-            // A closed casing maps to tunel. Every other casing collapses to inny, so its original
+            // kanalTechnologiczny maps to TechnologicalChannel. Every other casing collapses to ProtectiveCasing, so its original
             // value is kept as text.
-            if (e.Obudowa.HasValue && e.Obudowa != GESGML.GES_Obudowa.zamknieta)
+            if (e.Obudowa.HasValue && e.Obudowa != GESGML.GES_Obudowa.kanalTechnologiczny)
             {
                 if (string.IsNullOrEmpty(f.InformacjaDodatkowa)) f.InformacjaDodatkowa = string.Format(LazyString294(), e.Obudowa);
                 else f.InformacjaDodatkowa += string.Format(LazyString295(), e.Obudowa);
@@ -978,9 +983,9 @@ namespace Bdot500Conversion
         private static GES_InneUrzadzeniaTowarzyszace GESGML_InneUrzadzeniaTowarzyszace(GESGML.GES_BudowlaPodziemna e)
         {
             GesutObjectRecord f = CreateGesutRecord(e);
-            // Only tunel has a distinct target value. Every other structure kind is preserved as
+            // Only komoraPodziemna has a distinct target value. Every other structure kind is preserved as
             // text.
-            if (e.RodzajBudowli.HasValue && e.RodzajBudowli != GESGML.GES_RodzBud.tunel)
+            if (e.RodzajBudowli.HasValue && e.RodzajBudowli != GESGML.GES_RodzBud.komoraPodziemna)
             {
                 if (string.IsNullOrEmpty(f.InformacjaDodatkowa)) f.InformacjaDodatkowa = string.Format(LazyString296(), e.RodzajBudowli);
                 else f.InformacjaDodatkowa += string.Format(LazyString297(), e.RodzajBudowli);
@@ -996,20 +1001,20 @@ namespace Bdot500Conversion
             // Poles are routed by kind: power and lighting to electrical devices, telecom and
             // masts to telecom devices, construction kinds and missing kind to other devices. Any
             // remaining kind yields null.
-            if (e.RodzajSlup == GESGML.GES_RodzSlup.energetycznyNN || e.RodzajSlup == GESGML.GES_RodzSlup.energetycznySN || e.RodzajSlup == GESGML.GES_RodzSlup.oswietleniowy)
+            if (e.RodzajSlup == GESGML.GES_RodzSlup.latarnia || e.RodzajSlup == GESGML.GES_RodzSlup.masztOswietleniowy || e.RodzajSlup == GESGML.GES_RodzSlup.turbinaWiatrowa)
             {
                 return new GES_UrzadzeniaSiecElektroenergetyczna((GES_IdentyfikatorIIP)f.IdIIP, f.StartObiekt, f.StartWersjaObiekt, f.Zrodlo, f.Status,
                     GeometryConverter.ToGeometry(e.Geometria), ConvertDeviceTelecomKind(e.RodzajSlup), f.KoniecWersjaObiekt, f.KoniecObiekt,
                     f.DataPrzyjeciaDoZasobu, f.NumerOperatu, f.Eksploatacja, f.Wladajacy, f.IdBranzowy, f.InformacjaDodatkowa, f.RzednaObiektu, null);
             }
-            else if (e.RodzajSlup == GESGML.GES_RodzSlup.telekomunikacyjny || e.RodzajSlup == GESGML.GES_RodzSlup.maszt)
+            else if (e.RodzajSlup == GESGML.GES_RodzSlup.masztTelekomunikacyjny || e.RodzajSlup == GESGML.GES_RodzSlup.wiezaTelekomunikacyjna)
             {
                 return new GES_UrzadzeniaSiecTelekomunikacyjna((GES_IdentyfikatorIIP)f.IdIIP, f.StartObiekt, f.StartWersjaObiekt, f.Zrodlo, f.Status,
                     GeometryConverter.ToGeometry(e.Geometria), ConvertBuildingKind(e.RodzajSlup), f.KoniecWersjaObiekt, f.KoniecObiekt,
                     f.DataPrzyjeciaDoZasobu, f.NumerOperatu, f.Eksploatacja, f.Wladajacy, f.IdBranzowy, f.InformacjaDodatkowa, f.RzednaObiektu, null);
             }
-            else if (e.RodzajSlup == GESGML.GES_RodzSlup.stalowy || e.RodzajSlup == GESGML.GES_RodzSlup.betonowy || e.RodzajSlup == GESGML.GES_RodzSlup.drewniany
-                || e.RodzajSlup == GESGML.GES_RodzSlup.kratowy || e.RodzajSlup == GESGML.GES_RodzSlup.rurowy || e.RodzajSlup == GESGML.GES_RodzSlup.odciagowy
+            else if (e.RodzajSlup == GESGML.GES_RodzSlup.slup || e.RodzajSlup == GESGML.GES_RodzSlup.slupLaczony || e.RodzajSlup == GESGML.GES_RodzSlup.slupKratowy
+                || e.RodzajSlup == GESGML.GES_RodzSlup.slupTrakcjiKolejowej || e.RodzajSlup == GESGML.GES_RodzSlup.slupTrakcjiTramwajowej || e.RodzajSlup == GESGML.GES_RodzSlup.slupTrakcjiTrolejbusowej
                 || !e.RodzajSlup.HasValue)
             {
                 return new GES_InneUrzadzeniaTowarzyszace((GES_IdentyfikatorIIP)f.IdIIP, f.StartObiekt, f.StartWersjaObiekt, f.Zrodlo, f.Status,
@@ -1039,70 +1044,70 @@ namespace Bdot500Conversion
             // A chamber always becomes an accompanying device, whatever its network. A technical
             // channel does too, except in sewer networks. Only after that is the device routed by
             // network.
-            if (e.RodzajUrzadzenia == GESGML.GES_Urzadz.komora)
+            if (e.RodzajUrzadzenia == GESGML.GES_Urzadz.wlaz)
             {
                 return new GES_InneUrzadzeniaTowarzyszace((GES_IdentyfikatorIIP)f.IdIIP, f.StartObiekt, f.StartWersjaObiekt, f.Zrodlo, f.Status,
-                    GeometryConverter.ToGeometry(e.Geometria), GES_RodzajInneUrzadzTow.komora, f.KoniecWersjaObiekt, f.KoniecObiekt,
+                    GeometryConverter.ToGeometry(e.Geometria), GES_RodzajInneUrzadzTow.ChamberAccessManhole, f.KoniecWersjaObiekt, f.KoniecObiekt,
                     f.DataPrzyjeciaDoZasobu, f.NumerOperatu, f.Eksploatacja, f.Wladajacy, f.IdBranzowy, f.InformacjaDodatkowa, f.RzednaObiektu,
                     ConvertBuildingKind(e.KsztaltUrzadz), new List<GES_RodzajSieci?>() { ConvertBuildingKind(e.RodzajSieci) });
             }
-            else if (e.RodzajUrzadzenia == GESGML.GES_Urzadz.kanalTechniczny && e.RodzajSieci != GESGML.GES_RodzSieci.kanalizacyjna)
+            else if (e.RodzajUrzadzenia == GESGML.GES_Urzadz.studzienka && e.RodzajSieci != GESGML.GES_RodzSieci.kanalizacyjny)
             {
                 return new GES_InneUrzadzeniaTowarzyszace((GES_IdentyfikatorIIP)f.IdIIP, f.StartObiekt, f.StartWersjaObiekt, f.Zrodlo, f.Status,
-                    GeometryConverter.ToGeometry(e.Geometria), GES_RodzajInneUrzadzTow.kanał_techniczny, f.KoniecWersjaObiekt, f.KoniecObiekt,
+                    GeometryConverter.ToGeometry(e.Geometria), GES_RodzajInneUrzadzTow.UndergroundChamber, f.KoniecWersjaObiekt, f.KoniecObiekt,
                     f.DataPrzyjeciaDoZasobu, f.NumerOperatu, f.Eksploatacja, f.Wladajacy, f.IdBranzowy, f.InformacjaDodatkowa, f.RzednaObiektu,
                     ConvertBuildingKind(e.KsztaltUrzadz), new List<GES_RodzajSieci?>() { ConvertBuildingKind(e.RodzajSieci) });
             }
-            else if (e.RodzajSieci == GESGML.GES_RodzSieci.wodociagowa)
+            else if (e.RodzajSieci == GESGML.GES_RodzSieci.wodociagowy)
             {
                 return new GES_UrzadzeniaSiecWodociagowa((GES_IdentyfikatorIIP)f.IdIIP, f.StartObiekt, f.StartWersjaObiekt, f.Zrodlo, f.Status,
                     GeometryConverter.ToGeometry(e.Geometria), ConvertDeviceWaterKind(e.RodzajUrzadzenia), f.KoniecWersjaObiekt, f.KoniecObiekt,
                     f.DataPrzyjeciaDoZasobu, f.NumerOperatu, f.Eksploatacja, f.Wladajacy, f.IdBranzowy, f.InformacjaDodatkowa, f.RzednaObiektu,
                     ConvertBuildingKind(e.KsztaltUrzadz));
             }
-            else if (e.RodzajSieci == GESGML.GES_RodzSieci.kanalizacyjna)
+            else if (e.RodzajSieci == GESGML.GES_RodzSieci.kanalizacyjny)
             {
                 return new GES_UrzadzeniaSiecKanalizacyjna((GES_IdentyfikatorIIP)f.IdIIP, f.StartObiekt, f.StartWersjaObiekt, f.Zrodlo, f.Status,
                     GeometryConverter.ToGeometry(e.Geometria), ConvertDeviceChannelKind(e.RodzajUrzadzenia), f.KoniecWersjaObiekt, f.KoniecObiekt,
                     f.DataPrzyjeciaDoZasobu, f.NumerOperatu, f.Eksploatacja, f.Wladajacy, f.IdBranzowy, f.InformacjaDodatkowa, f.RzednaObiektu,
                     ConvertBuildingKind(e.KsztaltUrzadz));
             }
-            else if (e.RodzajSieci == GESGML.GES_RodzSieci.elektroenergetyczna)
+            else if (e.RodzajSieci == GESGML.GES_RodzSieci.elektroenergetyczny)
             {
                 return new GES_UrzadzeniaSiecElektroenergetyczna((GES_IdentyfikatorIIP)f.IdIIP, f.StartObiekt, f.StartWersjaObiekt, f.Zrodlo, f.Status,
                     GeometryConverter.ToGeometry(e.Geometria), ConvertDeviceElectricKind(e.RodzajUrzadzenia), f.KoniecWersjaObiekt, f.KoniecObiekt,
                     f.DataPrzyjeciaDoZasobu, f.NumerOperatu, f.Eksploatacja, f.Wladajacy, f.IdBranzowy, f.InformacjaDodatkowa, f.RzednaObiektu,
                     ConvertBuildingKind(e.KsztaltUrzadz));
             }
-            else if (e.RodzajSieci == GESGML.GES_RodzSieci.cieplownicza)
+            else if (e.RodzajSieci == GESGML.GES_RodzSieci.cieplowniczy)
             {
                 return new GES_UrzadzeniaSiecCieplownicza((GES_IdentyfikatorIIP)f.IdIIP, f.StartObiekt, f.StartWersjaObiekt, f.Zrodlo, f.Status,
                     GeometryConverter.ToGeometry(e.Geometria), ConvertDeviceHeatKind(e.RodzajUrzadzenia), f.KoniecWersjaObiekt, f.KoniecObiekt,
                     f.DataPrzyjeciaDoZasobu, f.NumerOperatu, f.Eksploatacja, f.Wladajacy, f.IdBranzowy, f.InformacjaDodatkowa, f.RzednaObiektu,
                     ConvertBuildingKind(e.KsztaltUrzadz));
             }
-            else if (e.RodzajSieci == GESGML.GES_RodzSieci.gazowa)
+            else if (e.RodzajSieci == GESGML.GES_RodzSieci.gazowy)
             {
                 return new GES_UrzadzeniaSiecGazowa((GES_IdentyfikatorIIP)f.IdIIP, f.StartObiekt, f.StartWersjaObiekt, f.Zrodlo, f.Status,
                     GeometryConverter.ToGeometry(e.Geometria), ConvertDeviceGasKind(e.RodzajUrzadzenia), f.KoniecWersjaObiekt, f.KoniecObiekt,
                     f.DataPrzyjeciaDoZasobu, f.NumerOperatu, f.Eksploatacja, f.Wladajacy, f.IdBranzowy, f.InformacjaDodatkowa, f.RzednaObiektu,
                     ConvertBuildingKind(e.KsztaltUrzadz));
             }
-            else if (e.RodzajSieci == GESGML.GES_RodzSieci.benzynowa || e.RodzajSieci == GESGML.GES_RodzSieci.naftowa || e.RodzajSieci == GESGML.GES_RodzSieci.inna)
+            else if (e.RodzajSieci == GESGML.GES_RodzSieci.benzynowy || e.RodzajSieci == GESGML.GES_RodzSieci.naftowy || e.RodzajSieci == GESGML.GES_RodzSieci.inny)
             {
                 return new GES_UrzadzeniaTechniczneSieciSpecjalnej((GES_IdentyfikatorIIP)f.IdIIP, f.StartObiekt, f.StartWersjaObiekt, f.Zrodlo, f.Status,
                     GeometryConverter.ToGeometry(e.Geometria), ConvertBuildingKind(e.RodzajUrzadzenia), f.KoniecWersjaObiekt, f.KoniecObiekt,
                     f.DataPrzyjeciaDoZasobu, f.NumerOperatu, f.Eksploatacja, f.Wladajacy, f.IdBranzowy, f.InformacjaDodatkowa, f.RzednaObiektu,
                     ConvertBuildingKind(e.KsztaltUrzadz));
             }
-            else if (e.RodzajSieci == GESGML.GES_RodzSieci.telekomunikacyjna)
+            else if (e.RodzajSieci == GESGML.GES_RodzSieci.telekomunikacyjny)
             {
                 return new GES_UrzadzeniaSiecTelekomunikacyjna((GES_IdentyfikatorIIP)f.IdIIP, f.StartObiekt, f.StartWersjaObiekt, f.Zrodlo, f.Status,
                     GeometryConverter.ToGeometry(e.Geometria), ConvertDeviceTelecomKind(e.RodzajUrzadzenia), f.KoniecWersjaObiekt, f.KoniecObiekt,
                     f.DataPrzyjeciaDoZasobu, f.NumerOperatu, f.Eksploatacja, f.Wladajacy, f.IdBranzowy, f.InformacjaDodatkowa, f.RzednaObiektu,
                     ConvertBuildingKind(e.KsztaltUrzadz));
             }
-            else if (e.RodzajSieci == GESGML.GES_RodzSieci.niezidentyfikowana)
+            else if (e.RodzajSieci == GESGML.GES_RodzSieci.niezidentyfikowany)
             {
                 return new GES_UrzadzenieNiezidentyfikowane((GES_IdentyfikatorIIP)f.IdIIP, f.StartObiekt, f.StartWersjaObiekt, f.Zrodlo, f.Status,
                     GeometryConverter.ToGeometry(e.Geometria), f.KoniecWersjaObiekt, f.KoniecObiekt,
@@ -1116,10 +1121,10 @@ namespace Bdot500Conversion
             DeviceRecord f;
             // Returns null for non-power networks and for transformer stations. Anything else
             // becomes an accompanying device of the pole kind.
-            if (e.RodzajSieci != GESGML.GES_RodzSieci.elektroenergetyczna || e.RodzajUrzadzenia == GESGML.GES_Urzadz.stacjaTransformatorowa) return null;
+            if (e.RodzajSieci != GESGML.GES_RodzSieci.elektroenergetyczny || e.RodzajUrzadzenia == GESGML.GES_Urzadz.slupowaStacjaTransformatorowa) return null;
             f = CreateDeviceRecord(e);
             return new GES_InneUrzadzeniaTowarzyszace((GES_IdentyfikatorIIP)f.IdIIP, f.StartObiekt, f.StartWersjaObiekt, f.Zrodlo, f.Status,
-                GeometryConverter.ToGeometry(e.Geometria), GES_RodzajInneUrzadzTow.słup, f.KoniecWersjaObiekt, f.KoniecObiekt,
+                GeometryConverter.ToGeometry(e.Geometria), GES_RodzajInneUrzadzTow.OverheadLinePole, f.KoniecWersjaObiekt, f.KoniecObiekt,
                 f.DataPrzyjeciaDoZasobu, f.NumerOperatu, f.Eksploatacja, f.Wladajacy, f.IdBranzowy, f.InformacjaDodatkowa, f.RzednaObiektu, null, null);
         }
 

@@ -87,6 +87,8 @@ namespace GMLLib2.EGiB
 
         public string IdTeryt => this.idDzialki;
 
+        public string NrDzialki => Label;
+
         #region Obsluga zdrzewia
 
         /// <summary>

@@ -66,8 +66,11 @@ namespace GMLLib2.EGiB
         }
 
         public EGB_ObiektTrwaleZwiazanyZBudynkiem(EGB_IdentyfikatorIIP identyfikatorIIP, DateTime? startObiekt, DateTime? startWersjaObiekt, BuildingSurface geometria, EGB_RodzajObiektu? rodzajObiektuZwiazanegoZBudynkiem,
-            Reference<EGB_ObiektTrwaleZwiazanyZBudynkiem, EGB_Budynek> budynekZElementamiZwiazanymi, CurveGeometry poliliniaKierunkowa = null, DateTime? koniecWersjaObiekt = null, DateTime? koniecObiekt = null)
-            : base(identyfikatorIIP, startObiekt, startWersjaObiekt, koniecWersjaObiekt, koniecObiekt)
+            Reference<EGB_ObiektTrwaleZwiazanyZBudynkiem, EGB_Budynek> budynekZElementamiZwiazanymi,
+            DateTime? koniecWersjaObiekt = null, DateTime? koniecObiekt = null, ReferenceList<EGB_OgolnyObiekt, EGB_Dokument> dokument = null, ReferenceList<EGB_OgolnyObiekt, EGB_OperatTechniczny> operatTechniczny = null,
+            Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmianaUtworzenia = null, Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmianaWygaszenia = null,
+            CurveGeometry poliliniaKierunkowa = null)
+            : base(identyfikatorIIP, startObiekt, startWersjaObiekt, koniecWersjaObiekt, koniecObiekt, dokument, operatTechniczny, zmianaUtworzenia, zmianaWygaszenia)
         {
             this.geometria = geometria;
             this.rodzajObiektuZwiazanegoZBudynkiem = rodzajObiektuZwiazanegoZBudynkiem;

@@ -40,9 +40,13 @@ namespace GMLLib2.EGiB
 
         public string IdTeryt => idJednostkiEwid;
 
-        public EGB_JednostkaEwidencyjna(EGB_IdentyfikatorIIP identyfikatorIIP, DateTime? startObiekt, DateTime? startWersjaObiekt, string idJednostkiEwid, string nazwaWlasna, BuildingSurface geometria = null, DateTime? koniecWersjaObiekt = null, DateTime? koniecObiekt = null)
-            : base(identyfikatorIIP, startObiekt, startWersjaObiekt, koniecWersjaObiekt, koniecObiekt)
+        public EGB_JednostkaEwidencyjna(EGB_IdentyfikatorIIP identyfikatorIIP, DateTime? startObiekt, DateTime? startWersjaObiekt, string idJednostkiEwid, ReferenceList<EGB_JednostkaEwidencyjna, EGB_PunktGraniczny> punktGranicyJednEwid,
+            DateTime? koniecWersjaObiekt = null, DateTime? koniecObiekt = null, ReferenceList<EGB_OgolnyObiekt, EGB_Dokument> dokument = null, ReferenceList<EGB_OgolnyObiekt, EGB_OperatTechniczny> operatTechniczny = null,
+            Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmianaUtworzenia = null, Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmianaWygaszenia = null,
+            BuildingSurface geometria = null, string nazwaWlasna = null)
+            : base(identyfikatorIIP, startObiekt, startWersjaObiekt, koniecWersjaObiekt, koniecObiekt, dokument, operatTechniczny, zmianaUtworzenia, zmianaWygaszenia)
         {
+            this.punktGranicyJednEwid.AddRangeIfNotNull(punktGranicyJednEwid);
             this.idJednostkiEwid = idJednostkiEwid;
             this.nazwaWlasna = nazwaWlasna;
             this.geometria = geometria;
@@ -127,9 +131,13 @@ namespace GMLLib2.EGiB
             set { lokalizacjaObrebu?.Detach(); lokalizacjaObrebu = value; }
         }
 
-        public EGB_ObrebEwidencyjny(EGB_IdentyfikatorIIP identyfikatorIIP, DateTime? startObiekt, DateTime? startWersjaObiekt, string idObrebu, string nazwaWlasna, BuildingSurface geometria, Reference<EGB_ObrebEwidencyjny, EGB_JednostkaEwidencyjna> lokalizacjaObrebu, DateTime? koniecWersjaObiekt = null, DateTime? koniecObiekt = null)
-            : base(identyfikatorIIP, startObiekt, startWersjaObiekt, koniecWersjaObiekt, koniecObiekt)
+        public EGB_ObrebEwidencyjny(EGB_IdentyfikatorIIP identyfikatorIIP, DateTime? startObiekt, DateTime? startWersjaObiekt, string idObrebu, ReferenceList<EGB_ObrebEwidencyjny, EGB_PunktGraniczny> punktGranicyObrebu, Reference<EGB_ObrebEwidencyjny, EGB_JednostkaEwidencyjna> lokalizacjaObrebu,
+            DateTime? koniecWersjaObiekt = null, DateTime? koniecObiekt = null, ReferenceList<EGB_OgolnyObiekt, EGB_Dokument> dokument = null, ReferenceList<EGB_OgolnyObiekt, EGB_OperatTechniczny> operatTechniczny = null,
+            Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmianaUtworzenia = null, Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmianaWygaszenia = null,
+            BuildingSurface geometria = null, string nazwaWlasna = null)
+            : base(identyfikatorIIP, startObiekt, startWersjaObiekt, koniecWersjaObiekt, koniecObiekt, dokument, operatTechniczny, zmianaUtworzenia, zmianaWygaszenia)
         {
+            this.punktGranicyObrebu.AddRangeIfNotNull(punktGranicyObrebu);
             this.idObrebu = idObrebu;
             this.nazwaWlasna = nazwaWlasna;
             this.geometria = geometria;

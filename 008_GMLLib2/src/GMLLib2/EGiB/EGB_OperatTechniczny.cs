@@ -18,7 +18,7 @@ namespace GMLLib2.EGiB
         private DateTime? dataSporzadzenia;
         private string nazwaTworcy;
         private string opisOperatu;
-        private string zasobSieciowy;
+        private XmlElement zasobSieciowy;
         private DateTime? aktualnoscOperatu;
 
         public override string NazwaKlasy => "EGB_OperatTechniczny";
@@ -42,7 +42,7 @@ namespace GMLLib2.EGiB
         /// <summary>
         /// Adres operatu w zasobie sieciowym.
         /// </summary>
-        public string ZasobSieciowy { get => zasobSieciowy; set => zasobSieciowy = value; }
+        public XmlElement ZasobSieciowy { get => zasobSieciowy; set => zasobSieciowy = value; }
 
         /// <summary>
         /// Data, na którą dane operatu są aktualne.
@@ -50,7 +50,7 @@ namespace GMLLib2.EGiB
         public DateTime? AktualnoscOperatu { get => aktualnoscOperatu; set => aktualnoscOperatu = value; }
 
         public EGB_OperatTechniczny(EGB_IdentyfikatorIIP identyfikatorIIP, DateTime? startObiekt, DateTime? dataPrzyjeciaDoPZGIK, DateTime? dataSporzadzenia, string identyfikatorOperatuWgPZGIK,
-            string nazwaTworcy = null, string opisOperatu = null, string zasobSieciowy = null, DateTime? koniecObiekt = null)
+            XmlElement zasobSieciowy = null, DateTime? koniecObiekt = null, string nazwaTworcy = null, string opisOperatu = null)
             : base(identyfikatorIIP, startObiekt, koniecObiekt)
         {
             this.zasobSieciowy = zasobSieciowy;
@@ -83,7 +83,7 @@ namespace GMLLib2.EGiB
                             opisOperatu = child.InnerTextOrEmpty();
                             break;
                         case "zasobSieciowy":
-                            zasobSieciowy = child.InnerTextOrEmpty();
+                            zasobSieciowy = child.ChildNodes.OfType<XmlElement>().FirstOrDefault();
                             break;
                         case "aktualnoscOperatu":
                             aktualnoscOperatu = child.InnerTextAsDateTime();

@@ -60,9 +60,11 @@ namespace GMLLib2.EGiB
         }
 
         public EGB_OsobaFizyczna(EGB_IdentyfikatorIIP identyfikatorIIP, DateTime? startObiekt, DateTime? startWersjaObiekt, string pierwszeImie, string pierwszyCzlonNazwiska, EGB_Plec? plec, EGB_StatusPodmiotuEwid? status,
-            string drugieImie = null, string drugiCzlonNazwiska = null, string imieOjca = null, string imieMatki = null, string pesel = null, string informacjaOSmierci = null,
+            DateTime? koniecWersjaObiekt = null, DateTime? koniecObiekt = null, ReferenceList<EGB_OgolnyObiekt, EGB_Dokument> dokument = null, ReferenceList<EGB_OgolnyObiekt, EGB_OperatTechniczny> operatTechniczny = null,
+            Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmianaUtworzenia = null, Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmianaWygaszenia = null,
+            string drugiCzlonNazwiska = null, string drugieImie = null, string imieOjca = null, string imieMatki = null, string pesel = null, string informacjaOSmierci = null,
             Reference<EGB_OsobaFizyczna, EGB_AdresPodmiotu> adresZameldowania = null, Reference<EGB_OsobaFizyczna, EGB_AdresPodmiotu> adresStalegoPobytu = null)
-            : base(identyfikatorIIP, startObiekt, startWersjaObiekt)
+            : base(identyfikatorIIP, startObiekt, startWersjaObiekt, koniecWersjaObiekt, koniecObiekt, dokument, operatTechniczny, zmianaUtworzenia, zmianaWygaszenia)
         {
             this.pierwszeImie = pierwszeImie;
             this.pierwszyCzlonNazwiska = pierwszyCzlonNazwiska;
@@ -198,8 +200,10 @@ namespace GMLLib2.EGiB
         }
 
         public EGB_Instytucja(EGB_IdentyfikatorIIP identyfikatorIIP, DateTime? startObiekt, DateTime? startWersjaObiekt, string nazwaPelna, EGB_StatusPodmiotuEwid? status,
-            string nazwaSkrocona = null, string regon = null, Reference<EGB_Instytucja, EGB_AdresPodmiotu> adresSiedziby = null, ReferenceList<EGB_Instytucja, EGB_OsobaFizyczna> czlonekZarzaduWspolnoty = null)
-            : base(identyfikatorIIP, startObiekt, startWersjaObiekt)
+            DateTime? koniecWersjaObiekt = null, DateTime? koniecObiekt = null, ReferenceList<EGB_OgolnyObiekt, EGB_Dokument> dokument = null, ReferenceList<EGB_OgolnyObiekt, EGB_OperatTechniczny> operatTechniczny = null,
+            Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmianaUtworzenia = null, Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmianaWygaszenia = null,
+            string nazwaSkrocona = null, string regon = null, ReferenceList<EGB_Instytucja, EGB_OsobaFizyczna> czlonekZarzaduWspolnoty = null, Reference<EGB_Instytucja, EGB_AdresPodmiotu> adresSiedziby = null)
+            : base(identyfikatorIIP, startObiekt, startWersjaObiekt, koniecWersjaObiekt, koniecObiekt, dokument, operatTechniczny, zmianaUtworzenia, zmianaWygaszenia)
         {
             this.nazwaPelna = nazwaPelna;
             this.status = status;

@@ -36,8 +36,10 @@ namespace GMLLib2.EGiB
         }
 
         public EGB_PomieszczeniePrzynalezneDoLokalu(EGB_IdentyfikatorIIP identyfikatorIIP, DateTime? startObiekt, DateTime? startWersjaObiekt, EGB_RodzajPomieszczenia? rodzajPomieszczeniaPrzynaleznego, PrecisionValue powierzchniaPomieszczeniaPrzynaleznego,
-            string idBudynku = null, Reference<EGB_PomieszczeniePrzynalezneDoLokalu, EGB_Budynek> budynekZPomieszczeniemPrzynaleznym = null, string dodatkoweInformacje = null)
-            : base(identyfikatorIIP, startObiekt, startWersjaObiekt)
+            DateTime? koniecWersjaObiekt = null, DateTime? koniecObiekt = null, ReferenceList<EGB_OgolnyObiekt, EGB_Dokument> dokument = null, ReferenceList<EGB_OgolnyObiekt, EGB_OperatTechniczny> operatTechniczny = null,
+            Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmianaUtworzenia = null, Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmianaWygaszenia = null,
+            string dodatkoweInformacje = null, string idBudynku = null, Reference<EGB_PomieszczeniePrzynalezneDoLokalu, EGB_Budynek> budynekZPomieszczeniemPrzynaleznym = null)
+            : base(identyfikatorIIP, startObiekt, startWersjaObiekt, koniecWersjaObiekt, koniecObiekt, dokument, operatTechniczny, zmianaUtworzenia, zmianaWygaszenia)
         {
             this.rodzajPomieszczeniaPrzynaleznego = rodzajPomieszczeniaPrzynaleznego;
             this.powierzchniaPomieszczeniaPrzynaleznego = powierzchniaPomieszczeniaPrzynaleznego;
@@ -116,7 +118,7 @@ namespace GMLLib2.EGiB
 
         public PrecisionValue Powierzchnia { get => powierzchnia; set => powierzchnia = value; }
 
-        public EGB_Klasouzytek(EGB_OFU? ofu, EGB_OZU? ozu, EGB_OZK? ozk, PrecisionValue powierzchnia)
+        public EGB_Klasouzytek(EGB_OFU? ofu, PrecisionValue powierzchnia, EGB_OZU? ozu, EGB_OZK? ozk)
         {
             this.ofu = ofu;
             this.ozu = ozu;

@@ -56,9 +56,11 @@ namespace GMLLib2.EGiB
 
         public string DodatkoweInformacje { get => dodatkoweInformacje; set => dodatkoweInformacje = value; }
 
-        public EGB_PunktGraniczny(EGB_IdentyfikatorIIP identyfikatorIIP, DateTime? startObiekt, DateTime? startWersjaObiekt, Point geometria, string idPunktu, EGB_SposobPozyskania? sposobPozyskania, EGB_SpelnienieWarunkowDokladnosciowych? spelnienieWarunkowDokl, EGB_KodStabilizacji? rodzajStabilizacji,
-            string oznWMaterialeZrodlowym = null, string numerOperatuTechnicznego = null, string dodatkoweInformacje = null, DateTime? koniecWersjaObiekt = null, DateTime? koniecObiekt = null)
-            : base(identyfikatorIIP, startObiekt, startWersjaObiekt, koniecWersjaObiekt, koniecObiekt)
+        public EGB_PunktGraniczny(EGB_IdentyfikatorIIP identyfikatorIIP, DateTime? startObiekt, DateTime? startWersjaObiekt, Point geometria, string idPunktu, EGB_SpelnienieWarunkowDokladnosciowych? spelnienieWarunkowDokl, EGB_KodStabilizacji? rodzajStabilizacji,
+            DateTime? koniecWersjaObiekt = null, DateTime? koniecObiekt = null, ReferenceList<EGB_OgolnyObiekt, EGB_Dokument> dokument = null, ReferenceList<EGB_OgolnyObiekt, EGB_OperatTechniczny> operatTechniczny = null,
+            Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmianaUtworzenia = null, Reference<EGB_OgolnyObiekt, EGB_Zmiana> zmianaWygaszenia = null,
+            EGB_SposobPozyskania? sposobPozyskania = null, string oznWMaterialeZrodlowym = null, string numerOperatuTechnicznego = null, string dodatkoweInformacje = null)
+            : base(identyfikatorIIP, startObiekt, startWersjaObiekt, koniecWersjaObiekt, koniecObiekt, dokument, operatTechniczny, zmianaUtworzenia, zmianaWygaszenia)
         {
             this.geometria = geometria;
             this.idPunktu = idPunktu;

@@ -14,9 +14,8 @@ namespace App.Text
         internal static byte[] Utf8Data;
         /// <summary>
         /// One slot per getter, indexed by the number in the getter's name. A null slot means that
-        /// text has not been decoded yet. Nothing in this class allocates the array, so it must be
-        /// created before the first getter runs and hold at least 374 slots (indexes 0 through
-        /// 373). Otherwise the read in the getter throws. A zero-length slice would decode to an
+        /// text has not been decoded yet. The static constructor creates it with 500 slots, all
+        /// empty strings, because the byte block is missing. A zero-length slice would decode to an
         /// empty string, which is not null, so it is still cached after its first request.
         /// </summary>
         internal static string[] StringCache;
@@ -480,5 +479,141 @@ namespace App.Text
         /// slots and Utf8Data at least 22926 plus the new byte count.
         /// </summary>
         public static string GetText373() { return StringCache[373] ?? DecodeAndCache(373, 22895, 31); }
+        /// <summary>
+        /// The byte block of this table is missing, so the table is blank: every slot, the 374 above
+        /// and the 126 below, starts as an empty string and no getter ever decodes.
+        /// </summary>
+        static LookupTable() { StringCache = new string[500]; for (int i = 0; i < StringCache.Length; i++) StringCache[i] = string.Empty; }
+        /// <summary>
+        /// Getters that callers use but that had no declaration, each on a slot of its own (374 to
+        /// 499). Their slices in the missing byte block are unknown, so each names the end of the
+        /// known block with a count of zero.
+        /// </summary>
+        public static string GetText374() { return StringCache[374] ?? DecodeAndCache(374, 22926, 0); }
+        public static string GetText375() { return StringCache[375] ?? DecodeAndCache(375, 22926, 0); }
+        public static string GetText376() { return StringCache[376] ?? DecodeAndCache(376, 22926, 0); }
+        public static string GetText377() { return StringCache[377] ?? DecodeAndCache(377, 22926, 0); }
+        public static string GetText378() { return StringCache[378] ?? DecodeAndCache(378, 22926, 0); }
+        public static string GetText379() { return StringCache[379] ?? DecodeAndCache(379, 22926, 0); }
+        public static string GetText380() { return StringCache[380] ?? DecodeAndCache(380, 22926, 0); }
+        public static string GetText381() { return StringCache[381] ?? DecodeAndCache(381, 22926, 0); }
+        public static string GetText382() { return StringCache[382] ?? DecodeAndCache(382, 22926, 0); }
+        public static string GetText383() { return StringCache[383] ?? DecodeAndCache(383, 22926, 0); }
+        public static string GetString704() { return StringCache[384] ?? DecodeAndCache(384, 22926, 0); }
+        public static string GetString705() { return StringCache[385] ?? DecodeAndCache(385, 22926, 0); }
+        public static string GetString706() { return StringCache[386] ?? DecodeAndCache(386, 22926, 0); }
+        public static string GetString707() { return StringCache[387] ?? DecodeAndCache(387, 22926, 0); }
+        public static string GetString708() { return StringCache[388] ?? DecodeAndCache(388, 22926, 0); }
+        public static string GetString709() { return StringCache[389] ?? DecodeAndCache(389, 22926, 0); }
+        public static string GetString710() { return StringCache[390] ?? DecodeAndCache(390, 22926, 0); }
+        public static string dK() { return StringCache[391] ?? DecodeAndCache(391, 22926, 0); }
+        public static string dk() { return StringCache[392] ?? DecodeAndCache(392, 22926, 0); }
+        public static string dL() { return StringCache[393] ?? DecodeAndCache(393, 22926, 0); }
+        public static string dl() { return StringCache[394] ?? DecodeAndCache(394, 22926, 0); }
+        public static string dM() { return StringCache[395] ?? DecodeAndCache(395, 22926, 0); }
+        public static string dm() { return StringCache[396] ?? DecodeAndCache(396, 22926, 0); }
+        public static string dN() { return StringCache[397] ?? DecodeAndCache(397, 22926, 0); }
+        public static string dn() { return StringCache[398] ?? DecodeAndCache(398, 22926, 0); }
+        public static string dO() { return StringCache[399] ?? DecodeAndCache(399, 22926, 0); }
+        public static string @do() { return StringCache[400] ?? DecodeAndCache(400, 22926, 0); }
+        public static string dP() { return StringCache[401] ?? DecodeAndCache(401, 22926, 0); }
+        public static string dp() { return StringCache[402] ?? DecodeAndCache(402, 22926, 0); }
+        public static string dQ() { return StringCache[403] ?? DecodeAndCache(403, 22926, 0); }
+        public static string dq() { return StringCache[404] ?? DecodeAndCache(404, 22926, 0); }
+        public static string dR() { return StringCache[405] ?? DecodeAndCache(405, 22926, 0); }
+        public static string dr() { return StringCache[406] ?? DecodeAndCache(406, 22926, 0); }
+        public static string dS() { return StringCache[407] ?? DecodeAndCache(407, 22926, 0); }
+        public static string ds() { return StringCache[408] ?? DecodeAndCache(408, 22926, 0); }
+        public static string dT() { return StringCache[409] ?? DecodeAndCache(409, 22926, 0); }
+        public static string dt() { return StringCache[410] ?? DecodeAndCache(410, 22926, 0); }
+        public static string dU() { return StringCache[411] ?? DecodeAndCache(411, 22926, 0); }
+        public static string du() { return StringCache[412] ?? DecodeAndCache(412, 22926, 0); }
+        public static string dV() { return StringCache[413] ?? DecodeAndCache(413, 22926, 0); }
+        public static string dv() { return StringCache[414] ?? DecodeAndCache(414, 22926, 0); }
+        public static string dW() { return StringCache[415] ?? DecodeAndCache(415, 22926, 0); }
+        public static string dw() { return StringCache[416] ?? DecodeAndCache(416, 22926, 0); }
+        public static string dX() { return StringCache[417] ?? DecodeAndCache(417, 22926, 0); }
+        public static string dx() { return StringCache[418] ?? DecodeAndCache(418, 22926, 0); }
+        public static string dY() { return StringCache[419] ?? DecodeAndCache(419, 22926, 0); }
+        public static string dy() { return StringCache[420] ?? DecodeAndCache(420, 22926, 0); }
+        public static string dZ() { return StringCache[421] ?? DecodeAndCache(421, 22926, 0); }
+        public static string dz() { return StringCache[422] ?? DecodeAndCache(422, 22926, 0); }
+        public static string EA() { return StringCache[423] ?? DecodeAndCache(423, 22926, 0); }
+        public static string Ea() { return StringCache[424] ?? DecodeAndCache(424, 22926, 0); }
+        public static string EB() { return StringCache[425] ?? DecodeAndCache(425, 22926, 0); }
+        public static string Eb() { return StringCache[426] ?? DecodeAndCache(426, 22926, 0); }
+        public static string EC() { return StringCache[427] ?? DecodeAndCache(427, 22926, 0); }
+        public static string Ec() { return StringCache[428] ?? DecodeAndCache(428, 22926, 0); }
+        public static string ED() { return StringCache[429] ?? DecodeAndCache(429, 22926, 0); }
+        public static string Ed() { return StringCache[430] ?? DecodeAndCache(430, 22926, 0); }
+        public static string EE() { return StringCache[431] ?? DecodeAndCache(431, 22926, 0); }
+        public static string Ee() { return StringCache[432] ?? DecodeAndCache(432, 22926, 0); }
+        public static string EF() { return StringCache[433] ?? DecodeAndCache(433, 22926, 0); }
+        public static string Ef() { return StringCache[434] ?? DecodeAndCache(434, 22926, 0); }
+        public static string EG() { return StringCache[435] ?? DecodeAndCache(435, 22926, 0); }
+        public static string Eg() { return StringCache[436] ?? DecodeAndCache(436, 22926, 0); }
+        public static string EH() { return StringCache[437] ?? DecodeAndCache(437, 22926, 0); }
+        public static string Eh() { return StringCache[438] ?? DecodeAndCache(438, 22926, 0); }
+        public static string EI() { return StringCache[439] ?? DecodeAndCache(439, 22926, 0); }
+        public static string Ei() { return StringCache[440] ?? DecodeAndCache(440, 22926, 0); }
+        public static string EJ() { return StringCache[441] ?? DecodeAndCache(441, 22926, 0); }
+        public static string Ej() { return StringCache[442] ?? DecodeAndCache(442, 22926, 0); }
+        public static string EK() { return StringCache[443] ?? DecodeAndCache(443, 22926, 0); }
+        public static string Ek() { return StringCache[444] ?? DecodeAndCache(444, 22926, 0); }
+        public static string EL() { return StringCache[445] ?? DecodeAndCache(445, 22926, 0); }
+        public static string El() { return StringCache[446] ?? DecodeAndCache(446, 22926, 0); }
+        public static string EM() { return StringCache[447] ?? DecodeAndCache(447, 22926, 0); }
+        public static string Em() { return StringCache[448] ?? DecodeAndCache(448, 22926, 0); }
+        public static string EN() { return StringCache[449] ?? DecodeAndCache(449, 22926, 0); }
+        public static string En() { return StringCache[450] ?? DecodeAndCache(450, 22926, 0); }
+        public static string EO() { return StringCache[451] ?? DecodeAndCache(451, 22926, 0); }
+        public static string Eo() { return StringCache[452] ?? DecodeAndCache(452, 22926, 0); }
+        public static string EP() { return StringCache[453] ?? DecodeAndCache(453, 22926, 0); }
+        public static string Ep() { return StringCache[454] ?? DecodeAndCache(454, 22926, 0); }
+        public static string EQ() { return StringCache[455] ?? DecodeAndCache(455, 22926, 0); }
+        public static string Eq() { return StringCache[456] ?? DecodeAndCache(456, 22926, 0); }
+        public static string ER() { return StringCache[457] ?? DecodeAndCache(457, 22926, 0); }
+        public static string Er() { return StringCache[458] ?? DecodeAndCache(458, 22926, 0); }
+        public static string ES() { return StringCache[459] ?? DecodeAndCache(459, 22926, 0); }
+        public static string Es() { return StringCache[460] ?? DecodeAndCache(460, 22926, 0); }
+        public static string ET() { return StringCache[461] ?? DecodeAndCache(461, 22926, 0); }
+        public static string Et() { return StringCache[462] ?? DecodeAndCache(462, 22926, 0); }
+        public static string EU() { return StringCache[463] ?? DecodeAndCache(463, 22926, 0); }
+        public static string Eu() { return StringCache[464] ?? DecodeAndCache(464, 22926, 0); }
+        public static string EV() { return StringCache[465] ?? DecodeAndCache(465, 22926, 0); }
+        public static string Ev() { return StringCache[466] ?? DecodeAndCache(466, 22926, 0); }
+        public static string EW() { return StringCache[467] ?? DecodeAndCache(467, 22926, 0); }
+        public static string Ew() { return StringCache[468] ?? DecodeAndCache(468, 22926, 0); }
+        public static string EX() { return StringCache[469] ?? DecodeAndCache(469, 22926, 0); }
+        public static string Ex() { return StringCache[470] ?? DecodeAndCache(470, 22926, 0); }
+        public static string EY() { return StringCache[471] ?? DecodeAndCache(471, 22926, 0); }
+        public static string Ey() { return StringCache[472] ?? DecodeAndCache(472, 22926, 0); }
+        public static string EZ() { return StringCache[473] ?? DecodeAndCache(473, 22926, 0); }
+        public static string Ez() { return StringCache[474] ?? DecodeAndCache(474, 22926, 0); }
+        public static string eA() { return StringCache[475] ?? DecodeAndCache(475, 22926, 0); }
+        public static string ea() { return StringCache[476] ?? DecodeAndCache(476, 22926, 0); }
+        public static string eB() { return StringCache[477] ?? DecodeAndCache(477, 22926, 0); }
+        public static string eb() { return StringCache[478] ?? DecodeAndCache(478, 22926, 0); }
+        public static string eC() { return StringCache[479] ?? DecodeAndCache(479, 22926, 0); }
+        public static string ec() { return StringCache[480] ?? DecodeAndCache(480, 22926, 0); }
+        public static string eD() { return StringCache[481] ?? DecodeAndCache(481, 22926, 0); }
+        public static string ed() { return StringCache[482] ?? DecodeAndCache(482, 22926, 0); }
+        public static string eE() { return StringCache[483] ?? DecodeAndCache(483, 22926, 0); }
+        public static string ee() { return StringCache[484] ?? DecodeAndCache(484, 22926, 0); }
+        public static string eF() { return StringCache[485] ?? DecodeAndCache(485, 22926, 0); }
+        public static string ef() { return StringCache[486] ?? DecodeAndCache(486, 22926, 0); }
+        public static string eG() { return StringCache[487] ?? DecodeAndCache(487, 22926, 0); }
+        public static string eg() { return StringCache[488] ?? DecodeAndCache(488, 22926, 0); }
+        public static string eH() { return StringCache[489] ?? DecodeAndCache(489, 22926, 0); }
+        public static string eh() { return StringCache[490] ?? DecodeAndCache(490, 22926, 0); }
+        public static string eI() { return StringCache[491] ?? DecodeAndCache(491, 22926, 0); }
+        public static string ei() { return StringCache[492] ?? DecodeAndCache(492, 22926, 0); }
+        public static string eJ() { return StringCache[493] ?? DecodeAndCache(493, 22926, 0); }
+        public static string ej() { return StringCache[494] ?? DecodeAndCache(494, 22926, 0); }
+        public static string eK() { return StringCache[495] ?? DecodeAndCache(495, 22926, 0); }
+        public static string ek() { return StringCache[496] ?? DecodeAndCache(496, 22926, 0); }
+        public static string eL() { return StringCache[497] ?? DecodeAndCache(497, 22926, 0); }
+        public static string el() { return StringCache[498] ?? DecodeAndCache(498, 22926, 0); }
+        public static string eM() { return StringCache[499] ?? DecodeAndCache(499, 22926, 0); }
     }
 }

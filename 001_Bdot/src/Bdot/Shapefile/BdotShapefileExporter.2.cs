@@ -3,12 +3,10 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using App.Text;
-using GeoAPI.Geometries;
 using GMLLib2.GML;
 using GMLLib2.RCN;
 using NetTopologySuite.Features;
 using NetTopologySuite.Geometries;
-using NetTopologySuite.IO.GeoTools;
 namespace Bdot.Shapefile
 {
     public static partial class BdotShapefileExporter
@@ -19,7 +17,7 @@ namespace Bdot.Shapefile
         /// exportFolderPath, then optionally the link tables and the code lists for the kinds
         /// present. Every layer is written even when its kind has no objects.
         /// </summary>
-        public static void ExportGmlLayers(CadastreObject gmlObjects, string exportFolderPath, Encoding fileNamesEncoding = null, bool exportLinksShp = true)
+        public static void ExportGmlLayers(GMLLib2.GML.FeatureCollection gmlObjects, string exportFolderPath, Encoding fileNamesEncoding = null, bool exportLinksShp = true)
         {
             // A null encoding falls back to the system's default ANSI code page.
             if (fileNamesEncoding == null) fileNamesEncoding = Encoding.Default;
@@ -41,15 +39,15 @@ namespace Bdot.Shapefile
             // Each link layer holds pairs of identifiers taken from the selected reference list of
             // every source object. These layers pass false for the flag that the object layers
             // pass as true.
-            WriteLayer(Path.Combine(exportFolderPath, LookupTable.GetText368()), ReadLinkFeatures<RCN_Budynek, RCN_Budynek, RCN_Adres>(gmlObjects.Values, b => b.SIPnieruchomosci), false , fileNamesEncoding);
-            WriteLayer(Path.Combine(exportFolderPath, LookupTable.GetText369()), ReadLinkFeatures<RCN_Dzialka, RCN_Dzialka, RCN_Adres>(gmlObjects.Values, d => d.SIPnieruchomosci), false , fileNamesEncoding);
-            WriteLayer(Path.Combine(exportFolderPath, LookupTable.GetText370()), ReadLinkFeatures<RCN_Nieruchomosc, RCN_Nieruchomosc, RCN_Dzialka>(gmlObjects.Values, n => n.SIPdzialek), false , fileNamesEncoding);
-            WriteLayer(Path.Combine(exportFolderPath, LookupTable.GetText371()), ReadLinkFeatures<RCN_Nieruchomosc, RCN_Nieruchomosc, RCN_Budynek>(gmlObjects.Values, n => n.SIPbudynkow), false , fileNamesEncoding);
-            WriteLayer(Path.Combine(exportFolderPath, LookupTable.GetText372()), ReadLinkFeatures<RCN_Nieruchomosc, RCN_Nieruchomosc, RCN_Lokal>(gmlObjects.Values, n => n.SIPlokali), false , fileNamesEncoding);
-            WriteLayer(Path.Combine(exportFolderPath, LookupTable.GetText373()), ReadLinkFeatures<RCN_Transakcja, RCN_Transakcja, RCN_Nieruchomosc>(gmlObjects.Values, t => t.SIPnieruchomosci), false , fileNamesEncoding);
+            WriteLayer(Path.Combine(exportFolderPath, LookupTable.GetText368()), ReadRelationFeatures<RCN_Budynek, RCN_Budynek, RCN_Adres>(gmlObjects.Values, b => b.AdresBudynku), false , fileNamesEncoding);
+            WriteLayer(Path.Combine(exportFolderPath, LookupTable.GetText369()), ReadRelationFeatures<RCN_Dzialka, RCN_Dzialka, RCN_Adres>(gmlObjects.Values, d => d.AdresDzialki), false , fileNamesEncoding);
+            WriteLayer(Path.Combine(exportFolderPath, LookupTable.GetText370()), ReadRelationFeatures<RCN_Nieruchomosc, RCN_Nieruchomosc, RCN_Dzialka>(gmlObjects.Values, n => n.Dzialka), false , fileNamesEncoding);
+            WriteLayer(Path.Combine(exportFolderPath, LookupTable.GetText371()), ReadRelationFeatures<RCN_Nieruchomosc, RCN_Nieruchomosc, RCN_Budynek>(gmlObjects.Values, n => n.Budynek), false , fileNamesEncoding);
+            WriteLayer(Path.Combine(exportFolderPath, LookupTable.GetText372()), ReadRelationFeatures<RCN_Nieruchomosc, RCN_Nieruchomosc, RCN_Lokal>(gmlObjects.Values, n => n.Lokal), false , fileNamesEncoding);
+            WriteLayer(Path.Combine(exportFolderPath, LookupTable.GetText373()), ReadRelationFeatures<RCN_Transakcja, RCN_Transakcja, RCN_Nieruchomosc>(gmlObjects.Values, t => t.Nieruchomosc), false , fileNamesEncoding);
             // Parcel references to land-register records are plain strings, so this overload is
             // given a single object type.
-            WriteLayer(Path.Combine(exportFolderPath, LookupTable.GetText374()), ReadLinkFeatures<RCN_Dzialka, string>(gmlObjects.Values, d => d.SIPrefEGiB), false , fileNamesEncoding);
+            WriteLayer(Path.Combine(exportFolderPath, LookupTable.GetText374()), ReadValueFeatures<RCN_Dzialka, string>(gmlObjects.Values, d => d.PrzeznaczenieWMPZP.Select(p => p?.ToString())), false , fileNamesEncoding);
 
             // The unit-of-measure list is written when any properties, parcels, buildings or
             // premises exist. For example, a register with only transactions and documents gets no

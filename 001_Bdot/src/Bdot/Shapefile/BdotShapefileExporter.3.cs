@@ -15,82 +15,82 @@ namespace Bdot.Shapefile
 		/// outDirectoryPath, one shapefile set per LookupTable name. Layers are always written in
 		/// the same order, so two calls that resolve to the same name write to the same path.
 		/// </summary>
-		public static void ExportLayers(CadastreObject cadastreObject, string outDirectoryPath, Encoding encoding = null, bool includeDictionaries = true)
+		public static void ExportLayers(GMLLib2.GML.FeatureCollection cadastreObject, string outDirectoryPath, Encoding encoding = null, bool includeDictionaries = true)
 		{
 			// A null encoding falls back to the system ANSI code page through Encoding.Default, so
 			// attribute text can read differently on machines with other regional settings.
 			if (encoding == null)
 				encoding = Encoding.Default;
 
-			// This sequence is enumerated again by every A call and every OfType check below.
+			// This sequence is enumerated again by every ReadFeatures call and every OfType check below.
 			// Nothing here materialises it, so each pass walks cadastreObject.Values afresh.
-			IEnumerable<BdotRecord> records = cadastreObject.Values;
+			IEnumerable<GMLLib2.GML.FeatureMember> records = cadastreObject.Values;
 
 			// The elevation layer and the conduit layers pass null instead of an empty geometry,
 			// and take every record unfiltered. The generic type argument alone picks which
 			// records land in each layer.
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dK()), A<GES_Rzedna>(records, null), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dk()), A<GES_PrzewodCieplowniczy>(records, null), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dL()), A<GES_PrzewodElektroenergetyczny>(records, null), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dl()), A<GES_PrzewodGazowy>(records, null), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dM()), A<GES_PrzewodKanalizacyjny>(records, null), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dm()), A<GES_PrzewodNiezidentyfikowany>(records, null), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dN()), A<GES_PrzewodSpecjalny>(records, null), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dn()), A<GES_PrzewodTelekomunikacyjny>(records, null), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dO()), A<GES_PrzewodWodociagowy>(records, null), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dK()), ReadFeatures<GES_Rzedna>(records, null), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dk()), ReadFeatures<GES_PrzewodCieplowniczy>(records, null), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dL()), ReadFeatures<GES_PrzewodElektroenergetyczny>(records, null), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dl()), ReadFeatures<GES_PrzewodGazowy>(records, null), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dM()), ReadFeatures<GES_PrzewodKanalizacyjny>(records, null), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dm()), ReadFeatures<GES_PrzewodNiezidentyfikowany>(records, null), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dN()), ReadFeatures<GES_PrzewodSpecjalny>(records, null), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dn()), ReadFeatures<GES_PrzewodTelekomunikacyjny>(records, null), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dO()), ReadFeatures<GES_PrzewodWodociagowy>(records, null), true, encoding);
 
 			// Each device type is split into three layers, one per geometry kind. The
 			// FilterMethods predicate picks the records and the empty Multi* instance passed
 			// alongside marks that layer's kind. When changing one member of a triple, keep the
 			// predicate and the empty geometry paired.
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.@do()), A<GES_InneUrzadzeniaTowarzyszace>(records.Where(FeaturePredicates.FilterMethods.D), MultiPoint.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dP()), A<GES_InneUrzadzeniaTowarzyszace>(records.Where(FeaturePredicates.FilterMethods.d), MultiLineString.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dp()), A<GES_InneUrzadzeniaTowarzyszace>(records.Where(FeaturePredicates.FilterMethods.E), MultiPolygon.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dQ()), A<GES_UrzadzeniaTowarzyszczaceLiniowe>(records.Where(FeaturePredicates.FilterMethods.e), MultiPoint.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dq()), A<GES_UrzadzeniaTowarzyszczaceLiniowe>(records.Where(FeaturePredicates.FilterMethods.F), MultiLineString.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dR()), A<GES_UrzadzeniaTowarzyszczaceLiniowe>(records.Where(FeaturePredicates.FilterMethods.f), MultiPolygon.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dr()), A<GES_UrzadzeniaSiecCieplownicza>(records.Where(FeaturePredicates.FilterMethods.G), MultiPoint.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dS()), A<GES_UrzadzeniaSiecCieplownicza>(records.Where(FeaturePredicates.FilterMethods.g), MultiLineString.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.ds()), A<GES_UrzadzeniaSiecCieplownicza>(records.Where(FeaturePredicates.FilterMethods.H), MultiPolygon.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dT()), A<GES_UrzadzeniaSiecElektroenergetyczna>(records.Where(FeaturePredicates.FilterMethods.h), MultiPoint.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dt()), A<GES_UrzadzeniaSiecElektroenergetyczna>(records.Where(FeaturePredicates.FilterMethods.I), MultiLineString.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dU()), A<GES_UrzadzeniaSiecElektroenergetyczna>(records.Where(FeaturePredicates.FilterMethods.i), MultiPolygon.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.du()), A<GES_UrzadzeniaSiecGazowa>(records.Where(FeaturePredicates.FilterMethods.J), MultiPoint.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dV()), A<GES_UrzadzeniaSiecGazowa>(records.Where(FeaturePredicates.FilterMethods.j), MultiLineString.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dv()), A<GES_UrzadzeniaSiecGazowa>(records.Where(FeaturePredicates.FilterMethods.K), MultiPolygon.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dW()), A<GES_UrzadzeniaSiecKanalizacyjna>(records.Where(FeaturePredicates.FilterMethods.k), MultiPoint.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dw()), A<GES_UrzadzeniaSiecKanalizacyjna>(records.Where(FeaturePredicates.FilterMethods.L), MultiLineString.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dX()), A<GES_UrzadzeniaSiecKanalizacyjna>(records.Where(FeaturePredicates.FilterMethods.l), MultiPolygon.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dx()), A<GES_UrzadzeniaSiecTelekomunikacyjna>(records.Where(FeaturePredicates.FilterMethods.M), MultiPoint.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dY()), A<GES_UrzadzeniaSiecTelekomunikacyjna>(records.Where(FeaturePredicates.FilterMethods.m), MultiLineString.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dy()), A<GES_UrzadzeniaSiecTelekomunikacyjna>(records.Where(FeaturePredicates.FilterMethods.N), MultiPolygon.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dZ()), A<GES_UrzadzeniaSiecWodociagowa>(records.Where(FeaturePredicates.FilterMethods.n), MultiPoint.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dz()), A<GES_UrzadzeniaSiecWodociagowa>(records.Where(FeaturePredicates.FilterMethods.O), MultiLineString.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.EA()), A<GES_UrzadzeniaSiecWodociagowa>(records.Where(FeaturePredicates.FilterMethods.o), MultiPolygon.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.Ea()), A<GES_UrzadzeniaTechniczneSieciSpecjalnej>(records.Where(FeaturePredicates.FilterMethods.P), MultiPoint.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.EB()), A<GES_UrzadzeniaTechniczneSieciSpecjalnej>(records.Where(FeaturePredicates.FilterMethods.p), MultiLineString.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.Eb()), A<GES_UrzadzeniaTechniczneSieciSpecjalnej>(records.Where(FeaturePredicates.FilterMethods.Q), MultiPolygon.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.@do()), ReadFeatures<GES_InneUrzadzeniaTowarzyszace>(records.Where(FeaturePredicates.FilterMethods.D), MultiPoint.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dP()), ReadFeatures<GES_InneUrzadzeniaTowarzyszace>(records.Where(FeaturePredicates.FilterMethods.d), MultiLineString.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dp()), ReadFeatures<GES_InneUrzadzeniaTowarzyszace>(records.Where(FeaturePredicates.FilterMethods.E), MultiPolygon.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dQ()), ReadFeatures<GES_UrzadzeniaTowarzyszczaceLiniowe>(records.Where(FeaturePredicates.FilterMethods.e), MultiPoint.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dq()), ReadFeatures<GES_UrzadzeniaTowarzyszczaceLiniowe>(records.Where(FeaturePredicates.FilterMethods.F), MultiLineString.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dR()), ReadFeatures<GES_UrzadzeniaTowarzyszczaceLiniowe>(records.Where(FeaturePredicates.FilterMethods.f), MultiPolygon.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dr()), ReadFeatures<GES_UrzadzeniaSiecCieplownicza>(records.Where(FeaturePredicates.FilterMethods.G), MultiPoint.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dS()), ReadFeatures<GES_UrzadzeniaSiecCieplownicza>(records.Where(FeaturePredicates.FilterMethods.g), MultiLineString.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.ds()), ReadFeatures<GES_UrzadzeniaSiecCieplownicza>(records.Where(FeaturePredicates.FilterMethods.H), MultiPolygon.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dT()), ReadFeatures<GES_UrzadzeniaSiecElektroenergetyczna>(records.Where(FeaturePredicates.FilterMethods.h), MultiPoint.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dt()), ReadFeatures<GES_UrzadzeniaSiecElektroenergetyczna>(records.Where(FeaturePredicates.FilterMethods.I), MultiLineString.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dU()), ReadFeatures<GES_UrzadzeniaSiecElektroenergetyczna>(records.Where(FeaturePredicates.FilterMethods.i), MultiPolygon.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.du()), ReadFeatures<GES_UrzadzeniaSiecGazowa>(records.Where(FeaturePredicates.FilterMethods.J), MultiPoint.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dV()), ReadFeatures<GES_UrzadzeniaSiecGazowa>(records.Where(FeaturePredicates.FilterMethods.j), MultiLineString.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dv()), ReadFeatures<GES_UrzadzeniaSiecGazowa>(records.Where(FeaturePredicates.FilterMethods.K), MultiPolygon.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dW()), ReadFeatures<GES_UrzadzeniaSiecKanalizacyjna>(records.Where(FeaturePredicates.FilterMethods.k), MultiPoint.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dw()), ReadFeatures<GES_UrzadzeniaSiecKanalizacyjna>(records.Where(FeaturePredicates.FilterMethods.L), MultiLineString.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dX()), ReadFeatures<GES_UrzadzeniaSiecKanalizacyjna>(records.Where(FeaturePredicates.FilterMethods.l), MultiPolygon.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dx()), ReadFeatures<GES_UrzadzeniaSiecTelekomunikacyjna>(records.Where(FeaturePredicates.FilterMethods.M), MultiPoint.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dY()), ReadFeatures<GES_UrzadzeniaSiecTelekomunikacyjna>(records.Where(FeaturePredicates.FilterMethods.m), MultiLineString.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dy()), ReadFeatures<GES_UrzadzeniaSiecTelekomunikacyjna>(records.Where(FeaturePredicates.FilterMethods.N), MultiPolygon.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dZ()), ReadFeatures<GES_UrzadzeniaSiecWodociagowa>(records.Where(FeaturePredicates.FilterMethods.n), MultiPoint.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dz()), ReadFeatures<GES_UrzadzeniaSiecWodociagowa>(records.Where(FeaturePredicates.FilterMethods.O), MultiLineString.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.EA()), ReadFeatures<GES_UrzadzeniaSiecWodociagowa>(records.Where(FeaturePredicates.FilterMethods.o), MultiPolygon.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.Ea()), ReadFeatures<GES_UrzadzeniaTechniczneSieciSpecjalnej>(records.Where(FeaturePredicates.FilterMethods.P), MultiPoint.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.EB()), ReadFeatures<GES_UrzadzeniaTechniczneSieciSpecjalnej>(records.Where(FeaturePredicates.FilterMethods.p), MultiLineString.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.Eb()), ReadFeatures<GES_UrzadzeniaTechniczneSieciSpecjalnej>(records.Where(FeaturePredicates.FilterMethods.Q), MultiPolygon.Empty), true, encoding);
 			// Graphic presentation records (labels) get the same point, line and polygon split as
 			// the devices.
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.EC()), A<PrezentacjaGraficzna>(records.Where(FeaturePredicates.FilterMethods.q), MultiPoint.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.Ec()), A<PrezentacjaGraficzna>(records.Where(FeaturePredicates.FilterMethods.R), MultiLineString.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.ED()), A<PrezentacjaGraficzna>(records.Where(FeaturePredicates.FilterMethods.r), MultiPolygon.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.EC()), ReadFeatures<PrezentacjaGraficzna>(records.Where(FeaturePredicates.FilterMethods.q), MultiPoint.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.Ec()), ReadFeatures<PrezentacjaGraficzna>(records.Where(FeaturePredicates.FilterMethods.R), MultiLineString.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.ED()), ReadFeatures<PrezentacjaGraficzna>(records.Where(FeaturePredicates.FilterMethods.r), MultiPolygon.Empty), true, encoding);
 
 			// The geometry layers above are written regardless of this flag, and only the
 			// code-list tables below depend on it.
 			if (!includeDictionaries)
 				return;
 
-			// Uses the three-type-argument overload of A with FilterMethods.A over all records,
+			// Uses the three-type-argument reader, ReadRelationFeatures, with FilterMethods.A over all records,
 			// and false in place of the true used by the geometry layers, the same as every table
 			// from here on.
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.Ed()), A<GES_ObiektGESUT, GES_ObiektGESUT, GES_Rzedna>(records, FeaturePredicates.FilterMethods.A), false, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.Ed()), ReadRelationFeatures<GES_ObiektGESUT, GES_ObiektGESUT, GES_Rzedna>(records, FeaturePredicates.FilterMethods.A), false, encoding);
 
 			// Both calls resolve the output path through LookupTable.EE(), so the second write
-			// goes to the same path as the first, with FilterMethods.a in place of
-			// FilterMethods.A.
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.EE()), A<GES_UrzadzeniaTowarzyszczaceLiniowe, string>(records, FeaturePredicates.FilterMethods.A), false, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.EE()), A<GES_UrzadzeniaTowarzyszczaceLiniowe, string>(records, FeaturePredicates.FilterMethods.a), false, encoding);
+			// (the network kinds of the other accompanying devices, FilterMethods.a) goes to the
+			// same path as the first and replaces it whenever it has rows.
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.EE()), ReadValueFeatures<GES_UrzadzeniaTowarzyszczaceLiniowe, string>(records, FeaturePredicates.FilterMethods.A), false, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.EE()), ReadValueFeatures<GES_InneUrzadzeniaTowarzyszace, string>(records, FeaturePredicates.FilterMethods.a), false, encoding);
 
 			// Each code-list table from here on is written only when at least one record of the
 			// owning type is present, so an input with no such objects produces no file for that

@@ -1,5 +1,4 @@
 using NetTopologySuite.Features;
-using GeoAPI.Geometries;
 using NetTopologySuite.Geometries;
 using NetTopologySuite.IO;
 
@@ -24,7 +23,7 @@ namespace Bdot.Shapefile
         /// then writes the code dictionaries for the classes that actually occur, unless
         /// writeDictionaries is false.
         /// </summary>
-        public static void WriteAllLayers(CadastreObject records, string directory, System.Text.Encoding encoding = null, bool writeDictionaries = true)
+        public static void WriteAllLayers(GMLLib2.GML.FeatureCollection records, string directory, System.Text.Encoding encoding = null, bool writeDictionaries = true)
         {
             // Zapewnianie domyślnego encoding
             if (encoding == null)
@@ -35,38 +34,38 @@ namespace Bdot.Shapefile
                 encoding = System.Text.Encoding.Default;
             }
             // Classes with a single geometry kind get one layer and pass null as the empty
-            // geometry. Each call uses skipFirst true, so the first feature A returns is left out
+            // geometry. Each call uses skipFirst true, so the first feature ReadFeatures returns is left out
             // of the written records.
-            WriteLayer(System.IO.Path.Combine(directory, LookupTable.Ep()), A<OT_Rzedna>(records.Values, null), true, encoding);
-            WriteLayer(System.IO.Path.Combine(directory, LookupTable.EQ()), A<OT_BudynekNiewykazanyWEGIB>(records.Values, null), true, encoding);
-            WriteLayer(System.IO.Path.Combine(directory, LookupTable.Eq()), A<OT_BlokBudynku>(records.Values, null), true, encoding);
+            WriteLayer(System.IO.Path.Combine(directory, LookupTable.Ep()), ReadFeatures<OT_Rzedna>(records.Values, null), true, encoding);
+            WriteLayer(System.IO.Path.Combine(directory, LookupTable.EQ()), ReadFeatures<OT_BudynekNiewykazanyWEGIB>(records.Values, null), true, encoding);
+            WriteLayer(System.IO.Path.Combine(directory, LookupTable.Eq()), ReadFeatures<OT_BlokBudynku>(records.Values, null), true, encoding);
             // A shapefile holds only one geometry type, so mixed classes are split by MultiPoint,
             // MultiLineString and MultiPolygon. Each split gets its own file, and the matching
-            // Empty geometry goes to A. Null records and other geometry types are dropped by the
+            // Empty geometry goes to ReadFeatures. Null records and other geometry types are dropped by the
             // filter.
-            WriteLayer(System.IO.Path.Combine(directory, LookupTable.ER()), A<OT_ObiektTrwaleZwiazanyZBudynkami>(records.Values.Where(record => record?.Geometry is MultiPoint), MultiPoint.Empty), true, encoding);
-            WriteLayer(System.IO.Path.Combine(directory, LookupTable.Er()), A<OT_ObiektTrwaleZwiazanyZBudynkami>(records.Values.Where(record => record?.Geometry is MultiLineString), MultiLineString.Empty), true, encoding);
-            WriteLayer(System.IO.Path.Combine(directory, LookupTable.ES()), A<OT_ObiektTrwaleZwiazanyZBudynkami>(records.Values.Where(record => record?.Geometry is MultiPolygon), MultiPolygon.Empty), true, encoding);
-            WriteLayer(System.IO.Path.Combine(directory, LookupTable.Es()), A<OT_Budowle>(records.Values.Where(record => record?.Geometry is MultiPoint), MultiPoint.Empty), true, encoding);
-            WriteLayer(System.IO.Path.Combine(directory, LookupTable.ET()), A<OT_Budowle>(records.Values.Where(record => record?.Geometry is MultiLineString), MultiLineString.Empty), true, encoding);
-            WriteLayer(System.IO.Path.Combine(directory, LookupTable.Et()), A<OT_Budowle>(records.Values.Where(record => record?.Geometry is MultiPolygon), MultiPolygon.Empty), true, encoding);
-            WriteLayer(System.IO.Path.Combine(directory, LookupTable.EU()), A<OT_Komunikacja>(records.Values.Where(record => record?.Geometry is MultiPoint), MultiPoint.Empty), true, encoding);
-            WriteLayer(System.IO.Path.Combine(directory, LookupTable.Eu()), A<OT_Komunikacja>(records.Values.Where(record => record?.Geometry is MultiLineString), MultiLineString.Empty), true, encoding);
-            WriteLayer(System.IO.Path.Combine(directory, LookupTable.EV()), A<OT_Komunikacja>(records.Values.Where(record => record?.Geometry is MultiPolygon), MultiPolygon.Empty), true, encoding);
-            WriteLayer(System.IO.Path.Combine(directory, LookupTable.Ev()), A<OT_Ogrodzenia>(records.Values, null), true, encoding);
-            WriteLayer(System.IO.Path.Combine(directory, LookupTable.EW()), A<OT_Skarpa>(records.Values, null), true, encoding);
-            WriteLayer(System.IO.Path.Combine(directory, LookupTable.Ew()), A<OT_SportIRekreacja>(records.Values.Where(record => record?.Geometry is MultiPoint), MultiPoint.Empty), true, encoding);
-            WriteLayer(System.IO.Path.Combine(directory, LookupTable.EX()), A<OT_SportIRekreacja>(records.Values.Where(record => record?.Geometry is MultiLineString), MultiLineString.Empty), true, encoding);
-            WriteLayer(System.IO.Path.Combine(directory, LookupTable.Ex()), A<OT_SportIRekreacja>(records.Values.Where(record => record?.Geometry is MultiPolygon), MultiPolygon.Empty), true, encoding);
-            WriteLayer(System.IO.Path.Combine(directory, LookupTable.EY()), A<OT_Wody>(records.Values.Where(record => record?.Geometry is MultiPoint), MultiPoint.Empty), true, encoding);
-            WriteLayer(System.IO.Path.Combine(directory, LookupTable.Ey()), A<OT_Wody>(records.Values.Where(record => record?.Geometry is MultiLineString), MultiLineString.Empty), true, encoding);
-            WriteLayer(System.IO.Path.Combine(directory, LookupTable.EZ()), A<OT_Wody>(records.Values.Where(record => record?.Geometry is MultiPolygon), MultiPolygon.Empty), true, encoding);
-            WriteLayer(System.IO.Path.Combine(directory, LookupTable.Ez()), A<OT_ZagospodarowanieTerenu>(records.Values.Where(record => record?.Geometry is MultiPoint), MultiPoint.Empty), true, encoding);
-            WriteLayer(System.IO.Path.Combine(directory, LookupTable.eA()), A<OT_ZagospodarowanieTerenu>(records.Values.Where(record => record?.Geometry is MultiLineString), MultiLineString.Empty), true, encoding);
-            WriteLayer(System.IO.Path.Combine(directory, LookupTable.ea()), A<OT_ZagospodarowanieTerenu>(records.Values.Where(record => record?.Geometry is MultiPolygon), MultiPolygon.Empty), true, encoding);
-            WriteLayer(System.IO.Path.Combine(directory, LookupTable.eB()), A<PrezentacjaGraficzna>(records.Values.Where(record => record?.Geometry is MultiPoint), MultiPoint.Empty), true, encoding);
-            WriteLayer(System.IO.Path.Combine(directory, LookupTable.eb()), A<PrezentacjaGraficzna>(records.Values.Where(record => record?.Geometry is MultiLineString), MultiLineString.Empty), true, encoding);
-            WriteLayer(System.IO.Path.Combine(directory, LookupTable.eC()), A<PrezentacjaGraficzna>(records.Values.Where(record => record?.Geometry is MultiPolygon), MultiPolygon.Empty), true, encoding);
+            WriteLayer(System.IO.Path.Combine(directory, LookupTable.ER()), ReadFeatures<OT_ObiektTrwaleZwiazanyZBudynkami>(records.Values.Where(record => ReadGeometry(record as App.Geometry.IMapFeature) is MultiPoint), MultiPoint.Empty), true, encoding);
+            WriteLayer(System.IO.Path.Combine(directory, LookupTable.Er()), ReadFeatures<OT_ObiektTrwaleZwiazanyZBudynkami>(records.Values.Where(record => ReadGeometry(record as App.Geometry.IMapFeature) is MultiLineString), MultiLineString.Empty), true, encoding);
+            WriteLayer(System.IO.Path.Combine(directory, LookupTable.ES()), ReadFeatures<OT_ObiektTrwaleZwiazanyZBudynkami>(records.Values.Where(record => ReadGeometry(record as App.Geometry.IMapFeature) is MultiPolygon), MultiPolygon.Empty), true, encoding);
+            WriteLayer(System.IO.Path.Combine(directory, LookupTable.Es()), ReadFeatures<OT_Budowle>(records.Values.Where(record => ReadGeometry(record as App.Geometry.IMapFeature) is MultiPoint), MultiPoint.Empty), true, encoding);
+            WriteLayer(System.IO.Path.Combine(directory, LookupTable.ET()), ReadFeatures<OT_Budowle>(records.Values.Where(record => ReadGeometry(record as App.Geometry.IMapFeature) is MultiLineString), MultiLineString.Empty), true, encoding);
+            WriteLayer(System.IO.Path.Combine(directory, LookupTable.Et()), ReadFeatures<OT_Budowle>(records.Values.Where(record => ReadGeometry(record as App.Geometry.IMapFeature) is MultiPolygon), MultiPolygon.Empty), true, encoding);
+            WriteLayer(System.IO.Path.Combine(directory, LookupTable.EU()), ReadFeatures<OT_Komunikacja>(records.Values.Where(record => ReadGeometry(record as App.Geometry.IMapFeature) is MultiPoint), MultiPoint.Empty), true, encoding);
+            WriteLayer(System.IO.Path.Combine(directory, LookupTable.Eu()), ReadFeatures<OT_Komunikacja>(records.Values.Where(record => ReadGeometry(record as App.Geometry.IMapFeature) is MultiLineString), MultiLineString.Empty), true, encoding);
+            WriteLayer(System.IO.Path.Combine(directory, LookupTable.EV()), ReadFeatures<OT_Komunikacja>(records.Values.Where(record => ReadGeometry(record as App.Geometry.IMapFeature) is MultiPolygon), MultiPolygon.Empty), true, encoding);
+            WriteLayer(System.IO.Path.Combine(directory, LookupTable.Ev()), ReadFeatures<OT_Ogrodzenia>(records.Values, null), true, encoding);
+            WriteLayer(System.IO.Path.Combine(directory, LookupTable.EW()), ReadFeatures<OT_Skarpa>(records.Values, null), true, encoding);
+            WriteLayer(System.IO.Path.Combine(directory, LookupTable.Ew()), ReadFeatures<OT_SportIRekreacja>(records.Values.Where(record => ReadGeometry(record as App.Geometry.IMapFeature) is MultiPoint), MultiPoint.Empty), true, encoding);
+            WriteLayer(System.IO.Path.Combine(directory, LookupTable.EX()), ReadFeatures<OT_SportIRekreacja>(records.Values.Where(record => ReadGeometry(record as App.Geometry.IMapFeature) is MultiLineString), MultiLineString.Empty), true, encoding);
+            WriteLayer(System.IO.Path.Combine(directory, LookupTable.Ex()), ReadFeatures<OT_SportIRekreacja>(records.Values.Where(record => ReadGeometry(record as App.Geometry.IMapFeature) is MultiPolygon), MultiPolygon.Empty), true, encoding);
+            WriteLayer(System.IO.Path.Combine(directory, LookupTable.EY()), ReadFeatures<OT_Wody>(records.Values.Where(record => ReadGeometry(record as App.Geometry.IMapFeature) is MultiPoint), MultiPoint.Empty), true, encoding);
+            WriteLayer(System.IO.Path.Combine(directory, LookupTable.Ey()), ReadFeatures<OT_Wody>(records.Values.Where(record => ReadGeometry(record as App.Geometry.IMapFeature) is MultiLineString), MultiLineString.Empty), true, encoding);
+            WriteLayer(System.IO.Path.Combine(directory, LookupTable.EZ()), ReadFeatures<OT_Wody>(records.Values.Where(record => ReadGeometry(record as App.Geometry.IMapFeature) is MultiPolygon), MultiPolygon.Empty), true, encoding);
+            WriteLayer(System.IO.Path.Combine(directory, LookupTable.Ez()), ReadFeatures<OT_ZagospodarowanieTerenu>(records.Values.Where(record => ReadGeometry(record as App.Geometry.IMapFeature) is MultiPoint), MultiPoint.Empty), true, encoding);
+            WriteLayer(System.IO.Path.Combine(directory, LookupTable.eA()), ReadFeatures<OT_ZagospodarowanieTerenu>(records.Values.Where(record => ReadGeometry(record as App.Geometry.IMapFeature) is MultiLineString), MultiLineString.Empty), true, encoding);
+            WriteLayer(System.IO.Path.Combine(directory, LookupTable.ea()), ReadFeatures<OT_ZagospodarowanieTerenu>(records.Values.Where(record => ReadGeometry(record as App.Geometry.IMapFeature) is MultiPolygon), MultiPolygon.Empty), true, encoding);
+            WriteLayer(System.IO.Path.Combine(directory, LookupTable.eB()), ReadFeatures<PrezentacjaGraficzna>(records.Values.Where(record => ReadGeometry(record as App.Geometry.IMapFeature) is MultiPoint), MultiPoint.Empty), true, encoding);
+            WriteLayer(System.IO.Path.Combine(directory, LookupTable.eb()), ReadFeatures<PrezentacjaGraficzna>(records.Values.Where(record => ReadGeometry(record as App.Geometry.IMapFeature) is MultiLineString), MultiLineString.Empty), true, encoding);
+            WriteLayer(System.IO.Path.Combine(directory, LookupTable.eC()), ReadFeatures<PrezentacjaGraficzna>(records.Values.Where(record => ReadGeometry(record as App.Geometry.IMapFeature) is MultiPolygon), MultiPolygon.Empty), true, encoding);
 
             // Layers are always written; only the dictionary tables are optional.
             if (!writeDictionaries)
@@ -159,15 +158,16 @@ namespace Bdot.Shapefile
 
             var first = features.First();
 
-            var writer = new ShapefileDataWriter(path, GeometryFactory.Default, encoding);
+            // The shape type comes from the first feature's geometry, or from the first written
+            // geometry when the first feature has none.
+            var shapeType = GetShapeType(first.Geometry ?? features.Skip(skip).Select(feature => feature.Geometry).FirstOrDefault(geometry => geometry != null));
 
             // The DBF columns are taken from the first feature's attributes, so every later
             // feature must carry the same attribute layout.
-            DbaseFileHeader header = ShapefileDataWriter.GetHeader(first, features.Count(), encoding);
+            var header = new NetTopologySuite.IO.Esri.Shapefiles.Writers.ShapefileWriterOptions(shapeType, GetHeader(first)) { Encoding = encoding };
 
-            writer.Header = header;
-
-            writer.Write(features.Skip(skip));
+            using (var writer = NetTopologySuite.IO.Esri.Shapefile.OpenWrite(path, header))
+                writer.Write(features.Skip(skip).Select(feature => feature.Geometry != null ? feature : new Feature(GetEmptyGeometry(shapeType), feature.Attributes)));
 
             // The projection file shares the shapefile's base name in the same directory, with
             // only the extension swapped.
@@ -204,9 +204,9 @@ namespace Bdot.Shapefile
         }
 
         /// <summary>
-        /// Yields dictionary rows for a code type. Enums give name, ordinal and translated
+        /// Yields dictionary rows for a code type. Enums give name, ordinal and labelled
         /// description. Other types give the class descriptor plus the Option value of each public
-        /// static field. isLine chooses which translation and descriptor dictionaries are used.
+        /// static field. isLine chooses which class catalogue gives the descriptor.
         /// </summary>
         private static IEnumerable<Feature> ReadTypeFeatures(Type type, bool isLine = false)
         {
@@ -221,15 +221,9 @@ namespace Bdot.Shapefile
                 {
                     index++;
 
-                    // Convert.ToInt32(isLine) gives 1 for line and 0 for area, and that number is
-                    // the key into both translation dictionaries. A missing translation becomes an
-                    // empty string, so the column is never null.
-                    string description = ModelInfo.Factory.Tlumaczenie_SL.Slownik_PolaAtrybutowObiektow.TryGetValue(Convert.ToInt32(isLine), kod =>
-                    {
-                        return ModelInfo.Factory.Tlumaczenie_SL.Slownik_WartosciAtrybutowObiektow_List.GetValueOrDefault(Convert.ToInt32(isLine)).TryGetValue(kod, out Dictionary<string, string> wartosc)
-                            ? wartosc.GetValueOrDefault(item)
-                            : null;
-                    }) ?? string.Empty;
+                    // The description is the member's label in the model. A member without a
+                    // label gets an empty string, so the column is never null.
+                    string description = App.Geometry.LabelAttribute.GetLabel(Enum.Parse(type, item)) ?? string.Empty;
 
                     // Each row gets a dummy point at 0,0 because the writer needs a geometry. The
                     // table is only meant to be read through its DBF attributes.

@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
 using App.Text;
-using GeoAPI.Geometries;
 using GMLLib2.EGiB;
 using GMLLib2.GML;
 using NetTopologySuite.Features;
@@ -21,7 +20,7 @@ namespace Bdot.Shapefile
         /// throws, the layers already written stay on disk and the rest are never written. Layer
         /// names come from LookupTable, so renaming a layer happens there, not here.
         /// </summary>
-        public static void ExportEgibLayers(CadastreObject obj, string path, System.Text.Encoding enc = null, bool withRelations = true)
+        public static void ExportEgibLayers(GMLLib2.GML.FeatureCollection obj, string path, System.Text.Encoding enc = null, bool withRelations = true)
         {
             // kodowanie do SHP - Default, a nie UTF8 (wg GeoTools)
             if (enc == null)
@@ -85,18 +84,18 @@ namespace Bdot.Shapefile
             WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText297()), ReadFeatures<GMLLib2.EGiB.EGB_BlokBudynku>(obj.Values, MultiPolygon.Empty), true, enc); // bloki budynku
 
 
-            // One object type is split over three layers by which geometry member is set. The
-            // point layer takes objects with PunktWPolu, the next takes LiniaWPolu, and the next
-            // takes SrodekCiezkosci. An object with several of these set appears in each matching
-            // layer. An object with none of them set appears in no layer at all.
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText298()), ReadFeatures<GMLLib2.EGiB.EGB_ObiektTrwaleZwiazanyZBudynkiem>(obj.Values.Where(q => q is GMLLib2.EGiB.EGB_ObiektTrwaleZwiazanyZBudynkiem o && o.PunktWPolu != null), MultiPoint.Empty), true, enc); // obiekt trwale związany z budynkiem - punkt
+            // One object type is split over three layers by the kind of its geometries. The
+            // point layer takes objects with a point geometry, the next those with a line, and the
+            // next those with an area. An object with several kinds appears in each matching
+            // layer. An object with none of them appears in no layer at all.
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText298()), ReadFeatures<GMLLib2.EGiB.EGB_ObiektTrwaleZwiazanyZBudynkiem>(obj.Values.Where(q => q is GMLLib2.EGiB.EGB_ObiektTrwaleZwiazanyZBudynkiem o && !ReadGeometry(o, MultiPoint.Empty).IsEmpty), MultiPoint.Empty), true, enc); // obiekt trwale związany z budynkiem - punkt
 
 
             // The line layer uses MultiLineString to match LiniaWPolu.
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText299()), ReadFeatures<GMLLib2.EGiB.EGB_ObiektTrwaleZwiazanyZBudynkiem>(obj.Values.Where(q => q is GMLLib2.EGiB.EGB_ObiektTrwaleZwiazanyZBudynkiem o && o.LiniaWPolu != null), MultiLineString.Empty), true, enc); // obiekt trwale związany z budynkiem - linia
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText299()), ReadFeatures<GMLLib2.EGiB.EGB_ObiektTrwaleZwiazanyZBudynkiem>(obj.Values.Where(q => q is GMLLib2.EGiB.EGB_ObiektTrwaleZwiazanyZBudynkiem o && !ReadGeometry(o, MultiLineString.Empty).IsEmpty), MultiLineString.Empty), true, enc); // obiekt trwale związany z budynkiem - linia
 
 
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText300()), ReadFeatures<GMLLib2.EGiB.EGB_ObiektTrwaleZwiazanyZBudynkiem>(obj.Values.Where(q => q is GMLLib2.EGiB.EGB_ObiektTrwaleZwiazanyZBudynkiem o && o.SrodekCiezkosci != null), MultiPolygon.Empty), true, enc); // obiekt trwale związany z budynkiem - środek ciężkości
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText300()), ReadFeatures<GMLLib2.EGiB.EGB_ObiektTrwaleZwiazanyZBudynkiem>(obj.Values.Where(q => q is GMLLib2.EGiB.EGB_ObiektTrwaleZwiazanyZBudynkiem o && !ReadGeometry(o, MultiPolygon.Empty).IsEmpty), MultiPolygon.Empty), true, enc); // obiekt trwale związany z budynkiem - środek ciężkości
 
 
             WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText301()), ReadFeatures<GMLLib2.EGiB.EGB_PomieszczeniePrzynalezneDoLokalu>(obj.Values, null), true, enc); // pomieszczenia
@@ -126,16 +125,16 @@ namespace Bdot.Shapefile
             WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText309()), ReadFeatures<GMLLib2.EGiB.EGB_UdzialWeWladaniu>(obj.Values, null), true, enc); // udziały we władaniu
 
 
-            // PrezentacjaGraficzna is split the same way: Punkt, Linia and PoleFormularza each
+            // PrezentacjaGraficzna is split the same way: points, lines and areas each
             // feed their own layer. An object that has more than one of these is written more than
             // once, and one that has none is not exported.
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText310()), ReadFeatures<GMLLib2.EGiB.PrezentacjaGraficzna>(obj.Values.Where(q => q is GMLLib2.EGiB.PrezentacjaGraficzna p && p.Punkt != null), MultiPoint.Empty), true, enc); // PrezentacjaGraficzna - punkty
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText310()), ReadFeatures<GMLLib2.EGiB.PrezentacjaGraficzna>(obj.Values.Where(q => q is GMLLib2.EGiB.PrezentacjaGraficzna p && !ReadGeometry(p, MultiPoint.Empty).IsEmpty), MultiPoint.Empty), true, enc); // PrezentacjaGraficzna - punkty
 
 
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText311()), ReadFeatures<GMLLib2.EGiB.PrezentacjaGraficzna>(obj.Values.Where(q => q is GMLLib2.EGiB.PrezentacjaGraficzna p && p.Linia != null), MultiLineString.Empty), true, enc); // PrezentacjaGraficzna - linie
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText311()), ReadFeatures<GMLLib2.EGiB.PrezentacjaGraficzna>(obj.Values.Where(q => q is GMLLib2.EGiB.PrezentacjaGraficzna p && !ReadGeometry(p, MultiLineString.Empty).IsEmpty), MultiLineString.Empty), true, enc); // PrezentacjaGraficzna - linie
 
 
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText312()), ReadFeatures<GMLLib2.EGiB.PrezentacjaGraficzna>(obj.Values.Where(q => q is GMLLib2.EGiB.PrezentacjaGraficzna p && p.PoleFormularza != null), MultiPolygon.Empty), true, enc); // PrezentacjaGraficzna - obszary
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText312()), ReadFeatures<GMLLib2.EGiB.PrezentacjaGraficzna>(obj.Values.Where(q => q is GMLLib2.EGiB.PrezentacjaGraficzna p && !ReadGeometry(p, MultiPolygon.Empty).IsEmpty), MultiPolygon.Empty), true, enc); // PrezentacjaGraficzna - obszary
 
 
             #endregion obiekty
@@ -152,106 +151,106 @@ namespace Bdot.Shapefile
 
 
             // Source objects here are taken as EGB_OgolnyObiekt. Each row links one such object to
-            // one of the documents selected by s.DokumentZrodlowy. The type is given twice because
+            // one of the documents selected by s.Dokument2. The type is given twice because
             // the generic method takes the filter type and the projected type separately.
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText313()), ReadRelationFeatures<GMLLib2.EGiB.EGB_OgolnyObiekt, GMLLib2.EGiB.EGB_OgolnyObiekt, GMLLib2.EGiB.EGB_Dokument>(obj.Values, s => s.DokumentZrodlowy), false, enc); // relacja OgolnyObiekt->Dokument
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText313()), ReadRelationFeatures<GMLLib2.EGiB.EGB_OgolnyObiekt, GMLLib2.EGiB.EGB_OgolnyObiekt, GMLLib2.EGiB.EGB_Dokument>(obj.Values, s => s.Dokument2), false, enc); // relacja OgolnyObiekt->Dokument
 
 
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText314()), ReadRelationFeatures<GMLLib2.EGiB.EGB_OgolnyObiekt, GMLLib2.EGiB.EGB_OgolnyObiekt, GMLLib2.EGiB.EGB_OperatTechniczny>(obj.Values, s => s.OperatZrodlowy), false, enc); // relacja OgolnyObiekt->OperatTechniczny
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText314()), ReadRelationFeatures<GMLLib2.EGiB.EGB_OgolnyObiekt, GMLLib2.EGiB.EGB_OgolnyObiekt, GMLLib2.EGiB.EGB_OperatTechniczny>(obj.Values, s => s.OperatTechniczny2), false, enc); // relacja OgolnyObiekt->OperatTechniczny
 
 
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText315()), ReadRelationFeatures<GMLLib2.EGiB.EGB_Dokument, GMLLib2.EGiB.EGB_Dokument, GMLLib2.EGiB.EGB_Dokument>(obj.Values, s => s.DokumentDlaDokumentu), false, enc); // relacja DOKUMENT->DOKUMENT
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText315()), ReadRelationFeatures<GMLLib2.EGiB.EGB_Dokument, GMLLib2.EGiB.EGB_Dokument, GMLLib2.EGiB.EGB_Dokument>(obj.Values, s => s.ZalacznikDokumentu), false, enc); // relacja DOKUMENT->DOKUMENT
 
 
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText316()), ReadRelationFeatures<GMLLib2.EGiB.EGB_Zmiana, GMLLib2.EGiB.EGB_Zmiana, GMLLib2.EGiB.EGB_Dokument>(obj.Values, s => s.Dokument), false, enc); // relacja ZMIANY->DOKUMENT
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText316()), ReadRelationFeatures<GMLLib2.EGiB.EGB_Zmiana, GMLLib2.EGiB.EGB_Zmiana, GMLLib2.EGiB.EGB_Dokument>(obj.Values, s => s.Dokument1), false, enc); // relacja ZMIANY->DOKUMENT
 
 
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText317()), ReadRelationFeatures<GMLLib2.EGiB.EGB_Zmiana, GMLLib2.EGiB.EGB_Zmiana, GMLLib2.EGiB.EGB_OperatTechniczny>(obj.Values, s => s.Operat), false, enc); // relacja ZMIANY->OPERAT
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText317()), ReadRelationFeatures<GMLLib2.EGiB.EGB_Zmiana, GMLLib2.EGiB.EGB_Zmiana, GMLLib2.EGiB.EGB_OperatTechniczny>(obj.Values, s => s.OperatTechniczny1), false, enc); // relacja ZMIANY->OPERAT
 
 
-            // Both JednostkaEwidencyjna and ObrebEwidencyjny read PunktzGranicznyPolygon. Parcels
-            // read Polygon for the same kind of link to boundary points.
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText318()), ReadRelationFeatures<GMLLib2.EGiB.EGB_JednostkaEwidencyjna, GMLLib2.EGiB.EGB_JednostkaEwidencyjna, GMLLib2.EGiB.EGB_PunktGraniczny>(obj.Values, s => s.PunktzGranicznyPolygon), false, enc); // relacja JEDNOSTKAEWIDENCYJNA->PUNKTPZ
+            // JednostkaEwidencyjna, ObrebEwidencyjny and parcels each read their own list of
+            // boundary points.
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText318()), ReadRelationFeatures<GMLLib2.EGiB.EGB_JednostkaEwidencyjna, GMLLib2.EGiB.EGB_JednostkaEwidencyjna, GMLLib2.EGiB.EGB_PunktGraniczny>(obj.Values, s => s.PunktGranicyJednEwid), false, enc); // relacja JEDNOSTKAEWIDENCYJNA->PUNKTPZ
 
 
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText319()), ReadRelationFeatures<GMLLib2.EGiB.EGB_ObrebEwidencyjny, GMLLib2.EGiB.EGB_ObrebEwidencyjny, GMLLib2.EGiB.EGB_PunktGraniczny>(obj.Values, s => s.PunktzGranicznyPolygon), false, enc); // relacja OBREBEWIDENCYJNY->PUNKTPZ
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText319()), ReadRelationFeatures<GMLLib2.EGiB.EGB_ObrebEwidencyjny, GMLLib2.EGiB.EGB_ObrebEwidencyjny, GMLLib2.EGiB.EGB_PunktGraniczny>(obj.Values, s => s.PunktGranicyObrebu), false, enc); // relacja OBREBEWIDENCYJNY->PUNKTPZ
 
 
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText320()), ReadRelationFeatures<GMLLib2.EGiB.EGB_DzialkaEwidencyjna, GMLLib2.EGiB.EGB_DzialkaEwidencyjna, GMLLib2.EGiB.EGB_PunktGraniczny>(obj.Values, s => s.Polygon), false, enc); // relacja DZIALKEWIDENCYJNE->PUNKTPZ
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText320()), ReadRelationFeatures<GMLLib2.EGiB.EGB_DzialkaEwidencyjna, GMLLib2.EGiB.EGB_DzialkaEwidencyjna, GMLLib2.EGiB.EGB_PunktGraniczny>(obj.Values, s => s.PunktGranicyDzialki), false, enc); // relacja DZIALKEWIDENCYJNE->PUNKTPZ
 
 
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText321()), ReadRelationFeatures<GMLLib2.EGiB.EGB_DzialkaEwidencyjna, GMLLib2.EGiB.EGB_DzialkaEwidencyjna, GMLLib2.EGiB.EGB_AdresNieruchomosci>(obj.Values, s => s.AdresNieruchomosci), false, enc); // relacja DZIALKEWIDENCYJNE->ADRES NIERUCHOMOSCI
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText321()), ReadRelationFeatures<GMLLib2.EGiB.EGB_DzialkaEwidencyjna, GMLLib2.EGiB.EGB_DzialkaEwidencyjna, GMLLib2.EGiB.EGB_AdresNieruchomosci>(obj.Values, s => s.AdresDzialki), false, enc); // relacja DZIALKEWIDENCYJNE->ADRES NIERUCHOMOSCI
 
 
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText322()), ReadRelationFeatures<GMLLib2.EGiB.EGB_Budynek, GMLLib2.EGiB.EGB_Budynek, GMLLib2.EGiB.EGB_AdresNieruchomosci>(obj.Values, s => s.OrientacjaBudynkuPoziom), false, enc); // relacja BUDYNEK->ADRES NIERUCHOMOSCI
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText322()), ReadRelationFeatures<GMLLib2.EGiB.EGB_Budynek, GMLLib2.EGiB.EGB_Budynek, GMLLib2.EGiB.EGB_AdresNieruchomosci>(obj.Values, s => s.AdresBudynku), false, enc); // relacja BUDYNEK->ADRES NIERUCHOMOSCI
 
 
-            // Here Nieruchomosc is projected as links from a building to parcels.
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText323()), ReadRelationFeatures<GMLLib2.EGiB.EGB_Budynek, GMLLib2.EGiB.EGB_Budynek, GMLLib2.EGiB.EGB_DzialkaEwidencyjna>(obj.Values, s => s.Nieruchomosc), false, enc); // relacja BUDYNEK->DZIALKI
+            // Here DzialkaZabudowana is projected as links from a building to parcels.
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText323()), ReadRelationFeatures<GMLLib2.EGiB.EGB_Budynek, GMLLib2.EGiB.EGB_Budynek, GMLLib2.EGiB.EGB_DzialkaEwidencyjna>(obj.Values, s => s.DzialkaZabudowana), false, enc); // relacja BUDYNEK->DZIALKI
 
 
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText324()), ReadRelationFeatures<GMLLib2.EGiB.EGB_LokalSamodzielny, GMLLib2.EGiB.EGB_LokalSamodzielny, GMLLib2.EGiB.EGB_PomieszczeniePrzynalezneDoLokalu>(obj.Values, s => s.PolozenieNaKondygnacji), false, enc); // relacja LOKAL->pomieszczenie
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText324()), ReadRelationFeatures<GMLLib2.EGiB.EGB_LokalSamodzielny, GMLLib2.EGiB.EGB_LokalSamodzielny, GMLLib2.EGiB.EGB_PomieszczeniePrzynalezneDoLokalu>(obj.Values, s => s.PomPrzynalezne), false, enc); // relacja LOKAL->pomieszczenie
 
 
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText325()), ReadRelationFeatures<GMLLib2.EGiB.EGB_Instytucja, GMLLib2.EGiB.EGB_Instytucja, GMLLib2.EGiB.EGB_OsobaFizyczna>(obj.Values, s => s.OsobaFizyczna), false, enc); // relacja INSTYTUCJA->OSOBA FIZYCZNA
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText325()), ReadRelationFeatures<GMLLib2.EGiB.EGB_Instytucja, GMLLib2.EGiB.EGB_Instytucja, GMLLib2.EGiB.EGB_OsobaFizyczna>(obj.Values, s => s.CzlonekZarzaduWspolnoty), false, enc); // relacja INSTYTUCJA->OSOBA FIZYCZNA
 
 
             // Units of buildings and units of premises both link to land units through
             // JednostkaRejestrowaGruntu. They go to separate tables so that the source kind stays
             // distinguishable.
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText326()), ReadRelationFeatures<GMLLib2.EGiB.EGB_JednostkaRejestrowaBudynkow, GMLLib2.EGiB.EGB_JednostkaRejestrowaBudynkow, GMLLib2.EGiB.EGB_JednostkaRejestrowaGruntow>(obj.Values, s => s.JednostkaRejestrowaGruntu), false, enc); // relacja JEDNOSTKA BUDYNKOW->JEDNOSTKA GRUNTOW
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText326()), ReadRelationFeatures<GMLLib2.EGiB.EGB_JednostkaRejestrowaBudynkow, GMLLib2.EGiB.EGB_JednostkaRejestrowaBudynkow, GMLLib2.EGiB.EGB_JednostkaRejestrowaGruntow>(obj.Values, s => s.JRGZwiazanaZJRB), false, enc); // relacja JEDNOSTKA BUDYNKOW->JEDNOSTKA GRUNTOW
 
 
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText327()), ReadRelationFeatures<GMLLib2.EGiB.EGB_JednostkaRejestrowaLokali, GMLLib2.EGiB.EGB_JednostkaRejestrowaLokali, GMLLib2.EGiB.EGB_JednostkaRejestrowaGruntow>(obj.Values, s => s.JednostkaRejestrowaGruntu), false, enc); // relacja JEDNOSTKA LOKALI->JEDNOSTKA GRUNTOW
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText327()), ReadRelationFeatures<GMLLib2.EGiB.EGB_JednostkaRejestrowaLokali, GMLLib2.EGiB.EGB_JednostkaRejestrowaLokali, GMLLib2.EGiB.EGB_JednostkaRejestrowaGruntow>(obj.Values, s => s.JRGZwiazanaZJRL), false, enc); // relacja JEDNOSTKA LOKALI->JEDNOSTKA GRUNTOW
 
 
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText328()), ReadRelationFeatures<GMLLib2.EGiB.EGB_JednostkaRejestrowaLokali, GMLLib2.EGiB.EGB_JednostkaRejestrowaLokali, GMLLib2.EGiB.EGB_Budynek>(obj.Values, s => s.JednostkaRejestrowaBudynku), false, enc); // relacja JEDNOSTKA LOKALI->BUDYNEK
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText328()), ReadRelationFeatures<GMLLib2.EGiB.EGB_JednostkaRejestrowaLokali, GMLLib2.EGiB.EGB_JednostkaRejestrowaLokali, GMLLib2.EGiB.EGB_Budynek>(obj.Values, s => s.CzescWspolnaDlaLokalu), false, enc); // relacja JEDNOSTKA LOKALI->BUDYNEK
 
 
             WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText329()), ReadRelationFeatures<GMLLib2.EGiB.EGB_PodmiotGrupowy, GMLLib2.EGiB.EGB_PodmiotGrupowy, GMLLib2.EGiB.EGB_Instytucja>(obj.Values, s => s.Instytucja), false, enc); // relacja PODMIOT GRUPOWY->INSTYTUCJA
 
 
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText330()), ReadRelationFeatures<GMLLib2.EGiB.EGB_PodmiotGrupowy, GMLLib2.EGiB.EGB_PodmiotGrupowy, GMLLib2.EGiB.EGB_OsobaFizyczna>(obj.Values, s => s.OsobaFizyczna), false, enc); // relacja PODMIOT GRUPOWY->OSOBA FIZYCZNA
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText330()), ReadRelationFeatures<GMLLib2.EGiB.EGB_PodmiotGrupowy, GMLLib2.EGiB.EGB_PodmiotGrupowy, GMLLib2.EGiB.EGB_OsobaFizyczna>(obj.Values, s => s.OsobaFizyczna4), false, enc); // relacja PODMIOT GRUPOWY->OSOBA FIZYCZNA
 
 
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText331()), ReadRelationFeatures<GMLLib2.EGiB.EGB_PodmiotGrupowy, GMLLib2.EGiB.EGB_PodmiotGrupowy, GMLLib2.EGiB.EGB_Malzenstwo>(obj.Values, s => s.SkladMalzenstwa), false, enc); // relacja PODMIOT GRUPOWY->MALZENSTWO
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText331()), ReadRelationFeatures<GMLLib2.EGiB.EGB_PodmiotGrupowy, GMLLib2.EGiB.EGB_PodmiotGrupowy, GMLLib2.EGiB.EGB_Malzenstwo>(obj.Values, s => s.Malzenstwo3), false, enc); // relacja PODMIOT GRUPOWY->MALZENSTWO
 
 
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText332()), ReadRelationFeatures<GMLLib2.EGiB.EGB_WspolnotaGruntowa, GMLLib2.EGiB.EGB_WspolnotaGruntowa, GMLLib2.EGiB.EGB_Instytucja>(obj.Values, s => s.PrzynaleznoscPaW), false, enc); // relacja WSPOLNOTA GRUNTOWA->INSTYTUCJA
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText332()), ReadRelationFeatures<GMLLib2.EGiB.EGB_WspolnotaGruntowa, GMLLib2.EGiB.EGB_WspolnotaGruntowa, GMLLib2.EGiB.EGB_Instytucja>(obj.Values, s => s.PodmiotUprawniony), false, enc); // relacja WSPOLNOTA GRUNTOWA->INSTYTUCJA
 
 
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText333()), ReadRelationFeatures<GMLLib2.EGiB.EGB_WspolnotaGruntowa, GMLLib2.EGiB.EGB_WspolnotaGruntowa, GMLLib2.EGiB.EGB_Malzenstwo>(obj.Values, s => s.PrzynaleznoscDoMalzenstwa), false, enc); // relacja WSPOLNOTA GRUNTOWA->MALZENSTWO
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText333()), ReadRelationFeatures<GMLLib2.EGiB.EGB_WspolnotaGruntowa, GMLLib2.EGiB.EGB_WspolnotaGruntowa, GMLLib2.EGiB.EGB_Malzenstwo>(obj.Values, s => s.MalzenstwoUprawnione), false, enc); // relacja WSPOLNOTA GRUNTOWA->MALZENSTWO
 
 
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText334()), ReadRelationFeatures<GMLLib2.EGiB.EGB_WspolnotaGruntowa, GMLLib2.EGiB.EGB_WspolnotaGruntowa, GMLLib2.EGiB.EGB_OsobaFizyczna>(obj.Values, s => s.OsobaFizyczna), false, enc); // relacja WSPOLNOTA GRUNTOWA->OSOBA FIZYCZNA
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText334()), ReadRelationFeatures<GMLLib2.EGiB.EGB_WspolnotaGruntowa, GMLLib2.EGiB.EGB_WspolnotaGruntowa, GMLLib2.EGiB.EGB_OsobaFizyczna>(obj.Values, s => s.OsobaFizycznaUprawniona), false, enc); // relacja WSPOLNOTA GRUNTOWA->OSOBA FIZYCZNA
 
 
             // ReadValueFeatures writes plain string values instead of links to other objects. Each
             // layer pairs one list with its owner. This layer and the next read different lists of
-            // the same kind, ListaAN_UrzedowychZWylozonegoPPE and ListaAN_UrzedowychZPPE, so each
+            // the same kind, DokumentWlasnosci and NumerKW, so each
             // list gets its own layer name.
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText335()), ReadValueFeatures<GMLLib2.EGiB.EGB_DzialkaEwidencyjna, string>(obj.Values, s => s.ListaAN_UrzedowychZWylozonegoPPE), false, enc); // relacja DZIALKA->AN POW
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText335()), ReadValueFeatures<GMLLib2.EGiB.EGB_DzialkaEwidencyjna, string>(obj.Values, s => s.DokumentWlasnosci), false, enc); // relacja DZIALKA->AN POW
 
 
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText336()), ReadValueFeatures<GMLLib2.EGiB.EGB_DzialkaEwidencyjna, string>(obj.Values, s => s.ListaAN_UrzedowychZPPE), false, enc); // relacja DZIALKA->AN POW
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText336()), ReadValueFeatures<GMLLib2.EGiB.EGB_DzialkaEwidencyjna, string>(obj.Values, s => s.NumerKW), false, enc); // relacja DZIALKA->AN POW
 
 
             // These are the same two lists as above, read here from buildings.
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText337()), ReadValueFeatures<GMLLib2.EGiB.EGB_Budynek, string>(obj.Values, s => s.ListaAN_UrzedowychZWylozonegoPPE), false, enc); // relacja BUDYNEK->AN POW
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText337()), ReadValueFeatures<GMLLib2.EGiB.EGB_Budynek, string>(obj.Values, s => s.DokumentWlasnosci), false, enc); // relacja BUDYNEK->AN POW
 
 
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText338()), ReadValueFeatures<GMLLib2.EGiB.EGB_Budynek, string>(obj.Values, s => s.ListaAN_UrzedowychZPPE), false, enc); // relacja BUDYNEK->AN POW
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText338()), ReadValueFeatures<GMLLib2.EGiB.EGB_Budynek, string>(obj.Values, s => s.NumerKW), false, enc); // relacja BUDYNEK->AN POW
 
 
             // These are the same two lists again, read here from units.
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText339()), ReadValueFeatures<GMLLib2.EGiB.EGB_LokalSamodzielny, string>(obj.Values, s => s.ListaAN_UrzedowychZWylozonegoPPE), false, enc); // relacja LOKAL->AN POW
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText339()), ReadValueFeatures<GMLLib2.EGiB.EGB_LokalSamodzielny, string>(obj.Values, s => s.DokumentWlasnosci), false, enc); // relacja LOKAL->AN POW
 
 
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText340()), ReadValueFeatures<GMLLib2.EGiB.EGB_LokalSamodzielny, string>(obj.Values, s => s.ListaAN_UrzedowychZPPE), false, enc); // relacja LOKAL->AN POW
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText340()), ReadValueFeatures<GMLLib2.EGiB.EGB_LokalSamodzielny, string>(obj.Values, s => s.NumerKW), false, enc); // relacja LOKAL->AN POW
 
 
-            // Each text in OpisyDokumentu becomes its own row tied to its document.
-            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText341()), ReadValueFeatures<GMLLib2.EGiB.EGB_Dokument, string>(obj.Values, s => s.OpisyDokumentu), false, enc); // relacja DOKUMENT->wartości
+            // The text of OpisDokumentu becomes a row tied to its document.
+            WriteLayer(System.IO.Path.Combine(path, LookupTable.GetText341()), ReadValueFeatures<GMLLib2.EGiB.EGB_Dokument, string>(obj.Values, s => s.OpisDokumentu == null ? new string[0] : new[] { s.OpisDokumentu }), false, enc); // relacja DOKUMENT->wartości
 
             #endregion relacje
 

@@ -6,6 +6,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using H = App.Geometry.NumericValue;
+using P = App.Geometry.PrecisionValue;
+using V = App.Geometry.IGmlReferenceable;
+using x = App.Geometry.Geometry2;
 
 namespace Bdot.Shapefile
 {
@@ -144,7 +148,7 @@ namespace Bdot.Shapefile
         }
         private static string Format(x value)
         {
-            return Format(value?.a());
+            return Format(value?.ToWkt());
         }
         /// <summary>
         /// Null geometries in the list are tolerated and join as empty items, but the list itself
@@ -152,7 +156,7 @@ namespace Bdot.Shapefile
         /// </summary>
         private static string Format(IEnumerable<x> values)
         {
-            return Format(string.Join (LookupTable.GetText004(), values.Select(geometry => geometry?.a())));
+            return Format(string.Join (LookupTable.GetText004(), values.Select(geometry => geometry?.ToWkt())));
         }
         /// <summary>
         /// value must not be null. Here the codes are separate quoted parts followed by the
@@ -202,7 +206,7 @@ namespace Bdot.Shapefile
         }
         private static string Format(GMLLib2.BDOT500.Etykieta value)
         {
-            return Format((x)value.Geometria) + LookupTable.GetText004() + Format(value.Justyfikacja.ToString() + LookupTable.GetText004() + value.KatObrotu.ToString() + LookupTable.GetText004() + value.Odnosnik?.ToString() + LookupTable.GetText004() + value.ParametrPrzeskalowania.ToString() + LookupTable.GetText004());
+            return Format((x)value.Geometria) + LookupTable.GetText004() + Format(value.Justification.ToString() + LookupTable.GetText004() + value.KatObrotu.ToString() + LookupTable.GetText004() + value.Reference?.ToString() + LookupTable.GetText004() + value.ParametrPrzeskalowania.ToString() + LookupTable.GetText004());
         }
         private static string Format(IEnumerable<GMLLib2.BDOT500.Etykieta> values)
         {
@@ -239,7 +243,7 @@ namespace Bdot.Shapefile
         }
         private static string SelectLabelText(GMLLib2.BDOT500.Etykieta label)
         {
-            return Format(string.Format(LookupTable.GetString710(), new object[] { Format((x)label.Geometria), Format(label.Justyfikacja), Format(label.KatObrotu), label.Odnosnik, label.ParametrPrzeskalowania }));
+            return Format(string.Format(LookupTable.GetString710(), new object[] { Format((x)label.Geometria), Format(label.Justification), Format(label.KatObrotu), label.Reference, label.ParametrPrzeskalowania }));
         }
         /// <summary>
         /// This is the leading block of every land-registry record: the identifier, the three IIP
@@ -432,7 +436,7 @@ namespace Bdot.Shapefile
         /// </summary>
         private static string Format(GMLLib2.GESUT.GES_Przewod value)
         {
-            return Format((GMLLib2.GESUT.GES_ObiektGESUT)value) + LookupTable.GetText004() + Format((x)value.Geometria) + LookupTable.GetText004() + Format(value.Funkcja?.ToString()) + LookupTable.GetText004() + Format(value.Przebieg?.ToString());
+            return Format((GMLLib2.GESUT.GES_ObiektGESUT)value) + LookupTable.GetText004() + Format((x)value.Geometria) + LookupTable.GetText004() + Format(value.Function?.ToString()) + LookupTable.GetText004() + Format(value.Przebieg?.ToString());
         }
         private static string Format(GMLLib2.GESUT.GES_UrzadzenieZwiazaneZPrzewodami value)
         {
@@ -476,7 +480,7 @@ namespace Bdot.Shapefile
         }
         private static string Format(GMLLib2.GESUT.GES_PrzewodWodociagowy value)
         {
-            return Format((GMLLib2.GESUT.GES_Przewod)value) + LookupTable.GetText004() + Format(value.TypPrzewodu?.ToString()) + LookupTable.GetText004() + Format(value.Srednica);
+            return Format((GMLLib2.GESUT.GES_Przewod)value) + LookupTable.GetText004() + Format(value.PipeType?.ToString()) + LookupTable.GetText004() + Format(value.Srednica);
         }
         private static string Format(GMLLib2.GESUT.GES_InneUrzadzeniaTowarzyszace value)
         {
@@ -585,7 +589,7 @@ namespace Bdot.Shapefile
         /// here catches an exception, so a failure in one group stops the groups after it. A null
         /// encoding is passed on unchanged.
         /// </summary>
-        public static void ExportAll(CadastreObject data, string outputPath, Encoding encoding = null, bool flag = true)
+        public static void ExportAll(GMLLib2.GML.FeatureCollection data, string outputPath, Encoding encoding = null, bool flag = true)
         {
             ExportFirstGroup(data, outputPath, encoding, flag);
             ExportSecondGroup(data, outputPath, encoding, flag);

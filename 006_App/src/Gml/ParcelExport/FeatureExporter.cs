@@ -14,13 +14,29 @@ namespace Gml.ParcelExport
 {
     public partial class FeatureExporter
     {
-        private readonly FeatureDictionary WszystkieObiekty;
+        private readonly FeatureCollection WszystkieObiekty;
+
+        /// <summary>
+        /// Spatial index over the features, built on a worker thread; LinkElevationsNearObjects and
+        /// WriteParcelFiles wait for it.
+        /// </summary>
+        private SpatialIndexing.FeatureIndex geometryContext;
 
         public FeatureExporter()
         {
             this.geometryContext = null;
             this.CreationDate = DateTime.Now;
-            this.WszystkieObiekty = new FeatureDictionary();
+            this.WszystkieObiekty = new FeatureCollection();
+        }
+
+        /// <summary>
+        /// Works on the features of a loaded collection (the same objects, so the edits reach the
+        /// model) and indexes their geometry.
+        /// </summary>
+        public FeatureExporter(FeatureCollection obiekty) : this()
+        {
+            this.WszystkieObiekty.AddFeatures(obiekty.Values);
+            this.geometryContext = new SpatialIndexing.FeatureIndex(this.WszystkieObiekty);
         }
 
         /// <summary>
@@ -44,7 +60,7 @@ namespace Gml.ParcelExport
         /// Stamps an edited object as a new version dated CreationDate, so the written version ids
         /// differ from the input. Identifier is rewritten only when the object already has one.
         /// </summary>
-        void ZapiszJakoNowa(TimestampedObject obiekt)
+        void ZapiszJakoNowa(Temporal.ITemporalVersion obiekt)
         {
             // StartObiekt takes the old version start before StartWersjaObiekt is overwritten. If
             // these two lines were swapped, both would end up equal to CreationDate.
@@ -52,8 +68,8 @@ namespace Gml.ParcelExport
             obiekt.StartWersjaObiekt = CreationDate;
             obiekt.IdIIP.WersjaId = CreationDate;
             if (obiekt.Identifier != null)
-                obiekt.Identifier = obiekt.IdIIP.a(true);
-            obiekt.GmlId = obiekt.IdIIP.A(true);
+                obiekt.Identifier = obiekt.IdIIP.GetIdentifier(true);
+            obiekt.GmlId = obiekt.IdIIP.ResolveLocalId(true);
         }
 
         /// <summary>
@@ -66,9 +82,9 @@ namespace Gml.ParcelExport
             // Existing elevation links and presentation links are set to simple xlinks before any
             // new ones are added.
             foreach (var ges in this.WszystkieObiekty.Values.OfType<GES_ObiektGESUT>())
-                ges.RzednaObiektu.ForEach(r => r.XLink.Type = XLinkType.type_simple);
+                ges.RzednaObiektu.ForEach(r => r.XLink.Type = XLinkType.simple);
             foreach (var pg in this.WszystkieObiekty.Values.OfType<GMLLib2.GESUT.PrezentacjaGraficzna>())
-                pg.ObiektPrzedstawiany.XLink.Type = XLinkType.type_simple;
+                pg.ObiektPrzedstawiany.XLink.Type = XLinkType.simple;
             // Only elevations that no GESUT object references yet are linked. Elevations that
             // already have links are left as they are.
             var rzedneBezObiektow = this.WszystkieObiekty.Values
@@ -89,7 +105,7 @@ namespace Gml.ParcelExport
                 foreach (var obiekt in sasiedniObiekty)
                 {
                     obiekt.RzednaObiektu.Add(
-                        new GMLLib2.GML.Reference<GES_ObiektGESUT, GES_Rzedna>(obiekt, r, XLinkType.type_simple, null, true)
+                        new GMLLib2.GML.Reference<GES_ObiektGESUT, GES_Rzedna>(obiekt, r, XLinkType.simple, null, true)
                         );
                     ZapiszJakoNowa(obiekt);
                 }
@@ -110,17 +126,17 @@ namespace Gml.ParcelExport
                 if (fm is GES_Rzedna rGes)
                 {
                     if (rGes.Rzedna?.Value != null)
-                        rGes.Rzedna = new ElevationValue(
+                        rGes.Rzedna = new App.Geometry.UnitValue(
                             rGes.Rzedna.Value + przesuniecie,
                             rGes.Rzedna.Uom,
                             rGes.Rzedna.Precyzja);
                     if (rGes.RzednaDolu?.Value != null)
-                        rGes.RzednaDolu = new ElevationValue(
+                        rGes.RzednaDolu = new App.Geometry.UnitValue(
                             rGes.RzednaDolu.Value + przesuniecie,
                             rGes.RzednaDolu.Uom,
                             rGes.RzednaDolu.Precyzja);
                     if (rGes.RzednaGory?.Value != null)
-                        rGes.RzednaGory = new ElevationValue(
+                        rGes.RzednaGory = new App.Geometry.UnitValue(
                             rGes.RzednaGory.Value + przesuniecie,
                             rGes.RzednaGory.Uom,
                             rGes.RzednaGory.Precyzja);
@@ -142,7 +158,7 @@ namespace Gml.ParcelExport
                 else if (fm is OT_Rzedna rBdot)
                 {
                     if (rBdot.Rzedna?.Value != null)
-                        rBdot.Rzedna = new ElevationValue(
+                        rBdot.Rzedna = new App.Geometry.UnitValue(
                             rBdot.Rzedna.Value + przesuniecie,
                             rBdot.Rzedna.Uom,
                             rBdot.Rzedna.Precyzja);
@@ -164,7 +180,7 @@ namespace Gml.ParcelExport
         {
             foreach (var objGESUT in this
                 .WszystkieObiekty.Values
-                .OfType<TimestampedObject>())
+                .OfType<Temporal.ITemporalVersion>())
             {
                 // Set by any default applied below. Objects left unchanged keep their original
                 // version.
@@ -173,17 +189,17 @@ namespace Gml.ParcelExport
                 {
                     if (!ges.Status.HasValue)
                     {
-                        ges.Status = GES_Status.zaprojektowany;
+                        ges.Status = GES_Status.Planned;
                         poprawki = true;
                     }
                     if (!ges.Zrodlo.HasValue)
                     {
-                        ges.Zrodlo = GES_Zrodlo.pochodneGES;
+                        ges.Zrodlo = GES_Zrodlo.Other;
                         poprawki = true;
                     }
                     if (!ges.Eksploatacja.HasValue)
                     {
-                        ges.Eksploatacja = GES_Eksploatacja.b;
+                        ges.Eksploatacja = GES_Eksploatacja.Active;
                         poprawki = true;
                     }
                 }
@@ -191,7 +207,7 @@ namespace Gml.ParcelExport
                 {
                     if (!urzpl.KsztaltUrzadzenia.HasValue)
                     {
-                        urzpl.KsztaltUrzadzenia = GES_KsztaltUrzadz.powierzchniowy;
+                        urzpl.KsztaltUrzadzenia = GES_KsztaltUrzadz.Undetermined;
                         poprawki = true;
                     }
                 }
@@ -199,7 +215,7 @@ namespace Gml.ParcelExport
                 {
                     if (!urztp.KsztaltUrzadzenia.HasValue)
                     {
-                        urztp.KsztaltUrzadzenia = GES_KsztaltUrzadz.powierzchniowy;
+                        urztp.KsztaltUrzadzenia = GES_KsztaltUrzadz.Undetermined;
                         poprawki = true;
                     }
                 }
@@ -216,7 +232,7 @@ namespace Gml.ParcelExport
                 {
                     if (!rg.Zrodlo.HasValue)
                     {
-                        rg.Zrodlo = GES_Zrodlo.pochodneGES;
+                        rg.Zrodlo = GES_Zrodlo.Other;
                         poprawki = true;
                     }
                 }
@@ -225,7 +241,7 @@ namespace Gml.ParcelExport
                 {
                     if (!bobj.Zrodlo.HasValue)
                     {
-                        bobj.Zrodlo = OT_Zrodlo.WG_Wektoryzacja_ekranowa;
+                        bobj.Zrodlo = OT_Zrodlo.Vectorization;
                         poprawki = true;
                     }
                 }
@@ -234,7 +250,7 @@ namespace Gml.ParcelExport
                 {
                     if (!bs.RodzajKST.HasValue)
                     {
-                        bs.RodzajKST = OT_RodzajWgKST.c9_Budynek_wysoki;
+                        bs.RodzajKST = OT_RodzajWgKST.NonResidentialBuilding;
                         poprawki = true;
                     }
                 }
@@ -244,19 +260,19 @@ namespace Gml.ParcelExport
                     // Surface type and position defaults apply only to roads and streets. Other
                     // transport objects are left without them.
                     if (
-                        (k.RodzajObiektu == OT_RodzajKomunikacja.a_droga)
+                        (k.RodzajObiektu == OT_RodzajKomunikacja.Carriageway)
                         ||
-                        (k.RodzajObiektu == OT_RodzajKomunikacja.b_ulica)
+                        (k.RodzajObiektu == OT_RodzajKomunikacja.Carriageway)
                         )
                     {
                         if (!k.RodzajNawierzchni.HasValue)
                         {
-                            k.RodzajNawierzchni = OT_RodzajNawierzchni.N_Nieokreślony;
+                            k.RodzajNawierzchni = OT_RodzajNawierzchni.OtherSurface;
                             poprawki = true;
                         }
                         if (!k.Polozenie.HasValue)
                         {
-                            k.Polozenie = OT_PolozenieCiaguKomunikacyjnego.p_Powierzchnia_terenu;
+                            k.Polozenie = OT_PolozenieCiaguKomunikacyjnego.naPowierzchniGruntu;
                             poprawki = true;
                         }
                     }
@@ -269,24 +285,24 @@ namespace Gml.ParcelExport
             // PrezentacjaGraficzna
             foreach (var pg in this.WszystkieObiekty.Values.OfType<GMLLib2.BDOT500.PrezentacjaGraficzna>())
                 if (pg.ObiektPrzedstawiany?.XLink != null)
-                    pg.ObiektPrzedstawiany.XLink.Type = XLinkType.type_simple;
+                    pg.ObiektPrzedstawiany.XLink.Type = XLinkType.simple;
             // Building and presentation references are forced to simple xlinks so they are written
             // as links.
             foreach (var pg in this.WszystkieObiekty.Values.OfType<OT_BlokBudynku>())
                 if (pg.BlokZBudynkiem?.XLink != null)
-                    pg.BlokZBudynkiem.XLink.Type = XLinkType.type_simple;
+                    pg.BlokZBudynkiem.XLink.Type = XLinkType.simple;
             foreach (var pg in this.WszystkieObiekty.Values.OfType<OT_ObiektTrwaleZwiazanyZBudynkami>())
                 if (pg.BudynekZObiektami?.XLink != null)
-                    pg.BudynekZObiektami.XLink.Type = XLinkType.type_simple;
+                    pg.BudynekZObiektami.XLink.Type = XLinkType.simple;
             // Prezentacje
             foreach (var pg in this.WszystkieObiekty.Values.OfType<GMLLib2.GESUT.PrezentacjaGraficzna>())
                 if (pg.ObiektPrzedstawiany?.XLink != null)
-                    pg.ObiektPrzedstawiany.XLink.Type = XLinkType.type_simple;
+                    pg.ObiektPrzedstawiany.XLink.Type = XLinkType.simple;
             // Rzedne
             foreach (var ges in this.WszystkieObiekty.Values.OfType<GES_ObiektGESUT>())
                 foreach (var gesR in ges.RzednaObiektu)
                     if (gesR.XLink != null)
-                        gesR.XLink.Type = XLinkType.type_simple;
+                        gesR.XLink.Type = XLinkType.simple;
         }
 
         /// <summary>
@@ -327,12 +343,12 @@ namespace Gml.ParcelExport
                         );
                     operaty.Add(numerOperatu, operat);
                 }
-                pgr.OperatTechniczny2.A();
+                pgr.OperatTechniczny2.Clear();
                 pgr.OperatTechniczny2.Add(new GMLLib2.GML.Reference<EGB_OgolnyObiekt, EGB_OperatTechniczny>(
-                    pgr, operat, XLinkType.type_simple, null, true));
+                    pgr, operat, XLinkType.simple, null, true));
             }
             // The new records are added to the collection so they are written out with the points.
-            this.WszystkieObiekty.A(operaty.Values);
+            this.WszystkieObiekty.AddFeatures(operaty.Values);
         }
 
         /// <summary>
@@ -340,7 +356,7 @@ namespace Gml.ParcelExport
         /// matched by IdDzialki. ToDictionary throws if baza holds two current parcels with the
         /// same IdDzialki. Parcels not found in baza are left untouched.
         /// </summary>
-        public void AssignParcelData(FeatureDictionary baza)
+        public void AssignParcelData(FeatureCollection baza)
         {
             var obrebyZDanymi = baza.Values.OfType<EGB_DzialkaEwidencyjna>()
                 .Where(o => o.Aktualny)
@@ -380,25 +396,25 @@ namespace Gml.ParcelExport
             var ot = Path.Combine(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + StringTable.ThirdString() + Path.GetExtension(path));
             var ges = Path.Combine(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + StringTable.FourthString() + Path.GetExtension(path));
             var rcn = Path.Combine(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + StringTable.FifthString() + Path.GetExtension(path));
-            var zn = new GmlWriter(new FeatureDictionary(this
+            var zn = new Manager(new FeatureCollection(this
                     .WszystkieObiekty.Values.OfType<FeatureMemberEGiB>()
                     )
                 );
             if (zn.FeatureCollection.Count > 0)
                 zn.ZapiszGml(znacznik);
-            var otk = new GmlWriter(new FeatureDictionary(this
+            var otk = new Manager(new FeatureCollection(this
                     .WszystkieObiekty.Values.OfType<FeatureMemberBDOT500>()
                     )
                 );
             if (otk.FeatureCollection.Count > 0)
                 otk.ZapiszGml(ot);
-            var gesk = new GmlWriter(new FeatureDictionary(this
+            var gesk = new Manager(new FeatureCollection(this
                     .WszystkieObiekty.Values.OfType<FeatureMemberGESUT>()
                     )
                 );
             if (gesk.FeatureCollection.Count > 0)
                 gesk.ZapiszGml(ges);
-            var rcnk = new GmlWriter(new FeatureDictionary(this
+            var rcnk = new Manager(new FeatureCollection(this
                     .WszystkieObiekty.Values.OfType<FeatureMemberRCN>()
                     )
                 );
@@ -416,103 +432,103 @@ namespace Gml.ParcelExport
             while (!this.geometryContext.SpatialIndexReady)
             {
             };
-            var podzial = new Dictionary<string, FeatureDictionary>();
+            var podzial = new Dictionary<string, FeatureCollection>();
             foreach (var obreb in this
                                 .WszystkieObiekty.Values
                                 .OfType<EGB_ObrebEwidencyjny>())
             {
                 var id = obreb.IdObrebu;
                 if (!podzial.ContainsKey(id))
-                    podzial.Add(id, new FeatureDictionary());
+                    podzial.Add(id, new FeatureCollection());
                 var obiekty = podzial[id];
-                obiekty.A(obreb.LokalizacjaObrebu?.TargetObject, true);
+                obiekty.AddFeature(obreb.LokalizacjaObrebu?.TargetObject, true);
                 // Seeds the collection with the precinct and everything that reaches it through
                 // incoming references, recursively.
-                obiekty.A(EnumerateReferencedFeatures(obreb));
+                obiekty.AddFeatures(EnumerateReferencedFeatures(obreb));
                 // punkty graniczne wskazujace na obreb
                 foreach (var pg in this
                     .WszystkieObiekty.Values
                     .OfType<EGB_PunktGraniczny>()
-                    .Where(pg => pg.IncomingReferences.Any(oo => obiekty.A(oo.Id)))
+                    .Where(pg => pg.IncomingReferences.Any(oo => obiekty.ContainsFeature(oo.Id)))
                     )
-                    obiekty.A(pg, true);
+                    obiekty.AddFeature(pg, true);
                 // pomieszczenie przynalezne do lokalu
                 foreach (var ppl in this
                     .WszystkieObiekty.Values
                     .OfType<EGB_PomieszczeniePrzynalezneDoLokalu>()
-                    .Where(pg => pg.IncomingReferences.Any(oo => obiekty.A(oo.Id)))
+                    .Where(pg => pg.IncomingReferences.Any(oo => obiekty.ContainsFeature(oo.Id)))
                     )
-                    obiekty.A(ppl, true);
+                    obiekty.AddFeature(ppl, true);
                 // malzenstwo
                 foreach (var ms in this
                     .WszystkieObiekty.Values
                     .OfType<EGB_Malzenstwo>()
-                    .Where(pg => pg.IncomingReferences.Any(oo => obiekty.A(oo.Id)))
+                    .Where(pg => pg.IncomingReferences.Any(oo => obiekty.ContainsFeature(oo.Id)))
                     )
-                    obiekty.A(ms, true);
+                    obiekty.AddFeature(ms, true);
                 // EGB_WspolnotaGruntowa
                 foreach (var wg in this
                     .WszystkieObiekty.Values
                     .OfType<EGB_WspolnotaGruntowa>()
-                    .Where(pg => pg.IncomingReferences.Any(oo => obiekty.A(oo.Id)))
+                    .Where(pg => pg.IncomingReferences.Any(oo => obiekty.ContainsFeature(oo.Id)))
                     )
-                    obiekty.A(wg, true);
+                    obiekty.AddFeature(wg, true);
                 // EGB_PodmiotGrupowy
                 foreach (var pgr in this
                     .WszystkieObiekty.Values
                     .OfType<EGB_PodmiotGrupowy>()
-                    .Where(pg => pg.IncomingReferences.Any(oo => obiekty.A(oo.Id)))
+                    .Where(pg => pg.IncomingReferences.Any(oo => obiekty.ContainsFeature(oo.Id)))
                     )
-                    obiekty.A(pgr, true);
+                    obiekty.AddFeature(pgr, true);
                 // EGB_OsobaFizyczna
                 foreach (var of in this
                     .WszystkieObiekty.Values
                     .OfType<EGB_OsobaFizyczna>()
-                    .Where(pg => pg.IncomingReferences.Any(oo => obiekty.A(oo.Id)))
+                    .Where(pg => pg.IncomingReferences.Any(oo => obiekty.ContainsFeature(oo.Id)))
                     )
-                    obiekty.A(of, true);
+                    obiekty.AddFeature(of, true);
                 // EGB_Instytucja
                 foreach (var ins in this
                     .WszystkieObiekty.Values
                     .OfType<EGB_Instytucja>()
-                    .Where(pg => pg.IncomingReferences.Any(oo => obiekty.A(oo.Id)))
+                    .Where(pg => pg.IncomingReferences.Any(oo => obiekty.ContainsFeature(oo.Id)))
                     )
-                    obiekty.A(ins, true);
+                    obiekty.AddFeature(ins, true);
                 // EGB_AdresNieruchomosci
                 foreach (var adrn in this
                     .WszystkieObiekty.Values
                     .OfType<EGB_AdresNieruchomosci>()
-                    .Where(pg => pg.IncomingReferences.Any(oo => obiekty.A(oo.Id)))
+                    .Where(pg => pg.IncomingReferences.Any(oo => obiekty.ContainsFeature(oo.Id)))
                     )
-                    obiekty.A(adrn, true);
+                    obiekty.AddFeature(adrn, true);
                 // EGB_AdresPodmiotu
                 foreach (var adrp in this
                     .WszystkieObiekty.Values
                     .OfType<EGB_AdresPodmiotu>()
-                    .Where(pg => pg.IncomingReferences.Any(oo => obiekty.A(oo.Id)))
+                    .Where(pg => pg.IncomingReferences.Any(oo => obiekty.ContainsFeature(oo.Id)))
                     )
-                    obiekty.A(adrp, true);
+                    obiekty.AddFeature(adrp, true);
                 // EGB_Zmiana
                 foreach (var z in this
                     .WszystkieObiekty.Values
                     .OfType<EGB_Zmiana>()
-                    .Where(pg => pg.IncomingReferences.Any(oo => obiekty.A(oo.Id)))
+                    .Where(pg => pg.IncomingReferences.Any(oo => obiekty.ContainsFeature(oo.Id)))
                     )
-                    obiekty.A(z, true);
+                    obiekty.AddFeature(z, true);
                 // EGB_Dokument
                 foreach (var dok in this
                     .WszystkieObiekty.Values
                     .OfType<EGB_Dokument>()
-                    .Where(pg => pg.IncomingReferences.Any(oo => obiekty.A(oo.Id)))
+                    .Where(pg => pg.IncomingReferences.Any(oo => obiekty.ContainsFeature(oo.Id)))
                     )
-                    obiekty.A(dok, true);
+                    obiekty.AddFeature(dok, true);
                 // operat techniczny
                 foreach (var oper in this
                     .WszystkieObiekty.Values
                     .OfType<EGB_OperatTechniczny>()
-                    .Where(pg => pg.IncomingReferences.Any(oo => obiekty.A(oo.Id)))
+                    .Where(pg => pg.IncomingReferences.Any(oo => obiekty.ContainsFeature(oo.Id)))
                     )
-                    obiekty.A(oper, true);
+                    obiekty.AddFeature(oper, true);
                 // geometrie przeciete z obrebem, poza obiektami EGiB
                 var geometria = this.geometryContext.NtsGeometries[obreb.Id];
                 // Non-EGiB features are included only when their geometry intersects the precinct.
@@ -524,7 +540,7 @@ namespace Gml.ParcelExport
                         )
                 {
                     if (sasiednieGeom.Intersects(geometria))
-                        podzial[id].A(sasiednieGeom.UserData as Feature, true);
+                        podzial[id].AddFeature(sasiednieGeom.UserData as FeatureMember, true);
                 }
             }
             // zapis plikow
@@ -532,7 +548,7 @@ namespace Gml.ParcelExport
             {
                 // Each file is named after the source file, a suffix and the precinct id, and
                 // keeps the source extension.
-                var zawartosc = (new GmlWriter(podziel.Value));
+                var zawartosc = (new Manager(podziel.Value));
                 zawartosc.ZapiszGml(Path.Combine(
                     Path.GetDirectoryName(nazwaPlikuZrodlowego),
                     string.Concat(Path.GetFileNameWithoutExtension(nazwaPlikuZrodlowego), StringTable.SixthString(), podziel.Key, Path.GetExtension(nazwaPlikuZrodlowego))
@@ -546,10 +562,10 @@ namespace Gml.ParcelExport
         /// </summary>
         public int CountNotCurrent()
         {
-            var karyGlowne = WszystkieObiekty.Values.OfType<VersionedObject>()
+            var karyGlowne = WszystkieObiekty.Values.OfType<Temporal.ITemporalVersion>()
                 .Where(o => !o.Aktualny)
                 .ToList();
-            return WszystkieObiekty.a(karyGlowne);
+            return WszystkieObiekty.RemoveFeatures(karyGlowne);
         }
         #endregion Naprawa wersjonowania
 
@@ -558,12 +574,12 @@ namespace Gml.ParcelExport
         /// that are themselves referencing objects, and yields any other incoming reference
         /// directly. A feature reachable by several paths is yielded more than once.
         /// </summary>
-        internal static IEnumerable<Feature> EnumerateReferencedFeatures(ReferencingObject obiekt)
+        internal static IEnumerable<App.Geometry.IGmlClassInfo> EnumerateReferencedFeatures(App.Geometry.IGmlReferenceable obiekt)
         {
             yield return obiekt;
             foreach (var odwolanie in obiekt.IncomingReferences)
             {
-                if (odwolanie is ReferencingObject zrodlo)
+                if (odwolanie is App.Geometry.IGmlReferenceable zrodlo)
                 {
                     foreach (var powiazany in EnumerateReferencedFeatures(zrodlo))
                         yield return powiazany;

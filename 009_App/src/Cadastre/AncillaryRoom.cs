@@ -1,6 +1,5 @@
 using ExControls;
 using GMLLib2.EGiB;
-using GMLLib2.TypySlownikowe;
 using System;
 using System.ComponentModel;
 using System.Linq;
@@ -32,7 +31,7 @@ namespace Cadastre
         [Description("Identyfikator IIP lokalu do którego należy pomieszczenie przynależne")]
         [System.ComponentModel.Browsable(true)]
         [ExControls.ColumnWidth(450)]
-        public string LokalIIP { get { return (cgb as EGB_ObiektReferencyjnyIIP)?.IdIIP?.A(true); } }
+        public string LokalIIP { get { return (cgb as EGB_ObiektReferencyjnyIIP)?.IdIIP?.ResolveLocalId(true); } }
 
         /// <summary>
         /// District and precinct are the first and second dot-separated segments of the premises
@@ -98,7 +97,7 @@ namespace Cadastre
         [Description("Budynek z pomieszczeniem przynależnym")]
         [System.ComponentModel.Browsable(true)]
         [ExControls.ColumnWidth(150)]
-        public string BudynekZPomieszczeniemPrzynaleznym { get { return CzynnoscWyliczeniowa(Premise?.BudynekZPomieszczeniemPrzynaleznym); } }
+        public string BudynekZPomieszczeniemPrzynaleznym { get { return DescribeReference(Premise?.BudynekZPomieszczeniemPrzynaleznym); } }
         /// <summary>
         /// Hidden by default; the full IIP id of the linked building, null when the reference or
         /// its target is missing.
@@ -110,7 +109,7 @@ namespace Cadastre
         [Description("Identyfikator IIP budynku z pomieszczeniem przynależnym")]
         [System.ComponentModel.Browsable(true)]
         [ExControls.ColumnWidth(450)]
-        public string BudynekZBlokiemBudIIP { get { return Premise?.BudynekZPomieszczeniemPrzynaleznym?.TargetObject?.IdIIP?.A(true); } }
+        public string BudynekZBlokiemBudIIP { get { return Premise?.BudynekZPomieszczeniemPrzynaleznym?.TargetObject?.IdIIP?.ResolveLocalId(true); } }
 
         /// <summary>
         /// A null feature converts to null instead of a row object, so callers can cast without

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Drawing.Design;
 using System.Windows.Forms;
-using SharpMap.UI.Tools;
 using ExControls;
 
 namespace Cadastre {
@@ -15,7 +14,7 @@ namespace Cadastre {
   [DisplayName("Obiekt BDOT500"),
    Category("Baza danych obiektów topograficznych"),
    TypeConverter(typeof(ExpandableObjectConverter))]
-  public abstract class Bdot500Object: L {
+  public abstract class Bdot500Object: ReferenceObject {
 
     #region Atrybuty
 

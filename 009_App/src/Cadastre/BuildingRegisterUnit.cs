@@ -70,7 +70,7 @@ namespace Cadastre
         [Description("Identyfikatory IIP jednostek rejestrowych gruntów obejmujących działki ewidencyjne, na których znajdują się budynki stanowiące odrębny przedmiot własności")]
         [ColumnWidth(450)]
         [Multiline(true)]
-        public string JRGZwiazanaZJRBIIP => Helpers.JoinNonEmpty(StringTable.CachedString18(), Unit.JRGZwiazanaZJRB?.Select(x => x?.TargetObject?.IdIIP?.A(true)));
+        public string JRGZwiazanaZJRBIIP => Helpers.JoinNonEmpty(StringTable.CachedString18(), Unit.JRGZwiazanaZJRB?.Select(x => x?.TargetObject?.IdIIP?.ResolveLocalId(true)));
 
         [Browsable(true)]
         [DisplayIndex(17)]
@@ -89,7 +89,7 @@ namespace Cadastre
         [Description("Identyfikatory IIP budynków w jednostce rejestrowej budynków")]
         [ColumnWidth(450)]
         [Multiline(true)]
-        public string BudynkiIIP => Helpers.JoinNonEmpty(StringTable.CachedString18(), Unit.IncomingReferences.OfType<EGB_Budynek>()?.Select(x => x?.IdIIP?.A(true)));
+        public string BudynkiIIP => Helpers.JoinNonEmpty(StringTable.CachedString18(), Unit.IncomingReferences.OfType<EGB_Budynek>()?.Select(x => x?.IdIIP?.ResolveLocalId(true)));
 
         [Browsable(true)]
         [DisplayIndex(19)]
@@ -108,7 +108,7 @@ namespace Cadastre
         [Description("Identyfikatory IIP udziałów we własności jednostki rejestrowej budynków")]
         [ColumnWidth(450)]
         [Multiline(true)]
-        public string UdzialyWlasnosciIIP => Helpers.JoinNonEmpty(StringTable.CachedString18(), Unit.IncomingReferences.OfType<EGB_UdzialWeWlasnosci>()?.Select(x => x?.IdIIP?.A(true)));
+        public string UdzialyWlasnosciIIP => Helpers.JoinNonEmpty(StringTable.CachedString18(), Unit.IncomingReferences.OfType<EGB_UdzialWeWlasnosci>()?.Select(x => x?.IdIIP?.ResolveLocalId(true)));
 
         [Browsable(true)]
         [Visible(false)]
@@ -137,7 +137,7 @@ namespace Cadastre
         [Description("Identyfikatory IIP udziałów we władaniu jednostki rejestrowej budynków")]
         [ColumnWidth(450)]
         [Multiline(true)]
-        public string UdzialyWladaniaIIP => Helpers.JoinNonEmpty(StringTable.CachedString18(), Unit.IncomingReferences.OfType<EGB_UdzialWeWladaniu>()?.Select(x => x?.IdIIP?.A(true)));
+        public string UdzialyWladaniaIIP => Helpers.JoinNonEmpty(StringTable.CachedString18(), Unit.IncomingReferences.OfType<EGB_UdzialWeWladaniu>()?.Select(x => x?.IdIIP?.ResolveLocalId(true)));
 
         [Browsable(true)]
         [Visible(false)]

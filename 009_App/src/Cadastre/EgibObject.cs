@@ -69,7 +69,7 @@ namespace Cadastre
         [DisplayName("ZMIANA")]
         [Description("Podstawa utworzenia wersji obiektu")]
         [ExControls.ColumnWidth(150)]
-        public string PodstawaUtworzeniaWersjiObiektu => this.A<EGB_OgolnyObiekt, EGB_Zmiana>((this.FeatureMember as EGB_OgolnyObiekt)?.PodstawaUtworzeniaWersjiObiektu);
+        public string PodstawaUtworzeniaWersjiObiektu => this.DescribeReference<EGB_OgolnyObiekt, EGB_Zmiana>((this.FeatureMember as EGB_OgolnyObiekt)?.PodstawaUtworzeniaWersjiObiektu);
 
         [Browsable(true)]
         [ExControls.Visible(false)]
@@ -78,7 +78,7 @@ namespace Cadastre
         [DisplayName("ZMIANA (IIP)")]
         [Description("Identyfikator IIP zmiany")]
         [ExControls.ColumnWidth(450)]
-        public string ZmianaIIP => (this.FeatureMember as EGB_OgolnyObiekt)?.PodstawaUtworzeniaWersjiObiektu?.TargetObject?.IdIIP?.A(true);
+        public string ZmianaIIP => (this.FeatureMember as EGB_OgolnyObiekt)?.PodstawaUtworzeniaWersjiObiektu?.TargetObject?.IdIIP?.ResolveLocalId(true);
 
         [Browsable(true)]
         [ExControls.Visible(false)]
@@ -87,7 +87,7 @@ namespace Cadastre
         [DisplayName("ZMIANA ARCH")]
         [Description("Podstawa usunięcia obiektu")]
         [ExControls.ColumnWidth(150)]
-        public string PodstawaUsunieciaObiektu => this.A<EGB_OgolnyObiekt, EGB_Zmiana>((this.FeatureMember as EGB_OgolnyObiekt)?.PodstawaUsunieciaObiektu);
+        public string PodstawaUsunieciaObiektu => this.DescribeReference<EGB_OgolnyObiekt, EGB_Zmiana>((this.FeatureMember as EGB_OgolnyObiekt)?.PodstawaUsunieciaObiektu);
 
         [Browsable(true)]
         [ExControls.Visible(false)]
@@ -96,7 +96,7 @@ namespace Cadastre
         [DisplayName("ZMIANA ARCH (IIP)")]
         [Description("Identyfikator IIP zmiany archiwizującej")]
         [ExControls.ColumnWidth(450)]
-        public string ZmianaArchIIP => (this.FeatureMember as EGB_OgolnyObiekt)?.PodstawaUsunieciaObiektu?.TargetObject?.IdIIP?.A(true);
+        public string ZmianaArchIIP => (this.FeatureMember as EGB_OgolnyObiekt)?.PodstawaUsunieciaObiektu?.TargetObject?.IdIIP?.ResolveLocalId(true);
 
         [Browsable(true)]
         [ExControls.DisplayIndex(208)]
@@ -135,7 +135,7 @@ namespace Cadastre
                 var generalObject = this.FeatureMember as EGB_OgolnyObiekt;
                 // This lambda uses `x.` while the sibling date and name columns use `x?.`. A null
                 // reference in the list therefore reaches TargetObject here without a guard.
-                return string.Join(separator, generalObject?.OperatTechniczny2?.Select(x => x.TargetObject?.IdIIP?.A(true)));
+                return string.Join(separator, generalObject?.OperatTechniczny2?.Select(x => x.TargetObject?.IdIIP?.ResolveLocalId(true)));
             }
         }
 
@@ -274,7 +274,7 @@ namespace Cadastre
             {
                 var separator = StringTable.CachedString18();
                 var generalObject = this.FeatureMember as EGB_OgolnyObiekt;
-                return string.Join(separator, generalObject?.Dokument2?.Select(x => x.TargetObject?.IdIIP?.A(true)));
+                return string.Join(separator, generalObject?.Dokument2?.Select(x => x.TargetObject?.IdIIP?.ResolveLocalId(true)));
             }
         }
 
@@ -438,14 +438,14 @@ namespace Cadastre
             }
         }
         /// <summary>
-        /// Each of these four helpers fixes the generic arguments of A for one source/target pair,
+        /// Each of these four helpers fixes the generic arguments of DescribeReference for one source/target pair,
         /// so Select can take a method group. The source type must match the collection being read:
         /// records for Dokument2 and OperatTechniczny2, changes for Dokument1 and
         /// OperatTechniczny1.
         /// </summary>
-        private string FormatDocument(Reference<EGB_OgolnyObiekt, EGB_Dokument> reference) => this.A<EGB_OgolnyObiekt, EGB_Dokument>(reference);
-        private string FormatTechnicalReport(Reference<EGB_OgolnyObiekt, EGB_OperatTechniczny> reference) => this.A<EGB_OgolnyObiekt, EGB_OperatTechniczny>(reference);
-        private string FormatChangeTechnicalReport(Reference<EGB_Zmiana, EGB_OperatTechniczny> reference) => this.A<EGB_Zmiana, EGB_OperatTechniczny>(reference);
-        private string FormatChangeDocument(Reference<EGB_Zmiana, EGB_Dokument> reference) => this.A<EGB_Zmiana, EGB_Dokument>(reference);
+        private string FormatDocument(Reference<EGB_OgolnyObiekt, EGB_Dokument> reference) => this.DescribeReference<EGB_OgolnyObiekt, EGB_Dokument>(reference);
+        private string FormatTechnicalReport(Reference<EGB_OgolnyObiekt, EGB_OperatTechniczny> reference) => this.DescribeReference<EGB_OgolnyObiekt, EGB_OperatTechniczny>(reference);
+        private string FormatChangeTechnicalReport(Reference<EGB_Zmiana, EGB_OperatTechniczny> reference) => this.DescribeReference<EGB_Zmiana, EGB_OperatTechniczny>(reference);
+        private string FormatChangeDocument(Reference<EGB_Zmiana, EGB_Dokument> reference) => this.DescribeReference<EGB_Zmiana, EGB_Dokument>(reference);
     }
 }

@@ -68,7 +68,7 @@ namespace Cadastre
         [DisplayIndex(14)]
         [ColumnWidth(250)]
         [Browsable(true)]
-        public string Instytucja => Helpers.JoinNonEmpty(StringTable.ListSeparator(), Entity?.Instytucja?.Select(k => OpisReferencji(k)));
+        public string Instytucja => Helpers.JoinNonEmpty(StringTable.ListSeparator(), Entity?.Instytucja?.Select(k => DescribeReference(k)));
 
         /// <summary>
         /// Identyfikatory IIP instytucji wchodzących w skład podmiotu grupowego.
@@ -81,7 +81,7 @@ namespace Cadastre
         [Multiline(true)]
         [Visible(false)]
         [Browsable(true)]
-        public string InstytucjaIIP => Helpers.JoinNonEmpty(StringTable.CachedString18(), Entity.Instytucja?.Select(k => k?.TargetObject?.IdIIP?.A(true)));
+        public string InstytucjaIIP => Helpers.JoinNonEmpty(StringTable.CachedString18(), Entity.Instytucja?.Select(k => k?.TargetObject?.IdIIP?.ResolveLocalId(true)));
 
         /// <summary>
         /// Instytucje wchodzące w skład podmiotu grupowego (składowe).
@@ -105,7 +105,7 @@ namespace Cadastre
         [DisplayIndex(17)]
         [ColumnWidth(250)]
         [Browsable(true)]
-        public string OsobaFizyczna4 => Helpers.JoinNonEmpty(StringTable.ListSeparator(), Entity?.OsobaFizyczna4?.Select(k => OpisReferencji(k)));
+        public string OsobaFizyczna4 => Helpers.JoinNonEmpty(StringTable.ListSeparator(), Entity?.OsobaFizyczna4?.Select(k => DescribeReference(k)));
 
         /// <summary>
         /// Identyfikatory IIP osób fizycznych wchodzących w skład podmiotu grupowego.
@@ -118,7 +118,7 @@ namespace Cadastre
         [Multiline(true)]
         [Visible(false)]
         [Browsable(true)]
-        public string OsobaFizyczna4IIP => Helpers.JoinNonEmpty(StringTable.CachedString18(), Entity.OsobaFizyczna4?.Select(k => k?.TargetObject?.IdIIP?.A(true)));
+        public string OsobaFizyczna4IIP => Helpers.JoinNonEmpty(StringTable.CachedString18(), Entity.OsobaFizyczna4?.Select(k => k?.TargetObject?.IdIIP?.ResolveLocalId(true)));
 
         /// <summary>
         /// Osoby fizyczne wchodzące w skład podmiotu grupowego (składowe).
@@ -142,7 +142,7 @@ namespace Cadastre
         [DisplayIndex(20)]
         [ColumnWidth(250)]
         [Browsable(true)]
-        public string Malzenstwo3 => Helpers.JoinNonEmpty(StringTable.ListSeparator(), Entity?.Malzenstwo3?.Select(k => OpisReferencji(k)));
+        public string Malzenstwo3 => Helpers.JoinNonEmpty(StringTable.ListSeparator(), Entity?.Malzenstwo3?.Select(k => DescribeReference(k)));
 
         /// <summary>
         /// Identyfikatory IIP małżeństw wchodzących w skład podmiotu grupowego.
@@ -155,7 +155,7 @@ namespace Cadastre
         [Multiline(true)]
         [Visible(false)]
         [Browsable(true)]
-        public string Malzenstwo3IIP => Helpers.JoinNonEmpty(StringTable.CachedString18(), Entity.Malzenstwo3?.Select(k => k?.TargetObject?.IdIIP?.A(true)));
+        public string Malzenstwo3IIP => Helpers.JoinNonEmpty(StringTable.CachedString18(), Entity.Malzenstwo3?.Select(k => k?.TargetObject?.IdIIP?.ResolveLocalId(true)));
 
         /// <summary>
         /// Opis adresu siedziby.
@@ -166,7 +166,7 @@ namespace Cadastre
         [DisplayIndex(22)]
         [ColumnWidth(200)]
         [Browsable(true)]
-        public string AdresSiedziby => OpisReferencji(Entity?.AdresSiedziby);
+        public string AdresSiedziby => DescribeReference(Entity?.AdresSiedziby);
 
         /// <summary>
         /// Identyfikator IIP adresu siedziby.
@@ -178,7 +178,7 @@ namespace Cadastre
         [ColumnWidth(450)]
         [Visible(false)]
         [Browsable(true)]
-        public string AdresSiedzibyIIP => Entity?.AdresSiedziby?.TargetObject?.IdIIP?.A(true);
+        public string AdresSiedzibyIIP => Entity?.AdresSiedziby?.TargetObject?.IdIIP?.ResolveLocalId(true);
 
         /// <summary>
         /// Adres siedziby (kraj).

@@ -122,7 +122,7 @@ namespace Cadastre
         [DisplayName("BUDYNEK")]
         [Description("Budynek w którym wyodrębniono lokal")]
         [ExControls.ColumnWidth(150)]
-        public string BudynekZWyodrebnionymLokalem => A<EGB_LokalSamodzielny, EGB_Budynek>(Premises?.BudynekZWyodrebnionymLokalem);
+        public string BudynekZWyodrebnionymLokalem => DescribeReference<EGB_LokalSamodzielny, EGB_Budynek>(Premises?.BudynekZWyodrebnionymLokalem);
 
         [Browsable(true)]
         [ExControls.Visible(false)]
@@ -131,7 +131,7 @@ namespace Cadastre
         [DisplayName("BUDYNEK (IIP)")]
         [Description("Identyfikator IIP budynku w którym wyodrębniono lokal")]
         [ExControls.ColumnWidth(450)]
-        public string BudynekZWyodrebnionymLokalemIIP => Premises?.BudynekZWyodrebnionymLokalem?.TargetObject?.IdIIP?.A(true);
+        public string BudynekZWyodrebnionymLokalemIIP => Premises?.BudynekZWyodrebnionymLokalem?.TargetObject?.IdIIP?.ResolveLocalId(true);
 
         [Browsable(true)]
         [ExControls.Visible(false)]
@@ -141,7 +141,7 @@ namespace Cadastre
         [Description("Identyfikatory IIP pomieszczeń przynależnych do lokalu")]
         [ExControls.ColumnWidth(450)]
         [ExControls.Multiline(true)]
-        public string AuxiliaryRoomIipIds => StringTable.CachedString18().JoinNonEmpty(Premises.PomPrzynalezne?.Select(a => a?.TargetObject?.IdIIP?.A(true)));
+        public string AuxiliaryRoomIipIds => StringTable.CachedString18().JoinNonEmpty(Premises.PomPrzynalezne?.Select(a => a?.TargetObject?.IdIIP?.ResolveLocalId(true)));
 
         [Browsable(true)]
         [ExControls.DisplayIndex(28)]
@@ -149,7 +149,7 @@ namespace Cadastre
         [DisplayName("JEDN REJ LOKALI")]
         [Description("Jednostka rejestrowa lokali, do której należy lokal")]
         [ExControls.ColumnWidth(150)]
-        public string JrDlaLokalu => A<EGB_LokalSamodzielny, EGB_JednostkaRejestrowaLokali>(Premises?.JrDlaLokalu);
+        public string JrDlaLokalu => DescribeReference<EGB_LokalSamodzielny, EGB_JednostkaRejestrowaLokali>(Premises?.JrDlaLokalu);
 
         [Browsable(true)]
         [ExControls.Visible(false)]
@@ -158,7 +158,7 @@ namespace Cadastre
         [DisplayName("JEDN REJ LOKALI (IIP)")]
         [Description("Identyfikator IIP jednostki rejestrowej, do której należy lokal")]
         [ExControls.ColumnWidth(450)]
-        public string JrDlaLokaluIIP => Premises?.JrDlaLokalu?.TargetObject?.IdIIP?.A(true);
+        public string JrDlaLokaluIIP => Premises?.JrDlaLokalu?.TargetObject?.IdIIP?.ResolveLocalId(true);
 
         [Browsable(true)]
         [ExControls.DisplayIndex(30)]
@@ -174,7 +174,7 @@ namespace Cadastre
         [DisplayName("ADRES")]
         [Description("Adres lokalu")]
         [ExControls.ColumnWidth(200)]
-        public string AdresLokalu => A<EGB_LokalSamodzielny, EGB_AdresNieruchomosci>(Premises?.AdresLokalu);
+        public string AdresLokalu => DescribeReference<EGB_LokalSamodzielny, EGB_AdresNieruchomosci>(Premises?.AdresLokalu);
 
         [Browsable(true)]
         [ExControls.Visible(false)]
@@ -183,7 +183,7 @@ namespace Cadastre
         [DisplayName("ADRES (IIP)")]
         [Description("Identyfikator IIP adresu lokalu")]
         [ExControls.ColumnWidth(450)]
-        public string AdresLokaluIIP => Premises?.AdresLokalu?.TargetObject?.IdIIP?.A(true);
+        public string AdresLokaluIIP => Premises?.AdresLokalu?.TargetObject?.IdIIP?.ResolveLocalId(true);
 
         [Browsable(true)]
         [ExControls.Visible(false)]

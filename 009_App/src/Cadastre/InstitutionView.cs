@@ -68,7 +68,7 @@ namespace Cadastre
         [DisplayName("CZŁONKOWIE ZARZĄDU WSPÓLNOTY")]
         [Description("Osoby fizyczne będąca członkiem zarządu wspólnoty gruntowej")]
         [ColumnWidth(250)]
-        public string CzlonekZarzaduWspolnoty => Helpers.JoinNonEmpty(Language.Properties.Resource.WspolnikiOsobaFizyczna, Institution?.CzlonekZarzaduWspolnoty?.Select(z => A<EGB_Instytucja, EGB_OsobaFizyczna>(z)));
+        public string CzlonekZarzaduWspolnoty => Helpers.JoinNonEmpty(Language.Properties.Resource.WspolnikiOsobaFizyczna, Institution?.CzlonekZarzaduWspolnoty?.Select(z => DescribeReference<EGB_Instytucja, EGB_OsobaFizyczna>(z)));
 
         /// <summary>
         /// Browsable but Visible(false): the column exists and the user can switch it on, but it
@@ -82,7 +82,7 @@ namespace Cadastre
         [Description("Identyfikatory IIP osób fizycznych będących członkami zarządu wspólnoty gruntowej")]
         [ColumnWidth(450)]
         [Multiline(true)]
-        public string CzlonekZarzaduWspolnotyIIP => Helpers.JoinNonEmpty(Language.Properties.Resource.IIPWspolnikowOsobyFizycznej, Institution.CzlonekZarzaduWspolnoty?.Select(z => z?.TargetObject?.IdIIP?.A(true)));
+        public string CzlonekZarzaduWspolnotyIIP => Helpers.JoinNonEmpty(Language.Properties.Resource.IIPWspolnikowOsobyFizycznej, Institution.CzlonekZarzaduWspolnoty?.Select(z => z?.TargetObject?.IdIIP?.ResolveLocalId(true)));
 
         [Browsable(true)]
         [DisplayIndex(16)]
@@ -90,10 +90,10 @@ namespace Cadastre
         [DisplayName("ADRES")]
         [Description("Adres siedziby")]
         [ColumnWidth(200)]
-        public string AdresSiedziby => A<EGB_Instytucja, EGB_AdresPodmiotu>(Institution?.AdresSiedziby);
+        public string AdresSiedziby => DescribeReference<EGB_Instytucja, EGB_AdresPodmiotu>(Institution?.AdresSiedziby);
 
         /// <summary>
-        /// The IIP identifier of the seat address, rendered through A(true) on the identifier
+        /// The IIP identifier of the seat address, rendered through ResolveLocalId(true) on the identifier
         /// object.
         /// </summary>
         [Browsable(true)]
@@ -103,7 +103,7 @@ namespace Cadastre
         [DisplayName("ADRES (IIP)")]
         [Description("Identyfikator IIP adresu siedziby")]
         [ColumnWidth(450)]
-        public string AdresSiedzibyIIP => Institution?.AdresSiedziby?.TargetObject?.IdIIP?.A(true);
+        public string AdresSiedzibyIIP => Institution?.AdresSiedziby?.TargetObject?.IdIIP?.ResolveLocalId(true);
 
         [Browsable(true)]
         [Visible(false)]

@@ -60,7 +60,7 @@ namespace Cadastre
         [Description("Identyfikator IIP spółki zarządzającej wspólnotą gruntową")]
         [ColumnWidth(450)]
 
-        public string SpolkaZarzadajacaIIP => Community?.SpolkaZarzadajaca?.TargetObject?.IdIIP?.A(true);
+        public string SpolkaZarzadajacaIIP => Community?.SpolkaZarzadajaca?.TargetObject?.IdIIP?.ResolveLocalId(true);
 
 
         [Browsable(true)]
@@ -106,7 +106,7 @@ namespace Cadastre
         [ColumnWidth(450)]
         [Multiline(true)]
         public string PodmiotUprawnionyIIP
-            => Helpers.JoinNonEmpty(StringTable.CachedString18(), Community.PodmiotUprawniony?.Select(k => k?.TargetObject?.IdIIP?.A(true)));
+            => Helpers.JoinNonEmpty(StringTable.CachedString18(), Community.PodmiotUprawniony?.Select(k => k?.TargetObject?.IdIIP?.ResolveLocalId(true)));
 
 
 
@@ -142,7 +142,7 @@ namespace Cadastre
         [ColumnWidth(450)]
         [Multiline(true)]
         public string MalzenstwoUprawnioneIIP
-            => Helpers.JoinNonEmpty(StringTable.CachedString18(), Community.MalzenstwoUprawnione?.Select(k => k?.TargetObject?.IdIIP?.A(true)));
+            => Helpers.JoinNonEmpty(StringTable.CachedString18(), Community.MalzenstwoUprawnione?.Select(k => k?.TargetObject?.IdIIP?.ResolveLocalId(true)));
 
 
 
@@ -179,7 +179,7 @@ namespace Cadastre
         [ColumnWidth(450)]
         [Multiline(true)]
         public string OsobaFizycznaUprawnionaIIP
-            => Helpers.JoinNonEmpty(StringTable.CachedString18(), Community.OsobaFizycznaUprawniona?.Select(k => k?.TargetObject?.IdIIP?.A(true)));
+            => Helpers.JoinNonEmpty(StringTable.CachedString18(), Community.OsobaFizycznaUprawniona?.Select(k => k?.TargetObject?.IdIIP?.ResolveLocalId(true)));
 
 
 
@@ -203,7 +203,7 @@ namespace Cadastre
         [DisplayName("ADRES")]
         [Description("Adres siedziby")]
         [ColumnWidth(200)]
-        public string AdresSiedziby => A<EGB_Instytucja, EGB_AdresPodmiotu>(Community?.SpolkaZarzadajaca?.TargetObject?.AdresSiedziby);
+        public string AdresSiedziby => DescribeReference<EGB_Instytucja, EGB_AdresPodmiotu>(Community?.SpolkaZarzadajaca?.TargetObject?.AdresSiedziby);
 
         [Browsable(true)]
         [Visible(false)]
@@ -212,7 +212,7 @@ namespace Cadastre
         [DisplayName("ADRES (IIP)")]
         [Description("Identyfikator IIP adresu siedziby")]
         [ColumnWidth(450)]
-        public string AdresSiedzibyIIP => Community?.SpolkaZarzadajaca?.TargetObject?.AdresSiedziby?.TargetObject?.IdIIP?.A(true);
+        public string AdresSiedzibyIIP => Community?.SpolkaZarzadajaca?.TargetObject?.AdresSiedziby?.TargetObject?.IdIIP?.ResolveLocalId(true);
 
         [Browsable(true)]
         [Visible(false)]
@@ -301,20 +301,20 @@ namespace Cadastre
 
 
         /// <summary>
-        /// Three overloads let Select pick the generic A call by reference target type; all share
+        /// Three overloads let Select pick the generic DescribeReference call by reference target type; all share
         /// the community as source type.
         /// </summary>
         private string
-    FormatReference(GML.Reference<EGB_WspolnotaGruntowa, EGB_Instytucja> k)
-        => A<EGB_WspolnotaGruntowa, EGB_Instytucja>(k);
+    FormatReference(Reference<EGB_WspolnotaGruntowa, EGB_Instytucja> k)
+        => DescribeReference<EGB_WspolnotaGruntowa, EGB_Instytucja>(k);
 
         private string
-        FormatReference(GML.Reference<EGB_WspolnotaGruntowa, EGB_Malzenstwo> k)
-        => A<EGB_WspolnotaGruntowa, EGB_Malzenstwo>(k);
+        FormatReference(Reference<EGB_WspolnotaGruntowa, EGB_Malzenstwo> k)
+        => DescribeReference<EGB_WspolnotaGruntowa, EGB_Malzenstwo>(k);
 
         private string
-        FormatReference(GML.Reference<EGB_WspolnotaGruntowa, EGB_OsobaFizyczna> k)
-        => A<EGB_WspolnotaGruntowa, EGB_OsobaFizyczna>(k);
+        FormatReference(Reference<EGB_WspolnotaGruntowa, EGB_OsobaFizyczna> k)
+        => DescribeReference<EGB_WspolnotaGruntowa, EGB_OsobaFizyczna>(k);
 
     }
 

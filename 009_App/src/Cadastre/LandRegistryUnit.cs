@@ -52,7 +52,7 @@ namespace Cadastre
 
 		[Browsable(true), DisplayIndex(16), Category("Referencje"), Visible(false)]
 		[DisplayName("DZIAŁKI (IIP)"), Description("Identyfikatory IIP działek ewidencyjnych w jednostce rejestrowej gruntowej"), ColumnWidth(450), Multiline(true)]
-		public string PlotsIip => "".JoinNonEmpty(((EGB_ObiektReferencyjny)Unit).IncomingReferences.OfType<EGB_DzialkaEwidencyjna>()?.Select(m => m?.IdIIP?.ToString(true)));
+		public string PlotsIip => "".JoinNonEmpty(((EGB_ObiektReferencyjny)Unit).IncomingReferences.OfType<EGB_DzialkaEwidencyjna>()?.Select(m => m?.IdIIP?.ResolveLocalId(true)));
 
 		/// <summary>
 		/// Each share is written as '►', the share, a space and its holder, so entries stay
@@ -64,7 +64,7 @@ namespace Cadastre
 
 		[Browsable(true), DisplayIndex(18), Category("Referencje"), Visible(false)]
 		[DisplayName("UDZIAŁY WŁASNOŚCI (IIP)"), Description("Identyfikatory IIP udziałów we własności jednostki rejestrowej gruntowej"), ColumnWidth(450), Multiline(true)]
-		public string UdzialyWlasnosciIIP => "".JoinNonEmpty(((EGB_ObiektReferencyjny)Unit).IncomingReferences.OfType<EGB_UdzialWeWlasnosci>()?.Select(m => m?.IdIIP?.ToString(true)));
+		public string UdzialyWlasnosciIIP => "".JoinNonEmpty(((EGB_ObiektReferencyjny)Unit).IncomingReferences.OfType<EGB_UdzialWeWlasnosci>()?.Select(m => m?.IdIIP?.ResolveLocalId(true)));
 
 		/// <summary>
 		/// Each share becomes one line whose fields are separated by '►'. Any '►' already inside
@@ -82,7 +82,7 @@ namespace Cadastre
 
 		[Browsable(true), DisplayIndex(21), Category("Referencje"), Visible(false)]
 		[DisplayName("UDZIAŁY WŁADANIA (IIP)"), Description("Identyfikatory IIP udziałów we władaniu jednostki rejestrowej gruntowej"), ColumnWidth(450), Multiline(true)]
-		public string UdzialyWladaniaIIP => "".JoinNonEmpty(((EGB_ObiektReferencyjny)Unit).IncomingReferences.OfType<EGB_UdzialWeWladaniu>()?.Select(m => m?.IdIIP?.ToString(true)));
+		public string UdzialyWladaniaIIP => "".JoinNonEmpty(((EGB_ObiektReferencyjny)Unit).IncomingReferences.OfType<EGB_UdzialWeWladaniu>()?.Select(m => m?.IdIIP?.ResolveLocalId(true)));
 
 		/// <summary>
 		/// Uses the same line layout and character substitutions as the ownership components above,
@@ -94,11 +94,11 @@ namespace Cadastre
 
 		[Browsable(true), DisplayIndex(23), Category("Referencje")]
 		[DisplayName("OBRĘB"), Description("Obręb ewidencyjny związany z jednostką rejestrową gruntów"), ColumnWidth(180)]
-		public string LokalizacjaObrebu => Get<EGB_JednostkaRejestrowaGruntow, EGB_ObrebEwidencyjny>(Unit?.LokalizacjaJRG);
+		public string LokalizacjaObrebu => DescribeReference<EGB_JednostkaRejestrowaGruntow, EGB_ObrebEwidencyjny>(Unit?.LokalizacjaJRG);
 
 		[Browsable(true), DisplayIndex(24), Category("Referencje"), Visible(false)]
 		[DisplayName("OBRĘB (IIP)"), Description("Identyfikator IIP obrębu ewidencyjnego związanego z jednostką rejestrową gruntów"), ColumnWidth(450)]
-		public string LokalizacjaJRGIIP => "".JoinNonEmpty(Unit?.LokalizacjaJRG?.TargetObject?.IdIIP?.ToString(true));
+		public string LokalizacjaJRGIIP => "".JoinNonEmpty(Unit?.LokalizacjaJRG?.TargetObject?.IdIIP?.ResolveLocalId(true));
 
 		/// <summary>
 		/// This follows the unit to its precinct and then the precinct to its cadastral unit. A

@@ -29,7 +29,7 @@ namespace Cadastre
     [DisplayName("ŻONA")]
     [Description("Osoba fizyczna płci żeńskiej, wchodząca w skład małżeństwa")]
     [ExControls.ColumnWidth(200)]
-    public string OsobaFizyczna2 => this.A<GMLLib2.EGiB.EGB_Malzenstwo, GMLLib2.EGiB.EGB_OsobaFizyczna>(this.Record?.OsobaFizyczna2);
+    public string OsobaFizyczna2 => this.DescribeReference<GMLLib2.EGiB.EGB_Malzenstwo, GMLLib2.EGiB.EGB_OsobaFizyczna>(this.Record?.OsobaFizyczna2);
     [Browsable(true)]
     [ExControls.Visible(false)]
     [ExControls.DisplayIndex(11)]
@@ -37,7 +37,7 @@ namespace Cadastre
     [DisplayName("ŻONA (IIP)")]
     [Description("Identyfikator IIP osoby fizycznej płci żeńskiej, wchodzącej w skład małżeństwa")]
     [ExControls.ColumnWidth(450)]
-    public string OsobaFizyczna2IIP => this.Record?.OsobaFizyczna2?.TargetObject?.IdIIP?.A(true);
+    public string OsobaFizyczna2IIP => this.Record?.OsobaFizyczna2?.TargetObject?.IdIIP?.ResolveLocalId(true);
     [Browsable(true)]
     [ExControls.Visible(false)]
     [ExControls.DisplayIndex(12)]
@@ -116,7 +116,7 @@ namespace Cadastre
     [DisplayName("ADRES ŻONY")]
     [Description("Adres żony")]
     [ExControls.ColumnWidth(200)]
-    public string AdresZony => ((EgibReferenceObject) this.Record?.OsobaFizyczna2?.TargetObject?.AdresZameldowania?.TargetObject)?.ToString();
+    public string AdresZony => ((EGB_AdresPodmiotuData) this.Record?.OsobaFizyczna2?.TargetObject?.AdresZameldowania?.TargetObject)?.ToString();
     [Browsable(true)]
     [ExControls.Visible(false)]
     [ExControls.DisplayIndex(23)]
@@ -124,7 +124,7 @@ namespace Cadastre
     [DisplayName("ADRES ŻONY (IIP)")]
     [Description("Identyfikator IIP adresu żony")]
     [ExControls.ColumnWidth(450)]
-    public string AdresZonyIIP => this.Record?.OsobaFizyczna2?.TargetObject?.AdresZameldowania?.TargetObject?.IdIIP?.A(true);
+    public string AdresZonyIIP => this.Record?.OsobaFizyczna2?.TargetObject?.AdresZameldowania?.TargetObject?.IdIIP?.ResolveLocalId(true);
     [Browsable(true)]
     [ExControls.Visible(false)]
     [ExControls.DisplayIndex(24)]
@@ -179,7 +179,7 @@ namespace Cadastre
     [DisplayName("ADRES KORES ŻONY")]
     [Description("Adres do korespondencji żony")]
     [ExControls.ColumnWidth(200)]
-    public string AdresKorespondencyjnyZony => ((EgibReferenceObject) this.Record?.OsobaFizyczna2?.TargetObject?.AdresStalegoPobytu?.TargetObject)?.ToString();
+    public string AdresKorespondencyjnyZony => ((EGB_AdresPodmiotuData) this.Record?.OsobaFizyczna2?.TargetObject?.AdresStalegoPobytu?.TargetObject)?.ToString();
     [Browsable(true)]
     [ExControls.Visible(false)]
     [ExControls.DisplayIndex(31)]
@@ -187,7 +187,7 @@ namespace Cadastre
     [DisplayName("ADRES KORES ŻONY (IIP)")]
     [Description("Identyfikator IIP adresu do korespondencji żony")]
     [ExControls.ColumnWidth(450)]
-    public string AdresKorespondencyjnyZonyIIP => this.Record?.OsobaFizyczna2?.TargetObject?.AdresStalegoPobytu?.TargetObject?.IdIIP?.A(true);
+    public string AdresKorespondencyjnyZonyIIP => this.Record?.OsobaFizyczna2?.TargetObject?.AdresStalegoPobytu?.TargetObject?.IdIIP?.ResolveLocalId(true);
     [Browsable(true)]
     [ExControls.Visible(false)]
     [ExControls.DisplayIndex(32)]
@@ -246,7 +246,7 @@ namespace Cadastre
     [DisplayName("MĄŻ")]
     [Description("Osoba fizyczna płci męskiej, wchodząca w skład małżeństwa")]
     [ExControls.ColumnWidth(200)]
-    public string OsobaFizyczna3 => this.A<GMLLib2.EGiB.EGB_Malzenstwo, GMLLib2.EGiB.EGB_OsobaFizyczna>(this.Record?.OsobaFizyczna3);
+    public string OsobaFizyczna3 => this.DescribeReference<GMLLib2.EGiB.EGB_Malzenstwo, GMLLib2.EGiB.EGB_OsobaFizyczna>(this.Record?.OsobaFizyczna3);
     [Browsable(true)]
     [ExControls.Visible(false)]
     [ExControls.DisplayIndex(39)]
@@ -254,7 +254,7 @@ namespace Cadastre
     [DisplayName("MĄŻ (IIP)")]
     [Description("Identyfikator IIP osoby fizycznej płci męskiej, wchodzącej w skład małżeństwa")]
     [ExControls.ColumnWidth(450)]
-    public string OsobaFizyczna3IIP => this.Record?.OsobaFizyczna3?.TargetObject?.IdIIP?.A(true);
+    public string OsobaFizyczna3IIP => this.Record?.OsobaFizyczna3?.TargetObject?.IdIIP?.ResolveLocalId(true);
     [Browsable(true)]
     [ExControls.Visible(false)]
     [ExControls.DisplayIndex(40)]
@@ -325,7 +325,7 @@ namespace Cadastre
     [DisplayName("ADRES MĘŻA")]
     [Description("Adres męża")]
     [ExControls.ColumnWidth(200)]
-    public string AdresMeza => ((EgibReferenceObject) this.Record?.OsobaFizyczna3?.TargetObject?.AdresZameldowania?.TargetObject)?.ToString();
+    public string AdresMeza => ((EGB_AdresPodmiotuData) this.Record?.OsobaFizyczna3?.TargetObject?.AdresZameldowania?.TargetObject)?.ToString();
     [Browsable(true)]
     [ExControls.Visible(false)]
     [ExControls.DisplayIndex(51)]
@@ -333,7 +333,7 @@ namespace Cadastre
     [DisplayName("ADRES MĘŻA (IIP)")]
     [Description("Identyfikator IIP adresu męża")]
     [ExControls.ColumnWidth(450)]
-    public string AdresMezaIIP => this.Record?.OsobaFizyczna3?.TargetObject?.AdresZameldowania?.TargetObject?.IdIIP?.A(true);
+    public string AdresMezaIIP => this.Record?.OsobaFizyczna3?.TargetObject?.AdresZameldowania?.TargetObject?.IdIIP?.ResolveLocalId(true);
     [Browsable(true)]
     [ExControls.Visible(false)]
     [ExControls.DisplayIndex(52)]
@@ -388,7 +388,7 @@ namespace Cadastre
     [DisplayName("ADRES KORES MĘŻA")]
     [Description("Adres do korespondencji męża")]
     [ExControls.ColumnWidth(200)]
-    public string AdresKorespondencyjnyMeza => ((EgibReferenceObject) this.Record?.OsobaFizyczna3?.TargetObject?.AdresStalegoPobytu?.TargetObject)?.ToString();
+    public string AdresKorespondencyjnyMeza => ((EGB_AdresPodmiotuData) this.Record?.OsobaFizyczna3?.TargetObject?.AdresStalegoPobytu?.TargetObject)?.ToString();
     [Browsable(true)]
     [ExControls.Visible(false)]
     [ExControls.DisplayIndex(59)]
@@ -396,7 +396,7 @@ namespace Cadastre
     [DisplayName("ADRES KORES MĘŻA (IIP)")]
     [Description("Identyfikator IIP adresu do korespondencji męża")]
     [ExControls.ColumnWidth(450)]
-    public string AdresKorespondencyjnyMezaIIP => this.Record?.OsobaFizyczna3?.TargetObject?.AdresStalegoPobytu?.TargetObject?.IdIIP?.A(true);
+    public string AdresKorespondencyjnyMezaIIP => this.Record?.OsobaFizyczna3?.TargetObject?.AdresStalegoPobytu?.TargetObject?.IdIIP?.ResolveLocalId(true);
     [Browsable(true)]
     [ExControls.Visible(false)]
     [ExControls.DisplayIndex(60)]

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using GMLLib2.EGiB;
 using ExControls;
-using GMLFix;
 using App.DataBrowser;
 using App.Resources;
 
@@ -99,7 +98,7 @@ namespace Cadastre
             }
         }
         /// <summary>
-        /// The IIP identifier is rendered through ToGUID(true). It is null when the subject or its
+        /// The IIP identifier is rendered through ResolveLocalId(true). It is null when the subject or its
         /// identifier is missing.
         /// </summary>
         [Browsable(true)]
@@ -107,7 +106,7 @@ namespace Cadastre
         [DisplayIndex(11), Category("Referencje"), DisplayName("PODMIOT (IIP)")]
         [Description("Identyfikator IIP podmiotu")]
         [ColumnWidth(450)]
-        public string PodmiotUdzialuWlasnosciIIP => cew?.PodmiotUdzialuWlasnosci?.TargetObject?.IdIIP?.ToGUID(true);
+        public string PodmiotUdzialuWlasnosciIIP => cew?.PodmiotUdzialuWlasnosci?.TargetObject?.IdIIP?.ResolveLocalId(true);
         [Browsable(true)]
         [Visible(false)]
         [DisplayIndex(12), Category("Referencje"), DisplayName("PODMIOT (SKŁADOWE)")]
@@ -167,11 +166,11 @@ namespace Cadastre
                 // The type checks pick the prefix, so a new unit kind needs its own branch here or
                 // the column shows null.
                 if (cew.PrzedmiotUdzialuWlasnosci?.TargetObject is EGB_JednostkaRejestrowaGruntow)
-                    return StringTable.LandRegistrationUnitPrefix() + DescribeRegistrationUnit<EGB_UdzialWeWlasnosci, EGB_JednostkaRejestrowa>(cew.PrzedmiotUdzialuWlasnosci);
+                    return StringTable.LandRegistrationUnitPrefix() + DescribeReference<EGB_UdzialWeWlasnosci, EGB_JednostkaRejestrowa>(cew.PrzedmiotUdzialuWlasnosci);
                 else if (cew.PrzedmiotUdzialuWlasnosci?.TargetObject is EGB_JednostkaRejestrowaBudynkow)
-                    return StringTable.BuildingRegistrationUnitPrefix() + DescribeRegistrationUnit<EGB_UdzialWeWlasnosci, EGB_JednostkaRejestrowa>(cew.PrzedmiotUdzialuWlasnosci);
+                    return StringTable.BuildingRegistrationUnitPrefix() + DescribeReference<EGB_UdzialWeWlasnosci, EGB_JednostkaRejestrowa>(cew.PrzedmiotUdzialuWlasnosci);
                 else if (cew.PrzedmiotUdzialuWlasnosci?.TargetObject is EGB_JednostkaRejestrowaLokali)
-                    return StringTable.PremisesRegistrationUnitPrefix() + DescribeRegistrationUnit<EGB_UdzialWeWlasnosci, EGB_JednostkaRejestrowa>(cew.PrzedmiotUdzialuWlasnosci);
+                    return StringTable.PremisesRegistrationUnitPrefix() + DescribeReference<EGB_UdzialWeWlasnosci, EGB_JednostkaRejestrowa>(cew.PrzedmiotUdzialuWlasnosci);
                 return null;
             }
         }
@@ -184,7 +183,7 @@ namespace Cadastre
         [DisplayIndex(14), Category("Referencje"), DisplayName("PRZEDMIOT (IIP)")]
         [Description("Identyfikator IIP przedmiotu")]
         [ColumnWidth(450)]
-        public string PrzedmiotUdzialuWlasnosciIIP => cew?.PrzedmiotUdzialuWlasnosci?.TargetObject?.IdIIP?.ToGUID(true);
+        public string PrzedmiotUdzialuWlasnosciIIP => cew?.PrzedmiotUdzialuWlasnosci?.TargetObject?.IdIIP?.ResolveLocalId(true);
         [Browsable(true)]
         [DisplayIndex(17), Category("Atrybuty"), DisplayName("UDZIAŁ")]
         [Description("Udział we własności")]

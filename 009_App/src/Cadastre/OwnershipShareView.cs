@@ -49,9 +49,9 @@ namespace Cadastre
                if (AppSettings.Default.Raporty_AdreswNazwiePodmiotu)
                {
                   if (fiz.AdresStalegoPobytu?.TargetObject != null)
-                     opis += StringTable.StringAt1123() + ((EgibReferenceObject)fiz.AdresStalegoPobytu.TargetObject).ToString()?.Trim();
+                     opis += StringTable.StringAt1123() + ((EGB_AdresPodmiotuData)fiz.AdresStalegoPobytu.TargetObject).ToString()?.Trim();
                   else if (AppSettings.Default.Raporty_AdreswNazwiePodmiotu && fiz.AdresZameldowania?.TargetObject != null)
-                     opis += StringTable.StringAt1123() + ((EgibReferenceObject)fiz.AdresZameldowania.TargetObject).ToString()?.Trim();
+                     opis += StringTable.StringAt1123() + ((EGB_AdresPodmiotuData)fiz.AdresZameldowania.TargetObject).ToString()?.Trim();
                }
                return opis;
             }
@@ -61,7 +61,7 @@ namespace Cadastre
             {
                string opis = string.Format(StringTable.azn(), (InstitutionView)inst);
                if (AppSettings.Default.Raporty_AdreswNazwiePodmiotu && inst.AdresSiedziby?.TargetObject != null)
-                  opis += StringTable.StringAt1123() + ((EgibReferenceObject)inst.AdresSiedziby.TargetObject).ToString()?.Trim();
+                  opis += StringTable.StringAt1123() + ((EGB_AdresPodmiotuData)inst.AdresSiedziby.TargetObject).ToString()?.Trim();
                return opis;
             }
 
@@ -70,7 +70,7 @@ namespace Cadastre
             {
                string opis = string.Format(StringTable.azO(), (GroupEntityRow)podmg);
                if (AppSettings.Default.Raporty_AdreswNazwiePodmiotu && podmg.AdresSiedziby?.TargetObject != null)
-                  opis += StringTable.StringAt1123() + ((EgibReferenceObject)podmg.AdresSiedziby.TargetObject).ToString()?.Trim();
+                  opis += StringTable.StringAt1123() + ((EGB_AdresPodmiotuData)podmg.AdresSiedziby.TargetObject).ToString()?.Trim();
                return opis;
             }
 
@@ -81,7 +81,7 @@ namespace Cadastre
                // A land community has no address of its own. The seat address of its managing
                // company is used, and every link in that chain may be missing.
                if (AppSettings.Default.Raporty_AdreswNazwiePodmiotu && wspgr.SpolkaZarzadajaca?.TargetObject?.AdresSiedziby?.TargetObject != null)
-                  opis += StringTable.StringAt1123() + ((EgibReferenceObject)wspgr.SpolkaZarzadajaca.TargetObject.AdresSiedziby.TargetObject).ToString()?.Trim();
+                  opis += StringTable.StringAt1123() + ((EGB_AdresPodmiotuData)wspgr.SpolkaZarzadajaca.TargetObject.AdresSiedziby.TargetObject).ToString()?.Trim();
                return opis;
             }
 
@@ -97,14 +97,14 @@ namespace Cadastre
                // registered address. Both are trimmed so that the duplicate test below compares
                // the text as displayed.
                if (fiz1 != null && AppSettings.Default.Raporty_AdreswNazwiePodmiotu && fiz1.AdresStalegoPobytu?.TargetObject != null)
-                  adr1 = ((EgibReferenceObject)fiz1.AdresStalegoPobytu.TargetObject).ToString()?.Trim();
+                  adr1 = ((EGB_AdresPodmiotuData)fiz1.AdresStalegoPobytu.TargetObject).ToString()?.Trim();
                else if (fiz1 != null && AppSettings.Default.Raporty_AdreswNazwiePodmiotu && fiz1.AdresZameldowania?.TargetObject != null)
-                  adr1 = ((EgibReferenceObject)fiz1.AdresZameldowania.TargetObject).ToString()?.Trim();
+                  adr1 = ((EGB_AdresPodmiotuData)fiz1.AdresZameldowania.TargetObject).ToString()?.Trim();
 
                if (fiz2 != null && AppSettings.Default.Raporty_AdreswNazwiePodmiotu && fiz2.AdresStalegoPobytu?.TargetObject != null)
-                  adr2 = ((EgibReferenceObject)fiz2.AdresStalegoPobytu.TargetObject).ToString()?.Trim();
+                  adr2 = ((EGB_AdresPodmiotuData)fiz2.AdresStalegoPobytu.TargetObject).ToString()?.Trim();
                else if (fiz2 != null && AppSettings.Default.Raporty_AdreswNazwiePodmiotu && fiz2.AdresZameldowania?.TargetObject != null)
-                  adr2 = ((EgibReferenceObject)fiz2.AdresZameldowania.TargetObject).ToString()?.Trim();
+                  adr2 = ((EGB_AdresPodmiotuData)fiz2.AdresZameldowania.TargetObject).ToString()?.Trim();
 
                if (!string.IsNullOrEmpty(adr1))
                   opis += StringTable.StringAt1123() + adr1;
@@ -133,9 +133,9 @@ namespace Cadastre
       {
          get
          {
-            // The IIP identifier is formatted by the identifier's own A method. A null anywhere
+            // The IIP identifier is formatted by the identifier's own ResolveLocalId method. A null anywhere
             // along the chain gives null.
-            return OwnershipShare?.PodmiotUdzialuWeWladaniu?.TargetObject?.IdIIP?.A(true);
+            return OwnershipShare?.PodmiotUdzialuWeWladaniu?.TargetObject?.IdIIP?.ResolveLocalId(true);
          }
       }
 
@@ -197,11 +197,11 @@ namespace Cadastre
             // The prefix string tells land, building and premises units apart. The number itself
             // is formatted the same way for all three by the shared helper.
             if (OwnershipShare.PrzedmiotUdzialuWladania?.TargetObject is EGB_JednostkaRejestrowaGruntow)
-               return StringTable.azr() + A<EGB_UdzialWeWladaniu, EGB_JednostkaRejestrowa>(OwnershipShare.PrzedmiotUdzialuWladania);
+               return StringTable.azr() + DescribeReference<EGB_UdzialWeWladaniu, EGB_JednostkaRejestrowa>(OwnershipShare.PrzedmiotUdzialuWladania);
             else if (OwnershipShare.PrzedmiotUdzialuWladania?.TargetObject is EGB_JednostkaRejestrowaBudynkow)
-               return StringTable.azS() + A<EGB_UdzialWeWladaniu, EGB_JednostkaRejestrowa>(OwnershipShare.PrzedmiotUdzialuWladania);
+               return StringTable.azS() + DescribeReference<EGB_UdzialWeWladaniu, EGB_JednostkaRejestrowa>(OwnershipShare.PrzedmiotUdzialuWladania);
             else if (OwnershipShare.PrzedmiotUdzialuWladania?.TargetObject is EGB_JednostkaRejestrowaLokali)
-               return StringTable.azs() + A<EGB_UdzialWeWladaniu, EGB_JednostkaRejestrowa>(OwnershipShare.PrzedmiotUdzialuWladania);
+               return StringTable.azs() + DescribeReference<EGB_UdzialWeWladaniu, EGB_JednostkaRejestrowa>(OwnershipShare.PrzedmiotUdzialuWladania);
             else
                return null;
          }
@@ -219,9 +219,28 @@ namespace Cadastre
       {
          get
          {
-            return OwnershipShare?.PrzedmiotUdzialuWladania?.TargetObject?.IdIIP?.A(true);
+            return OwnershipShare?.PrzedmiotUdzialuWladania?.TargetObject?.IdIIP?.ResolveLocalId(true);
          }
       }
+
+
+      [Browsable(true)]
+      [A.DisplayIndex((byte)0x0F)]
+      [Category("Referencje")]
+      [DisplayName(@"NIERUCHOMOŚCI")]
+      [Description("Działki, budynki i lokale dla jednostki rejestrowej")]
+      [A.ColumnWidth(220)]
+      [A.Multiline(true)]
+      public string Nieruchomosci => OwnershipRight.DescribeRealEstate(OwnershipShare?.PrzedmiotUdzialuWladania?.TargetObject);
+
+
+      [Browsable(true)]
+      [A.DisplayIndex((byte)0x10)]
+      [Category("Atrybuty")]
+      [DisplayName(@"RODZAJ WŁADANIA")]
+      [Description("Rodzaj władania")]
+      [A.ColumnWidth(100)]
+      public string RodzajWladania => App.Geometry.LabelAttribute.GetLabel(OwnershipShare?.RodzajWladania);
 
 
       [Browsable(true)]
@@ -340,7 +359,7 @@ namespace Cadastre
          {
             // The cast uses the address's reference-object ToString, the same text used inside the
             // owner description.
-            return ((EgibReferenceObject)GetSubjectAddress())?.ToString();
+            return ((EGB_AdresPodmiotuData)GetSubjectAddress())?.ToString();
          }
       }
 
@@ -471,7 +490,7 @@ namespace Cadastre
       {
          get
          {
-            return ((EgibReferenceObject)GetCorrespondenceAddress())?.ToString();
+            return ((EGB_AdresPodmiotuData)GetCorrespondenceAddress())?.ToString();
          }
       }
 

@@ -94,7 +94,7 @@ namespace Cadastre
         public string InformacjaOSmierci => Person?.InformacjaOSmierci;
 
         /// <summary>
-        /// The registered address, rendered as one string through A. The columns below split the
+        /// The registered address, rendered as one string through DescribeReference. The columns below split the
         /// same address into its parts.
         /// </summary>
         [Browsable(true)]
@@ -103,7 +103,7 @@ namespace Cadastre
         [DisplayName("ADRES")]
         [Description("Adres zameldowania")]
         [ColumnWidth(200)]
-        public string AdresZameldowania => A<EGB_OsobaFizyczna, EGB_AdresPodmiotu>(Person?.AdresZameldowania);
+        public string AdresZameldowania => DescribeReference<EGB_OsobaFizyczna, EGB_AdresPodmiotu>(Person?.AdresZameldowania);
 
         [Browsable(true)]
         [Visible(false)]
@@ -112,7 +112,7 @@ namespace Cadastre
         [DisplayName("ADRES (IIP)")]
         [Description("Identyfikator IIP adresu zameldowania")]
         [ColumnWidth(450)]
-        public string AdresZameldowaniaIIP => Person?.AdresZameldowania?.TargetObject?.IdIIP?.A(true);
+        public string AdresZameldowaniaIIP => Person?.AdresZameldowania?.TargetObject?.IdIIP?.ResolveLocalId(true);
 
 
         [Browsable(true)]
@@ -179,7 +179,7 @@ namespace Cadastre
         [DisplayName("ADRES KORES")]
         [Description("Adres stałego pobytu osoby fizycznej")]
         [ColumnWidth(200)]
-        public string AdresStalegoPobytu => A<EGB_OsobaFizyczna, EGB_AdresPodmiotu>(Person?.AdresStalegoPobytu);
+        public string AdresStalegoPobytu => DescribeReference<EGB_OsobaFizyczna, EGB_AdresPodmiotu>(Person?.AdresStalegoPobytu);
 
         [Browsable(true)]
         [Visible(false)]
@@ -188,7 +188,7 @@ namespace Cadastre
         [DisplayName("ADRES KORES (IIP)")]
         [Description("Identyfikator IIP adresu stałego pobytu")]
         [ColumnWidth(450)]
-        public string AdresStalegoPobytuIIP => Person?.AdresStalegoPobytu?.TargetObject?.IdIIP?.A(true);
+        public string AdresStalegoPobytuIIP => Person?.AdresStalegoPobytu?.TargetObject?.IdIIP?.ResolveLocalId(true);
 
         [Browsable(true)]
         [Visible(false)]

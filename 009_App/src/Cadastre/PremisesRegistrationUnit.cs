@@ -56,6 +56,10 @@ namespace Cadastre
                 return retVal;
             }
         }
+        [Browsable(true),DisplayIndex(15),Category("Atrybuty"),DisplayName("GRUPA REJESTROWA")]
+        [Description("Grupa rejestrowa jednostki rejestrowej lokali")]
+        [ColumnWidth(120)]
+        public string GrupaRejestrowa => App.Geometry.LabelAttribute.GetLabel(RegistrationUnit?.GrupaRejestrowa);
         #endregion "Atrybuty"
 
         #region "Referencje"
@@ -78,7 +82,7 @@ namespace Cadastre
         [Browsable(true), Visible(false), DisplayIndex(19), Category("Referencje"), DisplayName("LOKALE (IIP)")]
         [Description("Identyfikatory IIP lokali w jednostce rejestrowej lokali")]
         [ColumnWidth(450), Multiline]
-        public string PremisesIipIds => Helpers.JoinNonEmpty(StringTable.CachedString18(), RegistrationUnit.IncomingReferences.OfType<EGB_LokalSamodzielny>()?.Select(k => k?.IdIIP?.ToIipString(true)));
+        public string PremisesIipIds => Helpers.JoinNonEmpty(StringTable.CachedString18(), RegistrationUnit.IncomingReferences.OfType<EGB_LokalSamodzielny>()?.Select(k => k?.IdIIP?.ResolveLocalId(true)));
         [Browsable(true),DisplayIndex(20),Category("Referencje"),DisplayName("UDZIAŁY WŁASNOŚCI")]
         [Description("Udziały we własności jednostki rejestrowej lokali")]
         [ColumnWidth(400), Multiline]
@@ -86,7 +90,7 @@ namespace Cadastre
         [Browsable(true), Visible(false), DisplayIndex(21), Category("Referencje"), DisplayName("UDZIAŁY WŁASNOŚCI (IIP)")]
         [Description("Identyfikatory IIP udziałów we własności jednostki rejestrowej lokali")]
         [ColumnWidth(450), Multiline]
-        public string UdzialyWlasnosciIIP => Helpers.JoinNonEmpty(StringTable.CachedString18(), RegistrationUnit.IncomingReferences.OfType<EGB_UdzialWeWlasnosci>()?.Select(k => k?.IdIIP?.ToIipString(true)));
+        public string UdzialyWlasnosciIIP => Helpers.JoinNonEmpty(StringTable.CachedString18(), RegistrationUnit.IncomingReferences.OfType<EGB_UdzialWeWlasnosci>()?.Select(k => k?.IdIIP?.ResolveLocalId(true)));
         [Browsable(true), Visible(false), DisplayIndex(22), Category("Referencje"), DisplayName("UDZIAŁY WŁASNOŚCI (SKŁADOWE)")]
         [Description("Udziały we własności jednostki rejestrowej lokali (składowe)")]
         [ColumnWidth(2000), Multiline]
@@ -98,7 +102,7 @@ namespace Cadastre
         [Browsable(true), Visible(false), DisplayIndex(24), Category("Referencje"), DisplayName("UDZIAŁY WŁADANIA (IIP)")]
         [Description("Identyfikatory IIP udziałów we władaniu jednostki rejestrowej lokali")]
         [ColumnWidth(450), Multiline]
-        public string UdzialyWladaniaIIP => Helpers.JoinNonEmpty(StringTable.CachedString18(), RegistrationUnit.IncomingReferences.OfType<EGB_UdzialWeWladaniu>()?.Select(k => k?.IdIIP?.ToIipString(true)));
+        public string UdzialyWladaniaIIP => Helpers.JoinNonEmpty(StringTable.CachedString18(), RegistrationUnit.IncomingReferences.OfType<EGB_UdzialWeWladaniu>()?.Select(k => k?.IdIIP?.ResolveLocalId(true)));
         [Browsable(true), Visible(false), DisplayIndex(25), Category("Referencje"), DisplayName("UDZIAŁY WŁADANIA (SKŁADOWE)")]
         [Description("Udziały we władaniu jednostki rejestrowej lokali (składowe)")]
         [ColumnWidth(2000), Multiline]
@@ -106,11 +110,11 @@ namespace Cadastre
         [Browsable(true),DisplayIndex(26),Category("Referencje"),DisplayName("OBRĘB")]
         [Description("Obręb ewidencyjny związany z jednostką rejestrową lokali")]
         [ColumnWidth(180)]
-        public string LokalizacjaJRL => RezolwujReferencje(RegistrationUnit?.LokalizacjaJRL);
+        public string LokalizacjaJRL => DescribeReference(RegistrationUnit?.LokalizacjaJRL);
         [Browsable(true),Visible(false), DisplayIndex(27),Category("Referencje"),DisplayName("OBRĘB (IIP)")]
         [Description("Identyfikator IIP obrębu ewidencyjnego związanego z jednostką rejestrową lokali")]
         [ColumnWidth(450)]
-        public string LokalizacjaJRLIIP => Helpers.JoinNonEmpty(StringTable.CachedString18(), RegistrationUnit?.LokalizacjaJRL?.TargetObject?.IdIIP?.ToIipString(true));
+        public string LokalizacjaJRLIIP => Helpers.JoinNonEmpty(StringTable.CachedString18(), RegistrationUnit?.LokalizacjaJRL?.TargetObject?.IdIIP?.ResolveLocalId(true));
         [Browsable(true),DisplayIndex(28),Category("Referencje"),DisplayName("JEDNOSTKA EWIDENCYJNA")]
         [Description("Jednostka ewidencyjna, w której zlokalizowana jest jednostka rejestrowa lokali")]
         [ColumnWidth(200)]
@@ -172,7 +176,7 @@ namespace Cadastre
         /// One overload is needed for each reference target type, so each Select can pass a method
         /// group of the matching type.
         /// </summary>
-        string Ref2IIP(Reference<EGB_JednostkaRejestrowaLokali, EGB_JednostkaRejestrowaGruntow> jrg) => RezolwujReferencje(jrg);
-        string Ref2IIP(Reference<EGB_JednostkaRejestrowaLokali, EGB_Budynek> b) => RezolwujReferencje(b);
+        string Ref2IIP(Reference<EGB_JednostkaRejestrowaLokali, EGB_JednostkaRejestrowaGruntow> jrg) => DescribeReference(jrg);
+        string Ref2IIP(Reference<EGB_JednostkaRejestrowaLokali, EGB_Budynek> b) => DescribeReference(b);
     }
 }

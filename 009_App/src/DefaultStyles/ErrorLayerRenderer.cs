@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using App.DataBrowser;
-using GeoAPI.Geometries;
 using GMLRejestrGruntow2.Mapa.Style;
 using NetTopologySuite.Geometries;
 using SharpMap;
@@ -34,7 +33,7 @@ namespace DefaultStyles
 		{
 		}
 
-		public override void Render(MapViewport viewport, IGeometry geometry, Graphics graphics)
+		public override void Render(MapViewport viewport, Geometry geometry, Graphics graphics)
 		{
 			IPuntal puntal;
 			// Each of these loops runs at most once, because every body ends in return or break.
@@ -55,10 +54,10 @@ namespace DefaultStyles
 			// children drawn one by one; anything else falls through and draws nothing.
 			while ((polygonal = (geometry as IPolygonal)) == null)
 			{
-				IGeometryCollection collection = geometry as IGeometryCollection;
+				GeometryCollection collection = geometry as GeometryCollection;
 				if (collection != null)
 				{
-					foreach (IGeometry item in (IEnumerable<IGeometry>)collection.Geometries)
+					foreach (Geometry item in (IEnumerable<Geometry>)collection.Geometries)
 					{
 						// Each child gets the collection's UserData, overwriting its own, so its
 						// style lookup sees the parent's attributes.
@@ -83,16 +82,16 @@ namespace DefaultStyles
 			// style. Otherwise all four layers take the same colour.
 			if (!nullable.HasValue)
 			{
-				styleWarstwBlad.BLAD.A(styleWarstwBlad2.BLAD);
-				styleWarstwBlad.BLAD8010.A(styleWarstwBlad2.BLAD8010);
-				styleWarstwBlad.ZAKRES.A(styleWarstwBlad2.ZAKRES);
-				styleWarstwBlad.PIKIETA.A(styleWarstwBlad2.PIKIETA);
+				styleWarstwBlad.BLAD.CopyColorsFrom(styleWarstwBlad2.BLAD);
+				styleWarstwBlad.BLAD8010.CopyColorsFrom(styleWarstwBlad2.BLAD8010);
+				styleWarstwBlad.ZAKRES.CopyColorsFrom(styleWarstwBlad2.ZAKRES);
+				styleWarstwBlad.PIKIETA.CopyColorsFrom(styleWarstwBlad2.PIKIETA);
 				return;
 			}
-			styleWarstwBlad.BLAD.A(fje.Value);
-			styleWarstwBlad.BLAD8010.A(fje.Value);
-			styleWarstwBlad.ZAKRES.A(fje.Value);
-			styleWarstwBlad.PIKIETA.A(fje.Value);
+			styleWarstwBlad.BLAD.ApplyColor(fje.Value);
+			styleWarstwBlad.BLAD8010.ApplyColor(fje.Value);
+			styleWarstwBlad.ZAKRES.ApplyColor(fje.Value);
+			styleWarstwBlad.PIKIETA.ApplyColor(fje.Value);
 		}
 	}
 }

@@ -6,49 +6,48 @@ namespace DefaultStyles
 {
 	public class BrushLayer : StyleElement
 	{
-		public override SizeF Size { get => new SizeF(Diameter, Diameter); }
-		public override PointF[] Points { get => new PointF[] { Center }; }
+		public override PointF[] Points { get => new PointF[] { Offset }; }
 
 		public override void Draw(Graphics g2)
 		{
-			// Center is the middle of the dot, so the box starts half a diameter up and left:
-			// Center (10,10) with Diameter 4 gives a 4x4 box at (8,8).
-			g2.FillEllipse(Fill, Center.X - Diameter / 2, Center.Y - Diameter / 2, Diameter, Diameter);
+			// Offset is the middle of the dot, so the box starts half a size up and left:
+			// Offset (10,10) with Size 4 gives a 4x4 box at (8,8).
+			g2.FillEllipse(Brush, Offset.X - Size / 2, Offset.Y - Size / 2, Size, Size);
 		}
 
 		public override object Clone()
 		{
-			// Fill must be a SolidBrush or null here, because the cloned brush is cast to that
+			// Brush must be a SolidBrush or null here, because the cloned brush is cast to that
 			// type.
 			BrushLayer vpoint = new BrushLayer
 			{
-				Fill = (SolidBrush)Fill?.Clone(),
-				Diameter = Diameter,
-				Center = new PointF(Center.X, Center.Y)
+				Brush = (SolidBrush)Brush?.Clone(),
+				Size = Size,
+				Offset = new PointF(Offset.X, Offset.Y)
 			};
 
 			return vpoint;
 		}
 
-		public Brush Fill = new SolidBrush(Color.Black);
-		public float Diameter = 1;
-		public PointF Center = new PointF(0, 0);
+		public Brush Brush = new SolidBrush(Color.Black);
+		public float Size = 1;
+		public PointF Offset = new PointF(0, 0);
 	}
 	public class PenLayer : StyleElement
 	{
-		public override SizeF Size { get => this.GetSize(Vertices); }
-		public override PointF[] Points { get => Vertices; }
+		public SizeF Size { get => this.GetSize(Vertices); }
+		public override PointF[] Points { get => Vertices; set => Vertices = value; }
 
 		public override void Draw(Graphics g2)
 		{
 			// Vertices must be set before drawing, because DrawLines rejects a null array.
-			g2.DrawLines(Outline, Vertices);
+			g2.DrawLines(Pen, Vertices);
 		}
 		public override object Clone()
 		{
 			PenLayer vline = new PenLayer
 			{
-				Outline = (Pen)Outline?.Clone()
+				Pen = (Pen)Pen?.Clone()
 			};
 
 			// A null Vertices stays null in the copy. Otherwise each point goes into a new array,
@@ -63,7 +62,7 @@ namespace DefaultStyles
 			return vline;
 		}
 
-		public Pen Outline = new Pen(Color.Black, .18f);
+		public Pen Pen = new Pen(Color.Black, .18f);
 		public PointF[] Vertices = null;
 	}
 	public class OutlinedFillLayer : StyleElement
@@ -73,7 +72,7 @@ namespace DefaultStyles
 		public float Width;
 		public float Height;
 
-		public override SizeF Size { get => new SizeF(Width, Height); }
+		public SizeF Size { get => new SizeF(Width, Height); }
 		/// <summary>
 		/// These are the top-left and bottom-right corners: Left 2, Top 3, Width 4, Height 5 give
 		/// (2,3) and (6,8).
@@ -82,20 +81,20 @@ namespace DefaultStyles
 
 		public override void Draw(Graphics g2)
 		{
-			// The fill goes first so the outline stays visible on top. A null Fill or Outline
+			// The fill goes first so the outline stays visible on top. A null Brush or Pen
 			// skips that part.
-			if (Fill != null)
-				g2.FillRectangle(Fill, Left, Top, Width, Height);
-			if (Outline != null)
-				g2.DrawRectangle(Outline, Left, Top, Width, Height);
+			if (Brush != null)
+				g2.FillRectangle(Brush, Left, Top, Width, Height);
+			if (Pen != null)
+				g2.DrawRectangle(Pen, Left, Top, Width, Height);
 		}
 
 		public override object Clone()
 		{
 			OutlinedFillLayer vimage = new OutlinedFillLayer
 			{
-				Outline = (Pen)Outline?.Clone(),
-				Fill = (SolidBrush)Fill?.Clone(),
+				Pen = (Pen)Pen?.Clone(),
+				Brush = (SolidBrush)Brush?.Clone(),
 				Left = Left,
 				Top = Top,
 				Width = Width,
@@ -105,8 +104,8 @@ namespace DefaultStyles
 			return vimage;
 		}
 
-		public Pen Outline = new Pen(Color.Black, .18f);
-		public Brush Fill = null;
+		public Pen Pen = new Pen(Color.Black, .18f);
+		public Brush Brush = null;
 	}
 	public class CircleSymbol : StyleElement
 	{
@@ -115,23 +114,23 @@ namespace DefaultStyles
 		public float Width;
 		public float Height;
 
-		public override SizeF Size { get => new SizeF(Width, Height); }
+		public SizeF Size { get => new SizeF(Width, Height); }
 		public override PointF[] Points { get => new PointF[] { new PointF(Left, Top), new PointF(Left + Width, Top + Height) }; }
 
 		public override void Draw(Graphics g2)
 		{
-			if (Fill != null)
-				g2.FillEllipse(Fill, Left, Top, Width, Height);
-			if (Outline != null)
-				g2.DrawEllipse(Outline, Left, Top, Width, Height);
+			if (Brush != null)
+				g2.FillEllipse(Brush, Left, Top, Width, Height);
+			if (Pen != null)
+				g2.DrawEllipse(Pen, Left, Top, Width, Height);
 		}
 
 		public override object Clone()
 		{
 			CircleSymbol vbuffer = new CircleSymbol
 			{
-				Outline = (Pen)Outline?.Clone(),
-				Fill = (SolidBrush)Fill?.Clone(),
+				Pen = (Pen)Pen?.Clone(),
+				Brush = (SolidBrush)Brush?.Clone(),
 				Left = Left,
 				Top = Top,
 				Width = Width,
@@ -141,8 +140,8 @@ namespace DefaultStyles
 			return vbuffer;
 		}
 
-		public Pen Outline = new Pen(Color.Black, .18f);
-		public Brush Fill = null;
+		public Pen Pen = new Pen(Color.Black, .18f);
+		public Brush Brush = null;
 	}
 }
 
@@ -150,25 +149,25 @@ namespace DxfShapes
 {
 	public class ComplexOutlineLayer : StyleElement
 	{
-		public override SizeF Size { get => this.GetSize(Vertices); }
+		public SizeF Size { get => this.GetSize(Vertices); }
 		/// <summary>
 		/// This is the live array, not a copy, so changing its points reshapes this polygon.
 		/// </summary>
-		public override PointF[] Points { get => Vertices; }
+		public override PointF[] Points { get => Vertices; set => Vertices = value; }
 
 		public override void Draw(Graphics g2)
 		{
-			if (Fill != null)
-				g2.FillPolygon(Fill, Vertices);
-			if (Outline != null)
-				g2.DrawPolygon(Outline, Vertices);
+			if (Brush != null)
+				g2.FillPolygon(Brush, Vertices);
+			if (Pen != null)
+				g2.DrawPolygon(Pen, Vertices);
 		}
 		public override object Clone()
 		{
 			ComplexOutlineLayer vpolygon = new ComplexOutlineLayer
 			{
-				Outline = (Pen)Outline?.Clone(),
-				Fill = (SolidBrush)Fill?.Clone()
+				Pen = (Pen)Pen?.Clone(),
+				Brush = (SolidBrush)Brush?.Clone()
 			};
 
 			if (Vertices != null)
@@ -181,8 +180,8 @@ namespace DxfShapes
 			return vpolygon;
 		}
 
-		public Pen Outline = new Pen(Color.Black, .18f);
-		public Brush Fill = null;
+		public Pen Pen = new Pen(Color.Black, .18f);
+		public Brush Brush = null;
 		public PointF[] Vertices = null;
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using netDxf;
 using netDxf.Entities;
 using netDxf.Tables;
@@ -41,6 +42,15 @@ namespace DxfShapes
             this.Top = f.Top;
             this.Width = f.Width;
             this.Height = f.Height;
+        }
+
+        /// <summary>
+        /// The box as a closed polyline through its four corners.
+        /// </summary>
+        internal override EntityObject ToEntity(netDxf.Vector2 insertion, double rotation, double scale)
+        {
+            var corners = new[] { new netDxf.Vector2(Left, Top), new netDxf.Vector2(Left + Width, Top), new netDxf.Vector2(Left + Width, Top + Height), new netDxf.Vector2(Left, Top + Height) };
+            return new LwPolyline(corners.Select(c => Place(c, insertion, rotation, scale)), true) { Layer = Layer, Linetype = Linetype, Lineweight = Lineweight };
         }
     }
 }

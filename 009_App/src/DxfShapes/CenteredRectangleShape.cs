@@ -43,5 +43,13 @@ namespace DxfShapes
             this.Width = (double)f.Width;
             this.Height = (double)f.Height;
         }
+
+        /// <summary>
+        /// The circle symbol as a circle of its width around the centre.
+        /// </summary>
+        internal override EntityObject ToEntity(netDxf.Vector2 insertion, double rotation, double scale)
+        {
+            return new Circle(Place(Center, insertion, rotation, scale), Width / 2 * scale) { Layer = Layer, Linetype = Linetype, Lineweight = Lineweight };
+        }
     }
 }

@@ -35,8 +35,13 @@ namespace DxfShapes
         internal PointShape(BrushLayer f)
         {
             this.Layer = DxfLayerStyle.GetLayer(f.Style);
-            this.Thickness = f.Thickness;
-            this.Origin = new netDxf.Vector2((double)f.Position.X, (double)f.Position.Y);
+            this.Thickness = f.Size;
+            this.Origin = new netDxf.Vector2((double)f.Offset.X, (double)f.Offset.Y);
+        }
+
+        internal override EntityObject ToEntity(netDxf.Vector2 insertion, double rotation, double scale)
+        {
+            return new netDxf.Entities.Point(Place(Origin, insertion, rotation, scale)) { Layer = Layer, Thickness = Thickness * scale };
         }
     }
 }

@@ -38,5 +38,13 @@ namespace DxfShapes
             // empty array, not null.
             this.Vertices = this.ToVectors(f.Points).ToArray();
         }
+
+        /// <summary>
+        /// The outline as a closed polyline through its vertices.
+        /// </summary>
+        internal override EntityObject ToEntity(netDxf.Vector2 insertion, double rotation, double scale)
+        {
+            return new LwPolyline(Vertices.Select(v => Place(v, insertion, rotation, scale)), true) { Layer = Layer, Linetype = Linetype, Lineweight = Lineweight };
+        }
     }
 }

@@ -38,13 +38,13 @@ namespace EgibReference
                 List<string> descriptions = new List<string>();
                 // Each list stays null when Address is null; the checks below skip null lists
                 // rather than adding nothing.
-                List<IconResources> premises = Address?.IncomingReferences
+                List<PremisesRow> premises = Address?.IncomingReferences
                     .OfType<RCN_Lokal>()
-                    .Select(l => (IconResources)l)
+                    .Select(l => (PremisesRow)l)
                     .ToList();
-                List<AppSettings> buildings = Address?.IncomingReferences
+                List<BuildingRow> buildings = Address?.IncomingReferences
                     .OfType<RCN_Budynek>()
-                    .Select(b => (AppSettings)b)
+                    .Select(b => (BuildingRow)b)
                     .ToList();
                 List<PlotRow> plots = Address?.IncomingReferences
                     .OfType<RCN_Dzialka>()

@@ -106,7 +106,7 @@ namespace EgibReference
                 string separator = StringTable.CachedString18();
                 List<string> identifiers = Document?.IncomingReferences
                     .OfType<RCN_Transakcja>()
-                    .Select(t => t?.IdIIP?.A(true))
+                    .Select(t => t?.IdIIP?.ResolveLocalId(true))
                     .ToList();
                 return Helpers.JoinNonEmpty(separator, identifiers);
             }

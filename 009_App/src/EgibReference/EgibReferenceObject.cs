@@ -27,7 +27,7 @@ namespace EgibReference {
     [Description("Obiekt aktualny/archiwlany")]
     [ColumnWidth(85)]
     public string Aktualny
-      => (FeatureMember is ArchivableObject
+      => (FeatureMember is Temporal.ITemporalObject
                              archivable
                        && !archivable.Aktualny)
          ? "ARCHIWALNY".t()

@@ -3,7 +3,7 @@ using App.Resources;
 using GMLLib2;
 using GMLLib2.EGiB;
 using GMLLib2.GML;
-using IndeksowaniePrzestrzenne;
+using SpatialIndexing;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
@@ -88,7 +88,7 @@ namespace EgibReference
         [Description("Identyfikatory IIP operatów")]
         [ExControls.ColumnWidth(450)]
         [ExControls.Multiline(true)]
-        public string OperatTechniczny1IIP => Helpers.JoinNonEmpty(StringTable.CachedString18(), change?.OperatTechniczny1?.Select(f => f?.TargetObject?.IdIIP.A(true)));
+        public string OperatTechniczny1IIP => Helpers.JoinNonEmpty(StringTable.CachedString18(), change?.OperatTechniczny1?.Select(f => f?.TargetObject?.IdIIP.ResolveLocalId(true)));
 
         /// <summary>
         /// Same pattern as the operat column, applied to the linked documents. Also virtual.
@@ -108,7 +108,7 @@ namespace EgibReference
         [Description("Identyfikatory IIP dokumentach")]
         [ExControls.ColumnWidth(450)]
         [ExControls.Multiline(true)]
-        public string Dokument1IIP => Helpers.JoinNonEmpty(StringTable.CachedString18(), change?.Dokument1?.Select(f => f?.TargetObject?.IdIIP.A(true)));
+        public string Dokument1IIP => Helpers.JoinNonEmpty(StringTable.CachedString18(), change?.Dokument1?.Select(f => f?.TargetObject?.IdIIP.ResolveLocalId(true)));
 
         /// <summary>
         /// Read through the FeatureMember override rather than the typed field. A null or
@@ -278,6 +278,14 @@ namespace EgibReference
         public string SygnaturaDokumentu => document?.SygnaturaDokumentu;
 
         [Browsable(true)]
+        [ExControls.DisplayIndex(11)]
+        [System.ComponentModel.Category("Atrybuty")]
+        [DisplayName("RODZAJ")]
+        [Description("Rodzaj dokumentu")]
+        [ExControls.ColumnWidth(150)]
+        public string RodzajDokumentu => App.Geometry.LabelAttribute.GetLabel(document?.RodzajDokumentu);
+
+        [Browsable(true)]
         [ExControls.DisplayIndex(13)]
         [System.ComponentModel.Category("Atrybuty")]
         [DisplayName("OZNACZENIE")]
@@ -348,7 +356,7 @@ namespace EgibReference
         [Description("Identyfikatory IIP załączników dokumentu")]
         [ExControls.ColumnWidth(450)]
         [ExControls.Multiline(true)]
-        public string ZalacznikDokumentuIIP => Helpers.JoinNonEmpty(StringTable.CachedString18(), document?.ZalacznikDokumentu?.Select(f => f?.TargetObject?.IdIIP.A(true)));
+        public string ZalacznikDokumentuIIP => Helpers.JoinNonEmpty(StringTable.CachedString18(), document?.ZalacznikDokumentu?.Select(f => f?.TargetObject?.IdIIP.ResolveLocalId(true)));
 
         [Browsable(true)]
         [ExControls.Visible(false)]

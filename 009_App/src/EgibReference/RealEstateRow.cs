@@ -92,7 +92,7 @@ namespace EgibReference
                 string separator = StringTable.CachedString18();
                 // Outgoing references from this property to plots; a missing list leaves the
                 // sequence null for the join helper.
-                IEnumerable<string> plots = RealEstate?.Dzialka?.Select(r => FormatReference<RCN_Nieruchomosc, RCN_Dzialka>(r));
+                IEnumerable<string> plots = RealEstate?.Dzialka?.Select(r => DescribeReference<RCN_Nieruchomosc, RCN_Dzialka>(r));
                 return Helpers.JoinNonEmpty(separator, plots);
             }
         }
@@ -109,7 +109,7 @@ namespace EgibReference
             get
             {
                 string separator = StringTable.CachedString18();
-                IEnumerable<string> buildings = RealEstate?.Budynek?.Select(r => FormatReference<RCN_Nieruchomosc, RCN_Budynek>(r));
+                IEnumerable<string> buildings = RealEstate?.Budynek?.Select(r => DescribeReference<RCN_Nieruchomosc, RCN_Budynek>(r));
                 return Helpers.JoinNonEmpty(separator, buildings);
             }
         }
@@ -126,7 +126,7 @@ namespace EgibReference
             get
             {
                 string separator = StringTable.CachedString18();
-                IEnumerable<string> premises = RealEstate?.Lokal?.Select(r => FormatReference<RCN_Nieruchomosc, RCN_Lokal>(r));
+                IEnumerable<string> premises = RealEstate?.Lokal?.Select(r => DescribeReference<RCN_Nieruchomosc, RCN_Lokal>(r));
                 return Helpers.JoinNonEmpty(separator, premises);
             }
         }
@@ -173,7 +173,7 @@ namespace EgibReference
                 string separator = StringTable.CachedString18();
                 List<string> identifiers = RealEstate?.IncomingReferences
                     .OfType<RCN_Transakcja>()
-                    .Select(t => t?.IdIIP?.A(true))
+                    .Select(t => t?.IdIIP?.ResolveLocalId(true))
                     .ToList();
                 return Helpers.JoinNonEmpty(separator, identifiers);
             }

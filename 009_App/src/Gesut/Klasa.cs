@@ -1,7 +1,7 @@
 using App.DataBrowser;
 using App.Resources;
 using GMLLib2.GESUT;
-using IndeksowaniePrzestrzenne;
+using SpatialIndexing;
 using System.ComponentModel;
 
 namespace Gesut

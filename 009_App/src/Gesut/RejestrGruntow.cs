@@ -60,7 +60,7 @@ namespace Gesut
         /// Elevation IIP.
         /// </summary>
         [Browsable(true), Visible(false), DisplayIndex(218), Category("Referencje"), DisplayName("RZĘDNA (IIP)"), Description("Identyfikator IIP rzędnej obiektu"), ColumnWidth(450), Multiline(true)]
-        public string RzednaIIP => string.Join(@"; ", (FeatureMember as GES_ObiektGESUT)?.RzednaObiektu?.Select(r => r?.TargetObject?.IdIIP?.Url(true)) ?? Enumerable.Empty<string>());
+        public string RzednaIIP => string.Join(@"; ", (FeatureMember as GES_ObiektGESUT)?.RzednaObiektu?.Select(r => r?.TargetObject?.IdIIP?.ResolveLocalId(true)) ?? Enumerable.Empty<string>());
     }
 
     #endregion
@@ -134,14 +134,14 @@ namespace EgibReference
         public string Current
         {
             // Only an explicit false in Aktualny shows the row as archived. The null-conditional
-            // makes the comparison lifted, so when FeatureMember is not an ArchivableObject (d is
+            // makes the comparison lifted, so when FeatureMember is not an ITemporalObject (d is
             // null), or Aktualny itself carries no value, "null == false" evaluates to false and
             // the row shows the current state. Rows without archiving data therefore default to
             // current rather than archived. Writing "!d.Aktualny" or "d?.Aktualny != true" would
             // change that default, and the first would also throw on objects that are not
             // archivable. The logic is kept identical to the RCN variant below so that both
             // registers show the same STAN column for the same data.
-            get { var d = FeatureMember as a.ArchivableObject; return d?.Aktualny == false ? CRes.esStanArchiwlany : CRes.esStanAktualny; }
+            get { var d = FeatureMember as Temporal.ITemporalObject; return d?.Aktualny == false ? CRes.esStanArchiwlany : CRes.esStanAktualny; }
         }
     }
 
@@ -158,11 +158,11 @@ namespace EgibReference
         public string Current
         {
             // This is the same rule as the GESUT reference object. Only Aktualny equal to false
-            // yields the archived text. A missing ArchivableObject or a missing Aktualny value
+            // yields the archived text. A missing ITemporalObject or a missing Aktualny value
             // falls through to the current text, because the lifted comparison with null is false.
             // The two getters have to change together, because both registers fill the STAN column
             // at display index 255 and should read the same for the same data.
-            get { var d = FeatureMember as a.ArchivableObject; return d?.Aktualny == false ? CRes.esStanArchiwlany : CRes.esStanAktualny; }
+            get { var d = FeatureMember as Temporal.ITemporalObject; return d?.Aktualny == false ? CRes.esStanArchiwlany : CRes.esStanAktualny; }
         }
     }
 

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
 using System.Windows.Forms;
-using SharpMap.UI.Tools;
 using ExControls;
 using DocumentFormat.OpenXml.Office.CustomUI;
 using System.Dynamic;

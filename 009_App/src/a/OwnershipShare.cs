@@ -7,13 +7,9 @@ using System.ComponentModel;
 
 using SharpMap;
 using SharpMap.Data;
-using SharpMap.Data.Providers;
-using SharpMap.Layers;
 
 using NetTopologySuite.Geometries;
 
-using GeoAPI.CoordinateSystems;
-using GeoAPI.CoordinateSystems.Transformations;
 using ProjNet.CoordinateSystems;
 using ProjNet.CoordinateSystems.Transformations;
 
@@ -99,8 +95,8 @@ namespace a
                 // Every link in the chain is null-conditional. A missing cew, reference, target
                 // object or IIP identifier gives null instead of throwing. The possession branch
                 // reaches the same data through Possession.OwnershipShare.
-                if (Ownership != null) return Ownership.cew?.PodmiotUdzialuWlasnosci?.TargetObject?.IdIIP?.A(true);
-                else if (Possession != null) return Possession.OwnershipShare?.PodmiotUdzialuWeWladaniu?.TargetObject?.IdIIP?.A(true);
+                if (Ownership != null) return Ownership.cew?.PodmiotUdzialuWlasnosci?.TargetObject?.IdIIP?.ResolveLocalId(true);
+                else if (Possession != null) return Possession.OwnershipShare?.PodmiotUdzialuWeWladaniu?.TargetObject?.IdIIP?.ResolveLocalId(true);
                 else return null;
             }
         }
@@ -151,8 +147,8 @@ namespace a
             {
                 // As with the subject IIP, any missing link in the chain yields an empty cell
                 // rather than an exception.
-                if (Ownership != null) return Ownership.cew?.PrzedmiotUdzialuWlasnosci?.TargetObject?.IdIIP?.A(true);
-                else if (Possession != null) return Possession.OwnershipShare?.PrzedmiotUdzialuWladania?.TargetObject?.IdIIP?.A(true);
+                if (Ownership != null) return Ownership.cew?.PrzedmiotUdzialuWlasnosci?.TargetObject?.IdIIP?.ResolveLocalId(true);
+                else if (Possession != null) return Possession.OwnershipShare?.PrzedmiotUdzialuWladania?.TargetObject?.IdIIP?.ResolveLocalId(true);
                 else return null;
             }
         }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using GeoAPI.Geometries;
+using NetTopologySuite.Geometries;
 using App.Resources;
 
 namespace App.DataBrowser
@@ -25,7 +25,7 @@ namespace App.DataBrowser
         /// Copy of the outline taken when geometry editing starts; non-null means the outline may
         /// have been changed on the map and must be restored on cancel.
         /// </summary>
-        IGeometry geomToEdit = null;
+        NetTopologySuite.Geometries.Geometry geomToEdit = null;
         /// <summary>
         /// Lista wszystkich identyfikatorów spotkań.
         /// </summary>

@@ -10,18 +10,17 @@ using System.Windows.Forms;
 
 using App.Resources;
 using ExControls;
-using GeoAPI.Geometries;
 using GMLLib2.v2_1_2.GMLGeometricPrimitives;
 using GMLLib2.v2_1_2.GMLGeometryAggregates;
 using GMLLib2.v2_1_2.GMLSimpleFeatureLite;
 using NetTopologySuite.Features;
 using NetTopologySuite.Geometries;
 using NetTopologySuite.Operation.Valid;
-using SharpMap.Layers;
 using uwt.lng;
 
 namespace App.DataBrowser
 {
+	using Point = System.Drawing.Point;
 	public partial class AttributeForm : Form
 	{
 		object domObject = null;
@@ -36,7 +35,7 @@ namespace App.DataBrowser
 		readonly HashSet<string> titleFields = new HashSet<string>() { RR.lng.c3, RR.lng.c2, RR.lng.c4, StringTable.StringAt1133()};
 		Dictionary<string, object[]> comboboxStandardItems = new Dictionary<string, object[]>();
 		bool hasChanges = false;
-		IGeometry fGeometry = null;
+		NetTopologySuite.Geometries.Geometry fGeometry = null;
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Button btnOk;
 		private System.Windows.Forms.Button btnCancellAll;

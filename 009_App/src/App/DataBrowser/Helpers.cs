@@ -8,7 +8,7 @@ using SharpMap.Data;
 
 namespace App.DataBrowser {
     internal static class Helpers {
-        internal static string JoinNonEmpty(string separator, string[] parts) {
+        internal static string JoinNonEmpty(this string separator, string[] parts) {
             if (parts == null || parts.Length == 0) {
                 return null;
             } else if (parts.Length == 1) {
@@ -26,7 +26,7 @@ namespace App.DataBrowser {
             }
         }
 
-        internal static string JoinNonEmpty<T>(string separator, IEnumerable<T> parts) {
+        internal static string JoinNonEmpty<T>(this string separator, IEnumerable<T> parts) {
             if (parts == null || parts.Count() == 0) {
                 return null;
             } else if (parts.Count() == 1) {
@@ -46,8 +46,14 @@ namespace App.DataBrowser {
             }
         }
 
-        public static string[] SplitIntoParts(this string text, char[] separators = null) {
-            if (separators == null) separators = new char[] { '.' };
+        /// <summary>
+        /// Text of the interface language; the program ships its texts in one language only, so
+        /// this is the text itself.
+        /// </summary>
+        public static string t(this string text) => text;
+
+        public static string[] SplitIntoParts(this string text, params char[] separators) {
+            if (separators == null || separators.Length == 0) separators = new char[] { '.' };
             // Always six slots, so callers can index up to 5 without a length check; empty or null
             // text gives six nulls.
             string[] result = new string[6];

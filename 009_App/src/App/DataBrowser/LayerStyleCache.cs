@@ -2,7 +2,6 @@ using netDxf;
 using netDxf.Entities;
 using GMLLib2;
 using Raporty;
-using GMLLib;
 using netDxf.Tables;
 using App.Resources;
 

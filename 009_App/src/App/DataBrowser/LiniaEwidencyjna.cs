@@ -210,7 +210,7 @@ namespace App.DataBrowser
 	/// </summary>
 	internal class BoundarySegment
 	{
-		internal List<GeoAPI.Geometries.IGeometry> Geometry { get => geometry; set => geometry = value; }
+		internal List<NetTopologySuite.Geometries.Geometry> Geometry { get => geometry; set => geometry = value; }
 		internal List<int> IdOdcinkow { get => segmentIds; set => segmentIds = value; }
 		internal Dictionary<int, (EGB_PunktGraniczny, EGB_PunktGraniczny)> OdcinkiPgr => segmentPoints;
 		/// <summary>
@@ -297,11 +297,11 @@ namespace App.DataBrowser
 		/// Null geometry, id and segment lists become empty lists so later merging can append
 		/// without checks; OdcinkiPgr is stored as given, including null.
 		/// </summary>
-		internal BoundarySegment(List<GeoAPI.Geometries.IGeometry> geometry, List<int> IdOdcinkow, int Lp, List<a.LineSegment> odcinki, EGB_DzialkaEwidencyjna DzialkaA, EGB_DzialkaEwidencyjna DzialkaB, Dictionary<int, (EGB_PunktGraniczny, EGB_PunktGraniczny)> OdcinkiPgr, List<SketchRecord> szkice = null, MeetingRecord spotkanie = null)
+		internal BoundarySegment(List<NetTopologySuite.Geometries.Geometry> geometry, List<int> IdOdcinkow, int Lp, List<a.LineSegment> odcinki, EGB_DzialkaEwidencyjna DzialkaA, EGB_DzialkaEwidencyjna DzialkaB, Dictionary<int, (EGB_PunktGraniczny, EGB_PunktGraniczny)> OdcinkiPgr, List<SketchRecord> szkice = null, MeetingRecord spotkanie = null)
 		{
 			if (geometry == null)
 			{
-				geometry = new List<GeoAPI.Geometries.IGeometry>();
+				geometry = new List<NetTopologySuite.Geometries.Geometry>();
 			}
 			Geometry = geometry;
 
@@ -341,9 +341,9 @@ namespace App.DataBrowser
 		/// Builds a single-segment boundary; each list starts with exactly one element and the
 		/// point pair is keyed by that segment id.
 		/// </summary>
-		internal BoundarySegment(GeoAPI.Geometries.IGeometry geometry, int IdOdcinka, int Lp, a.LineSegment odcinki, EGB_DzialkaEwidencyjna DzialkaA, EGB_DzialkaEwidencyjna DzialkaB, EGB_PunktGraniczny pgr_od, EGB_PunktGraniczny pgr_do, SketchRecord szkic = null, MeetingRecord spotkanie = null)
+		internal BoundarySegment(NetTopologySuite.Geometries.Geometry geometry, int IdOdcinka, int Lp, a.LineSegment odcinki, EGB_DzialkaEwidencyjna DzialkaA, EGB_DzialkaEwidencyjna DzialkaB, EGB_PunktGraniczny pgr_od, EGB_PunktGraniczny pgr_do, SketchRecord szkic = null, MeetingRecord spotkanie = null)
 		{
-			Geometry = new List<GeoAPI.Geometries.IGeometry> { geometry };
+			Geometry = new List<NetTopologySuite.Geometries.Geometry> { geometry };
 
 			IdOdcinkow = new List<int> { IdOdcinka };
 
@@ -381,7 +381,7 @@ namespace App.DataBrowser
 		/// One separator joins both Id and NrSzkicu, so both strings are built the same way.
 		/// </summary>
 		private readonly string separator = StringTable.StringAt1123();
-		private List<GeoAPI.Geometries.IGeometry> geometry;
+		private List<NetTopologySuite.Geometries.Geometry> geometry;
 		private List<int> segmentIds;
 		private Dictionary<int, (EGB_PunktGraniczny, EGB_PunktGraniczny)> segmentPoints = new Dictionary<int, (EGB_PunktGraniczny, EGB_PunktGraniczny)>();
 		private int ordinal;

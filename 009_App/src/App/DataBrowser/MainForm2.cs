@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using BruTile;
 using System.Drawing;
 using App.Resources;
 using System.Drawing.Drawing2D;

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Linq;
-using GeoAPI.Geometries;
+using NetTopologySuite.Geometries;
 using SharpMap;
 using SharpMap.Styles;
 using GMLLib2;
@@ -84,9 +84,9 @@ namespace App.DataBrowser
             AttributeName = App.Resources.StringTable.CachedString2();
             Rotation = label?.KatObrotu ?? 0d;
             Scale = label?.ParametrPrzeskalowania ?? 0d;
-            ApplyJustification((int)(label?.Justyfikacja ?? 0));
+            ApplyJustification((int)(label?.Justification ?? 0));
             Location = label?.Geometria != null ? new Coordinate(label.Geometria.Y, label.Geometria.X) : null;
-            Anchor = label?.Odnosnik != null ? new Coordinate(label.Odnosnik.Y, label.Odnosnik.X) : null;
+            Anchor = label?.Reference != null ? new Coordinate(label.Reference.Y, label.Reference.X) : null;
         }
         /// <summary>
         /// Codes 1 to 9 form a 3x3 grid read left to right within each row. Codes 1 to 3 are the

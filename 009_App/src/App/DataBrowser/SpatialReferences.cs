@@ -2,12 +2,9 @@ using App.Resources;
 using ProjNet.CoordinateSystems.Transformations;
 using ProjNet.CoordinateSystems;
 using SharpMap;
-using GeoAPI;
-using GeoAPI.CoordinateSystems;
 using SharpMap.CoordinateSystems;
 using SharpMap.Converters.WellKnownText;
-using GeoAPI.CoordinateSystems.Transformations;
-using GeoAPI.Geometries;
+using NetTopologySuite.Geometries;
 
 namespace App.DataBrowser
 {
@@ -20,14 +17,14 @@ namespace App.DataBrowser
         /// These static initializers run before the static constructor body, so every system exists
         /// before the services are registered.
         /// </summary>
-        internal static readonly ICoordinateSystem WebMercatorSystem = new ProjNet.CoordinateSystems.CoordinateSystemFactory().CreateFromWkt(StringTable.NJ());
-        internal static readonly ICoordinateSystem Wgs84System = new ProjNet.CoordinateSystems.CoordinateSystemFactory().CreateFromWkt(StringTable.Nj());
-        internal static readonly ICoordinateSystem Etrs89System = new ProjNet.CoordinateSystems.CoordinateSystemFactory().CreateFromWkt(StringTable.NK());
-        internal static readonly ICoordinateSystem Epsg2176System = new ProjNet.CoordinateSystems.CoordinateSystemFactory().CreateFromWkt(StringTable.Nk());
-        internal static readonly ICoordinateSystem Epsg2177System = new ProjNet.CoordinateSystems.CoordinateSystemFactory().CreateFromWkt(StringTable.NL());
-        internal static readonly ICoordinateSystem Epsg2178System = new ProjNet.CoordinateSystems.CoordinateSystemFactory().CreateFromWkt(StringTable.Nl());
-        internal static readonly ICoordinateSystem Epsg2179System = new ProjNet.CoordinateSystems.CoordinateSystemFactory().CreateFromWkt(StringTable.NM());
-        internal static readonly ICoordinateSystem Epsg2180System = new ProjNet.CoordinateSystems.CoordinateSystemFactory().CreateFromWkt(StringTable.Nm());
+        internal static readonly CoordinateSystem WebMercatorSystem = new ProjNet.CoordinateSystems.CoordinateSystemFactory().CreateFromWkt(StringTable.NJ());
+        internal static readonly CoordinateSystem Wgs84System = new ProjNet.CoordinateSystems.CoordinateSystemFactory().CreateFromWkt(StringTable.Nj());
+        internal static readonly CoordinateSystem Etrs89System = new ProjNet.CoordinateSystems.CoordinateSystemFactory().CreateFromWkt(StringTable.NK());
+        internal static readonly CoordinateSystem Epsg2176System = new ProjNet.CoordinateSystems.CoordinateSystemFactory().CreateFromWkt(StringTable.Nk());
+        internal static readonly CoordinateSystem Epsg2177System = new ProjNet.CoordinateSystems.CoordinateSystemFactory().CreateFromWkt(StringTable.NL());
+        internal static readonly CoordinateSystem Epsg2178System = new ProjNet.CoordinateSystems.CoordinateSystemFactory().CreateFromWkt(StringTable.Nl());
+        internal static readonly CoordinateSystem Epsg2179System = new ProjNet.CoordinateSystems.CoordinateSystemFactory().CreateFromWkt(StringTable.NM());
+        internal static readonly CoordinateSystem Epsg2180System = new ProjNet.CoordinateSystems.CoordinateSystemFactory().CreateFromWkt(StringTable.Nm());
 
         internal static readonly ProjNet.CoordinateSystems.CoordinateSystemFactory CoordinateSystemFactory;
         internal static readonly ProjNet.CoordinateSystems.Transformations.CoordinateTransformationFactory TransformationFactory;
@@ -130,7 +127,7 @@ namespace App.DataBrowser
         /// <summary>
         /// Only the eight SRIDs listed are known; any other gives null.
         /// </summary>
-        internal static ICoordinateSystem GetCoordinateSystem(int srid)
+        internal static CoordinateSystem GetCoordinateSystem(int srid)
         {
             switch (srid)
             {
@@ -161,8 +158,8 @@ namespace App.DataBrowser
         /// </summary>
         internal static ICoordinateTransformation CreateTransformation(int fromSrid, int toSrid)
         {
-            ICoordinateSystem from = GetCoordinateSystem(fromSrid);
-            ICoordinateSystem to = GetCoordinateSystem(toSrid);
+            CoordinateSystem from = GetCoordinateSystem(fromSrid);
+            CoordinateSystem to = GetCoordinateSystem(toSrid);
 
             if (from == null || to == null)
             {
@@ -174,7 +171,7 @@ namespace App.DataBrowser
             }
         }
 
-        internal static ICoordinateTransformation CreateTransformation(ICoordinateSystem from, ICoordinateSystem to)
+        internal static ICoordinateTransformation CreateTransformation(CoordinateSystem from, CoordinateSystem to)
         {
             return TransformationFactory.CreateFromCoordinateSystems(from, to);
         }
@@ -183,14 +180,14 @@ namespace App.DataBrowser
         /// Changes the geometry in place, coordinate by coordinate; Z is never written, only X and
         /// Y are copied back.
         /// </summary>
-        internal static void TransformGeometry(GeoAPI.Geometries.IGeometry geometry, ICoordinateTransformation transformation)
+        internal static void TransformGeometry(NetTopologySuite.Geometries.Geometry geometry, ICoordinateTransformation transformation)
         {
-            foreach (GeoAPI.Geometries.Coordinate item in geometry.Coordinates)
+            foreach (Coordinate item in geometry.Coordinates)
             {
-                GeoAPI.Geometries.Coordinate na = transformation.MathTransform.Transform(item);
+                var na = transformation.MathTransform.Transform(item.X, item.Y);
 
-                item.X = na.X;
-                item.Y = na.Y;
+                item.X = na.x;
+                item.Y = na.y;
             }
 
             // The SRID is taken from the target system's authority code, so a system without a
@@ -198,10 +195,10 @@ namespace App.DataBrowser
             geometry.SRID = (int)(transformation.TargetCS.AuthorityCode);
         }
 
-        internal static GeoAPI.Geometries.Coordinate TransformCoordinate(GeoAPI.Geometries.Coordinate coordinate, int fromSrid, int toSrid)
+        internal static Coordinate TransformCoordinate(Coordinate coordinate, int fromSrid, int toSrid)
         {
-            ICoordinateSystem from = GetCoordinateSystem(fromSrid);
-            ICoordinateSystem to = GetCoordinateSystem(toSrid);
+            CoordinateSystem from = GetCoordinateSystem(fromSrid);
+            CoordinateSystem to = GetCoordinateSystem(toSrid);
 
             if (from == null || to == null)
             {
@@ -211,14 +208,15 @@ namespace App.DataBrowser
             {
                 // The lookup above is repeated inside CreateTransformation; with both systems
                 // already known, it cannot return null here.
-                return CreateTransformation(fromSrid, toSrid).MathTransform.Transform(coordinate);
+                var na = CreateTransformation(fromSrid, toSrid).MathTransform.Transform(coordinate.X, coordinate.Y);
+                return new Coordinate(na.x, na.y);
             }
         }
 
-        internal static GeoAPI.Geometries.ICoordinateSequence TransformCoordinates(GeoAPI.Geometries.ICoordinateSequence coordinates, int fromSrid, int toSrid)
+        internal static CoordinateSequence TransformCoordinates(CoordinateSequence coordinates, int fromSrid, int toSrid)
         {
-            ICoordinateSystem from = GetCoordinateSystem(fromSrid);
-            ICoordinateSystem to = GetCoordinateSystem(toSrid);
+            CoordinateSystem from = GetCoordinateSystem(fromSrid);
+            CoordinateSystem to = GetCoordinateSystem(toSrid);
 
             if (from == null || to == null)
             {
@@ -226,7 +224,15 @@ namespace App.DataBrowser
             }
             else
             {
-                return CreateTransformation(fromSrid, toSrid).MathTransform.Transform(coordinates);
+                var transform = CreateTransformation(fromSrid, toSrid).MathTransform;
+                var result = coordinates.Copy();
+                for (int i = 0; i < result.Count; i++)
+                {
+                    var na = transform.Transform(result.GetX(i), result.GetY(i));
+                    result.SetX(i, na.x);
+                    result.SetY(i, na.y);
+                }
+                return result;
             }
         }
     }

@@ -2,9 +2,7 @@ using System.Drawing;
 using SharpMap.Styles;
 using App.DataBrowser;
 using App.Resources;
-using GeoAPI.Geometries;
 using NetTopologySuite.Geometries;
-using SharpMap.Layers;
 using System.Drawing.Drawing2D;
 using DefaultStyles;
 

@@ -23,14 +23,14 @@ namespace App.DataBrowser {
     /// Reprezentacja obiektem WKT
     /// </summary>
     [Browsable(false)]
-    public GeoAPI.Geometries.IGeometry IGeometry {
+    public NetTopologySuite.Geometries.Geometry IGeometry {
       get {
-        GeoAPI.Geometries.IGeometry
+        NetTopologySuite.Geometries.Geometry
             geom = null;
         try {
           // A null, empty or malformed WKT string lands in the catch, so the getter returns null
           // instead of throwing while the grid reads properties.
-          geom = SharpMap.Converters.WellKnownText.GeometryFromWKT.Parse(dum.Geom);
+          geom = SharpMap.Converters.WellKnownText.GeometryFromWKT.Parse(dum.WKT);
         }
         catch { }
         return geom;
@@ -123,8 +123,8 @@ namespace App.DataBrowser {
         // Only a current (Aktualny) object gets a date; an archived or non-archivable object shows
         // null. A versioned object reports its version start, any other archivable one its object
         // start.
-        if((dum.BlednyObiekt is ArchivableObject archivable) && archivable.Aktualny) {
-          if(dum.BlednyObiekt is VersionedObject
+        if((dum.BlednyObiekt is Temporal.ITemporalObject archivable) && archivable.Aktualny) {
+          if(dum.BlednyObiekt is Temporal.ITemporalVersion
                          versioned)
             return versioned.StartWersjaObiekt.ToAlternateDateString();
           else

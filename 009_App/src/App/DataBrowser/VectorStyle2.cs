@@ -5,12 +5,7 @@ using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
 using SharpMap;
-using SharpMap.Layers;
-using SharpMap.Rendering.Thematics;
 using SharpMap.Styles;
-using SharpMap.Utilities;
-using GeoAPI.Geometries;
-using GeoAPI.Operation.Buffer;
 using App;
 using App.Resources;
 using DefaultStyles;
@@ -20,6 +15,8 @@ using NetTopologySuite.Geometries;
 
 namespace App.DataBrowser
 {
+	using Geometry = NetTopologySuite.Geometries.Geometry;
+	using Point = NetTopologySuite.Geometries.Point;
 	/// <summary>
 	/// <para xml:lang="pl">Styl wyświetlania geometrii</para> 
 	/// <para xml:lang="en">Geometry display style</para> 
@@ -559,7 +556,7 @@ namespace App.DataBrowser
 		/// <param name="graphics"><para xml:lang="pl">Obiekt grafiki</para> <para xml:lang="en">Graphics object</para></param>
 		/// <param name="geometry"><para xml:lang="pl">Geometria</para> <para xml:lang="en">Geometry</para></param>
 		/// <param name="labels"><para xml:lang="pl">Etykiety dla geometrii</para> <para xml:lang="en">Labels for geometry</para></param>
-		public void Render(MapViewport viewport, Graphics graphics, IGeometry geometry, IEnumerable<MapLabel> labels)
+		public void Render(MapViewport viewport, Graphics graphics, Geometry geometry, IEnumerable<MapLabel> labels)
 		{
 			// Simplified mode always turns off anti-aliasing for shapes, whatever the application
 			// setting, and uses anti-aliased text. Normal mode follows the setting for shapes and
@@ -572,47 +569,47 @@ namespace App.DataBrowser
 			if (viewport.GetMapScale((int)graphics.DpiX) < MinVisibleScale || viewport.GetMapScale((int)graphics.DpiX) > MaxVisibleScale) return;
 			switch (geometry)
 			{
-				case IPoint point when SimplifiedRendering:
+				case Point point when SimplifiedRendering:
 					RenderPointSimplified(viewport, graphics, point, labels);
 					break;
-				case IPoint point:
+				case Point point:
 					RenderPoint(viewport, graphics, point, labels);
 					break;
-				case IMultiPoint multiPoint when SimplifiedRendering:
+				case MultiPoint multiPoint when SimplifiedRendering:
 					RenderMultiPointSimplified(viewport, graphics, multiPoint, labels);
 					break;
-				case IMultiPoint multiPoint:
+				case MultiPoint multiPoint:
 					RenderMultiPoint(viewport, graphics, multiPoint, labels);
 					break;
-				case ILineString line when SimplifiedRendering:
+				case LineString line when SimplifiedRendering:
 					RenderLineStringSimplified(viewport, graphics, line, labels);
 					break;
-				case ILineString line:
+				case LineString line:
 					RenderLineString(viewport, graphics, line, labels);
 					break;
-				case IMultiLineString multiLine when SimplifiedRendering:
+				case MultiLineString multiLine when SimplifiedRendering:
 					RenderMultiLineStringSimplified(viewport, graphics, multiLine, labels);
 					break;
-				case IMultiLineString multiLine:
+				case MultiLineString multiLine:
 					RenderMultiLineString(viewport, graphics, multiLine, labels);
 					break;
-				case IPolygon polygon when SimplifiedRendering:
+				case Polygon polygon when SimplifiedRendering:
 					RenderPolygonSimplified(viewport, graphics, polygon, labels);
 					break;
-				case IPolygon polygon:
+				case Polygon polygon:
 					RenderPolygon(viewport, graphics, polygon, labels);
 					break;
-				case IMultiPolygon multiPolygon when SimplifiedRendering:
+				case MultiPolygon multiPolygon when SimplifiedRendering:
 					RenderMultiPolygonSimplified(viewport, graphics, multiPolygon, labels);
 					break;
-				case IMultiPolygon multiPolygon:
+				case MultiPolygon multiPolygon:
 					RenderMultiPolygon(viewport, graphics, multiPolygon, labels);
 					break;
 				// Geometry collections come after every specific type because multi-geometries
-				// also implement IGeometryCollection. If this case were moved up, it would catch
+				// also implement GeometryCollection. If this case were moved up, it would catch
 				// them first and skip their dedicated renderers.
-				case IGeometryCollection collection:
-					foreach (IGeometry part in collection.Geometries)
+				case GeometryCollection collection:
+					foreach (Geometry part in collection.Geometries)
 					{
 						// Each part is given the collection's UserData before the recursive Render
 						// call, so any code that reads UserData from the part sees the parent's
@@ -638,7 +635,7 @@ namespace App.DataBrowser
 		/// <param name="graphics"><para xml:lang="pl">Obiekt grafiki</para> <para xml:lang="en">Graphics object</para></param>
 		/// <param name="point"><para xml:lang="pl">Geometria</para> <para xml:lang="en">Geometry</para></param>
 		/// <param name="labels"><para xml:lang="pl">Etykiety dla geometrii</para> <para xml:lang="en">Labels for geometry</para></param>
-		public virtual void RenderPoint(MapViewport viewport, Graphics graphics, IPoint point, IEnumerable<MapLabel> labels)
+		public virtual void RenderPoint(MapViewport viewport, Graphics graphics, Point point, IEnumerable<MapLabel> labels)
 		{
 			if (point == null) return;
 			double scale = GetSymbolScale(viewport, graphics);
@@ -669,7 +666,7 @@ namespace App.DataBrowser
 		/// <param name="graphics"><para xml:lang="pl">Obiekt grafiki</para> <para xml:lang="en">Graphics object</para></param>
 		/// <param name="multiPoint"><para xml:lang="pl">Geometria</para> <para xml:lang="en">Geometry</para></param>
 		/// <param name="labels"><para xml:lang="pl">Etykiety dla geometrii</para> <para xml:lang="en">Labels for geometry</para></param>
-		public virtual void RenderMultiPoint(MapViewport viewport, Graphics graphics, IMultiPoint multiPoint, IEnumerable<MapLabel> labels)
+		public virtual void RenderMultiPoint(MapViewport viewport, Graphics graphics, MultiPoint multiPoint, IEnumerable<MapLabel> labels)
 		{
 			if (ConnectorPen != null)
 			{
@@ -678,9 +675,9 @@ namespace App.DataBrowser
 				// connectors. For example, 4 points give 6 lines.
 				for (int i = 0; i < multiPoint.NumGeometries; i++)
 					for (int j = i + 1; j < multiPoint.NumGeometries; j++)
-						connectors.Add(new LineString(new Coordinate[] { new Coordinate(((IPoint)multiPoint.Geometries[i]).X, ((IPoint)multiPoint.Geometries[i]).Y), new Coordinate(((IPoint)multiPoint.Geometries[j]).X, ((IPoint)multiPoint.Geometries[j]).Y) }));
-				ILineString[] lines = connectors.ToArray();
-				IMultiLineString multiLine = new MultiLineString(lines);
+						connectors.Add(new LineString(new Coordinate[] { new Coordinate(((Point)multiPoint.Geometries[i]).X, ((Point)multiPoint.Geometries[i]).Y), new Coordinate(((Point)multiPoint.Geometries[j]).X, ((Point)multiPoint.Geometries[j]).Y) }));
+				LineString[] lines = connectors.ToArray();
+				MultiLineString multiLine = new MultiLineString(lines);
 				// LinePen is swapped for ConnectorPen only while the connectors are drawn, and
 				// then put back. RenderMultiLineString has no pen parameter, so this swap is how
 				// it picks up the connector colour. An exception between the two assignments would
@@ -696,15 +693,15 @@ namespace App.DataBrowser
 			// passed as null here, so each point does not repeat them. They are drawn once at the
 			// centroid below.
 			if (MultiPointSymbol == null && MultiPointCentroidSymbol == null)
-				foreach (IPoint point in multiPoint.Geometries) RenderPoint(viewport, graphics, point, null);
+				foreach (Point point in multiPoint.Geometries) RenderPoint(viewport, graphics, point, null);
 			else
 			{
-				if (MultiPointSymbol != null) foreach (IPoint point in multiPoint.Geometries) MultiPointSymbol.Draw(viewport, graphics, viewport.WorldToImage(point.Coordinate));
+				if (MultiPointSymbol != null) foreach (Point point in multiPoint.Geometries) MultiPointSymbol.Draw(viewport, graphics, viewport.WorldToImage(point.Coordinate));
 				// The centroid symbol is drawn at the multipoint's centroid, which need not
 				// coincide with any of its points.
-				if (MultiPointCentroidSymbol != null) MultiPointCentroidSymbol.Draw(viewport, graphics, viewport.WorldToImage(((IGeometry)multiPoint.Centroid).Coordinate));
+				if (MultiPointCentroidSymbol != null) MultiPointCentroidSymbol.Draw(viewport, graphics, viewport.WorldToImage(((Geometry)multiPoint.Centroid).Coordinate));
 			}
-			if (ShowDecorators && labels != null) foreach (MapLabel label in labels) label.Draw(viewport, graphics, ((IGeometry)multiPoint.Centroid).Coordinate, this);
+			if (ShowDecorators && labels != null) foreach (MapLabel label in labels) label.Draw(viewport, graphics, ((Geometry)multiPoint.Centroid).Coordinate, this);
 		}
 
 		/// <summary>
@@ -715,7 +712,7 @@ namespace App.DataBrowser
 		/// <param name="graphics"><para xml:lang="pl">Obiekt grafiki</para> <para xml:lang="en">Graphics object</para></param>
 		/// <param name="point"><para xml:lang="pl">Geometria</para> <para xml:lang="en">Geometry</para></param>
 		/// <param name="labels"><para xml:lang="pl">Etykiety dla geometrii</para> <para xml:lang="en">Labels for geometry</para></param>
-		private void RenderPointSimplified(MapViewport viewport, Graphics graphics, IPoint point, IEnumerable<MapLabel> labels)
+		private void RenderPointSimplified(MapViewport viewport, Graphics graphics, Point point, IEnumerable<MapLabel> labels)
 		{
 			if (point == null) return;
 			// Simplified mode ignores the map scale and sizes the dot from DPI alone. For example,
@@ -739,11 +736,11 @@ namespace App.DataBrowser
 		/// <param name="graphics"><para xml:lang="pl">Obiekt grafiki</para> <para xml:lang="en">Graphics object</para></param>
 		/// <param name="multiPoint"><para xml:lang="pl">Geometria</para> <para xml:lang="en">Geometry</para></param>
 		/// <param name="labels"><para xml:lang="pl">Etykiety dla geometrii</para> <para xml:lang="en">Labels for geometry</para></param>
-		private void RenderMultiPointSimplified(MapViewport viewport, Graphics graphics, IMultiPoint multiPoint, IEnumerable<MapLabel> labels)
+		private void RenderMultiPointSimplified(MapViewport viewport, Graphics graphics, MultiPoint multiPoint, IEnumerable<MapLabel> labels)
 		{
 			// Labels are passed to every point, so in simplified mode each point of a multipoint
 			// is labelled separately.
-			foreach (IPoint point in multiPoint?.Geometries) RenderPointSimplified(viewport, graphics, point, labels);
+			foreach (Point point in multiPoint?.Geometries) RenderPointSimplified(viewport, graphics, point, labels);
 		}
 
 		/// <summary>
@@ -754,7 +751,7 @@ namespace App.DataBrowser
 		/// <param name="graphics"><para xml:lang="pl">Obiekt grafiki</para> <para xml:lang="en">Graphics object</para></param>
 		/// <param name="line"><para xml:lang="pl">Geometria</para> <para xml:lang="en">Geometry</para></param>
 		/// <param name="labels"><para xml:lang="pl">Etykiety dla geometrii</para> <para xml:lang="en">Labels for geometry</para></param>
-		public virtual void RenderLineString(MapViewport viewport, Graphics graphics, ILineString line, IEnumerable<MapLabel> labels)
+		public virtual void RenderLineString(MapViewport viewport, Graphics graphics, LineString line, IEnumerable<MapLabel> labels)
 		{
 			if (line == null) return;
 			double scale = GetSymbolScale(viewport, graphics);
@@ -866,7 +863,7 @@ namespace App.DataBrowser
 				// to its end point. It ignores intermediate vertices, and it is measured in world
 				// coordinates rather than image coordinates.
 				LineCentroidSymbol.Rotation = (float)-AngleUtility.ToDegrees(AngleUtility.Angle(new Coordinate(line.StartPoint.X, line.StartPoint.Y), new Coordinate(line.EndPoint.X, line.EndPoint.Y)));
-				LineCentroidSymbol.Draw(viewport, graphics, viewport.WorldToImage(((IGeometry)line.Centroid).Coordinate));
+				LineCentroidSymbol.Draw(viewport, graphics, viewport.WorldToImage(((Geometry)line.Centroid).Coordinate));
 			}			
 			if (VertexSymbol != null)
 			{
@@ -883,7 +880,7 @@ namespace App.DataBrowser
 			if (BufferDistance != 0) DrawBuffer(viewport, graphics, line);
 			// Line labels are anchored at PointOnSurface, which lies on the line. A centroid can
 			// fall off a curved line.
-			if (ShowDecorators && labels != null) foreach (MapLabel label in labels) label.Draw(viewport, graphics, ((IGeometry)line.PointOnSurface).Coordinate, this);
+			if (ShowDecorators && labels != null) foreach (MapLabel label in labels) label.Draw(viewport, graphics, ((Geometry)line.PointOnSurface).Coordinate, this);
 		}
 
 		/// <summary>
@@ -894,11 +891,11 @@ namespace App.DataBrowser
 		/// <param name="graphics"><para xml:lang="pl">Obiekt grafiki</para> <para xml:lang="en">Graphics object</para></param>
 		/// <param name="multiLine"><para xml:lang="pl">Geometria</para> <para xml:lang="en">Geometry</para></param>
 		/// <param name="labels"><para xml:lang="pl">Etykiety dla geometrii</para> <para xml:lang="en">Labels for geometry</para></param>
-		public virtual void RenderMultiLineString(MapViewport viewport, Graphics graphics, IMultiLineString multiLine, IEnumerable<MapLabel> labels)
+		public virtual void RenderMultiLineString(MapViewport viewport, Graphics graphics, MultiLineString multiLine, IEnumerable<MapLabel> labels)
 		{
 			// Labels are passed to every part, so each member line of a multi-line is labelled
 			// separately.
-			foreach (ILineString line in multiLine?.Geometries) RenderLineString(viewport, graphics, line, labels);
+			foreach (LineString line in multiLine?.Geometries) RenderLineString(viewport, graphics, line, labels);
 		}
 
 		/// <summary>
@@ -909,7 +906,7 @@ namespace App.DataBrowser
 		/// <param name="graphics"><para xml:lang="pl">Obiekt grafiki</para> <para xml:lang="en">Graphics object</para></param>
 		/// <param name="line"><para xml:lang="pl">Geometria</para> <para xml:lang="en">Geometry</para></param>
 		/// <param name="labels"><para xml:lang="pl">Etykiety dla geometrii</para> <para xml:lang="en">Labels for geometry</para></param>
-		private void RenderLineStringSimplified(MapViewport viewport, Graphics graphics, ILineString line, IEnumerable<MapLabel> labels)
+		private void RenderLineStringSimplified(MapViewport viewport, Graphics graphics, LineString line, IEnumerable<MapLabel> labels)
 		{
 			if (line == null) return;
 			double scale = graphics.DpiX / 18f;
@@ -923,7 +920,7 @@ namespace App.DataBrowser
 				graphics.DrawLines(pen, points.ToArray());
 				pen.Dispose();
 			}
-			if (ShowDecorators && labels != null) foreach (MapLabel label in labels) label.DrawCompact(viewport, graphics, ((IGeometry)line.PointOnSurface).Coordinate, this);
+			if (ShowDecorators && labels != null) foreach (MapLabel label in labels) label.DrawCompact(viewport, graphics, ((Geometry)line.PointOnSurface).Coordinate, this);
 		}
 
 		/// <summary>
@@ -934,9 +931,53 @@ namespace App.DataBrowser
 		/// <param name="graphics"><para xml:lang="pl">Obiekt grafiki</para> <para xml:lang="en">Graphics object</para></param>
 		/// <param name="multiLine"><para xml:lang="pl">Geometria</para> <para xml:lang="en">Geometry</para></param>
 		/// <param name="labels"><para xml:lang="pl">Etykiety dla geometrii</para> <para xml:lang="en">Labels for geometry</para></param>
-		public virtual void RenderMultiLineStringSimplified(MapViewport viewport, Graphics graphics, IMultiLineString multiLine, IEnumerable<MapLabel> labels)
+		public virtual void RenderMultiLineStringSimplified(MapViewport viewport, Graphics graphics, MultiLineString multiLine, IEnumerable<MapLabel> labels)
 		{
-			foreach (ILineString line in multiLine?.Geometries) RenderLineStringSimplified(viewport, graphics, line, labels);
+			foreach (LineString line in multiLine?.Geometries) RenderLineStringSimplified(viewport, graphics, line, labels);
+		}
+
+		/// <summary>
+		/// <para xml:lang="pl">Funkcja rysująca geometrię typu obszar</para>
+		/// <para xml:lang="en">Function to draw polygon geometry</para>
+		/// </summary>
+		/// <param name="viewport"><para xml:lang="pl">Parametry widoku</para> <para xml:lang="en">View parameters</para></param>
+		/// <param name="graphics"><para xml:lang="pl">Obiekt grafiki</para> <para xml:lang="en">Graphics object</para></param>
+		/// <param name="polygon"><para xml:lang="pl">Geometria</para> <para xml:lang="en">Geometry</para></param>
+		/// <param name="labels"><para xml:lang="pl">Etykiety dla geometrii</para> <para xml:lang="en">Labels for geometry</para></param>
+		public virtual void RenderPolygon(MapViewport viewport, Graphics graphics, Polygon polygon, IEnumerable<MapLabel> labels)
+		{
+			if (polygon == null) return;
+			double scale = GetSymbolScale(viewport, graphics);
+			var rings = new List<PointF[]>();
+			rings.Add(polygon.Shell.Coordinates.Select(c => viewport.WorldToImage(new Coordinate(c.X, c.Y))).ToArray());
+			foreach (LinearRing hole in polygon.Holes) rings.Add(hole.Coordinates.Select(c => viewport.WorldToImage(new Coordinate(c.X, c.Y))).ToArray());
+			// The shell and the holes form one path filled with the alternate rule, so the holes
+			// stay empty. The fill brush goes first, then the LeadSymbol pattern, then the outline.
+			using (var path = new GraphicsPath(FillMode.Alternate))
+			{
+				foreach (PointF[] ring in rings) if (ring.Length > 2) path.AddPolygon(ring);
+				if (PolygonFillBrush != null) graphics.FillPath(PolygonFillBrush, path);
+				TextureBrush texture = LeadSymbol != null ? CreateTextureBrush(viewport, graphics, LeadSymbol) : null;
+				if (texture != null)
+				{
+					graphics.FillPath(texture, path);
+					texture.Dispose();
+				}
+			}
+			if (PolygonOutlinePen != null && PolygonOutlinePen.Width > 0)
+			{
+				// The outline is scaled like the line pen in RenderLineString, dash pattern included.
+				var pen = new Pen(PolygonOutlinePen.Color, (float)(PolygonOutlinePen.Width * scale));
+				if (PolygonOutlinePen.DashStyle != DashStyle.Solid)
+				{
+					var pattern = PolygonOutlinePen.DashPattern.Select(value => value / PolygonOutlinePen.Width).ToArray();
+					if (!pattern.Any(value => value == 0)) pen.DashPattern = pattern;
+				}
+				foreach (PointF[] ring in rings) if (ring.Length > 1) graphics.DrawPolygon(pen, ring);
+				pen.Dispose();
+			}
+			if (BufferDistance != 0) DrawBuffer(viewport, graphics, polygon);
+			if (ShowDecorators && labels != null) foreach (MapLabel label in labels) label.Draw(viewport, graphics, ((Geometry)polygon.PointOnSurface).Coordinate, this);
 		}
 
 		/// <summary>
@@ -947,9 +988,9 @@ namespace App.DataBrowser
 		/// <param name="graphics"><para xml:lang="pl">Obiekt grafiki</para> <para xml:lang="en">Graphics object</para></param>
 		/// <param name="multiPolygon"><para xml:lang="pl">Geometria</para> <para xml:lang="en">Geometry</para></param>
 		/// <param name="labels"><para xml:lang="pl">Etykiety dla geometrii</para> <para xml:lang="en">Labels for geometry</para></param>
-		public virtual void RenderMultiPolygon(MapViewport viewport, Graphics graphics, IMultiPolygon multiPolygon, IEnumerable<MapLabel> labels)
+		public virtual void RenderMultiPolygon(MapViewport viewport, Graphics graphics, MultiPolygon multiPolygon, IEnumerable<MapLabel> labels)
 		{
-			foreach (IPolygon polygon in multiPolygon?.Geometries) RenderPolygon(viewport, graphics, polygon, labels);
+			foreach (Polygon polygon in multiPolygon?.Geometries) RenderPolygon(viewport, graphics, polygon, labels);
 		}
 
 		/// <summary>
@@ -960,7 +1001,7 @@ namespace App.DataBrowser
 		/// <param name="graphics"><para xml:lang="pl">Obiekt grafiki</para> <para xml:lang="en">Graphics object</para></param>
 		/// <param name="polygon"><para xml:lang="pl">Geometria</para> <para xml:lang="en">Geometry</para></param>
 		/// <param name="labels"><para xml:lang="pl">Etykiety dla geometrii</para> <para xml:lang="en">Labels for geometry</para></param>
-		public virtual void RenderPolygonSimplified(MapViewport viewport, Graphics graphics, IPolygon polygon, IEnumerable<MapLabel> labels)
+		public virtual void RenderPolygonSimplified(MapViewport viewport, Graphics graphics, Polygon polygon, IEnumerable<MapLabel> labels)
 		{
 			if (polygon == null) return;
 			double scale = graphics.DpiX / 18f;
@@ -968,7 +1009,7 @@ namespace App.DataBrowser
 			var shell = new List<PointF>();
 			for (int i = 0; i < polygon.Shell.Coordinates.Count(); i++) shell.Add(viewport.WorldToImage(new Coordinate(polygon.Shell.Coordinates[i].X, polygon.Shell.Coordinates[i].Y)));
 			rings.Add(shell);
-			foreach (ILinearRing hole in polygon.Holes)
+			foreach (LinearRing hole in polygon.Holes)
 			{
 				var holePoints = new List<PointF>();
 				for (int i = 0; i < hole.Coordinates.Count(); i++) holePoints.Add(viewport.WorldToImage(new Coordinate(hole.Coordinates[i].X, hole.Coordinates[i].Y)));
@@ -985,7 +1026,7 @@ namespace App.DataBrowser
 				foreach (List<PointF> ring in rings) graphics.DrawPolygon(pen, ring.ToArray());
 				pen.Dispose();
 			}
-			if (ShowDecorators && labels != null) foreach (MapLabel label in labels) label.DrawCompact(viewport, graphics, ((IGeometry)polygon.PointOnSurface).Coordinate, this);
+			if (ShowDecorators && labels != null) foreach (MapLabel label in labels) label.DrawCompact(viewport, graphics, ((Geometry)polygon.PointOnSurface).Coordinate, this);
 		}
 
 		/// <summary>
@@ -996,9 +1037,9 @@ namespace App.DataBrowser
 		/// <param name="graphics"><para xml:lang="pl">Obiekt grafiki</para> <para xml:lang="en">Graphics object</para></param>
 		/// <param name="multiPolygon"><para xml:lang="pl">Geometria</para> <para xml:lang="en">Geometry</para></param>
 		/// <param name="labels"><para xml:lang="pl">Etykiety dla geometrii</para> <para xml:lang="en">Labels for geometry</para></param>
-		public virtual void RenderMultiPolygonSimplified(MapViewport viewport, Graphics graphics, IMultiPolygon multiPolygon, IEnumerable<MapLabel> labels)
+		public virtual void RenderMultiPolygonSimplified(MapViewport viewport, Graphics graphics, MultiPolygon multiPolygon, IEnumerable<MapLabel> labels)
 		{
-			foreach (IPolygon polygon in multiPolygon?.Geometries) RenderPolygonSimplified(viewport, graphics, polygon, labels);
+			foreach (Polygon polygon in multiPolygon?.Geometries) RenderPolygonSimplified(viewport, graphics, polygon, labels);
 		}
 
 		/// <summary>
@@ -1008,7 +1049,7 @@ namespace App.DataBrowser
 		/// <param name="viewport"><para xml:lang="pl">Parametry widoku</para> <para xml:lang="en">View parameters</para></param>
 		/// <param name="graphics"><para xml:lang="pl">Obiekt grafiki</para> <para xml:lang="en">Graphics object</para></param>
 		/// <param name="geometry"><para xml:lang="pl">Geometria</para> <para xml:lang="en">Geometry</para></param>
-		protected void DrawVertexMarkers(MapViewport viewport, Graphics graphics, IGeometry geometry)
+		protected void DrawVertexMarkers(MapViewport viewport, Graphics graphics, Geometry geometry)
 		{
 			// The marker is a fixed 7-pixel cross (±3 pixels) with a 1-pixel line. Its size does
 			// not depend on scale or DPI.
@@ -1021,9 +1062,9 @@ namespace App.DataBrowser
 				// The marker colour comes from the style that matches the geometry type: fill for
 				// points, line pen for lines, outline pen for polygons. Other types, including
 				// multipoints and collections, get no markers.
-				if (geometry is IPoint) pen = new Pen(((SolidBrush)FillBrush).Color, width);
-				else if (geometry is ILineString || geometry is IMultiLineString) pen = new Pen(LinePen.Color, width);
-				else if (geometry is IPolygon || geometry is IMultiPolygon) pen = new Pen(PolygonOutlinePen.Color, width);
+				if (geometry is Point) pen = new Pen(((SolidBrush)FillBrush).Color, width);
+				else if (geometry is LineString || geometry is MultiLineString) pen = new Pen(LinePen.Color, width);
+				else if (geometry is Polygon || geometry is MultiPolygon) pen = new Pen(PolygonOutlinePen.Color, width);
 				if (pen != null)
 				{
 					graphics.DrawLine(pen, position.X - 3, position.Y, position.X + 3, position.Y);
@@ -1040,14 +1081,14 @@ namespace App.DataBrowser
 		/// <param name="viewport"><para xml:lang="pl">Parametry widoku</para> <para xml:lang="en">View parameters</para></param>
 		/// <param name="graphics"><para xml:lang="pl">Obiekt grafiki</para> <para xml:lang="en">Graphics object</para></param>
 		/// <param name="geometry"><para xml:lang="pl">Geometria</para> <para xml:lang="en">Geometry</para></param>
-		protected void DrawBuffer(MapViewport viewport, Graphics graphics, IGeometry geometry)
+		protected void DrawBuffer(MapViewport viewport, Graphics graphics, Geometry geometry)
 		{
 			if (geometry == null) return;
 			double scale = GetSymbolScale(viewport, graphics);
 			// BufferDistance is treated as the full width, so it is halved to give the distance on
 			// each side. The buffer is built in world units with square caps. For example, a
 			// BufferDistance of 4 gives 2 on each side of the geometry.
-			IGeometry buffer = geometry.Buffer(BufferDistance / 2, BufferStyle.CapSquare);
+			Geometry buffer = geometry.Buffer(BufferDistance / 2, NetTopologySuite.Operation.Buffer.EndCapStyle.Square);
 			var points = new List<PointF>();
 			// All coordinates of the buffer, including any hole rings, are flattened into one
 			// point list. That list is then filled and outlined as a single polygon.

@@ -1,8 +1,6 @@
 using System.Drawing;
 using SharpMap.Styles;
-using GeoAPI.Geometries;
 using NetTopologySuite.Geometries;
-using SharpMap.Layers;
 using System.Drawing.Drawing2D;
 using App.DataBrowser;
 using App.Resources;

@@ -27,12 +27,12 @@ namespace GMLRejestrGruntow2.Mapa.Style
             if (layerName == StringTable.Vi())
             {
                 // Every branch follows the same pattern. With a value, the given colour is passed
-                // to the layer style's A method. Without one, the same layer's style from the
-                // reference instance is passed in, so that layer takes on the reference default.
+                // to the layer style's ApplyColor. Without one, the same layer's style from the
+                // reference instance is passed to CopyColorsFrom, so that layer takes on the reference default.
                 // Only the layer named in that branch is touched, and every other layer keeps its
                 // current colour.
-                if (color.HasValue) PlotLayerJe.A(color.Value);
-                else PlotLayerJe.A(wzorcowe.PlotLayerJe);
+                if (color.HasValue) PlotLayerJe.ApplyColor(color.Value);
+                else PlotLayerJe.CopyColorsFrom(wzorcowe.PlotLayerJe);
             }
             else if (layerName == StringTable.Vj())
             {
@@ -40,829 +40,829 @@ namespace GMLRejestrGruntow2.Mapa.Style
                 // same-named member of wzorcowe. Each branch reads its default from the member
                 // with the same name, so a renamed field must be changed on both sides of the
                 // else.
-                if (color.HasValue) PlotLayerOe.A(color.Value);
-                else PlotLayerOe.A(wzorcowe.PlotLayerOe);
+                if (color.HasValue) PlotLayerOe.ApplyColor(color.Value);
+                else PlotLayerOe.CopyColorsFrom(wzorcowe.PlotLayerOe);
             }
             else if (layerName == StringTable.Vk())
             {
                 // The EG-prefixed members share this dispatch with the PlotLayer members. When a
                 // restore runs, each one is paired with its own counterpart on the reference
                 // instance.
-                if (color.HasValue) EGDE.A(color.Value);
-                else EGDE.A(wzorcowe.EGDE);
+                if (color.HasValue) EGDE.ApplyColor(color.Value);
+                else EGDE.CopyColorsFrom(wzorcowe.EGDE);
             }
             else if (layerName == StringTable.VM())
             {
-                if (color.HasValue) PlotLayerPgs.A(color.Value);
-                else PlotLayerPgs.A(wzorcowe.PlotLayerPgs);
+                if (color.HasValue) PlotLayerPgs.ApplyColor(color.Value);
+                else PlotLayerPgs.CopyColorsFrom(wzorcowe.PlotLayerPgs);
             }
             else if (layerName == StringTable.VN())
             {
-                if (color.HasValue) PlotLayerPgn.A(color.Value);
-                else PlotLayerPgn.A(wzorcowe.PlotLayerPgn);
+                if (color.HasValue) PlotLayerPgn.ApplyColor(color.Value);
+                else PlotLayerPgn.CopyColorsFrom(wzorcowe.PlotLayerPgn);
             }
             else if (layerName == StringTable.VQ())
             {
-                if (color.HasValue) PlotLayerBu.A(color.Value);
-                else PlotLayerBu.A(wzorcowe.PlotLayerBu);
+                if (color.HasValue) PlotLayerBu.ApplyColor(color.Value);
+                else PlotLayerBu.CopyColorsFrom(wzorcowe.PlotLayerBu);
             }
             else if (layerName == StringTable.VR())
             {
-                if (color.HasValue) PlotLayerBn.A(color.Value);
-                else PlotLayerBn.A(wzorcowe.PlotLayerBn);
+                if (color.HasValue) PlotLayerBn.ApplyColor(color.Value);
+                else PlotLayerBn.CopyColorsFrom(wzorcowe.PlotLayerBn);
             }
             else if (layerName == StringTable.VS())
             {
-                if (color.HasValue) PlotLayerBp.A(color.Value);
-                else PlotLayerBp.A(wzorcowe.PlotLayerBp);
+                if (color.HasValue) PlotLayerBp.ApplyColor(color.Value);
+                else PlotLayerBp.CopyColorsFrom(wzorcowe.PlotLayerBp);
             }
             else if (layerName == StringTable.VT())
             {
-                if (color.HasValue) EGBL.A(color.Value);
-                else EGBL.A(wzorcowe.EGBL);
+                if (color.HasValue) EGBL.ApplyColor(color.Value);
+                else EGBL.CopyColorsFrom(wzorcowe.EGBL);
             }
             else if (layerName == StringTable.VU())
             {
-                if (color.HasValue) PlotLayerBa.A(color.Value);
-                else PlotLayerBa.A(wzorcowe.PlotLayerBa);
+                if (color.HasValue) PlotLayerBa.ApplyColor(color.Value);
+                else PlotLayerBa.CopyColorsFrom(wzorcowe.PlotLayerBa);
             }
             else if (layerName == StringTable.VV())
             {
-                if (color.HasValue) PlotLayerBz.A(color.Value);
-                else PlotLayerBz.A(wzorcowe.PlotLayerBz);
+                if (color.HasValue) PlotLayerBz.ApplyColor(color.Value);
+                else PlotLayerBz.CopyColorsFrom(wzorcowe.PlotLayerBz);
             }
             else if (layerName == StringTable.VW())
             {
-                if (color.HasValue) PlotLayerBy.A(color.Value);
-                else PlotLayerBy.A(wzorcowe.PlotLayerBy);
+                if (color.HasValue) PlotLayerBy.ApplyColor(color.Value);
+                else PlotLayerBy.CopyColorsFrom(wzorcowe.PlotLayerBy);
             }
             else if (layerName == StringTable.VX())
             {
-                if (color.HasValue) PlotLayerBt.A(color.Value);
-                else PlotLayerBt.A(wzorcowe.PlotLayerBt);
+                if (color.HasValue) PlotLayerBt.ApplyColor(color.Value);
+                else PlotLayerBt.CopyColorsFrom(wzorcowe.PlotLayerBt);
             }
             else if (layerName == StringTable.VY())
             {
-                if (color.HasValue) PlotLayerBw.A(color.Value);
-                else PlotLayerBw.A(wzorcowe.PlotLayerBw);
+                if (color.HasValue) PlotLayerBw.ApplyColor(color.Value);
+                else PlotLayerBw.CopyColorsFrom(wzorcowe.PlotLayerBw);
             }
             else if (layerName == StringTable.VZ())
             {
-                if (color.HasValue) PlotLayerBi.A(color.Value);
-                else PlotLayerBi.A(wzorcowe.PlotLayerBi);
+                if (color.HasValue) PlotLayerBi.ApplyColor(color.Value);
+                else PlotLayerBi.CopyColorsFrom(wzorcowe.PlotLayerBi);
             }
             else if (layerName == StringTable.vB())
             {
-                if (color.HasValue) PlotLayerBo.A(color.Value);
-                else PlotLayerBo.A(wzorcowe.PlotLayerBo);
+                if (color.HasValue) PlotLayerBo.ApplyColor(color.Value);
+                else PlotLayerBo.CopyColorsFrom(wzorcowe.PlotLayerBo);
             }
             else if (layerName == StringTable.vC())
             {
-                if (color.HasValue) PlotLayerBr.A(color.Value);
-                else PlotLayerBr.A(wzorcowe.PlotLayerBr);
+                if (color.HasValue) PlotLayerBr.ApplyColor(color.Value);
+                else PlotLayerBr.CopyColorsFrom(wzorcowe.PlotLayerBr);
             }
             else if (layerName == StringTable.vE())
             {
-                if (color.HasValue) PlotLayerBd.A(color.Value);
-                else PlotLayerBd.A(wzorcowe.PlotLayerBd);
+                if (color.HasValue) PlotLayerBd.ApplyColor(color.Value);
+                else PlotLayerBd.CopyColorsFrom(wzorcowe.PlotLayerBd);
             }
             else if (layerName == StringTable.vA())
             {
-                if (color.HasValue) EGBS.A(color.Value);
-                else EGBS.A(wzorcowe.EGBS);
+                if (color.HasValue) EGBS.ApplyColor(color.Value);
+                else EGBS.CopyColorsFrom(wzorcowe.EGBS);
             }
             else if (layerName == StringTable.vD())
             {
-                if (color.HasValue) PlotLayerBj.A(color.Value);
-                else PlotLayerBj.A(wzorcowe.PlotLayerBj);
+                if (color.HasValue) PlotLayerBj.ApplyColor(color.Value);
+                else PlotLayerBj.CopyColorsFrom(wzorcowe.PlotLayerBj);
             }
             else if (layerName == StringTable.VO())
             {
-                if (color.HasValue) EGUG.A(color.Value);
-                else EGUG.A(wzorcowe.EGUG);
+                if (color.HasValue) EGUG.ApplyColor(color.Value);
+                else EGUG.CopyColorsFrom(wzorcowe.EGUG);
             }
             else if (layerName == StringTable.VP())
             {
-                if (color.HasValue) PlotLayerKk.A(color.Value);
-                else PlotLayerKk.A(wzorcowe.PlotLayerKk);
+                if (color.HasValue) PlotLayerKk.ApplyColor(color.Value);
+                else PlotLayerKk.CopyColorsFrom(wzorcowe.PlotLayerKk);
             }
             else if (layerName == StringTable.vF())
             {
-                if (color.HasValue) EGAN.A(color.Value);
-                else EGAN.A(wzorcowe.EGAN);
+                if (color.HasValue) EGAN.ApplyColor(color.Value);
+                else EGAN.CopyColorsFrom(wzorcowe.EGAN);
             }
             else if (layerName == StringTable.YH())
             {
                 // The road layers start here. The dispatch rule is unchanged: one name maps to one
                 // member, and the restore source is the matching member of wzorcowe.
-                if (color.HasValue) RoadLayerNd.A(color.Value);
-                else RoadLayerNd.A(wzorcowe.RoadLayerNd);
+                if (color.HasValue) RoadLayerNd.ApplyColor(color.Value);
+                else RoadLayerNd.CopyColorsFrom(wzorcowe.RoadLayerNd);
             }
             else if (layerName == StringTable.YI())
             {
-                if (color.HasValue) RoadLayerNb.A(color.Value);
-                else RoadLayerNb.A(wzorcowe.RoadLayerNb);
+                if (color.HasValue) RoadLayerNb.ApplyColor(color.Value);
+                else RoadLayerNb.CopyColorsFrom(wzorcowe.RoadLayerNb);
             }
             else if (layerName == StringTable.Yi())
             {
-                if (color.HasValue) RoadLayerNl.A(color.Value);
-                else RoadLayerNl.A(wzorcowe.RoadLayerNl);
+                if (color.HasValue) RoadLayerNl.ApplyColor(color.Value);
+                else RoadLayerNl.CopyColorsFrom(wzorcowe.RoadLayerNl);
             }
             else if (layerName == StringTable.Yf())
             {
                 // The supply network layers start here. Both the SupplyLayer and the SU-prefixed
                 // members are handled in the same way, each one restored from its own namesake on
                 // the reference instance.
-                if (color.HasValue) SupplyLayerRz.A(color.Value);
-                else SupplyLayerRz.A(wzorcowe.SupplyLayerRz);
+                if (color.HasValue) SupplyLayerRz.ApplyColor(color.Value);
+                else SupplyLayerRz.CopyColorsFrom(wzorcowe.SupplyLayerRz);
             }
             else if (layerName == StringTable.Xd())
             {
-                if (color.HasValue) SupplyLayerWp.A(color.Value);
-                else SupplyLayerWp.A(wzorcowe.SupplyLayerWp);
+                if (color.HasValue) SupplyLayerWp.ApplyColor(color.Value);
+                else SupplyLayerWp.CopyColorsFrom(wzorcowe.SupplyLayerWp);
             }
             else if (layerName == StringTable.Xe())
             {
-                if (color.HasValue) SupplyLayerKp.A(color.Value);
-                else SupplyLayerKp.A(wzorcowe.SupplyLayerKp);
+                if (color.HasValue) SupplyLayerKp.ApplyColor(color.Value);
+                else SupplyLayerKp.CopyColorsFrom(wzorcowe.SupplyLayerKp);
             }
             else if (layerName == StringTable.Xm())
             {
-                if (color.HasValue) SUTP.A(color.Value);
-                else SUTP.A(wzorcowe.SUTP);
+                if (color.HasValue) SUTP.ApplyColor(color.Value);
+                else SUTP.CopyColorsFrom(wzorcowe.SUTP);
             }
             else if (layerName == StringTable.Xn())
             {
-                if (color.HasValue) SUTPB.A(color.Value);
+                if (color.HasValue) SUTPB.ApplyColor(color.Value);
                 else SUTPB = wzorcowe.SUTPB;
             }
             else if (layerName == StringTable.Xf())
             {
-                if (color.HasValue) SUEP.A(color.Value);
-                else SUEP.A(wzorcowe.SUEP);
+                if (color.HasValue) SUEP.ApplyColor(color.Value);
+                else SUEP.CopyColorsFrom(wzorcowe.SUEP);
             }
             else if (layerName == StringTable.Xg())
             {
-                if (color.HasValue) SUEPB.A(color.Value);
-                else SUEPB.A(wzorcowe.SUEPB);
+                if (color.HasValue) SUEPB.ApplyColor(color.Value);
+                else SUEPB.CopyColorsFrom(wzorcowe.SUEPB);
             }
             else if (layerName == StringTable.Xh())
             {
-                if (color.HasValue) SUEPC.A(color.Value);
-                else SUEPC.A(wzorcowe.SUEPC);
+                if (color.HasValue) SUEPC.ApplyColor(color.Value);
+                else SUEPC.CopyColorsFrom(wzorcowe.SUEPC);
             }
             else if (layerName == StringTable.Xi())
             {
-                if (color.HasValue) SUEPD.A(color.Value);
-                else SUEPD.A(wzorcowe.SUEPD);
+                if (color.HasValue) SUEPD.ApplyColor(color.Value);
+                else SUEPD.CopyColorsFrom(wzorcowe.SUEPD);
             }
             else if (layerName == StringTable.Xj())
             {
-                if (color.HasValue) SUEPE.A(color.Value);
-                else SUEPE.A(wzorcowe.SUEPE);
+                if (color.HasValue) SUEPE.ApplyColor(color.Value);
+                else SUEPE.CopyColorsFrom(wzorcowe.SUEPE);
             }
             else if (layerName == StringTable.Xk())
             {
-                if (color.HasValue) SupplyLayerGp.A(color.Value);
-                else SupplyLayerGp.A(wzorcowe.SupplyLayerGp);
+                if (color.HasValue) SupplyLayerGp.ApplyColor(color.Value);
+                else SupplyLayerGp.CopyColorsFrom(wzorcowe.SupplyLayerGp);
             }
             else if (layerName == StringTable.Xl())
             {
-                if (color.HasValue) SupplyLayerCp.A(color.Value);
-                else SupplyLayerCp.A(wzorcowe.SupplyLayerCp);
+                if (color.HasValue) SupplyLayerCp.ApplyColor(color.Value);
+                else SupplyLayerCp.CopyColorsFrom(wzorcowe.SupplyLayerCp);
             }
             else if (layerName == StringTable.Xo())
             {
-                if (color.HasValue) SUSP.A(color.Value);
-                else SUSP.A(wzorcowe.SUSP);
+                if (color.HasValue) SUSP.ApplyColor(color.Value);
+                else SUSP.CopyColorsFrom(wzorcowe.SUSP);
             }
             else if (layerName == StringTable.Xp())
             {
-                if (color.HasValue) SUNP.A(color.Value);
-                else SUNP.A(wzorcowe.SUNP);
+                if (color.HasValue) SUNP.ApplyColor(color.Value);
+                else SUNP.CopyColorsFrom(wzorcowe.SUNP);
             }
             else if (layerName == StringTable.Xq())
             {
-                if (color.HasValue) SupplyLayerWu.A(color.Value);
-                else SupplyLayerWu.A(wzorcowe.SupplyLayerWu);
+                if (color.HasValue) SupplyLayerWu.ApplyColor(color.Value);
+                else SupplyLayerWu.CopyColorsFrom(wzorcowe.SupplyLayerWu);
             }
             else if (layerName == StringTable.Xr())
             {
-                if (color.HasValue) SupplyLayerWw.A(color.Value);
-                else SupplyLayerWw.A(wzorcowe.SupplyLayerWw);
+                if (color.HasValue) SupplyLayerWw.ApplyColor(color.Value);
+                else SupplyLayerWw.CopyColorsFrom(wzorcowe.SupplyLayerWw);
             }
             else if (layerName == StringTable.Xs())
             {
-                if (color.HasValue) SupplyLayerWr.A(color.Value);
-                else SupplyLayerWr.A(wzorcowe.SupplyLayerWr);
+                if (color.HasValue) SupplyLayerWr.ApplyColor(color.Value);
+                else SupplyLayerWr.CopyColorsFrom(wzorcowe.SupplyLayerWr);
             }
             else if (layerName == StringTable.Xt())
             {
-                if (color.HasValue) SupplyLayerWh.A(color.Value);
-                else SupplyLayerWh.A(wzorcowe.SupplyLayerWh);
+                if (color.HasValue) SupplyLayerWh.ApplyColor(color.Value);
+                else SupplyLayerWh.CopyColorsFrom(wzorcowe.SupplyLayerWh);
             }
             else if (layerName == StringTable.Xu())
             {
-                if (color.HasValue) SupplyLayerWd.A(color.Value);
-                else SupplyLayerWd.A(wzorcowe.SupplyLayerWd);
+                if (color.HasValue) SupplyLayerWd.ApplyColor(color.Value);
+                else SupplyLayerWd.CopyColorsFrom(wzorcowe.SupplyLayerWd);
             }
             else if (layerName == StringTable.XV())
             {
-                if (color.HasValue) SUWS.A(color.Value);
-                else SUWS.A(wzorcowe.SUWS);
+                if (color.HasValue) SUWS.ApplyColor(color.Value);
+                else SUWS.CopyColorsFrom(wzorcowe.SUWS);
             }
             else if (layerName == StringTable.Xv())
             {
-                if (color.HasValue) SupplyLayerWg.A(color.Value);
-                else SupplyLayerWg.A(wzorcowe.SupplyLayerWg);
+                if (color.HasValue) SupplyLayerWg.ApplyColor(color.Value);
+                else SupplyLayerWg.CopyColorsFrom(wzorcowe.SupplyLayerWg);
             }
             else if (layerName == StringTable.XW())
             {
-                if (color.HasValue) SupplyLayerKu.A(color.Value);
-                else SupplyLayerKu.A(wzorcowe.SupplyLayerKu);
+                if (color.HasValue) SupplyLayerKu.ApplyColor(color.Value);
+                else SupplyLayerKu.CopyColorsFrom(wzorcowe.SupplyLayerKu);
             }
             else if (layerName == StringTable.XX())
             {
-                if (color.HasValue) SupplyLayerKw.A(color.Value);
-                else SupplyLayerKw.A(wzorcowe.SupplyLayerKw);
+                if (color.HasValue) SupplyLayerKw.ApplyColor(color.Value);
+                else SupplyLayerKw.CopyColorsFrom(wzorcowe.SupplyLayerKw);
             }
             else if (layerName == StringTable.Xx())
             {
-                if (color.HasValue) SUKS.A(color.Value);
-                else SUKS.A(wzorcowe.SUKS);
+                if (color.HasValue) SUKS.ApplyColor(color.Value);
+                else SUKS.CopyColorsFrom(wzorcowe.SUKS);
             }
             else if (layerName == StringTable.Xy())
             {
-                if (color.HasValue) SUKK.A(color.Value);
-                else SUKK.A(wzorcowe.SUKK);
+                if (color.HasValue) SUKK.ApplyColor(color.Value);
+                else SUKK.CopyColorsFrom(wzorcowe.SUKK);
             }
             else if (layerName == StringTable.Xz())
             {
-                if (color.HasValue) SUKL.A(color.Value);
-                else SUKL.A(wzorcowe.SUKL);
+                if (color.HasValue) SUKL.ApplyColor(color.Value);
+                else SUKL.CopyColorsFrom(wzorcowe.SUKL);
             }
             else if (layerName == StringTable.xa())
             {
-                if (color.HasValue) SupplyLayerKm.A(color.Value);
-                else SupplyLayerKm.A(wzorcowe.SupplyLayerKm);
+                if (color.HasValue) SupplyLayerKm.ApplyColor(color.Value);
+                else SupplyLayerKm.CopyColorsFrom(wzorcowe.SupplyLayerKm);
             }
             else if (layerName == StringTable.xb())
             {
-                if (color.HasValue) SUKD.A(color.Value);
-                else SUKD.A(wzorcowe.SUKD);
+                if (color.HasValue) SUKD.ApplyColor(color.Value);
+                else SUKD.CopyColorsFrom(wzorcowe.SUKD);
             }
             else if (layerName == StringTable.xc())
             {
-                if (color.HasValue) SUKE.A(color.Value);
-                else SUKE.A(wzorcowe.SUKE);
+                if (color.HasValue) SUKE.ApplyColor(color.Value);
+                else SUKE.CopyColorsFrom(wzorcowe.SUKE);
             }
             else if (layerName == StringTable.xd())
             {
-                if (color.HasValue) SUKN.A(color.Value);
-                else SUKN.A(wzorcowe.SUKN);
+                if (color.HasValue) SUKN.ApplyColor(color.Value);
+                else SUKN.CopyColorsFrom(wzorcowe.SUKN);
             }
             else if (layerName == StringTable.xe())
             {
-                if (color.HasValue) SupplyLayerEu.A(color.Value);
-                else SupplyLayerEu.A(wzorcowe.SupplyLayerEu);
+                if (color.HasValue) SupplyLayerEu.ApplyColor(color.Value);
+                else SupplyLayerEu.CopyColorsFrom(wzorcowe.SupplyLayerEu);
             }
             else if (layerName == StringTable.xf())
             {
-                if (color.HasValue) SUES.A(color.Value);
-                else SUES.A(wzorcowe.SUES);
+                if (color.HasValue) SUES.ApplyColor(color.Value);
+                else SUES.CopyColorsFrom(wzorcowe.SUES);
             }
             else if (layerName == StringTable.xg())
             {
-                if (color.HasValue) SUET.A(color.Value);
-                else SUET.A(wzorcowe.SUET);
+                if (color.HasValue) SUET.ApplyColor(color.Value);
+                else SUET.CopyColorsFrom(wzorcowe.SUET);
             }
             else if (layerName == StringTable.xh())
             {
-                if (color.HasValue) SUEO.A(color.Value);
-                else SUEO.A(wzorcowe.SUEO);
+                if (color.HasValue) SUEO.ApplyColor(color.Value);
+                else SUEO.CopyColorsFrom(wzorcowe.SUEO);
             }
             else if (layerName == StringTable.xi())
             {
-                if (color.HasValue) SUEM.A(color.Value);
-                else SUEM.A(wzorcowe.SUEM);
+                if (color.HasValue) SUEM.ApplyColor(color.Value);
+                else SUEM.CopyColorsFrom(wzorcowe.SUEM);
             }
             else if (layerName == StringTable.xj())
             {
-                if (color.HasValue) SUEA.A(color.Value);
-                else SUEA.A(wzorcowe.SUEA);
+                if (color.HasValue) SUEA.ApplyColor(color.Value);
+                else SUEA.CopyColorsFrom(wzorcowe.SUEA);
             }
             else if (layerName == StringTable.xk())
             {
-                if (color.HasValue) SUEL.A(color.Value);
-                else SUEL.A(wzorcowe.SUEL);
+                if (color.HasValue) SUEL.ApplyColor(color.Value);
+                else SUEL.CopyColorsFrom(wzorcowe.SUEL);
             }
             else if (layerName == StringTable.xl())
             {
-                if (color.HasValue) SUGU.A(color.Value);
-                else SUGU.A(wzorcowe.SUGU);
+                if (color.HasValue) SUGU.ApplyColor(color.Value);
+                else SUGU.CopyColorsFrom(wzorcowe.SUGU);
             }
             else if (layerName == StringTable.xm())
             {
-                if (color.HasValue) SupplyLayerGw.A(color.Value);
-                else SupplyLayerGw.A(wzorcowe.SupplyLayerGw);
+                if (color.HasValue) SupplyLayerGw.ApplyColor(color.Value);
+                else SupplyLayerGw.CopyColorsFrom(wzorcowe.SupplyLayerGw);
             }
             else if (layerName == StringTable.xN())
             {
-                if (color.HasValue) SUGS.A(color.Value);
-                else SUGS.A(wzorcowe.SUGS);
+                if (color.HasValue) SUGS.ApplyColor(color.Value);
+                else SUGS.CopyColorsFrom(wzorcowe.SUGS);
             }
             else if (layerName == StringTable.xO())
             {
-                if (color.HasValue) SUGN.A(color.Value);
-                else SUGN.A(wzorcowe.SUGN);
+                if (color.HasValue) SUGN.ApplyColor(color.Value);
+                else SUGN.CopyColorsFrom(wzorcowe.SUGN);
             }
             else if (layerName == StringTable.xP())
             {
-                if (color.HasValue) SupplyLayerGv.A(color.Value);
-                else SupplyLayerGv.A(wzorcowe.SupplyLayerGv);
+                if (color.HasValue) SupplyLayerGv.ApplyColor(color.Value);
+                else SupplyLayerGv.CopyColorsFrom(wzorcowe.SupplyLayerGv);
             }
             else if (layerName == StringTable.xQ())
             {
-                if (color.HasValue) SUCU.A(color.Value);
-                else SUCU.A(wzorcowe.SUCU);
+                if (color.HasValue) SUCU.ApplyColor(color.Value);
+                else SUCU.CopyColorsFrom(wzorcowe.SUCU);
             }
             else if (layerName == StringTable.xR())
             {
-                if (color.HasValue) SupplyLayerCw.A(color.Value);
-                else SupplyLayerCw.A(wzorcowe.SupplyLayerCw);
+                if (color.HasValue) SupplyLayerCw.ApplyColor(color.Value);
+                else SupplyLayerCw.CopyColorsFrom(wzorcowe.SupplyLayerCw);
             }
             else if (layerName == StringTable.xr())
             {
-                if (color.HasValue) SUTU.A(color.Value);
-                else SUTU.A(wzorcowe.SUTU);
+                if (color.HasValue) SUTU.ApplyColor(color.Value);
+                else SUTU.CopyColorsFrom(wzorcowe.SUTU);
             }
             else if (layerName == StringTable.xs())
             {
-                if (color.HasValue) SUTS.A(color.Value);
-                else SUTS.A(wzorcowe.SUTS);
+                if (color.HasValue) SUTS.ApplyColor(color.Value);
+                else SUTS.CopyColorsFrom(wzorcowe.SUTS);
             }
             else if (layerName == StringTable.xt())
             {
-                if (color.HasValue) SUTW.A(color.Value);
-                else SUTW.A(wzorcowe.SUTW);
+                if (color.HasValue) SUTW.ApplyColor(color.Value);
+                else SUTW.CopyColorsFrom(wzorcowe.SUTW);
             }
             else if (layerName == StringTable.xu())
             {
-                if (color.HasValue) SUTK.A(color.Value);
-                else SUTK.A(wzorcowe.SUTK);
+                if (color.HasValue) SUTK.ApplyColor(color.Value);
+                else SUTK.CopyColorsFrom(wzorcowe.SUTK);
             }
             else if (layerName == StringTable.xv())
             {
-                if (color.HasValue) SUSU.A(color.Value);
-                else SUSU.A(wzorcowe.SUSU);
+                if (color.HasValue) SUSU.ApplyColor(color.Value);
+                else SUSU.CopyColorsFrom(wzorcowe.SUSU);
             }
             else if (layerName == StringTable.xw())
             {
-                if (color.HasValue) SUNU.A(color.Value);
-                else SUNU.A(wzorcowe.SUNU);
+                if (color.HasValue) SUNU.ApplyColor(color.Value);
+                else SUNU.CopyColorsFrom(wzorcowe.SUNU);
             }
             else if (layerName == StringTable.xx())
             {
-                if (color.HasValue) SULL.A(color.Value);
-                else SULL.A(wzorcowe.SULL);
+                if (color.HasValue) SULL.ApplyColor(color.Value);
+                else SULL.CopyColorsFrom(wzorcowe.SULL);
             }
             else if (layerName == StringTable.xy())
             {
-                if (color.HasValue) SULO.A(color.Value);
-                else SULO.A(wzorcowe.SULO);
+                if (color.HasValue) SULO.ApplyColor(color.Value);
+                else SULO.CopyColorsFrom(wzorcowe.SULO);
             }
             else if (layerName == StringTable.xz())
             {
-                if (color.HasValue) SUPK.A(color.Value);
-                else SUPK.A(wzorcowe.SUPK);
+                if (color.HasValue) SUPK.ApplyColor(color.Value);
+                else SUPK.CopyColorsFrom(wzorcowe.SUPK);
             }
             else if (layerName == StringTable.Ya())
             {
-                if (color.HasValue) SUPW.A(color.Value);
-                else SUPW.A(wzorcowe.SUPW);
+                if (color.HasValue) SUPW.ApplyColor(color.Value);
+                else SUPW.CopyColorsFrom(wzorcowe.SUPW);
             }
             else if (layerName == StringTable.Yb())
             {
-                if (color.HasValue) SUPP.A(color.Value);
-                else SUPP.A(wzorcowe.SUPP);
+                if (color.HasValue) SUPP.ApplyColor(color.Value);
+                else SUPP.CopyColorsFrom(wzorcowe.SUPP);
             }
             else if (layerName == StringTable.Yc())
             {
-                if (color.HasValue) SUPY.A(color.Value);
-                else SUPY.A(wzorcowe.SUPY);
+                if (color.HasValue) SUPY.ApplyColor(color.Value);
+                else SUPY.CopyColorsFrom(wzorcowe.SUPY);
             }
             else if (layerName == StringTable.Yd())
             {
-                if (color.HasValue) SUPN.A(color.Value);
-                else SUPN.A(wzorcowe.SUPN);
+                if (color.HasValue) SUPN.ApplyColor(color.Value);
+                else SUPN.CopyColorsFrom(wzorcowe.SUPN);
             }
             else if (layerName == StringTable.Ye())
             {
-                if (color.HasValue) SUPB.A(color.Value);
-                else SUPB.A(wzorcowe.SUPB);
+                if (color.HasValue) SUPB.ApplyColor(color.Value);
+                else SUPB.CopyColorsFrom(wzorcowe.SUPB);
             }
             else if (layerName == StringTable.vh())
             {
                 // The zone layers start here. ZoneLayer and OT-prefixed members are mixed in a
                 // single chain. Branch order only matters if two names could be equal, as noted at
                 // the top of the chain.
-                if (color.HasValue) ZoneLayerBu.A(color.Value);
-                else ZoneLayerBu.A(wzorcowe.ZoneLayerBu);
+                if (color.HasValue) ZoneLayerBu.ApplyColor(color.Value);
+                else ZoneLayerBu.CopyColorsFrom(wzorcowe.ZoneLayerBu);
             }
             else if (layerName == StringTable.vI())
             {
-                if (color.HasValue) ZoneLayerBb.A(color.Value);
-                else ZoneLayerBb.A(wzorcowe.ZoneLayerBb);
+                if (color.HasValue) ZoneLayerBb.ApplyColor(color.Value);
+                else ZoneLayerBb.CopyColorsFrom(wzorcowe.ZoneLayerBb);
             }
             else if (layerName == StringTable.vJ())
             {
-                if (color.HasValue) ZoneLayerBn.A(color.Value);
-                else ZoneLayerBn.A(wzorcowe.ZoneLayerBn);
+                if (color.HasValue) ZoneLayerBn.ApplyColor(color.Value);
+                else ZoneLayerBn.CopyColorsFrom(wzorcowe.ZoneLayerBn);
             }
             else if (layerName == StringTable.vj())
             {
-                if (color.HasValue) ZoneLayerBp.A(color.Value);
-                else ZoneLayerBp.A(wzorcowe.ZoneLayerBp);
+                if (color.HasValue) ZoneLayerBp.ApplyColor(color.Value);
+                else ZoneLayerBp.CopyColorsFrom(wzorcowe.ZoneLayerBp);
             }
             else if (layerName == StringTable.vK())
             {
-                if (color.HasValue) OTBL.A(color.Value);
-                else OTBL.A(wzorcowe.OTBL);
+                if (color.HasValue) OTBL.ApplyColor(color.Value);
+                else OTBL.CopyColorsFrom(wzorcowe.OTBL);
             }
             else if (layerName == StringTable.vk())
             {
-                if (color.HasValue) OTBA.A(color.Value);
-                else OTBA.A(wzorcowe.OTBA);
+                if (color.HasValue) OTBA.ApplyColor(color.Value);
+                else OTBA.CopyColorsFrom(wzorcowe.OTBA);
             }
             else if (layerName == StringTable.vL())
             {
-                if (color.HasValue) ZoneLayerBz.A(color.Value);
-                else ZoneLayerBz.A(wzorcowe.ZoneLayerBz);
+                if (color.HasValue) ZoneLayerBz.ApplyColor(color.Value);
+                else ZoneLayerBz.CopyColorsFrom(wzorcowe.ZoneLayerBz);
             }
             else if (layerName == StringTable.vM())
             {
-                if (color.HasValue) ZoneLayerBt.A(color.Value);
-                else ZoneLayerBt.A(wzorcowe.ZoneLayerBt);
+                if (color.HasValue) ZoneLayerBt.ApplyColor(color.Value);
+                else ZoneLayerBt.CopyColorsFrom(wzorcowe.ZoneLayerBt);
             }
             else if (layerName == StringTable.vm())
             {
-                if (color.HasValue) ZoneLayerBw.A(color.Value);
-                else ZoneLayerBw.A(wzorcowe.ZoneLayerBw);
+                if (color.HasValue) ZoneLayerBw.ApplyColor(color.Value);
+                else ZoneLayerBw.CopyColorsFrom(wzorcowe.ZoneLayerBw);
             }
             else if (layerName == StringTable.vN())
             {
-                if (color.HasValue) ZoneLayerBi.A(color.Value);
-                else ZoneLayerBi.A(wzorcowe.ZoneLayerBi);
+                if (color.HasValue) ZoneLayerBi.ApplyColor(color.Value);
+                else ZoneLayerBi.CopyColorsFrom(wzorcowe.ZoneLayerBi);
             }
             else if (layerName == StringTable.vO())
             {
-                if (color.HasValue) OTBO.A(color.Value);
-                else OTBO.A(wzorcowe.OTBO);
+                if (color.HasValue) OTBO.ApplyColor(color.Value);
+                else OTBO.CopyColorsFrom(wzorcowe.OTBO);
             }
             else if (layerName == StringTable.vP())
             {
-                if (color.HasValue) OTBR.A(color.Value);
-                else OTBR.A(wzorcowe.OTBR);
+                if (color.HasValue) OTBR.ApplyColor(color.Value);
+                else OTBR.CopyColorsFrom(wzorcowe.OTBR);
             }
             else if (layerName == StringTable.vQ())
             {
-                if (color.HasValue) ZoneLayerBd.A(color.Value);
-                else ZoneLayerBd.A(wzorcowe.ZoneLayerBd);
+                if (color.HasValue) ZoneLayerBd.ApplyColor(color.Value);
+                else ZoneLayerBd.CopyColorsFrom(wzorcowe.ZoneLayerBd);
             }
             else if (layerName == StringTable.vn())
             {
-                if (color.HasValue) OTBS.A(color.Value);
-                else OTBS.A(wzorcowe.OTBS);
+                if (color.HasValue) OTBS.ApplyColor(color.Value);
+                else OTBS.CopyColorsFrom(wzorcowe.OTBS);
             }
             else if (layerName == StringTable.vp())
             {
-                if (color.HasValue) ZoneLayerBj.A(color.Value);
-                else ZoneLayerBj.A(wzorcowe.ZoneLayerBj);
+                if (color.HasValue) ZoneLayerBj.ApplyColor(color.Value);
+                else ZoneLayerBj.CopyColorsFrom(wzorcowe.ZoneLayerBj);
             }
             else if (layerName == StringTable.vq())
             {
-                if (color.HasValue) ZoneLayerDk.A(color.Value);
-                else ZoneLayerDk.A(wzorcowe.ZoneLayerDk);
+                if (color.HasValue) ZoneLayerDk.ApplyColor(color.Value);
+                else ZoneLayerDk.CopyColorsFrom(wzorcowe.ZoneLayerDk);
             }
             else if (layerName == StringTable.vr())
             {
-                if (color.HasValue) ZoneLayerDo.A(color.Value);
-                else ZoneLayerDo.A(wzorcowe.ZoneLayerDo);
+                if (color.HasValue) ZoneLayerDo.ApplyColor(color.Value);
+                else ZoneLayerDo.CopyColorsFrom(wzorcowe.ZoneLayerDo);
             }
             else if (layerName == StringTable.vs())
             {
-                if (color.HasValue) ZoneLayerDc.A(color.Value);
-                else ZoneLayerDc.A(wzorcowe.ZoneLayerDc);
+                if (color.HasValue) ZoneLayerDc.ApplyColor(color.Value);
+                else ZoneLayerDc.CopyColorsFrom(wzorcowe.ZoneLayerDc);
             }
             else if (layerName == StringTable.vt())
             {
-                if (color.HasValue) ZoneLayerDz.A(color.Value);
-                else ZoneLayerDz.A(wzorcowe.ZoneLayerDz);
+                if (color.HasValue) ZoneLayerDz.ApplyColor(color.Value);
+                else ZoneLayerDz.CopyColorsFrom(wzorcowe.ZoneLayerDz);
             }
             else if (layerName == StringTable.vu())
             {
-                if (color.HasValue) OTDS.A(color.Value);
-                else OTDS.A(wzorcowe.OTDS);
+                if (color.HasValue) OTDS.ApplyColor(color.Value);
+                else OTDS.CopyColorsFrom(wzorcowe.OTDS);
             }
             else if (layerName == StringTable.vv())
             {
-                if (color.HasValue) ZoneLayerDw.A(color.Value);
-                else ZoneLayerDw.A(wzorcowe.ZoneLayerDw);
+                if (color.HasValue) ZoneLayerDw.ApplyColor(color.Value);
+                else ZoneLayerDw.CopyColorsFrom(wzorcowe.ZoneLayerDw);
             }
             else if (layerName == StringTable.vw())
             {
-                if (color.HasValue) ZoneLayerDb.A(color.Value);
-                else ZoneLayerDb.A(wzorcowe.ZoneLayerDb);
+                if (color.HasValue) ZoneLayerDb.ApplyColor(color.Value);
+                else ZoneLayerDb.CopyColorsFrom(wzorcowe.ZoneLayerDb);
             }
             else if (layerName == StringTable.vx())
             {
-                if (color.HasValue) ZoneLayerDa.A(color.Value);
-                else ZoneLayerDa.A(wzorcowe.ZoneLayerDa);
+                if (color.HasValue) ZoneLayerDa.ApplyColor(color.Value);
+                else ZoneLayerDa.CopyColorsFrom(wzorcowe.ZoneLayerDa);
             }
             else if (layerName == StringTable.vy())
             {
-                if (color.HasValue) ZoneLayerDm.A(color.Value);
-                else ZoneLayerDm.A(wzorcowe.ZoneLayerDm);
+                if (color.HasValue) ZoneLayerDm.ApplyColor(color.Value);
+                else ZoneLayerDm.CopyColorsFrom(wzorcowe.ZoneLayerDm);
             }
             else if (layerName == StringTable.vz())
             {
-                if (color.HasValue) ZoneLayerDf.A(color.Value);
-                else ZoneLayerDf.A(wzorcowe.ZoneLayerDf);
+                if (color.HasValue) ZoneLayerDf.ApplyColor(color.Value);
+                else ZoneLayerDf.CopyColorsFrom(wzorcowe.ZoneLayerDf);
             }
             else if (layerName == StringTable.Wa())
             {
-                if (color.HasValue) ZoneLayerDt.A(color.Value);
-                else ZoneLayerDt.A(wzorcowe.ZoneLayerDt);
+                if (color.HasValue) ZoneLayerDt.ApplyColor(color.Value);
+                else ZoneLayerDt.CopyColorsFrom(wzorcowe.ZoneLayerDt);
             }
             else if (layerName == StringTable.Wb())
             {
-                if (color.HasValue) ZoneLayerDp.A(color.Value);
-                else ZoneLayerDp.A(wzorcowe.ZoneLayerDp);
+                if (color.HasValue) ZoneLayerDp.ApplyColor(color.Value);
+                else ZoneLayerDp.CopyColorsFrom(wzorcowe.ZoneLayerDp);
             }
             else if (layerName == StringTable.Wc())
             {
-                if (color.HasValue) ZoneLayerDr.A(color.Value);
-                else ZoneLayerDr.A(wzorcowe.ZoneLayerDr);
+                if (color.HasValue) ZoneLayerDr.ApplyColor(color.Value);
+                else ZoneLayerDr.CopyColorsFrom(wzorcowe.ZoneLayerDr);
             }
             else if (layerName == StringTable.Wd())
             {
-                if (color.HasValue) ZoneLayerDn.A(color.Value);
-                else ZoneLayerDn.A(wzorcowe.ZoneLayerDn);
+                if (color.HasValue) ZoneLayerDn.ApplyColor(color.Value);
+                else ZoneLayerDn.CopyColorsFrom(wzorcowe.ZoneLayerDn);
             }
             else if (layerName == StringTable.We())
             {
-                if (color.HasValue) ZoneLayerDd.A(color.Value);
-                else ZoneLayerDd.A(wzorcowe.ZoneLayerDd);
+                if (color.HasValue) ZoneLayerDd.ApplyColor(color.Value);
+                else ZoneLayerDd.CopyColorsFrom(wzorcowe.ZoneLayerDd);
             }
             else if (layerName == StringTable.WF())
             {
-                if (color.HasValue) ZoneLayerDi.A(color.Value);
-                else ZoneLayerDi.A(wzorcowe.ZoneLayerDi);
+                if (color.HasValue) ZoneLayerDi.ApplyColor(color.Value);
+                else ZoneLayerDi.CopyColorsFrom(wzorcowe.ZoneLayerDi);
             }
             else if (layerName == StringTable.Wg())
             {
-                if (color.HasValue) OTOO.A(color.Value);
-                else OTOO.A(wzorcowe.OTOO);
+                if (color.HasValue) OTOO.ApplyColor(color.Value);
+                else OTOO.CopyColorsFrom(wzorcowe.OTOO);
             }
             else if (layerName == StringTable.Wh())
             {
-                if (color.HasValue) OTOB.A(color.Value);
-                else OTOB.A(wzorcowe.OTOB);
+                if (color.HasValue) OTOB.ApplyColor(color.Value);
+                else OTOB.CopyColorsFrom(wzorcowe.OTOB);
             }
             else if (layerName == StringTable.Wi())
             {
-                if (color.HasValue) OTOF.A(color.Value);
-                else OTOF.A(wzorcowe.OTOF);
+                if (color.HasValue) OTOF.ApplyColor(color.Value);
+                else OTOF.CopyColorsFrom(wzorcowe.OTOF);
             }
             else if (layerName == StringTable.Wj())
             {
-                if (color.HasValue) ZoneLayerKj.A(color.Value);
-                else ZoneLayerKj.A(wzorcowe.ZoneLayerKj);
+                if (color.HasValue) ZoneLayerKj.ApplyColor(color.Value);
+                else ZoneLayerKj.CopyColorsFrom(wzorcowe.ZoneLayerKj);
             }
             else if (layerName == StringTable.Wk())
             {
-                if (color.HasValue) ZoneLayerKk.A(color.Value);
-                else ZoneLayerKk.A(wzorcowe.ZoneLayerKk);
+                if (color.HasValue) ZoneLayerKk.ApplyColor(color.Value);
+                else ZoneLayerKk.CopyColorsFrom(wzorcowe.ZoneLayerKk);
             }
             else if (layerName == StringTable.Wl())
             {
-                if (color.HasValue) ZoneLayerKc.A(color.Value);
-                else ZoneLayerKc.A(wzorcowe.ZoneLayerKc);
+                if (color.HasValue) ZoneLayerKc.ApplyColor(color.Value);
+                else ZoneLayerKc.CopyColorsFrom(wzorcowe.ZoneLayerKc);
             }
             else if (layerName == StringTable.Wm())
             {
-                if (color.HasValue) ZoneLayerKg.A(color.Value);
-                else ZoneLayerKg.A(wzorcowe.ZoneLayerKg);
+                if (color.HasValue) ZoneLayerKg.ApplyColor(color.Value);
+                else ZoneLayerKg.CopyColorsFrom(wzorcowe.ZoneLayerKg);
             }
             else if (layerName == StringTable.Wn())
             {
-                if (color.HasValue) ZoneLayerKu.A(color.Value);
-                else ZoneLayerKu.A(wzorcowe.ZoneLayerKu);
+                if (color.HasValue) ZoneLayerKu.ApplyColor(color.Value);
+                else ZoneLayerKu.CopyColorsFrom(wzorcowe.ZoneLayerKu);
             }
             else if (layerName == StringTable.Wo())
             {
-                if (color.HasValue) ZoneLayerKr.A(color.Value);
-                else ZoneLayerKr.A(wzorcowe.ZoneLayerKr);
+                if (color.HasValue) ZoneLayerKr.ApplyColor(color.Value);
+                else ZoneLayerKr.CopyColorsFrom(wzorcowe.ZoneLayerKr);
             }
             else if (layerName == StringTable.Wp())
             {
-                if (color.HasValue) ZoneLayerKs.A(color.Value);
-                else ZoneLayerKs.A(wzorcowe.ZoneLayerKs);
+                if (color.HasValue) ZoneLayerKs.ApplyColor(color.Value);
+                else ZoneLayerKs.CopyColorsFrom(wzorcowe.ZoneLayerKs);
             }
             else if (layerName == StringTable.Wq())
             {
-                if (color.HasValue) ZoneLayerKm.A(color.Value);
-                else ZoneLayerKm.A(wzorcowe.ZoneLayerKm);
+                if (color.HasValue) ZoneLayerKm.ApplyColor(color.Value);
+                else ZoneLayerKm.CopyColorsFrom(wzorcowe.ZoneLayerKm);
             }
             else if (layerName == StringTable.Wr())
             {
-                if (color.HasValue) ZoneLayerKz.A(color.Value);
-                else ZoneLayerKz.A(wzorcowe.ZoneLayerKz);
+                if (color.HasValue) ZoneLayerKz.ApplyColor(color.Value);
+                else ZoneLayerKz.CopyColorsFrom(wzorcowe.ZoneLayerKz);
             }
             else if (layerName == StringTable.Ws())
             {
-                if (color.HasValue) ZoneLayerKw.A(color.Value);
-                else ZoneLayerKw.A(wzorcowe.ZoneLayerKw);
+                if (color.HasValue) ZoneLayerKw.ApplyColor(color.Value);
+                else ZoneLayerKw.CopyColorsFrom(wzorcowe.ZoneLayerKw);
             }
             else if (layerName == StringTable.Wt())
             {
-                if (color.HasValue) OTKE.A(color.Value);
-                else OTKE.A(wzorcowe.OTKE);
+                if (color.HasValue) OTKE.ApplyColor(color.Value);
+                else OTKE.CopyColorsFrom(wzorcowe.OTKE);
             }
             else if (layerName == StringTable.Wu())
             {
-                if (color.HasValue) ZoneLayerKb.A(color.Value);
-                else ZoneLayerKb.A(wzorcowe.ZoneLayerKb);
+                if (color.HasValue) ZoneLayerKb.ApplyColor(color.Value);
+                else ZoneLayerKb.CopyColorsFrom(wzorcowe.ZoneLayerKb);
             }
             else if (layerName == StringTable.Wv())
             {
-                if (color.HasValue) ZoneLayerKy.A(color.Value);
-                else ZoneLayerKy.A(wzorcowe.ZoneLayerKy);
+                if (color.HasValue) ZoneLayerKy.ApplyColor(color.Value);
+                else ZoneLayerKy.CopyColorsFrom(wzorcowe.ZoneLayerKy);
             }
             else if (layerName == StringTable.Ww())
             {
-                if (color.HasValue) ZoneLayerKt.A(color.Value);
-                else ZoneLayerKt.A(wzorcowe.ZoneLayerKt);
+                if (color.HasValue) ZoneLayerKt.ApplyColor(color.Value);
+                else ZoneLayerKt.CopyColorsFrom(wzorcowe.ZoneLayerKt);
             }
             else if (layerName == StringTable.Wx())
             {
-                if (color.HasValue) ZoneLayerKn.A(color.Value);
-                else ZoneLayerKn.A(wzorcowe.ZoneLayerKn);
+                if (color.HasValue) ZoneLayerKn.ApplyColor(color.Value);
+                else ZoneLayerKn.CopyColorsFrom(wzorcowe.ZoneLayerKn);
             }
             else if (layerName == StringTable.Wy())
             {
-                if (color.HasValue) ZoneLayerKa.A(color.Value);
-                else ZoneLayerKa.A(wzorcowe.ZoneLayerKa);
+                if (color.HasValue) ZoneLayerKa.ApplyColor(color.Value);
+                else ZoneLayerKa.CopyColorsFrom(wzorcowe.ZoneLayerKa);
             }
             else if (layerName == StringTable.WZ())
             {
-                if (color.HasValue) ZoneLayerKl.A(color.Value);
-                else ZoneLayerKl.A(wzorcowe.ZoneLayerKl);
+                if (color.HasValue) ZoneLayerKl.ApplyColor(color.Value);
+                else ZoneLayerKl.CopyColorsFrom(wzorcowe.ZoneLayerKl);
             }
             else if (layerName == StringTable.wA())
             {
-                if (color.HasValue) ZoneLayerKi.A(color.Value);
-                else ZoneLayerKi.A(wzorcowe.ZoneLayerKi);
+                if (color.HasValue) ZoneLayerKi.ApplyColor(color.Value);
+                else ZoneLayerKi.CopyColorsFrom(wzorcowe.ZoneLayerKi);
             }
             else if (layerName == StringTable.wB())
             {
                 // Adding a layer means adding one more else-if with both the set and the restore
                 // case. The restore case must name the same member on wzorcowe, or resetting to
                 // default would copy another layer's style.
-                if (color.HasValue) ZoneLayerZz.A(color.Value);
-                else ZoneLayerZz.A(wzorcowe.ZoneLayerZz);
+                if (color.HasValue) ZoneLayerZz.ApplyColor(color.Value);
+                else ZoneLayerZz.CopyColorsFrom(wzorcowe.ZoneLayerZz);
             }
             else if (layerName == StringTable.wC())
             {
-                if (color.HasValue) ZoneLayerZk.A(color.Value);
-                else ZoneLayerZk.A(wzorcowe.ZoneLayerZk);
+                if (color.HasValue) ZoneLayerZk.ApplyColor(color.Value);
+                else ZoneLayerZk.CopyColorsFrom(wzorcowe.ZoneLayerZk);
             }
             else if (layerName == StringTable.wD())
             {
-                if (color.HasValue) ZoneLayerZc.A(color.Value);
-                else ZoneLayerZc.A(wzorcowe.ZoneLayerZc);
+                if (color.HasValue) ZoneLayerZc.ApplyColor(color.Value);
+                else ZoneLayerZc.CopyColorsFrom(wzorcowe.ZoneLayerZc);
             }
             else if (layerName == StringTable.wE())
             {
-                if (color.HasValue) ZoneLayerZt.A(color.Value);
-                else ZoneLayerZt.A(wzorcowe.ZoneLayerZt);
+                if (color.HasValue) ZoneLayerZt.ApplyColor(color.Value);
+                else ZoneLayerZt.CopyColorsFrom(wzorcowe.ZoneLayerZt);
             }
             else if (layerName == StringTable.wF())
             {
-                if (color.HasValue) ZoneLayerZl.A(color.Value);
-                else ZoneLayerZl.A(wzorcowe.ZoneLayerZl);
+                if (color.HasValue) ZoneLayerZl.ApplyColor(color.Value);
+                else ZoneLayerZl.CopyColorsFrom(wzorcowe.ZoneLayerZl);
             }
             else if (layerName == StringTable.wG())
             {
-                if (color.HasValue) ZoneLayerZg.A(color.Value);
-                else ZoneLayerZg.A(wzorcowe.ZoneLayerZg);
+                if (color.HasValue) ZoneLayerZg.ApplyColor(color.Value);
+                else ZoneLayerZg.CopyColorsFrom(wzorcowe.ZoneLayerZg);
             }
             else if (layerName == StringTable.wH())
             {
-                if (color.HasValue) ZoneLayerZi.A(color.Value);
-                else ZoneLayerZi.A(wzorcowe.ZoneLayerZi);
+                if (color.HasValue) ZoneLayerZi.ApplyColor(color.Value);
+                else ZoneLayerZi.CopyColorsFrom(wzorcowe.ZoneLayerZi);
             }
             else if (layerName == StringTable.wI())
             {
-                if (color.HasValue) ZoneLayerSb.A(color.Value);
-                else ZoneLayerSb.A(wzorcowe.ZoneLayerSb);
+                if (color.HasValue) ZoneLayerSb.ApplyColor(color.Value);
+                else ZoneLayerSb.CopyColorsFrom(wzorcowe.ZoneLayerSb);
             }
             else if (layerName == StringTable.wJ())
             {
-                if (color.HasValue) OTSP.A(color.Value);
-                else OTSP.A(wzorcowe.OTSP);
+                if (color.HasValue) OTSP.ApplyColor(color.Value);
+                else OTSP.CopyColorsFrom(wzorcowe.OTSP);
             }
             else if (layerName == StringTable.wK())
             {
-                if (color.HasValue) ZoneLayerSz.A(color.Value);
-                else ZoneLayerSz.A(wzorcowe.ZoneLayerSz);
+                if (color.HasValue) ZoneLayerSz.ApplyColor(color.Value);
+                else ZoneLayerSz.CopyColorsFrom(wzorcowe.ZoneLayerSz);
             }
             else if (layerName == StringTable.wL())
             {
-                if (color.HasValue) OTSW.A(color.Value);
-                else OTSW.A(wzorcowe.OTSW);
+                if (color.HasValue) OTSW.ApplyColor(color.Value);
+                else OTSW.CopyColorsFrom(wzorcowe.OTSW);
             }
             else if (layerName == StringTable.wM())
             {
-                if (color.HasValue) OTSI.A(color.Value);
-                else OTSI.A(wzorcowe.OTSI);
+                if (color.HasValue) OTSI.ApplyColor(color.Value);
+                else OTSI.CopyColorsFrom(wzorcowe.OTSI);
             }
             else if (layerName == StringTable.wN())
             {
-                if (color.HasValue) ZoneLayerWp.A(color.Value);
-                else ZoneLayerWp.A(wzorcowe.ZoneLayerWp);
+                if (color.HasValue) ZoneLayerWp.ApplyColor(color.Value);
+                else ZoneLayerWp.CopyColorsFrom(wzorcowe.ZoneLayerWp);
             }
             else if (layerName == StringTable.wO())
             {
-                if (color.HasValue) OTWS.A(color.Value);
-                else OTWS.A(wzorcowe.OTWS);
+                if (color.HasValue) OTWS.ApplyColor(color.Value);
+                else OTWS.CopyColorsFrom(wzorcowe.OTWS);
             }
             else if (layerName == StringTable.wP())
             {
-                if (color.HasValue) ZoneLayerWw.A(color.Value);
-                else ZoneLayerWw.A(wzorcowe.ZoneLayerWw);
+                if (color.HasValue) ZoneLayerWw.ApplyColor(color.Value);
+                else ZoneLayerWw.CopyColorsFrom(wzorcowe.ZoneLayerWw);
             }
             else if (layerName == StringTable.wQ())
             {
-                if (color.HasValue) ZoneLayerWm.A(color.Value);
-                else ZoneLayerWm.A(wzorcowe.ZoneLayerWm);
+                if (color.HasValue) ZoneLayerWm.ApplyColor(color.Value);
+                else ZoneLayerWm.CopyColorsFrom(wzorcowe.ZoneLayerWm);
             }
             else if (layerName == StringTable.wR())
             {
-                if (color.HasValue) ZoneLayerWj.A(color.Value);
-                else ZoneLayerWj.A(wzorcowe.ZoneLayerWj);
+                if (color.HasValue) ZoneLayerWj.ApplyColor(color.Value);
+                else ZoneLayerWj.CopyColorsFrom(wzorcowe.ZoneLayerWj);
             }
             else if (layerName == StringTable.wS())
             {
-                if (color.HasValue) ZoneLayerWl.A(color.Value);
-                else ZoneLayerWl.A(wzorcowe.ZoneLayerWl);
+                if (color.HasValue) ZoneLayerWl.ApplyColor(color.Value);
+                else ZoneLayerWl.CopyColorsFrom(wzorcowe.ZoneLayerWl);
             }
             else if (layerName == StringTable.wT())
             {
-                if (color.HasValue) ZoneLayerWg.A(color.Value);
-                else ZoneLayerWg.A(wzorcowe.ZoneLayerWg);
+                if (color.HasValue) ZoneLayerWg.ApplyColor(color.Value);
+                else ZoneLayerWg.CopyColorsFrom(wzorcowe.ZoneLayerWg);
             }
             else if (layerName == StringTable.wU())
             {
-                if (color.HasValue) ZoneLayerWz.A(color.Value);
-                else ZoneLayerWz.A(wzorcowe.ZoneLayerWz);
+                if (color.HasValue) ZoneLayerWz.ApplyColor(color.Value);
+                else ZoneLayerWz.CopyColorsFrom(wzorcowe.ZoneLayerWz);
             }
             else if (layerName == StringTable.wV())
             {
-                if (color.HasValue) ZoneLayerWt.A(color.Value);
-                else ZoneLayerWt.A(wzorcowe.ZoneLayerWt);
+                if (color.HasValue) ZoneLayerWt.ApplyColor(color.Value);
+                else ZoneLayerWt.CopyColorsFrom(wzorcowe.ZoneLayerWt);
             }
             else if (layerName == StringTable.wW())
             {
-                if (color.HasValue) ZoneLayerWo.A(color.Value);
-                else ZoneLayerWo.A(wzorcowe.ZoneLayerWo);
+                if (color.HasValue) ZoneLayerWo.ApplyColor(color.Value);
+                else ZoneLayerWo.CopyColorsFrom(wzorcowe.ZoneLayerWo);
             }
             else if (layerName == StringTable.wX())
             {
-                if (color.HasValue) ZoneLayerWi.A(color.Value);
-                else ZoneLayerWi.A(wzorcowe.ZoneLayerWi);
+                if (color.HasValue) ZoneLayerWi.ApplyColor(color.Value);
+                else ZoneLayerWi.CopyColorsFrom(wzorcowe.ZoneLayerWi);
             }
             else if (layerName == StringTable.wY())
             {
-                if (color.HasValue) OTRU.A(color.Value);
-                else OTRU.A(wzorcowe.OTRU);
+                if (color.HasValue) OTRU.ApplyColor(color.Value);
+                else OTRU.CopyColorsFrom(wzorcowe.OTRU);
             }
             else if (layerName == StringTable.wZ())
             {
-                if (color.HasValue) OTRK.A(color.Value);
-                else OTRK.A(wzorcowe.OTRK);
+                if (color.HasValue) OTRK.ApplyColor(color.Value);
+                else OTRK.CopyColorsFrom(wzorcowe.OTRK);
             }
             else if (layerName == StringTable.XA())
             {
-                if (color.HasValue) OTRS.A(color.Value);
-                else OTRS.A(wzorcowe.OTRS);
+                if (color.HasValue) OTRS.ApplyColor(color.Value);
+                else OTRS.CopyColorsFrom(wzorcowe.OTRS);
             }
             else if (layerName == StringTable.XB())
             {
                 // This is the final branch. There is no trailing else, so an unrecognised name
                 // leaves every layer as it was and raises no error.
-                if (color.HasValue) OTRN.A(color.Value);
-                else OTRN.A(wzorcowe.OTRN);
+                if (color.HasValue) OTRN.ApplyColor(color.Value);
+                else OTRN.CopyColorsFrom(wzorcowe.OTRN);
             }
         }
     }

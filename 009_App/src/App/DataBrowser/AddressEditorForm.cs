@@ -103,6 +103,119 @@ namespace App.DataBrowser {
       MessageBox.Show(StringTable.StringValue5227(),StringTable.StringValue5228(),MessageBoxButtons.OK,MessageBoxIcon.Asterisk,MessageBoxDefaultButton.Button1);
     }
 
+    /// <summary>
+    /// The window whose loaded file the subjects come from.
+    /// </summary>
+    private RenderOptions options;
+
+    /// <summary>
+    /// Lists every subject of the loaded file, as its row shows it, and shows the first one.
+    /// </summary>
+    private void LoadData() {
+      subjectComboBox.Items.Clear();
+      var subjects=options.Manager.FeatureCollection.Values.OfType<GMLLib2.EGiB.EGB_Podmiot>().Select(RenderOptions.SubjectRow).Where(r => r!=null).OrderBy(r => r.ToString()).ToArray();
+      subjectComboBox.Items.AddRange(subjects);
+      if(subjects.Length>0) {
+        subjectComboBox.SelectedIndex=0;
+      } else {
+        ShowSelectedSubject();
+      }
+    }
+
+    /// <summary>
+    /// The subject's two addresses as SaveAddresses writes them: a person's registered and
+    /// permanent address, for any other subject the first address it refers to and no second.
+    /// </summary>
+    private static (GMLLib2.EGiB.EGB_AdresPodmiotu first, GMLLib2.EGiB.EGB_AdresPodmiotu second) GetAddresses(GMLLib2.GML.FeatureMember subject) {
+      if(subject is GMLLib2.EGiB.EGB_OsobaFizyczna person) {
+        return (person.AdresZameldowania?.TargetObject, person.AdresStalegoPobytu?.TargetObject);
+      }
+      return ((subject as GMLLib2.EGiB.EGB_ObiektReferencyjny)?.OutgoingReferences.OfType<GMLLib2.EGiB.EGB_AdresPodmiotu>().FirstOrDefault(), null);
+    }
+
+    /// <summary>
+    /// Fills both address boxes from the selected subject. A box without an address is disabled
+    /// and offers adding one where the subject can have it: a person both, an institution and a
+    /// group subject the first (its seat).
+    /// </summary>
+    private void ShowSelectedSubject() {
+      var subject=((DeterminationBase)subjectComboBox.SelectedItem)?.FeatureMember;
+      var (first, second)=GetAddresses(subject);
+      ShowAddress(first,firstAddressGroupBox,countryTextBox,cityTextBox,postalCodeTextBox,streetTextBox,houseNumberTextBox,unitNumberTextBox,firstTagTextBox);
+      ShowAddress(second,secondAddressGroupBox,country2TextBox,city2TextBox,postalCode2TextBox,street2TextBox,houseNumber2TextBox,unitNumber2TextBox,secondTagTextBox);
+      bool hasSeat=subject is GMLLib2.EGiB.EGB_Instytucja || subject is GMLLib2.EGiB.EGB_PodmiotGrupowy;
+      addFirstAddressButton.Visible=first==null && (subject is GMLLib2.EGiB.EGB_OsobaFizyczna || hasSeat);
+      removeFirstAddressButton.Visible=first!=null;
+      addSecondAddressButton.Visible=second==null && subject is GMLLib2.EGiB.EGB_OsobaFizyczna;
+      removeSecondAddressButton.Visible=second!=null;
+    }
+
+    /// <summary>
+    /// The tag box lists the subjects that refer to the address, one per line.
+    /// </summary>
+    private static void ShowAddress(GMLLib2.EGiB.EGB_AdresPodmiotu address,GroupBox box,TextBox country,TextBox city,TextBox postalCode,TextBox street,TextBox houseNumber,TextBox unitNumber,TextBox tag) {
+      box.Enabled=address!=null;
+      country.Text=address?.Kraj;
+      city.Text=address?.Miejscowosc;
+      postalCode.Text=address?.KodPocztowy;
+      street.Text=address?.Ulica;
+      houseNumber.Text=address?.NumerPorzadkowy;
+      unitNumber.Text=address?.NumerLokalu;
+      tag.Text=address==null ? null : string.Join(Environment.NewLine,address.IncomingReferences.Select(DeterminationBase.Describe));
+    }
+
+    private void OnSaveClick(object sender,System.EventArgs e) {
+      SaveAddresses();
+    }
+
+    private void OnAddFirstAddressClick(object sender,System.EventArgs e) {
+      SetAddress(true,NewAddress());
+    }
+
+    private void OnAddSecondAddressClick(object sender,System.EventArgs e) {
+      SetAddress(false,NewAddress());
+    }
+
+    private void OnRemoveFirstAddressClick(object sender,System.EventArgs e) {
+      SetAddress(true,null);
+    }
+
+    private void OnRemoveSecondAddressClick(object sender,System.EventArgs e) {
+      SetAddress(false,null);
+    }
+
+    /// <summary>
+    /// A new empty address in the loaded file, in the namespace of the selected subject.
+    /// </summary>
+    private GMLLib2.EGiB.EGB_AdresPodmiotu NewAddress() {
+      var subject=((DeterminationBase)subjectComboBox.SelectedItem)?.FeatureMember as App.Geometry.IGmlElement;
+      var address=new GMLLib2.EGiB.EGB_AdresPodmiotu(new GMLLib2.EGiB.EGB_IdentyfikatorIIP(Guid.NewGuid().ToString(),subject?.IdIIP?.PrzestrzenNazw),DateTime.Now,DateTime.Now);
+      options.Manager.FeatureCollection.AddFeature(address);
+      return address;
+    }
+
+    /// <summary>
+    /// Links the selected subject's first or second address to the given one, or unlinks it
+    /// when null; the address itself stays in the file.
+    /// </summary>
+    private void SetAddress(bool first,GMLLib2.EGiB.EGB_AdresPodmiotu address) {
+      switch(((DeterminationBase)subjectComboBox.SelectedItem)?.FeatureMember) {
+        case GMLLib2.EGiB.EGB_OsobaFizyczna person when first:
+          person.AdresZameldowania=address==null ? null : new GMLLib2.GML.Reference<GMLLib2.EGiB.EGB_OsobaFizyczna,GMLLib2.EGiB.EGB_AdresPodmiotu>(person,address,null,null,true);
+          break;
+        case GMLLib2.EGiB.EGB_OsobaFizyczna person:
+          person.AdresStalegoPobytu=address==null ? null : new GMLLib2.GML.Reference<GMLLib2.EGiB.EGB_OsobaFizyczna,GMLLib2.EGiB.EGB_AdresPodmiotu>(person,address,null,null,true);
+          break;
+        case GMLLib2.EGiB.EGB_Instytucja institution:
+          institution.AdresSiedziby=address==null ? null : new GMLLib2.GML.Reference<GMLLib2.EGiB.EGB_Instytucja,GMLLib2.EGiB.EGB_AdresPodmiotu>(institution,address,null,null,true);
+          break;
+        case GMLLib2.EGiB.EGB_PodmiotGrupowy group:
+          group.AdresSiedziby=address==null ? null : new GMLLib2.GML.Reference<GMLLib2.EGiB.EGB_PodmiotGrupowy,GMLLib2.EGiB.EGB_AdresPodmiotu>(group,address,null,null,true);
+          break;
+      }
+      ShowSelectedSubject();
+    }
+
     private void OnSubjectSelected(object sender,System.EventArgs e) {
       ShowSelectedSubject();
     }

@@ -196,7 +196,7 @@ namespace App.DataBrowser
             // tsbEditGeom
             // 
             this.tsbEditGeom.CheckOnClick = true;
-            this.tsbEditGeom.Image = IconResources.editgeometry;
+            this.tsbEditGeom.Image = ImageResources.editgeometry;
             this.tsbEditGeom.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.tsbEditGeom.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbEditGeom.Margin = new System.Windows.Forms.Padding(4, 1, 0, 2);
@@ -214,7 +214,7 @@ namespace App.DataBrowser
             // tsbSelectPoint
             // 
             this.tsbSelectPoint.CheckOnClick = true;
-            this.tsbSelectPoint.Image = IconResources.selectpoint;
+            this.tsbSelectPoint.Image = ImageResources.selectpoint;
             this.tsbSelectPoint.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.tsbSelectPoint.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbSelectPoint.Margin = new System.Windows.Forms.Padding(4, 1, 0, 2);
@@ -233,7 +233,7 @@ namespace App.DataBrowser
             // deletePointButton
             // 
             this.deletePointButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.deletePointButton.Image = IconResources.deletepoint;
+            this.deletePointButton.Image = ImageResources.deletepoint;
             this.deletePointButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.deletePointButton.Name = StringTable.StringAt1058();
             this.deletePointButton.Size = new System.Drawing.Size(23, 22);

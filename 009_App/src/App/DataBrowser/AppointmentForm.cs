@@ -13,6 +13,10 @@ namespace App.DataBrowser
     {
         #region Fields
         /// <summary>
+        /// Ramka GML (okno z warstwą spotkań).
+        /// </summary>
+        RenderOptions ramka;
+        /// <summary>
         /// Spotkanie.
         /// </summary>
         MeetingRecord spotkanie;

@@ -10,9 +10,6 @@ using System.Windows.Forms;
 
 using App.Resources;
 using ExControls;
-using GMLLib2.v2_1_2.GMLGeometricPrimitives;
-using GMLLib2.v2_1_2.GMLGeometryAggregates;
-using GMLLib2.v2_1_2.GMLSimpleFeatureLite;
 using NetTopologySuite.Features;
 using NetTopologySuite.Geometries;
 using NetTopologySuite.Operation.Valid;
@@ -277,7 +274,7 @@ namespace App.DataBrowser
 				Height = 24,
 				BackColor = System.Drawing.Color.White,
 				FlatStyle = FlatStyle.Flat,
-				BackgroundImage = IconResources.attributesedit,
+				BackgroundImage = ImageResources.attributesedit,
 				BackgroundImageLayout = ImageLayout.Center,
 				UseVisualStyleBackColor = false,
 				Margin = new Padding(0),
@@ -386,6 +383,171 @@ namespace App.DataBrowser
 
 		}
 
+		/// <summary>
+		/// The features of the loaded file; a reference field offers those of its target class.
+		/// </summary>
+		GMLLib2.GML.FeatureCollection collection;
+		/// <summary>
+		/// The window the form was opened from; an edited geometry is handed back to it.
+		/// </summary>
+		RenderOptions _ownerForm;
+		/// <summary>
+		/// The value each edited field of each object had before its first edit, for anuluj.
+		/// </summary>
+		readonly Dictionary<Tuple<object, FieldInfo>, object> originalValues = new Dictionary<Tuple<object, FieldInfo>, object>();
+
+		/// <summary>
+		/// One row per field kept by GenerujFormularz, in field order: a text box for a text,
+		/// number or date, a list of values for an enumeration, and for a reference a list of the
+		/// file's features of the target class with a button that opens the chosen one. Fields of
+		/// other kinds (lists, geometry, measures) get no row. An edited value is written to the
+		/// field of every object at once; a title field's value heads the form's title.
+		/// </summary>
+		private void WypelnijFormularz()
+		{
+			var first = typesToFields.First();
+			int y = 5;
+			foreach (FieldInfo field in first.Value)
+			{
+				Point position = new Point(5, y);
+				object value = field.GetValue(first.Key);
+				Type type = Nullable.GetUnderlyingType(field.FieldType) ?? field.FieldType;
+				Control control;
+				if (type == typeof(string) || type.IsPrimitive || type == typeof(decimal) || type == typeof(DateTime))
+				{
+					control = DodajPoleZWartoscia(position, field.Name, value is DateTime date ? date.ToString("s") : value?.ToString());
+					control.Validated += (sender, e) => Zapisz(field.Name, ((TextBox)sender).Text);
+				}
+				else if (type.IsEnum)
+				{
+					control = DodajComboBoxZWyborem(position, field.Name, value, type);
+					((ComboBox)control).SelectionChangeCommitted += (sender, e) => Zapisz(field.Name, ((ComboBox)sender).SelectedItem);
+				}
+				else if (typeof(GMLLib2.GML.IReference).IsAssignableFrom(type))
+				{
+					Type targetType = type.GetGenericArguments()[1];
+					object target = DeterminationBase.ToRow((value as GMLLib2.GML.IReference)?.Target) ?? (object)(value as GMLLib2.GML.IReference)?.Target;
+					object[] targets = collection.Values.Where(targetType.IsInstanceOfType).Select(f => DeterminationBase.ToRow(f) ?? (object)f).ToArray();
+					ComboBox comboBox = DodajComboBoxZWyborem(position, field.Name, target, targets);
+					comboBox.SelectionChangeCommitted += (sender, e) => Zapisz(field.Name, ((ComboBox)sender).SelectedItem);
+					DodajGuzik(new Point(position.X + textBoxWidth + 2, position.Y), field.Name + Strings.guzik).Visible = target != null;
+					control = comboBox;
+				}
+				else
+					continue;
+				DodajEtykieteDoPola(position, field.Name);
+				if (titleFields.Contains(field.Name) && !(domObject is IEnumerable))
+					Text = value + Strings.afterEdit + Text;
+				y += rowHeight;
+			}
+		}
+
+		/// <summary>
+		/// Writes an edited value to the named field of every edited object. The multi-object
+		/// placeholder writes nothing; an empty entry clears the field; a text that does not read
+		/// as the field's type leaves the field as it was.
+		/// </summary>
+		private void Zapisz(string name, object value)
+		{
+			if (value?.ToString() == Strings.jw)
+				return;
+			foreach (var pair in typesToFields)
+			{
+				FieldInfo field = pair.Value.FirstOrDefault(f => f.Name == name);
+				if (field == null)
+					continue;
+				Type type = Nullable.GetUnderlyingType(field.FieldType) ?? field.FieldType;
+				object newValue;
+				GMLLib2.GML.FeatureMember target = (value as DeterminationBase)?.FeatureMember ?? value as GMLLib2.GML.FeatureMember;
+				try
+				{
+					if (value == null || value.ToString() == StringTable.CachedString2())
+						newValue = type == typeof(string) ? value?.ToString() : null;
+					else if (typeof(GMLLib2.GML.IReference).IsAssignableFrom(type))
+						newValue = Activator.CreateInstance(field.FieldType, new GMLLib2.GML.XLink(target.IdBezWersji), null);
+					else if (type.IsEnum || type == typeof(string))
+						newValue = value;
+					else if (type == typeof(DateTime))
+						newValue = DateTime.Parse(value.ToString());
+					else
+						newValue = Convert.ChangeType(value, type);
+				}
+				catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException || ex is TargetInvocationException)
+				{
+					continue;
+				}
+				var key = Tuple.Create(pair.Key, field);
+				if (!originalValues.ContainsKey(key))
+					originalValues[key] = field.GetValue(pair.Key);
+				UstawPole(pair.Key, field, newValue);
+				if (newValue is GMLLib2.GML.IReference reference)
+					reference.Resolve((App.Geometry.IGmlReferenceable)pair.Key, (App.Geometry.IGmlReferenceable)target);
+				hasChanges = true;
+			}
+		}
+
+		/// <summary>
+		/// Sets a field; a reference being replaced is unlinked from its target and a reference
+		/// put back is linked again.
+		/// </summary>
+		private static void UstawPole(object obj, FieldInfo field, object value)
+		{
+			(field.GetValue(obj) as GMLLib2.GML.IReference)?.Detach();
+			field.SetValue(obj, value);
+			if (value is GMLLib2.GML.IReference reference && reference.Target != null)
+				reference.Resolve((App.Geometry.IGmlReferenceable)obj, reference.Target);
+		}
+
+		/// <summary>
+		/// Puts back every value edited in this form and closes it without asking.
+		/// </summary>
+		private void anuluj(object sender, EventArgs e)
+		{
+			if (editGeometryBtn.Checked)
+				_ownerForm.MapBox.ActiveTool = SharpMap.Forms.MapBox.Tools.Pan;
+			// Closing validates the box being edited, which writes it; the values are put back
+			// after that.
+			this.FormClosing -= AttributeForm_FormClosing;
+			this.Close();
+			foreach (var original in originalValues)
+				UstawPole(original.Key.Item1, original.Key.Item2, original.Value);
+			originalValues.Clear();
+			hasChanges = false;
+		}
+
+		/// <summary>
+		/// Switched on, the map edits the object's geometry; switched off, the edited geometry is
+		/// kept for OK, after a validity check when it is asked for. An invalid geometry is
+		/// reported and stays in editing.
+		/// </summary>
+		private void toogleEditTool(object sender, EventArgs e)
+		{
+			if (editGeometryBtn.Checked)
+			{
+				NetTopologySuite.Geometries.Geometry geometry = fGeometry;
+				if (geometry == null)
+					try { geometry = SharpMap.Converters.WellKnownText.GeometryFromWKT.Parse((domObject as App.Geometry.IMapFeature)?.Geometry?.ToWkt()); }
+					catch { }
+				_ownerForm.MapBox.editGeometry = geometry;
+				_ownerForm.MapBox.ActiveTool = SharpMap.Forms.MapBox.Tools.EditGeometry;
+				return;
+			}
+			NetTopologySuite.Geometries.Geometry edited = _ownerForm.MapBox.editGeometry;
+			_ownerForm.MapBox.ActiveTool = SharpMap.Forms.MapBox.Tools.Pan;
+			if (edited != null && validateCheckBox.Checked && !notValidateCheckBox.Checked)
+			{
+				TopologyValidationError error = new IsValidOp(edited).ValidationError;
+				if (error != null)
+				{
+					MessageBox.Show(error.Message, editGeometryBtn.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					editGeometryBtn.Checked = true;
+					_ownerForm.MapBox.ActiveTool = SharpMap.Forms.MapBox.Tools.EditGeometry;
+					return;
+				}
+			}
+			fGeometry = edited;
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && (components != null))
@@ -481,7 +643,7 @@ namespace App.DataBrowser
 			// editGeometryBtn
 			// 
 			this.editGeometryBtn.CheckOnClick = true;
-			this.editGeometryBtn.Image = IconResources.editgeometry;
+			this.editGeometryBtn.Image = ImageResources.editgeometry;
 			this.editGeometryBtn.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
 			this.editGeometryBtn.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.editGeometryBtn.Margin = new System.Windows.Forms.Padding(4, 1, 0, 2);

@@ -50,6 +50,11 @@ namespace App.DataBrowser
 			return toRow != null ? toRow.Invoke(null, new[] { feature })?.ToString() : (feature as IMapFeature)?.Label ?? feature.ToString();
 		}
 
+		/// <summary>
+		/// The grid row of a feature (through the row class that converts from its class), or null.
+		/// </summary>
+		internal static DeterminationBase ToRow(object feature) => feature == null ? null : rowConversions.GetOrAdd(feature.GetType(), FindRowConversion)?.Invoke(null, new[] { feature }) as DeterminationBase;
+
 		private static readonly ConcurrentDictionary<Type, MethodInfo> rowConversions = new ConcurrentDictionary<Type, MethodInfo>();
 
 		private static MethodInfo FindRowConversion(Type featureType)

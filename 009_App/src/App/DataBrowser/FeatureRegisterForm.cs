@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using App.Resources;
 using ExControls;
@@ -41,10 +42,58 @@ namespace App.DataBrowser
         private StatusStrip statusStrip;
         private ToolStripStatusLabel statusLabel;
         private ToolStripButton addToSelectionButton;
+        private readonly RenderOptions mainForm;
+        private readonly List<DeterminationBase> features;
+        private readonly Type rowType;
+        /// <summary>
+        /// The row columns the filter can test, in the order of the column list.
+        /// </summary>
+        private readonly List<PropertyDescriptor> properties;
+        private readonly ToolStripComboBox valueComboBox;
+        private PropertyDescriptor valuesProperty;
+        private readonly ToolStripControlHost dateFromHost;
+        private readonly ToolStripControlHost dateToHost;
+        /// <summary>
+        /// The filter operators: equal, not equal, less, greater, contains.
+        /// </summary>
+        private static readonly String[] operators = { "=", "<>", "<", ">", "*" };
 
         #endregion
 
         #region Life and death
+
+        /// <summary>
+        /// A register of the given rows, opened from the main window.
+        /// </summary>
+        public FeatureRegisterForm(RenderOptions mainForm, List<DeterminationBase> features)
+        {
+            InitializeComponent();
+            this.mainForm = mainForm;
+            this.features = features;
+            rowType = RenderOptions.RowType(features);
+            properties = TypeDescriptor.GetProperties(rowType).Cast<PropertyDescriptor>().Where(p => p.IsBrowsable).ToList();
+            pendingText = StringTable.CachedString2();
+            // The value is typed or picked in a box after the value label; a date column is
+            // filtered between two dates instead.
+            valueComboBox = new ToolStripComboBox { Size = new Size(150, 26), ToolTipText = valueLabel.ToolTipText };
+            dateFromPicker = new DateTimePicker { Format = DateTimePickerFormat.Short, Width = 100 };
+            dateToPicker = new DateTimePicker { Format = DateTimePickerFormat.Short, Width = 100 };
+            dateFromHost = new ToolStripControlHost(dateFromPicker) { Visible = false };
+            dateToHost = new ToolStripControlHost(dateToPicker) { Visible = false };
+            Int32 index = toolStrip.Items.IndexOf(filterButton);
+            toolStrip.Items.Insert(index, dateToHost);
+            toolStrip.Items.Insert(index, dateFromHost);
+            toolStrip.Items.Insert(index, valueComboBox);
+            valueComboBox.TextChanged += OnFilterValueChanged;
+            dateFromPicker.ValueChanged += OnFilterValueChanged;
+            dateToPicker.ValueChanged += OnFilterValueChanged;
+            dataGridView.RowPrePaint += OnGridRowPrePaint;
+            RenderOptions.FitRowsToPadding(dataGridView);
+            properties.ForEach(p => AddFilterColumnItem(p.DisplayName));
+            if (columnComboBox.Items.Count > 0)
+                columnComboBox.SelectedIndex = 0;
+            ApplyFilter();
+        }
 
         protected override void Dispose(Boolean disposing)
         {
@@ -216,6 +265,90 @@ namespace App.DataBrowser
         #endregion
 
         #region Methods
+
+        private PropertyDescriptor FilterProperty => columnComboBox.SelectedIndex >= 0 && columnComboBox.SelectedIndex < properties.Count ? properties[columnComboBox.SelectedIndex] : null;
+
+        private void RefreshOperators()
+        {
+            operatorComboBox.Items.Clear();
+            operatorComboBox.Items.AddRange(operators);
+            operatorComboBox.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// Offers the values the column takes; a column holding only dates is filtered between
+        /// two dates, set to its earliest and latest date.
+        /// </summary>
+        private void RefreshFilterValues()
+        {
+            PropertyDescriptor property = FilterProperty;
+            List<String> values = property == null ? new List<String>() : features.Select(f => property.GetValue(f)?.ToString()).Where(v => !String.IsNullOrEmpty(v)).Distinct().OrderBy(v => v).ToList();
+            List<DateTime> dates = values.Select(v => DateTime.TryParse(v, out DateTime date) ? (DateTime?)date : null).TakeWhile(d => d.HasValue).Select(d => d.Value).ToList();
+            Boolean byDate = values.Count > 0 && dates.Count == values.Count;
+            valueComboBox.Visible = !byDate;
+            dateFromHost.Visible = byDate;
+            dateToHost.Visible = byDate;
+            if (byDate)
+            {
+                dateFromPicker.Value = dates.Min().Date;
+                dateToPicker.Value = dates.Max().Date;
+            }
+            // A typed value stays while the column stays; another column starts empty.
+            String text = property == valuesProperty ? valueComboBox.Text : pendingText;
+            valuesProperty = property;
+            valueComboBox.Items.Clear();
+            valueComboBox.Items.AddRange(values.ToArray());
+            valueComboBox.Text = text;
+            OnFilterValueChanged(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Shows every row while the filter is off, else those whose column value passes.
+        /// </summary>
+        private void ApplyFilter()
+        {
+            PropertyDescriptor property = FilterProperty;
+            IEnumerable<DeterminationBase> rows = features;
+            if (filterButton.Checked && property != null)
+            {
+                rows = rows.Where(f => Passes(property.GetValue(f)?.ToString()));
+            }
+            RenderOptions.Bind(dataGridView, rows, rowType);
+        }
+
+        /// <summary>
+        /// Dates between the two dates; numbers compared as numbers, other texts by the culture,
+        /// case ignored; "*" looks for the text inside the value.
+        /// </summary>
+        private Boolean Passes(String value)
+        {
+            if (dateFromHost.Visible)
+            {
+                return DateTime.TryParse(value, out DateTime date) && date.Date >= dateFromPicker.Value.Date && date.Date <= dateToPicker.Value.Date;
+            }
+            String wanted = valueComboBox.Text;
+            value = value ?? String.Empty;
+            Int32 order = Double.TryParse(value, out Double number) && Double.TryParse(wanted, out Double wantedNumber) ? number.CompareTo(wantedNumber) : String.Compare(value, wanted, StringComparison.CurrentCultureIgnoreCase);
+            switch (operatorComboBox.SelectedItem as String)
+            {
+                case "<>": return order != 0;
+                case "<": return order < 0;
+                case ">": return order > 0;
+                case "*": return value.IndexOf(wanted, StringComparison.CurrentCultureIgnoreCase) >= 0;
+                default: return order == 0;
+            }
+        }
+
+        /// <summary>
+        /// Unless locked, the main window shows the row made current here.
+        /// </summary>
+        private void OnGridSelectionChanged(Object sender, EventArgs e)
+        {
+            if (!isLocked && Visible)
+            {
+                mainForm.ShowFeature(CurrentRejFeatureMember?.FeatureMember);
+            }
+        }
 
         /// <summary>
         /// A ComboBox cannot hold a null item, so a null or empty column name gets a fallback label

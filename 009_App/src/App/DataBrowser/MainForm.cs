@@ -6,7 +6,7 @@ using App.Resources;
 
 namespace App.DataBrowser
 {
-    public partial class MainForm : ExControls.ExForm
+    public partial class RenderOptions : ExControls.ExForm
     {
         #region Components
 
@@ -15,7 +15,7 @@ namespace App.DataBrowser
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
+            System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(RenderOptions));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
@@ -218,7 +218,7 @@ namespace App.DataBrowser
             // attributesButton
             // 
             this.attributesButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.attributesButton.Image = Helpers.Images.attributes;
+            this.attributesButton.Image = ImageResources.attributes;
             this.attributesButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.attributesButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.attributesButton.Name = StringTable.CachedString558();
@@ -230,7 +230,7 @@ namespace App.DataBrowser
             // pointsButton
             // 
             this.pointsButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.pointsButton.Image = Helpers.Images.points;
+            this.pointsButton.Image = ImageResources.points;
             this.pointsButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.pointsButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.pointsButton.Name = StringTable.CachedString718();
@@ -242,7 +242,7 @@ namespace App.DataBrowser
             // registryButton
             // 
             this.registryButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.registryButton.Image = Helpers.Images.registry;
+            this.registryButton.Image = ImageResources.registry;
             this.registryButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.registryButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.registryButton.Name = StringTable.CachedString657();
@@ -259,7 +259,7 @@ namespace App.DataBrowser
             // editAddressButton
             // 
             this.editAddressButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.editAddressButton.Image = Helpers.Images.editaddress;
+            this.editAddressButton.Image = ImageResources.editaddress;
             this.editAddressButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.editAddressButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.editAddressButton.Name = StringTable.CachedString569();
@@ -276,7 +276,7 @@ namespace App.DataBrowser
             // searchButton
             // 
             this.searchButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.searchButton.Image = Helpers.Images.search;
+            this.searchButton.Image = ImageResources.search;
             this.searchButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.searchButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.searchButton.Name = StringTable.CachedString721();
@@ -293,7 +293,7 @@ namespace App.DataBrowser
             // statisticsButton
             // 
             this.statisticsButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.statisticsButton.Image = Helpers.Images.statistics;
+            this.statisticsButton.Image = ImageResources.statistics;
             this.statisticsButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.statisticsButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.statisticsButton.Name = StringTable.CachedString724();
@@ -318,7 +318,7 @@ namespace App.DataBrowser
             this.reportMenuItem11,
             this.reportMenuItem12,
             this.reportSubMenu});
-            this.reportsDropDownButton.Image = Helpers.Images.report;
+            this.reportsDropDownButton.Image = ImageResources.report;
             this.reportsDropDownButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.reportsDropDownButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.reportsDropDownButton.Name = StringTable.CachedString725();
@@ -328,7 +328,7 @@ namespace App.DataBrowser
             // 
             // reportMenuItem1
             // 
-            this.reportMenuItem1.Image = Helpers.Images.report;
+            this.reportMenuItem1.Image = ImageResources.report;
             this.reportMenuItem1.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.reportMenuItem1.Name = StringTable.CachedString728();
             this.reportMenuItem1.Size = new System.Drawing.Size(316, 22);
@@ -338,7 +338,7 @@ namespace App.DataBrowser
             // 
             // reportMenuItem2
             // 
-            this.reportMenuItem2.Image = Helpers.Images.report;
+            this.reportMenuItem2.Image = ImageResources.report;
             this.reportMenuItem2.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.reportMenuItem2.Name = StringTable.CachedString730();
             this.reportMenuItem2.Size = new System.Drawing.Size(316, 22);
@@ -348,7 +348,7 @@ namespace App.DataBrowser
             // 
             // reportMenuItem3
             // 
-            this.reportMenuItem3.Image = Helpers.Images.report;
+            this.reportMenuItem3.Image = ImageResources.report;
             this.reportMenuItem3.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.reportMenuItem3.Name = StringTable.CachedString732();
             this.reportMenuItem3.Size = new System.Drawing.Size(316, 22);
@@ -358,7 +358,7 @@ namespace App.DataBrowser
             // 
             // reportMenuItem4
             // 
-            this.reportMenuItem4.Image = Helpers.Images.report;
+            this.reportMenuItem4.Image = ImageResources.report;
             this.reportMenuItem4.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.reportMenuItem4.Name = StringTable.CachedString734();
             this.reportMenuItem4.Size = new System.Drawing.Size(316, 22);
@@ -368,7 +368,7 @@ namespace App.DataBrowser
             // 
             // reportMenuItem5
             // 
-            this.reportMenuItem5.Image = Helpers.Images.report;
+            this.reportMenuItem5.Image = ImageResources.report;
             this.reportMenuItem5.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.reportMenuItem5.Name = StringTable.CachedString736();
             this.reportMenuItem5.Size = new System.Drawing.Size(316, 22);
@@ -378,7 +378,7 @@ namespace App.DataBrowser
             // 
             // reportMenuItem6
             // 
-            this.reportMenuItem6.Image = Helpers.Images.report;
+            this.reportMenuItem6.Image = ImageResources.report;
             this.reportMenuItem6.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.reportMenuItem6.Name = StringTable.CachedString738();
             this.reportMenuItem6.Size = new System.Drawing.Size(316, 22);
@@ -388,7 +388,7 @@ namespace App.DataBrowser
             // 
             // reportMenuItem7
             // 
-            this.reportMenuItem7.Image = Helpers.Images.report;
+            this.reportMenuItem7.Image = ImageResources.report;
             this.reportMenuItem7.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.reportMenuItem7.Name = StringTable.CachedString740();
             this.reportMenuItem7.Size = new System.Drawing.Size(316, 22);
@@ -398,7 +398,7 @@ namespace App.DataBrowser
             // 
             // reportMenuItem8
             // 
-            this.reportMenuItem8.Image = Helpers.Images.report;
+            this.reportMenuItem8.Image = ImageResources.report;
             this.reportMenuItem8.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.reportMenuItem8.Name = StringTable.CachedString742();
             this.reportMenuItem8.Size = new System.Drawing.Size(316, 22);
@@ -408,7 +408,7 @@ namespace App.DataBrowser
             // 
             // reportMenuItem9
             // 
-            this.reportMenuItem9.Image = Helpers.Images.report;
+            this.reportMenuItem9.Image = ImageResources.report;
             this.reportMenuItem9.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.reportMenuItem9.Name = StringTable.CachedString744();
             this.reportMenuItem9.Size = new System.Drawing.Size(316, 22);
@@ -418,7 +418,7 @@ namespace App.DataBrowser
             // 
             // reportMenuItem10
             // 
-            this.reportMenuItem10.Image = Helpers.Images.report;
+            this.reportMenuItem10.Image = ImageResources.report;
             this.reportMenuItem10.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.reportMenuItem10.Name = StringTable.CachedString746();
             this.reportMenuItem10.Size = new System.Drawing.Size(316, 22);
@@ -428,7 +428,7 @@ namespace App.DataBrowser
             // 
             // reportMenuItem11
             // 
-            this.reportMenuItem11.Image = Helpers.Images.report;
+            this.reportMenuItem11.Image = ImageResources.report;
             this.reportMenuItem11.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.reportMenuItem11.Name = StringTable.CachedString747();
             this.reportMenuItem11.Size = new System.Drawing.Size(316, 22);
@@ -438,7 +438,7 @@ namespace App.DataBrowser
             // 
             // reportMenuItem12
             // 
-            this.reportMenuItem12.Image = Helpers.Images.report;
+            this.reportMenuItem12.Image = ImageResources.report;
             this.reportMenuItem12.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.reportMenuItem12.Name = StringTable.CachedString749();
             this.reportMenuItem12.Size = new System.Drawing.Size(316, 22);
@@ -462,7 +462,7 @@ namespace App.DataBrowser
             // 
             // reportSubMenuItem1
             // 
-            this.reportSubMenuItem1.Image = Helpers.Images.report;
+            this.reportSubMenuItem1.Image = ImageResources.report;
             this.reportSubMenuItem1.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.reportSubMenuItem1.Name = StringTable.CachedString754();
             this.reportSubMenuItem1.Size = new System.Drawing.Size(317, 22);
@@ -472,7 +472,7 @@ namespace App.DataBrowser
             // 
             // reportSubMenuItem2
             // 
-            this.reportSubMenuItem2.Image = Helpers.Images.report;
+            this.reportSubMenuItem2.Image = ImageResources.report;
             this.reportSubMenuItem2.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.reportSubMenuItem2.Name = StringTable.CachedString599();
             this.reportSubMenuItem2.Size = new System.Drawing.Size(317, 22);
@@ -482,7 +482,7 @@ namespace App.DataBrowser
             // 
             // reportSubMenuItem3
             // 
-            this.reportSubMenuItem3.Image = Helpers.Images.report;
+            this.reportSubMenuItem3.Image = ImageResources.report;
             this.reportSubMenuItem3.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.reportSubMenuItem3.Name = StringTable.CachedString757();
             this.reportSubMenuItem3.Size = new System.Drawing.Size(317, 22);
@@ -492,7 +492,7 @@ namespace App.DataBrowser
             // 
             // reportSubMenuItem4
             // 
-            this.reportSubMenuItem4.Image = Helpers.Images.report;
+            this.reportSubMenuItem4.Image = ImageResources.report;
             this.reportSubMenuItem4.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.reportSubMenuItem4.Name = StringTable.CachedString759();
             this.reportSubMenuItem4.Size = new System.Drawing.Size(317, 22);
@@ -502,7 +502,7 @@ namespace App.DataBrowser
             // 
             // reportSubMenuItem5
             // 
-            this.reportSubMenuItem5.Image = Helpers.Images.report;
+            this.reportSubMenuItem5.Image = ImageResources.report;
             this.reportSubMenuItem5.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.reportSubMenuItem5.Name = StringTable.CachedString633();
             this.reportSubMenuItem5.Size = new System.Drawing.Size(317, 22);
@@ -527,7 +527,7 @@ namespace App.DataBrowser
             this.batchReportMenuItem11,
             this.batchReportMenuItem12,
             this.batchReportSubMenu});
-            this.batchReportsDropDownButton.Image = Helpers.Images.reportall;
+            this.batchReportsDropDownButton.Image = ImageResources.reportall;
             this.batchReportsDropDownButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.batchReportsDropDownButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.batchReportsDropDownButton.Name = StringTable.CachedString763();
@@ -537,7 +537,7 @@ namespace App.DataBrowser
             // 
             // batchReportMenuItem1
             // 
-            this.batchReportMenuItem1.Image = Helpers.Images.reportall;
+            this.batchReportMenuItem1.Image = ImageResources.reportall;
             this.batchReportMenuItem1.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.batchReportMenuItem1.Name = StringTable.CachedString766();
             this.batchReportMenuItem1.Size = new System.Drawing.Size(316, 22);
@@ -547,7 +547,7 @@ namespace App.DataBrowser
             // 
             // batchReportMenuItem2
             // 
-            this.batchReportMenuItem2.Image = Helpers.Images.reportall;
+            this.batchReportMenuItem2.Image = ImageResources.reportall;
             this.batchReportMenuItem2.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.batchReportMenuItem2.Name = StringTable.CachedString769();
             this.batchReportMenuItem2.Size = new System.Drawing.Size(316, 22);
@@ -557,7 +557,7 @@ namespace App.DataBrowser
             // 
             // batchReportMenuItem3
             // 
-            this.batchReportMenuItem3.Image = Helpers.Images.reportall;
+            this.batchReportMenuItem3.Image = ImageResources.reportall;
             this.batchReportMenuItem3.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.batchReportMenuItem3.Name = StringTable.CachedString771();
             this.batchReportMenuItem3.Size = new System.Drawing.Size(316, 22);
@@ -567,7 +567,7 @@ namespace App.DataBrowser
             // 
             // batchReportMenuItem4
             // 
-            this.batchReportMenuItem4.Image = Helpers.Images.reportall;
+            this.batchReportMenuItem4.Image = ImageResources.reportall;
             this.batchReportMenuItem4.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.batchReportMenuItem4.Name = StringTable.CachedString773();
             this.batchReportMenuItem4.Size = new System.Drawing.Size(316, 22);
@@ -577,7 +577,7 @@ namespace App.DataBrowser
             // 
             // batchReportMenuItem5
             // 
-            this.batchReportMenuItem5.Image = Helpers.Images.reportall;
+            this.batchReportMenuItem5.Image = ImageResources.reportall;
             this.batchReportMenuItem5.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.batchReportMenuItem5.Name = StringTable.CachedString775();
             this.batchReportMenuItem5.Size = new System.Drawing.Size(316, 22);
@@ -587,7 +587,7 @@ namespace App.DataBrowser
             // 
             // batchReportMenuItem6
             // 
-            this.batchReportMenuItem6.Image = Helpers.Images.reportall;
+            this.batchReportMenuItem6.Image = ImageResources.reportall;
             this.batchReportMenuItem6.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.batchReportMenuItem6.Name = StringTable.CachedString777();
             this.batchReportMenuItem6.Size = new System.Drawing.Size(316, 22);
@@ -597,7 +597,7 @@ namespace App.DataBrowser
             // 
             // batchReportMenuItem7
             // 
-            this.batchReportMenuItem7.Image = Helpers.Images.reportall;
+            this.batchReportMenuItem7.Image = ImageResources.reportall;
             this.batchReportMenuItem7.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.batchReportMenuItem7.Name = StringTable.CachedString779();
             this.batchReportMenuItem7.Size = new System.Drawing.Size(316, 22);
@@ -607,7 +607,7 @@ namespace App.DataBrowser
             // 
             // batchReportMenuItem8
             // 
-            this.batchReportMenuItem8.Image = Helpers.Images.reportall;
+            this.batchReportMenuItem8.Image = ImageResources.reportall;
             this.batchReportMenuItem8.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.batchReportMenuItem8.Name = StringTable.CachedString586();
             this.batchReportMenuItem8.Size = new System.Drawing.Size(316, 22);
@@ -617,7 +617,7 @@ namespace App.DataBrowser
             // 
             // batchReportMenuItem9
             // 
-            this.batchReportMenuItem9.Image = Helpers.Images.reportall;
+            this.batchReportMenuItem9.Image = ImageResources.reportall;
             this.batchReportMenuItem9.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.batchReportMenuItem9.Name = StringTable.CachedString782();
             this.batchReportMenuItem9.Size = new System.Drawing.Size(316, 22);
@@ -627,7 +627,7 @@ namespace App.DataBrowser
             // 
             // batchReportMenuItem10
             // 
-            this.batchReportMenuItem10.Image = Helpers.Images.reportall;
+            this.batchReportMenuItem10.Image = ImageResources.reportall;
             this.batchReportMenuItem10.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.batchReportMenuItem10.Name = StringTable.CachedString784();
             this.batchReportMenuItem10.Size = new System.Drawing.Size(316, 22);
@@ -637,7 +637,7 @@ namespace App.DataBrowser
             // 
             // batchReportMenuItem11
             // 
-            this.batchReportMenuItem11.Image = Helpers.Images.reportall;
+            this.batchReportMenuItem11.Image = ImageResources.reportall;
             this.batchReportMenuItem11.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.batchReportMenuItem11.Name = StringTable.CachedString786();
             this.batchReportMenuItem11.Size = new System.Drawing.Size(316, 22);
@@ -647,7 +647,7 @@ namespace App.DataBrowser
             // 
             // batchReportMenuItem12
             // 
-            this.batchReportMenuItem12.Image = Helpers.Images.reportall;
+            this.batchReportMenuItem12.Image = ImageResources.reportall;
             this.batchReportMenuItem12.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.batchReportMenuItem12.Name = StringTable.CachedString788();
             this.batchReportMenuItem12.Size = new System.Drawing.Size(316, 22);
@@ -671,7 +671,7 @@ namespace App.DataBrowser
             // 
             // batchReportSubMenuItem1
             // 
-            this.batchReportSubMenuItem1.Image = Helpers.Images.reportall;
+            this.batchReportSubMenuItem1.Image = ImageResources.reportall;
             this.batchReportSubMenuItem1.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.batchReportSubMenuItem1.Name = StringTable.CachedString793();
             this.batchReportSubMenuItem1.Size = new System.Drawing.Size(323, 22);
@@ -681,7 +681,7 @@ namespace App.DataBrowser
             // 
             // batchReportSubMenuItem2
             // 
-            this.batchReportSubMenuItem2.Image = Helpers.Images.reportall;
+            this.batchReportSubMenuItem2.Image = ImageResources.reportall;
             this.batchReportSubMenuItem2.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.batchReportSubMenuItem2.Name = StringTable.CachedString795();
             this.batchReportSubMenuItem2.Size = new System.Drawing.Size(323, 22);
@@ -691,7 +691,7 @@ namespace App.DataBrowser
             // 
             // batchReportSubMenuItem3
             // 
-            this.batchReportSubMenuItem3.Image = Helpers.Images.reportall;
+            this.batchReportSubMenuItem3.Image = ImageResources.reportall;
             this.batchReportSubMenuItem3.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.batchReportSubMenuItem3.Name = StringTable.CachedString797();
             this.batchReportSubMenuItem3.Size = new System.Drawing.Size(323, 22);
@@ -701,7 +701,7 @@ namespace App.DataBrowser
             // 
             // batchReportSubMenuItem4
             // 
-            this.batchReportSubMenuItem4.Image = Helpers.Images.reportall;
+            this.batchReportSubMenuItem4.Image = ImageResources.reportall;
             this.batchReportSubMenuItem4.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.batchReportSubMenuItem4.Name = StringTable.CachedString799();
             this.batchReportSubMenuItem4.Size = new System.Drawing.Size(323, 22);
@@ -711,7 +711,7 @@ namespace App.DataBrowser
             // 
             // batchReportSubMenuItem5
             // 
-            this.batchReportSubMenuItem5.Image = Helpers.Images.reportall;
+            this.batchReportSubMenuItem5.Image = ImageResources.reportall;
             this.batchReportSubMenuItem5.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.batchReportSubMenuItem5.Name = StringTable.CachedString801();
             this.batchReportSubMenuItem5.Size = new System.Drawing.Size(323, 22);
@@ -724,7 +724,7 @@ namespace App.DataBrowser
             this.pinButton.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.pinButton.CheckOnClick = true;
             this.pinButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.pinButton.Image = Helpers.Images.unpinned;
+            this.pinButton.Image = ImageResources.unpinned;
             this.pinButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.pinButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.pinButton.Name = StringTable.CachedString129();
@@ -738,7 +738,7 @@ namespace App.DataBrowser
             this.lockButton.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.lockButton.CheckOnClick = true;
             this.lockButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.lockButton.Image = Helpers.Images.lockopen;
+            this.lockButton.Image = ImageResources.lockopen;
             this.lockButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.lockButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.lockButton.Name = StringTable.CachedString132();
@@ -1413,7 +1413,7 @@ namespace App.DataBrowser
             // upperSearchButton
             // 
             this.upperSearchButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.upperSearchButton.Image = Helpers.Images.search;
+            this.upperSearchButton.Image = ImageResources.search;
             this.upperSearchButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.upperSearchButton.ImageTransparentColor = System.Drawing.Color.Transparent;
             this.upperSearchButton.Name = StringTable.StringAt859();
@@ -1426,7 +1426,7 @@ namespace App.DataBrowser
             // 
             this.upperSearchAddButton.CheckOnClick = true;
             this.upperSearchAddButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.upperSearchAddButton.Image = Helpers.Images.searchadd;
+            this.upperSearchAddButton.Image = ImageResources.searchadd;
             this.upperSearchAddButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.upperSearchAddButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.upperSearchAddButton.Name = StringTable.StringAt860();
@@ -1446,7 +1446,7 @@ namespace App.DataBrowser
             this.upperExportMenuItem1,
             this.upperExportMenuItem2,
             this.upperExportMenuItem3});
-            this.upperExportDropDownButton.Image = Helpers.Images.export;
+            this.upperExportDropDownButton.Image = ImageResources.export;
             this.upperExportDropDownButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.upperExportDropDownButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.upperExportDropDownButton.Name = StringTable.StringAt863();
@@ -1455,7 +1455,7 @@ namespace App.DataBrowser
             // 
             // upperExportMenuItem1
             // 
-            this.upperExportMenuItem1.Image = Helpers.Images.export;
+            this.upperExportMenuItem1.Image = ImageResources.export;
             this.upperExportMenuItem1.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.upperExportMenuItem1.Name = StringTable.CachedString112();
             this.upperExportMenuItem1.Size = new System.Drawing.Size(158, 22);
@@ -1465,7 +1465,7 @@ namespace App.DataBrowser
             // 
             // upperExportMenuItem2
             // 
-            this.upperExportMenuItem2.Image = Helpers.Images.export;
+            this.upperExportMenuItem2.Image = ImageResources.export;
             this.upperExportMenuItem2.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.upperExportMenuItem2.Name = StringTable.CachedString115();
             this.upperExportMenuItem2.Size = new System.Drawing.Size(158, 22);
@@ -1475,7 +1475,7 @@ namespace App.DataBrowser
             // 
             // upperExportMenuItem3
             // 
-            this.upperExportMenuItem3.Image = Helpers.Images.export;
+            this.upperExportMenuItem3.Image = ImageResources.export;
             this.upperExportMenuItem3.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.upperExportMenuItem3.Name = StringTable.CachedString121();
             this.upperExportMenuItem3.Size = new System.Drawing.Size(158, 22);
@@ -1488,7 +1488,7 @@ namespace App.DataBrowser
             this.upperReportsDropDownButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.upperReportsDropDownButton.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.upperReportMenuItem});
-            this.upperReportsDropDownButton.Image = Helpers.Images.report;
+            this.upperReportsDropDownButton.Image = ImageResources.report;
             this.upperReportsDropDownButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.upperReportsDropDownButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.upperReportsDropDownButton.Name = StringTable.StringAt868();
@@ -1498,7 +1498,7 @@ namespace App.DataBrowser
             // 
             // upperReportMenuItem
             // 
-            this.upperReportMenuItem.Image = Helpers.Images.report;
+            this.upperReportMenuItem.Image = ImageResources.report;
             this.upperReportMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.upperReportMenuItem.Name = StringTable.StringAt870();
             this.upperReportMenuItem.Size = new System.Drawing.Size(235, 22);
@@ -1537,7 +1537,7 @@ namespace App.DataBrowser
             // lowerSearchButton
             // 
             this.lowerSearchButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.lowerSearchButton.Image = Helpers.Images.search;
+            this.lowerSearchButton.Image = ImageResources.search;
             this.lowerSearchButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.lowerSearchButton.ImageTransparentColor = System.Drawing.Color.Transparent;
             this.lowerSearchButton.Name = StringTable.StringAt875();
@@ -1550,7 +1550,7 @@ namespace App.DataBrowser
             // 
             this.lowerSearchAddButton.CheckOnClick = true;
             this.lowerSearchAddButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.lowerSearchAddButton.Image = Helpers.Images.searchadd;
+            this.lowerSearchAddButton.Image = ImageResources.searchadd;
             this.lowerSearchAddButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.lowerSearchAddButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.lowerSearchAddButton.Name = StringTable.StringAt876();
@@ -1571,7 +1571,7 @@ namespace App.DataBrowser
             this.exportShpMenuItem,
             this.exportDxfMenuItem,
             this.exportGmlMenuItem});
-            this.lowerExportDropDownButton.Image = Helpers.Images.export;
+            this.lowerExportDropDownButton.Image = ImageResources.export;
             this.lowerExportDropDownButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.lowerExportDropDownButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.lowerExportDropDownButton.Name = StringTable.StringAt879();
@@ -1580,7 +1580,7 @@ namespace App.DataBrowser
             // 
             // exportCsvMenuItem
             // 
-            this.exportCsvMenuItem.Image = Helpers.Images.exportcsv;
+            this.exportCsvMenuItem.Image = ImageResources.exportcsv;
             this.exportCsvMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.exportCsvMenuItem.Name = StringTable.StringAt881();
             this.exportCsvMenuItem.Size = new System.Drawing.Size(158, 22);
@@ -1590,7 +1590,7 @@ namespace App.DataBrowser
             // 
             // exportShpMenuItem
             // 
-            this.exportShpMenuItem.Image = Helpers.Images.exportshp;
+            this.exportShpMenuItem.Image = ImageResources.exportshp;
             this.exportShpMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.exportShpMenuItem.Name = StringTable.StringAt883();
             this.exportShpMenuItem.Size = new System.Drawing.Size(158, 22);
@@ -1600,7 +1600,7 @@ namespace App.DataBrowser
             // 
             // exportDxfMenuItem
             // 
-            this.exportDxfMenuItem.Image = Helpers.Images.exportdxf;
+            this.exportDxfMenuItem.Image = ImageResources.exportdxf;
             this.exportDxfMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.exportDxfMenuItem.Name = StringTable.StringAt885();
             this.exportDxfMenuItem.Size = new System.Drawing.Size(158, 22);
@@ -1610,7 +1610,7 @@ namespace App.DataBrowser
             // 
             // exportGmlMenuItem
             // 
-            this.exportGmlMenuItem.Image = Helpers.Images.exportgml;
+            this.exportGmlMenuItem.Image = ImageResources.exportgml;
             this.exportGmlMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.exportGmlMenuItem.Name = StringTable.StringAt887();
             this.exportGmlMenuItem.Size = new System.Drawing.Size(158, 22);
@@ -1637,7 +1637,7 @@ namespace App.DataBrowser
             this.lowerReportMenuItem13,
             this.lowerReportMenuItem14,
             this.lowerReportMenuItem15});
-            this.lowerReportsDropDownButton.Image = Helpers.Images.report;
+            this.lowerReportsDropDownButton.Image = ImageResources.report;
             this.lowerReportsDropDownButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.lowerReportsDropDownButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.lowerReportsDropDownButton.Name = StringTable.StringAt889();
@@ -1647,7 +1647,7 @@ namespace App.DataBrowser
             // 
             // lowerReportMenuItem1
             // 
-            this.lowerReportMenuItem1.Image = Helpers.Images.report;
+            this.lowerReportMenuItem1.Image = ImageResources.report;
             this.lowerReportMenuItem1.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.lowerReportMenuItem1.Name = StringTable.StringAt891();
             this.lowerReportMenuItem1.Size = new System.Drawing.Size(317, 22);
@@ -1657,7 +1657,7 @@ namespace App.DataBrowser
             // 
             // lowerReportMenuItem2
             // 
-            this.lowerReportMenuItem2.Image = Helpers.Images.report;
+            this.lowerReportMenuItem2.Image = ImageResources.report;
             this.lowerReportMenuItem2.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.lowerReportMenuItem2.Name = StringTable.StringAt893();
             this.lowerReportMenuItem2.Size = new System.Drawing.Size(317, 22);
@@ -1667,7 +1667,7 @@ namespace App.DataBrowser
             // 
             // lowerReportMenuItem3
             // 
-            this.lowerReportMenuItem3.Image = Helpers.Images.report;
+            this.lowerReportMenuItem3.Image = ImageResources.report;
             this.lowerReportMenuItem3.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.lowerReportMenuItem3.Name = StringTable.StringAt895();
             this.lowerReportMenuItem3.Size = new System.Drawing.Size(317, 22);
@@ -1677,7 +1677,7 @@ namespace App.DataBrowser
             // 
             // lowerReportMenuItem4
             // 
-            this.lowerReportMenuItem4.Image = Helpers.Images.report;
+            this.lowerReportMenuItem4.Image = ImageResources.report;
             this.lowerReportMenuItem4.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.lowerReportMenuItem4.Name = StringTable.StringAt897();
             this.lowerReportMenuItem4.Size = new System.Drawing.Size(317, 22);
@@ -1687,7 +1687,7 @@ namespace App.DataBrowser
             // 
             // lowerReportMenuItem5
             // 
-            this.lowerReportMenuItem5.Image = Helpers.Images.report;
+            this.lowerReportMenuItem5.Image = ImageResources.report;
             this.lowerReportMenuItem5.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.lowerReportMenuItem5.Name = StringTable.StringAt899();
             this.lowerReportMenuItem5.Size = new System.Drawing.Size(317, 22);
@@ -1697,7 +1697,7 @@ namespace App.DataBrowser
             // 
             // lowerReportMenuItem6
             // 
-            this.lowerReportMenuItem6.Image = Helpers.Images.report;
+            this.lowerReportMenuItem6.Image = ImageResources.report;
             this.lowerReportMenuItem6.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.lowerReportMenuItem6.Name = StringTable.StringAt900();
             this.lowerReportMenuItem6.Size = new System.Drawing.Size(317, 22);
@@ -1707,7 +1707,7 @@ namespace App.DataBrowser
             // 
             // lowerReportMenuItem7
             // 
-            this.lowerReportMenuItem7.Image = Helpers.Images.report;
+            this.lowerReportMenuItem7.Image = ImageResources.report;
             this.lowerReportMenuItem7.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.lowerReportMenuItem7.Name = StringTable.StringAt902();
             this.lowerReportMenuItem7.Size = new System.Drawing.Size(317, 22);
@@ -1717,7 +1717,7 @@ namespace App.DataBrowser
             // 
             // lowerReportMenuItem8
             // 
-            this.lowerReportMenuItem8.Image = Helpers.Images.report;
+            this.lowerReportMenuItem8.Image = ImageResources.report;
             this.lowerReportMenuItem8.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.lowerReportMenuItem8.Name = StringTable.StringAt904();
             this.lowerReportMenuItem8.Size = new System.Drawing.Size(317, 22);
@@ -1728,7 +1728,7 @@ namespace App.DataBrowser
             // 
             // lowerReportMenuItem9
             // 
-            this.lowerReportMenuItem9.Image = Helpers.Images.report;
+            this.lowerReportMenuItem9.Image = ImageResources.report;
             this.lowerReportMenuItem9.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.lowerReportMenuItem9.Name = StringTable.StringAt905();
             this.lowerReportMenuItem9.Size = new System.Drawing.Size(317, 22);
@@ -1739,7 +1739,7 @@ namespace App.DataBrowser
             // 
             // lowerReportMenuItem10
             // 
-            this.lowerReportMenuItem10.Image = Helpers.Images.report;
+            this.lowerReportMenuItem10.Image = ImageResources.report;
             this.lowerReportMenuItem10.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.lowerReportMenuItem10.Name = StringTable.StringAt906();
             this.lowerReportMenuItem10.Size = new System.Drawing.Size(317, 22);
@@ -1749,7 +1749,7 @@ namespace App.DataBrowser
             // 
             // lowerReportMenuItem11
             // 
-            this.lowerReportMenuItem11.Image = Helpers.Images.report;
+            this.lowerReportMenuItem11.Image = ImageResources.report;
             this.lowerReportMenuItem11.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.lowerReportMenuItem11.Name = StringTable.StringAt908();
             this.lowerReportMenuItem11.Size = new System.Drawing.Size(317, 22);
@@ -1760,7 +1760,7 @@ namespace App.DataBrowser
             // 
             // lowerReportMenuItem12
             // 
-            this.lowerReportMenuItem12.Image = Helpers.Images.report;
+            this.lowerReportMenuItem12.Image = ImageResources.report;
             this.lowerReportMenuItem12.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.lowerReportMenuItem12.Name = StringTable.StringAt909();
             this.lowerReportMenuItem12.Size = new System.Drawing.Size(317, 22);
@@ -1770,7 +1770,7 @@ namespace App.DataBrowser
             // 
             // lowerReportMenuItem13
             // 
-            this.lowerReportMenuItem13.Image = Helpers.Images.report;
+            this.lowerReportMenuItem13.Image = ImageResources.report;
             this.lowerReportMenuItem13.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.lowerReportMenuItem13.Name = StringTable.StringAt911();
             this.lowerReportMenuItem13.Size = new System.Drawing.Size(317, 22);
@@ -1780,7 +1780,7 @@ namespace App.DataBrowser
             // 
             // lowerReportMenuItem14
             // 
-            this.lowerReportMenuItem14.Image = Helpers.Images.report;
+            this.lowerReportMenuItem14.Image = ImageResources.report;
             this.lowerReportMenuItem14.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.lowerReportMenuItem14.Name = StringTable.StringAt912();
             this.lowerReportMenuItem14.Size = new System.Drawing.Size(317, 22);
@@ -1791,7 +1791,7 @@ namespace App.DataBrowser
             // 
             // lowerReportMenuItem15
             // 
-            this.lowerReportMenuItem15.Image = Helpers.Images.report;
+            this.lowerReportMenuItem15.Image = ImageResources.report;
             this.lowerReportMenuItem15.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.lowerReportMenuItem15.Name = StringTable.StringAt913();
             this.lowerReportMenuItem15.Size = new System.Drawing.Size(317, 22);

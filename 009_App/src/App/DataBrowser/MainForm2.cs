@@ -151,7 +151,7 @@ namespace App.DataBrowser
 			// browseOrthophotoButton
 			// 
 			this.browseOrthophotoButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.browseOrthophotoButton.BackgroundImage = IconResources.open;
+			this.browseOrthophotoButton.BackgroundImage = ImageResources.open;
 			this.browseOrthophotoButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
 			this.browseOrthophotoButton.FlatAppearance.BorderSize = 0;
 			this.browseOrthophotoButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -189,7 +189,7 @@ namespace App.DataBrowser
 			// editTemplatesButton
 			// 
 			this.editTemplatesButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.editTemplatesButton.BackgroundImage = IconResources.editqmtemplate;
+			this.editTemplatesButton.BackgroundImage = ImageResources.editqmtemplate;
 			this.editTemplatesButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
 			this.editTemplatesButton.FlatAppearance.BorderSize = 0;
 			this.editTemplatesButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -281,7 +281,7 @@ namespace App.DataBrowser
 			this.validationDropDownButton.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.parcelNumbersMenuItem,
             this.buildingNumbersMenuItem});
-			this.validationDropDownButton.Image = IconResources.validate;
+			this.validationDropDownButton.Image = ImageResources.validate;
 			this.validationDropDownButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
 			this.validationDropDownButton.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.validationDropDownButton.Name = "validationDropDownButton";
@@ -291,7 +291,7 @@ namespace App.DataBrowser
 			// 
 			// parcelNumbersMenuItem
 			// 
-			this.parcelNumbersMenuItem.Image = IconResources.validate;
+			this.parcelNumbersMenuItem.Image = ImageResources.validate;
 			this.parcelNumbersMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
 			this.parcelNumbersMenuItem.Name = "parcelNumbersMenuItem";
 			this.parcelNumbersMenuItem.Size = new System.Drawing.Size(224, 22);
@@ -301,7 +301,7 @@ namespace App.DataBrowser
 			// 
 			// buildingNumbersMenuItem
 			// 
-			this.buildingNumbersMenuItem.Image = IconResources.validate;
+			this.buildingNumbersMenuItem.Image = ImageResources.validate;
 			this.buildingNumbersMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
 			this.buildingNumbersMenuItem.Name = "buildingNumbersMenuItem";
 			this.buildingNumbersMenuItem.Size = new System.Drawing.Size(224, 22);

@@ -37,7 +37,7 @@ namespace Cadastre {
 		/// measured area is that of the parcel's rings (holes taken off), in the unit of the
 		/// registered area: hectares unless it is given in square metres.
 		/// </summary>
-		internal List<ParcelAreaComparison> CompareParcelAreas() {
+		public List<ParcelAreaComparison> CompareParcelAreas() {
 			List<ParcelAreaComparison> comparisons = new List<ParcelAreaComparison>();
 			foreach (EGB_DzialkaEwidencyjna parcel in features.Values.OfType<EGB_DzialkaEwidencyjna>()) {
 				double? registered = parcel.PoleEwidencyjne?.Value;
@@ -103,7 +103,7 @@ namespace Cadastre {
 			return true;
 		}
 
-		internal class ParcelAreaComparison {
+		public class ParcelAreaComparison {
 
             public EGB_DzialkaEwidencyjna Parcel;
 

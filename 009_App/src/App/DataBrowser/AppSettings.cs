@@ -25,6 +25,12 @@ namespace App.DataBrowser
 		[UserScopedSetting, DefaultSettingValue("False")]
 		public bool Raporty_AdreswNazwiePodmiotu { get => (bool)this[nameof(Raporty_AdreswNazwiePodmiotu)]; set => this[nameof(Raporty_AdreswNazwiePodmiotu)] = value; }
 
+		/// <summary>
+		/// The note templates, one a line, as the template window edits them.
+		/// </summary>
+		[UserScopedSetting, DefaultSettingValue("")]
+		public string Notatki_Szablony { get => (string)this[nameof(Notatki_Szablony)]; set => this[nameof(Notatki_Szablony)] = value; }
+
 		[UserScopedSetting, DefaultSettingValue("DOCX")]
 		public FormatRaportu Raporty_Format { get => (FormatRaportu)this[nameof(Raporty_Format)]; set => this[nameof(Raporty_Format)] = value; }
 

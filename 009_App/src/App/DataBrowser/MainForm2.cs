@@ -98,6 +98,65 @@ namespace App.DataBrowser
 				}
 
 		}
+		/// <summary>
+		/// The window whose data the number checks go through and whose validation window lists
+		/// what they find.
+		/// </summary>
+		private RenderOptions project;
+
+		public MainForm2(RenderOptions project)
+			{
+			this.project = project;
+			InitializeComponent();
+			}
+
+		/// <summary>
+		/// The options stand as they are set and the dialog closes.
+		/// </summary>
+		private void nextButton_Click(object aa, EventArgs ab)
+			{
+			DialogResult = DialogResult.OK;
+			Close();
+			}
+
+		/// <summary>
+		/// The codes of the validation errors the number checks give.
+		/// </summary>
+		internal const int ParcelNumberError = 1081, BuildingNumberError = 1082;
+
+		/// <summary>
+		/// A parcel's number, the last part of its identifier, is a whole number, or two joined
+		/// by a slash, with no leading zero ("12", "12/3"). The parcels that break it become
+		/// validation errors of the data; returns how many.
+		/// </summary>
+		internal int ValidateParcelNumbers() => Check(ParcelNumberError, project.Manager.FeatureCollection.Values.OfType<EGB_DzialkaEwidencyjna>()
+			.Where(p => !System.Text.RegularExpressions.Regex.IsMatch(p.NrDzialki ?? string.Empty, @"^[1-9][0-9]*(/[1-9][0-9]*)?$"))
+			.Select(p => ((GMLLib2.GML.FeatureMember)p, nameof(p.IdDzialki), p.IdDzialki)));
+
+		/// <summary>
+		/// A building's number, the last part of its identifier, is a whole number with no leading
+		/// zero. The buildings that break it become validation errors of the data; returns how
+		/// many.
+		/// </summary>
+		internal int ValidateBuildingNumbers() => Check(BuildingNumberError, project.Manager.FeatureCollection.Values.OfType<EGB_Budynek>()
+			.Where(b => !System.Text.RegularExpressions.Regex.IsMatch(b.IdBudynku?.Split('.').Last() ?? string.Empty, @"^[1-9][0-9]*$"))
+			.Select(b => ((GMLLib2.GML.FeatureMember)b, nameof(b.IdBudynku), b.IdBudynku)));
+
+		/// <summary>
+		/// The objects that break a check become the data's validation errors of its code, in
+		/// place of those an earlier run left, and an open validation window lists them; returns
+		/// how many.
+		/// </summary>
+		private int Check(int code, IEnumerable<(GMLLib2.GML.FeatureMember feature, string attribute, string value)> breaches)
+			{
+			List<App.Geometry.ValidationError> errors = project.Manager.Errors;
+			errors.RemoveAll(e => e.KodBledu == code);
+			int count = errors.Count;
+			errors.AddRange(breaches.Select(b => new App.Geometry.ValidationError(code, b.feature, b.attribute, b.value)));
+			if (project.FormWalidacja?.IsDisposed == false)
+				project.FormWalidacja.ShowErrors();
+			return errors.Count - count;
+			}
 		protected override void Dispose(bool aa)
 			{
 			if (aa && components != null)

@@ -245,6 +245,9 @@ public class AppReportTests
                     try
                     {
                         Link(window.Manager.FeatureCollection);
+                        // Mono's file dialogs start in the folder last used on the machine and,
+                        // where that is gone, do not close; they start in the data folder.
+                        Field<FileDialog>(window, "saveFileDialog").InitialDirectory = Field<FileDialog>(window, "openFileDialog").InitialDirectory = Data;
                         window.Show();
                         Application.DoEvents();
                         test(window);

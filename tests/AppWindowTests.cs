@@ -34,19 +34,25 @@ public class AppWindowTests : IDisposable
 
     static void Select(ExDataGridView grid, int row) => grid.CurrentCell = grid.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
 
-    // Runs the test on an STA thread with the window shown on window.gml.
-    static void Window(Action<RenderOptions> test)
+    // Runs the test on an STA thread with the window shown on window.gml, or started without a
+    // file and left to the test to show. The file dialogs start in the data folder: Mono's
+    // start in the one last used on the machine, and where that is gone they do not close.
+    static void Window(Action<RenderOptions> test, bool open = true)
     {
         Exception error = null;
         var thread = new Thread(() =>
         {
             try
             {
-                using (var window = new RenderOptions(Data))
+                using (var window = new RenderOptions(open ? Data : null))
                     try
                     {
-                        window.Show();
-                        Application.DoEvents();
+                        Field<FileDialog>(window, "saveFileDialog").InitialDirectory = Field<FileDialog>(window, "openFileDialog").InitialDirectory = Path.GetDirectoryName(Data);
+                        if (open)
+                        {
+                            window.Show();
+                            Application.DoEvents();
+                        }
                         test(window);
                     }
                     finally
@@ -174,6 +180,40 @@ public class AppWindowTests : IDisposable
     }
 
     [Fact]
+    public void StartedWithoutAFile_TheWindowAsksForOne_AndShowsIt()
+    {
+        Window(window =>
+        {
+            Assert.Empty(User(() => { window.Show(); Application.DoEvents(); }, Data));
+            Assert.Equal(2, Rows(Field<ExDataGridView>(window, "upperGrid1")).Count);
+        }, open: false);
+    }
+
+    [Fact]
+    public void ALowerGridReboundToFewerColumns_PaintsWithoutFault_AndShowsNoStaleRows()
+    {
+        Window(window =>
+        {
+            var faults = new List<Exception>();
+            ThreadExceptionEventHandler fault = (sender, e) => faults.Add(e.Exception);
+            Application.ThreadException += fault;
+            try
+            {
+                // The building unit's building fills the third lower grid; the first tab's unit
+                // has nothing for it.
+                Field<TabControl>(window, "upperTabControl").SelectedIndex = 1;
+                Field<TabControl>(window, "lowerTabControl").SelectedIndex = 2;
+                Application.DoEvents();
+                Field<TabControl>(window, "upperTabControl").SelectedIndex = 0;
+                Application.DoEvents();
+            }
+            finally { Application.ThreadException -= fault; }
+            Assert.Empty(faults);
+            Assert.Empty(Field<ExDataGridView>(window, "lowerGrid3").Rows);
+        });
+    }
+
+    [Fact]
     public void Filters_NarrowTheUpperGrid_AndTheSearchBarFindsARowOrSaysSo()
     {
         Window(window =>
@@ -233,9 +273,12 @@ public class AppWindowTests : IDisposable
             Assert.Equal("146502_8.0001.G1", unit.SelectedItem.ToString());
 
             id.Text = "146502_8.0001.12/7";
-            typeof(Control).GetMethod("OnValidated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(id, new object[] { EventArgs.Empty });
+            // A box is written when it is validated, which Mono also does after cancel, as the form closes.
+            Action validated = () => typeof(Control).GetMethod("OnValidated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(id, new object[] { EventArgs.Empty });
+            validated();
             Assert.Equal("146502_8.0001.12/7", parcel.IdDzialki);
             Field<Button>(form, "btnCancellAll").PerformClick();
+            validated();
             Assert.Equal("146502_8.0001.12/1", parcel.IdDzialki);
             Assert.True(form.IsDisposed);
         });

@@ -77,6 +77,9 @@ public class LicensingTests
         Sta(() =>
         {
             var form = new LicenseActivation.LicenseForm(holder, false, () => changed++);
+            // Mono's file dialog starts in the folder last used on the machine and, where that is
+            // gone, does not close; it starts here instead.
+            ((OpenFileDialog)typeof(LicenseActivation.LicenseForm).GetField("licenseFileDialog", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).InitialDirectory = dir;
             form.Show();
             // Acts as the user: picks the file in the open dialog and confirms each message box.
             var user = new Thread(() =>

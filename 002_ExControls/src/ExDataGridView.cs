@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace ExControls
@@ -107,6 +108,16 @@ namespace ExControls
             }
             base.OnDataBindingComplete(e);
         }
+
+        protected override void OnColumnRemoved(DataGridViewColumnEventArgs e)
+        {
+            // Mono pamięta pierwszą przewiniętą kolumnę także po usunięciu kolumn i maluje potem od
+            // niej, poza końcem krótszego zestawu; nowy zestaw kolumn zaczyna się nieprzewinięty.
+            firstColumnField?.SetValue(this, 0);
+            base.OnColumnRemoved(e);
+        }
+
+        private static readonly FieldInfo firstColumnField = typeof(DataGridView).GetField("first_col_index", BindingFlags.NonPublic | BindingFlags.Instance);
 
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {

@@ -395,6 +395,10 @@ namespace App.DataBrowser
 		/// The value each edited field of each object had before its first edit, for anuluj.
 		/// </summary>
 		readonly Dictionary<Tuple<object, FieldInfo>, object> originalValues = new Dictionary<Tuple<object, FieldInfo>, object>();
+		/// <summary>
+		/// Set by anuluj: a box validated after that (Mono validates on closing) writes nothing.
+		/// </summary>
+		bool anulowano;
 
 		/// <summary>
 		/// One row per field kept by GenerujFormularz, in field order: a text box for a text,
@@ -449,7 +453,7 @@ namespace App.DataBrowser
 		/// </summary>
 		private void Zapisz(string name, object value)
 		{
-			if (value?.ToString() == Strings.jw)
+			if (anulowano || value?.ToString() == Strings.jw)
 				return;
 			foreach (var pair in typesToFields)
 			{
@@ -505,8 +509,9 @@ namespace App.DataBrowser
 		{
 			if (editGeometryBtn.Checked)
 				_ownerForm.MapBox.ActiveTool = SharpMap.Forms.MapBox.Tools.Pan;
-			// Closing validates the box being edited, which writes it; the values are put back
-			// after that.
+			// Closing validates the boxes, which would write them again; from here on nothing is
+			// written, and what was written before is put back.
+			anulowano = true;
 			this.FormClosing -= AttributeForm_FormClosing;
 			this.Close();
 			foreach (var original in originalValues)

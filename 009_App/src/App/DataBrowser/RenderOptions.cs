@@ -273,7 +273,7 @@ namespace App.DataBrowser
 		protected override void OnShown(EventArgs e)
 		{
 			base.OnShown(e);
-			if (Manager.FileName == null && openFileDialog.ShowDialog(this) == DialogResult.OK)
+			if (string.IsNullOrEmpty(Manager.FileName) && openFileDialog.ShowDialog(this) == DialogResult.OK)
 				Open(openFileDialog.FileName);
 		}
 

@@ -90,24 +90,27 @@ namespace Gml.ParcelExport
             var rzedneBezObiektow = this.WszystkieObiekty.Values
                 .OfType<GES_Rzedna>()
                 .Where(e => !e.IncomingReferences.Any(or => or is GES_ObiektGESUT));
+            var wersjonowane = new HashSet<GES_ObiektGESUT>();
             foreach (var r in rzedneBezObiektow)
             {
                 var geom = this.geometryContext.NtsGeometries[r.Id];
+                var bufor = geom.Buffer(przesuniecie);
                 // The envelope query is only a coarse prefilter. The real test is intersection
                 // with the point buffered by przesuniecie.
                 var sasiedniObiekty = this
-                    .geometryContext.SpatialIndex.Query(geom.EnvelopeInternal)
-                    .Where(o => o.Intersects(geom.Buffer(przesuniecie)))
+                    .geometryContext.SpatialIndex.Query(bufor.EnvelopeInternal)
+                    .Where(o => o.Intersects(bufor))
                     .Select(g => g.UserData)
                     .OfType<GES_ObiektGESUT>();
                 // An elevation that touches several objects is linked to each of them. Each linked
-                // object is stamped as a new version.
+                // object is stamped as a new version only once, however many elevations it gets.
                 foreach (var obiekt in sasiedniObiekty)
                 {
                     obiekt.RzednaObiektu.Add(
                         new GMLLib2.GML.Reference<GES_ObiektGESUT, GES_Rzedna>(obiekt, r, XLinkType.simple, null, true)
                         );
-                    ZapiszJakoNowa(obiekt);
+                    if (wersjonowane.Add(obiekt))
+                        ZapiszJakoNowa(obiekt);
                 }
             }
         }

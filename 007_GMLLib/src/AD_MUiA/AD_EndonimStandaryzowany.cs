@@ -92,7 +92,7 @@ namespace GMLLib.AD_MUiA
 
 						break;
 					default:
-						this.bledy.Add(new Blad(KatalogBledow.BladKatalogowy(10158),
+						bledy.Add(new Blad(KatalogBledow.BladKatalogowy(10158),
 							this, "AD_EndonimStandaryzowany", childXmlElement.Name));
 						break;
 				}

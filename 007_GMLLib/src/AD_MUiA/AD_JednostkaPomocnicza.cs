@@ -64,7 +64,7 @@ namespace GMLLib.AD_MUiA
 
 						break;
 					default:
-						this.bledy.Add(new Blad(KatalogBledow.BladKatalogowy(10156),
+						bledy.Add(new Blad(KatalogBledow.BladKatalogowy(10156),
 							this, "AD_JednostkaPomocnicza", childXmlElement.Name));
 						break;
 				}

@@ -107,7 +107,7 @@ namespace GMLLib.AD_MUiA
 
 						break;
 					default:
-						this.bledy.Add(new Blad(KatalogBledow.BladKatalogowy(10157),
+						bledy.Add(new Blad(KatalogBledow.BladKatalogowy(10157),
 							this, "AD_NazwaUlicy", childXmlElement.Name));
 						break;
 				}

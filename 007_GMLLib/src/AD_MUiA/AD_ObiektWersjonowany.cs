@@ -67,7 +67,7 @@ namespace GMLLib.AD_MUiA
 			bledy.AddRange(base.CheckConstraints(xml));
 
 			if (cyklZycia != null)
-				cyklZycia.CheckConstraints(xml);
+				bledy.AddRange(cyklZycia.CheckConstraints(xml));
 
 			if (cyklZycia == null)
 				bledy.Add(new Blad(KatalogBledow.BladKatalogowy(10116), this, "cyklZycia", ""));

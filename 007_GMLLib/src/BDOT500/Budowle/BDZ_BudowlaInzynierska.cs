@@ -278,6 +278,8 @@ namespace GMLLib.BDOT500.Budowle
             {
                 foreach (BDZ_RodzKomun? n in rodzajKomun)
                 {
+                    if (n == null)
+                        continue;
                     BDZ_RodzKomun nValue = n.Value;
                     element.AppendXmlElement("bdz:rodzajKomun", Dictionaries.GetName(nValue));
                 }

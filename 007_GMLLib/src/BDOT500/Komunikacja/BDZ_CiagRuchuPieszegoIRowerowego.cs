@@ -395,6 +395,8 @@ namespace GMLLib.BDOT500.Komunikacja
             {
                 foreach (var rodzaj in rodzajKomun)
                 {
+                    if (!rodzaj.HasValue)
+                        continue;
                     var r = rodzaj.Value;
                     obiekt.AppendXmlElement("bdz:" + nameof(rodzajKomun), r.GetName());
                 }

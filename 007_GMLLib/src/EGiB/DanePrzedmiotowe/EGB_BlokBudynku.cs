@@ -50,7 +50,7 @@ namespace GMLLib.EGiB.DanePrzedmiotowe
             }
         }
 
-        public string Label => $"{numerNajwyzszejKondygnacji}/{numerNajwyzszejKondygnacji}";
+        public string Label => $"{numerNajwyzszejKondygnacji}/{numerNajnizszejKondygnacji}";
 
         public string OznaczenieBloku { get => oznaczenieBloku; set => oznaczenieBloku = value; }
 

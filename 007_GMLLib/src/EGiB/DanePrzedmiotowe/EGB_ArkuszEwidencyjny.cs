@@ -304,23 +304,16 @@ namespace GMLLib.EGiB.DanePrzedmiotowe
                 {
                     for (int i = 0; i < punktGranicyArkusza.Count; i++)
                     {
-                        // The first null point writes three nil-reason elements and stops the
-                        // loop, so later points are not written. This reads
-                        // punktGranicyArkusza_nilReason at the same index, so that list must be at
-                        // least as long.
+                        // A null point writes one element carrying the nil reason at the same
+                        // index of punktGranicyArkusza_nilReason, if that list reaches it.
                         if (punktGranicyArkusza[i] != null)
                             eroot.AppendXmlElement("egb:punktGranicyArkusza", null, "xlink:href", "urn:pzgik:id:" + (punktGranicyArkusza[i]).Id);
                         else
                         {
-                            var t = eroot.AppendXmlElement("egb:punktGranicyArkusza", null, null, null, null, null, punktGranicyArkusza_nilReason[i]);
+                            var t = eroot.AppendXmlElement("egb:punktGranicyArkusza", null, null, null, null, null, punktGranicyArkusza_nilReason.ElementAtOrDefault(i));
                             // The nil reason is kept but the xsi:nil attribute is removed from
-                            // each of these elements.
+                            // the element.
                             t.Attributes.Remove(t.Attributes["xsi:nil"]);
-                            t = eroot.AppendXmlElement("egb:punktGranicyArkusza", null, null, null, null, null, punktGranicyArkusza_nilReason[i]);
-                            t.Attributes.Remove(t.Attributes["xsi:nil"]);
-                            t = eroot.AppendXmlElement("egb:punktGranicyArkusza", null, null, null, null, null, punktGranicyArkusza_nilReason[i]);
-                            t.Attributes.Remove(t.Attributes["xsi:nil"]);
-                            break;
                         }
                     }
                 }

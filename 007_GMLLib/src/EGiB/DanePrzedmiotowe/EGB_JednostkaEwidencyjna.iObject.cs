@@ -322,17 +322,8 @@ namespace GMLLib.EGiB.DanePrzedmiotowe
 							// only the nil reason stays on these placeholder elements.
 							var xmlChild = xmlElement.AppendXmlElement(
 								"egb:punktGranicyJednostkiEwidencyjnej", null, null, null, null, null,
-								punktGranicyJednostkiEwidencyjnej_nilReason[i]);
+								punktGranicyJednostkiEwidencyjnej_nilReason.ElementAtOrDefault(i));
 							xmlChild.Attributes.Remove(xmlChild.Attributes["xsi:nil"]);
-							xmlChild = xmlElement.AppendXmlElement(
-								"egb:punktGranicyJednostkiEwidencyjnej", null, null, null, null, null,
-								punktGranicyJednostkiEwidencyjnej_nilReason[i]);
-							xmlChild.Attributes.Remove(xmlChild.Attributes["xsi:nil"]);
-							xmlChild = xmlElement.AppendXmlElement(
-								"egb:punktGranicyJednostkiEwidencyjnej", null, null, null, null, null,
-								punktGranicyJednostkiEwidencyjnej_nilReason[i]);
-							xmlChild.Attributes.Remove(xmlChild.Attributes["xsi:nil"]);
-							return me;
 						}
 				else
 				{

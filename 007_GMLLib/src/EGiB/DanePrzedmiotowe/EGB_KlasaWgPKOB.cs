@@ -54,7 +54,7 @@ namespace GMLLib.EGiB.DanePrzedmiotowe
         budynkiSzpitaliIZakladowOpiekiMedycznej=1264,
         [Enum("budynkiKulturyFizycznej", "1265", "budynki kultury fizycznej")]
         budynkiKulturyFizycznej=1265,
-        [Enum("budynkiGospodarstwRolnych ", "1271", "budynki gospodarstw rolnych")]
+        [Enum("budynkiGospodarstwRolnych", "1271", "budynki gospodarstw rolnych")]
         budynkiGospodarstwRolnych =1271,
         /// <summary>
         /// The exchange name in the first argument is shorter than the full description in the

@@ -197,6 +197,7 @@ namespace GMLLib.EGiB.DanePrzedmiotowe
         /// </summary>
         public List<Blad> CheckConstraints(bool xml = false)
         {
+            int poczatek = bledy.Count;
             // Each room count has its own catalogue code, running upward in the same order as the
             // fields, so a new count class needs its own code.
             if (liczbaMieszkan1izbowych < 0)
@@ -232,7 +233,7 @@ namespace GMLLib.EGiB.DanePrzedmiotowe
             if (liczbaMieszkanZPonad10izbami < 0)
                 bledy.Add(new Blad(KatalogBledow.BladKatalogowy(10154), this, $"liczbaMieszkanZPonad10izbami" 
                     , $"{liczbaMieszkanZPonad10izbami}"));
-            return new List<Blad>();
+            return bledy.Skip(poczatek).ToList();
         }
 
         /// <summary>

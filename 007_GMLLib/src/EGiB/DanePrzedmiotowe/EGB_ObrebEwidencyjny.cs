@@ -377,7 +377,7 @@ namespace GMLLib.EGiB.DanePrzedmiotowe
 					else
 						XMLSkladowa.AppendXmlElement("egb:lokalizacjaObrebu", null, null, null);
 
-					if (punktGranicyObrebu != null)
+					if (punktGranicyObrebu != null && punktGranicyObrebu.Count>0)
 						for (int p = 0; p < punktGranicyObrebu.Count; p++)
 						{
 							if (punktGranicyObrebu[p]!= null&&punktGranicyObrebu.Count>0)
@@ -387,13 +387,8 @@ namespace GMLLib.EGiB.DanePrzedmiotowe
 							else
 							{
 								XmlElement tmp;
-								tmp = XMLSkladowa.AppendXmlElement("egb:punktGranicyObrebu", null, null, null, null, null, punktGranicyObrebu_nilReason[p], false);
+								tmp = XMLSkladowa.AppendXmlElement("egb:punktGranicyObrebu", null, null, null, null, null, punktGranicyObrebu_nilReason.ElementAtOrDefault(p), false);
 								tmp.Attributes.Remove(tmp.Attributes["xsi:nil"]);
-								tmp = XMLSkladowa.AppendXmlElement("egb:punktGranicyObrebu", null, null, null, null, null, punktGranicyObrebu_nilReason[p], false);
-								tmp.Attributes.Remove(tmp.Attributes["xsi:nil"]);
-								tmp = XMLSkladowa.AppendXmlElement("egb:punktGranicyObrebu", null, null, null, null, null, punktGranicyObrebu_nilReason[p], false);
-								tmp.Attributes.Remove(tmp.Attributes["xsi:nil"]);
-								break;
 							}
 						}
 					else

@@ -1045,10 +1045,11 @@ namespace GMLLib
 
             int i = 1;
 
-            for (int x = 0; x < s.Length - 1; x += 2)
+            for (int x = 0; x < s.Length; x++)
             {
-                string twoChars = string.Concat(s[x], s[x + 1]);
-                if (twoChars.Contains(Environment.NewLine) || twoChars.Contains('\r') || twoChars.Contains('\n'))
+                if (s[x] == '\r' && x + 1 < s.Length && s[x + 1] == '\n')
+                    x++;
+                if (s[x] == '\r' || s[x] == '\n')
                     i++;
             }
 

@@ -134,7 +134,7 @@ namespace GMLLib.GESUT
         /// <summary>
         /// inna
         /// </summary>
-        [EnumAttribute("inna", "inna", "i", "Inna obudowa przewodu")]
+        [EnumAttribute("inna", "i", "inna", "Inna obudowa przewodu")]
         inna = 4,
 
         /// <summary>
@@ -188,7 +188,7 @@ namespace GMLLib.GESUT
         /// <summary>
         /// osadnik
         /// </summary>
-        [EnumAttribute("osadnik", "osadnik", "o", "Osadnik")]
+        [EnumAttribute("osadnik", "o", "osadnik", "Osadnik")]
         osadnik = 2,
 
         /// <summary>
@@ -224,7 +224,7 @@ namespace GMLLib.GESUT
         /// <summary>
         /// inna
         /// </summary>
-        [EnumAttribute("inna", "inna", "i", "Inna budowla podziemna")]
+        [EnumAttribute("inna", "i", "inna", "Inna budowla podziemna")]
         inna = 8,
     }
 

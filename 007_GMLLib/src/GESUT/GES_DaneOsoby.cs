@@ -88,8 +88,8 @@ namespace GMLLib.GESUT
                                     this.adres = GMLLib.Extension.GetStringFromXml(xmlE, ref nilReasonChild, ref bledy);
                                     break;
                                 case "adresPRG":
-                                    foreach (var xmlS in xml.ChildNodes.OfType<XmlElement>())
-                                        if (xmlS.Name == "ges:GES_DaneOsoby")
+                                    foreach (var xmlS in xmlE.ChildNodes.OfType<XmlElement>())
+                                        if (xmlS.LocalName == "PRG_PunktAdresowy")
                                             this.adresPRG = new PRG_PunktAdresowy(xmlS, ref bledy);
                                     break;
                                 case "e-mail":
@@ -120,7 +120,7 @@ namespace GMLLib.GESUT
                             }
                         break;
                     default:
-                        this.bledy.Add(new Blad(KatalogBledow.BladKatalogowy(10155), this, "GES_DaneOsoby", xml.Name));
+                        bledy.Add(new Blad(KatalogBledow.BladKatalogowy(10155), this, "GES_DaneOsoby", xml.Name));
                         break;
                 }
         }

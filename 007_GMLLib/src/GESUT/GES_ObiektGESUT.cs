@@ -438,7 +438,7 @@ namespace GMLLib.GESUT
                 foreach(var idmaterialu in idMaterialu)
             childElement.AppendXmlElement("ges:idMaterialu", idmaterialu);
 
-            if (dataPomiaru.HasValue || dataPomiaru.HasValue)
+            if (dataPomiaru.HasValue || dataPomiaru_nilReason.HasValue)
                 childElement.AppendXmlElement("ges:dataPomiaru", dataPomiaru.Krotka(), nilReason: dataPomiaru_nilReason);
 
             // These elements are written even when empty so that a nil reason can be carried on

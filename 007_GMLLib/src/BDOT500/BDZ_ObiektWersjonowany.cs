@@ -18,9 +18,9 @@ namespace GMLLib.BDOT500
 
         /// <summary>
         /// An object is archival when it has an object end date or when its life-cycle has a
-        /// version end. This throws if cyklZyciaObiektu is null.
+        /// version end.
         /// </summary>
-        public bool Archiwalny { get => koniecObiekt != null || cyklZyciaObiektu.KoniecWersjiObiektu != null; }
+        public bool Archiwalny { get => koniecObiekt != null || cyklZyciaObiektu?.KoniecWersjiObiektu != null; }
         public DateTime? StartObiekt { get => startObiekt; set => startObiekt = value; }
         public BT_CyklZyciaInfo CyklZyciaObiektu { get => cyklZyciaObiektu; set => cyklZyciaObiektu = value; }
         /// <summary>

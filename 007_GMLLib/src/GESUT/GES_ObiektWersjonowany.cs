@@ -21,7 +21,7 @@ namespace GMLLib.GESUT
         {
             get
             {
-                return (this.koniecObiekt.HasValue || this.cyklZyciaObiektu.KoniecWersjiObiektu.HasValue);
+                return (this.koniecObiekt.HasValue || (this.cyklZyciaObiektu != null && this.cyklZyciaObiektu.KoniecWersjiObiektu.HasValue));
             }
         }
 

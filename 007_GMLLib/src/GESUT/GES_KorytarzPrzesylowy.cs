@@ -31,10 +31,11 @@ namespace GMLLib.GESUT
             get
             {
                 string s = "";
-                // Every entry is assumed to have a value. Reading Value on a null entry throws
-                // InvalidOperationException.
+                // Null entries, left by unreadable values, are skipped.
                 foreach (GES_RodzSieci? rs in rodzajSieci)
                 {
+                    if (!rs.HasValue)
+                        continue;
                     GES_RodzSieci rs2 = rs.Value;
                     s += rs2.ToString();
                 }
@@ -213,8 +214,12 @@ namespace GMLLib.GESUT
             else
                 foreach (var rs in rodzajSieci)
                 {
-                    // This throws if the list contains a null entry, which is possible through the
-                    // public setter or direct list access.
+                    // A null entry, left by an unreadable value, is written as an empty element.
+                    if (!rs.HasValue)
+                    {
+                        xmlGesObiektElement.AppendXmlElement("ges:rodzajSieci", null);
+                        continue;
+                    }
                     GES_RodzSieci grs = rs.Value;
                     xmlGesObiektElement.AppendXmlElement("ges:rodzajSieci", Dictionaries.GetName(grs));
                 }

@@ -59,7 +59,7 @@ namespace GMLLib.GESUT
             {
                 string label = "";
                 if (rodzajSieci != null)
-                    label += rodzajSieci.ToString();
+                    label += string.Join(",", rodzajSieci);
                 if(rodzajSlup != null)
                     label += "/" + rodzajSlup.ToString();
                 return label;
@@ -278,6 +278,11 @@ namespace GMLLib.GESUT
             else
                 foreach (var item in rodzajSieci)
                 {
+                    if (!item.HasValue)
+                    {
+                        gesUT.AppendXmlElement("ges:rodzajSieci", null);
+                        continue;
+                    }
                     var rsp = item.Value;
                     gesUT.AppendXmlElement("ges:rodzajSieci", rsp.GetName());
                 }

@@ -72,7 +72,8 @@ namespace GMLLib.GML.Geometry
                         string separatorCS = ",";
                         string separatorTS = " ";
                         separatorDecimal = xmlElement.GetAttributeFromXml("decimal", ref blady);
-                        separatorCS = xmlElement.GetAttributeFromXml("cs", ref blady);
+                        if (xmlElement.HasAttribute("cs"))
+                            separatorCS = xmlElement.GetAttributeFromXml("cs", ref blady);
                         separatorTS = xmlElement.GetAttributeFromXml("ts", ref blady);
                         if (xmlElement.InnerText != string.Empty) {
                             // Only cs is applied. The decimal and ts attributes are read but take
@@ -114,10 +115,9 @@ namespace GMLLib.GML.Geometry
                     }
                 default: {
                         if (xmlElement.InnerText != string.Empty) {
-                            // pos and corner text is split on single spaces. A double space is
-                            // reduced to one only once, so runs of three or more spaces still
-                            // leave empty entries.
-                            string[] coordinates = xmlElement.InnerText.Trim().Replace("  ", " ").Split(' ');
+                            // pos and corner text is split on any run of whitespace, and empty
+                            // entries are dropped.
+                            string[] coordinates = xmlElement.InnerText.Trim().Replace("  ", " ").Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
                             // An unparsable coordinate leaves that axis at 0 and records no error.
                             // Text with a single value makes the index [1] throw.
                             if (double.TryParse(coordinates[0], NumberStyles.Any, CultureInfo.InvariantCulture, out double res1))

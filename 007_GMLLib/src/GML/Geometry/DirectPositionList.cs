@@ -50,13 +50,13 @@ namespace GMLLib.GML.Geometry
                         string separatorCS = ",";
                         string separatorTS = " ";
                         separatorDecimal = xmlElement.GetAttributeFromXml("decimal", ref blady);
-                        separatorCS = xmlElement.GetAttributeFromXml("cs", ref blady);
-                        separatorTS = xmlElement.GetAttributeFromXml("ts", ref blady);
+                        if (xmlElement.HasAttribute("cs"))
+                            separatorCS = xmlElement.GetAttributeFromXml("cs", ref blady);
+                        if (xmlElement.HasAttribute("ts"))
+                            separatorTS = xmlElement.GetAttributeFromXml("ts", ref blady);
                         if (xmlElement.InnerText != string.Empty) {
-                            // Line breaks are removed before splitting. A coordinate tuple that
-                            // continues across a newline is joined to its neighbour and not
-                            // separated by a space.
-                            string[] pos = xmlElement.InnerText.Trim().Replace("\r", "").Replace("\n", "").Split(new char[] { separatorTS[0] }, StringSplitOptions.RemoveEmptyEntries);
+                            // Line breaks are treated as tuple separators before splitting.
+                            string[] pos = xmlElement.InnerText.Trim().Replace("\r", "").Replace("\n", separatorTS).Split(new char[] { separatorTS[0] }, StringSplitOptions.RemoveEmptyEntries);
                             for (int i = 0; i < pos.Length; i++) {
                                 // Each tuple is split on the first character of cs; the decimal
                                 // attribute is ignored. An empty cs or ts value would make the
@@ -91,9 +91,9 @@ namespace GMLLib.GML.Geometry
                     }
                 default: {
                         if (xmlElement.InnerText != string.Empty) {
-                            string[] coordinates = xmlElement.InnerText.Trim().Replace("\r", "").Replace("\n", "").Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                            string[] coordinates = xmlElement.InnerText.Trim().Replace("\r", " ").Replace("\n", " ").Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
                             // Values are read in x,y pairs. An odd count leaves the last value
-                            // unread, and an unparsable pair is skipped with no error recorded.
+                            // unread and an unparsable pair is skipped; both record an error.
                             for (int i = 0; i < coordinates.Length - 1; i += 2) {
                                 if (double.TryParse(coordinates[i], NumberStyles.Any, CultureInfo.InvariantCulture, out double x) && double.TryParse(coordinates[i + 1], NumberStyles.Any, CultureInfo.InvariantCulture, out double y)) {
                                     Add(new DirectPosition(x, y));
@@ -113,7 +113,12 @@ namespace GMLLib.GML.Geometry
                                     if (decimalCoordFloat > 2)
                                         bledy.Add(new Blad(KatalogBledow.BladKatalogowy(10104), this, "DirectPosition", ys));
                                 }
+                                else {
+                                    bledy.Add(new Blad(KatalogBledow.BladKatalogowy(10907), this, "DirectPosition", xmlElement.InnerText));
+                                }
                             }
+                            if (coordinates.Length % 2 != 0)
+                                bledy.Add(new Blad(KatalogBledow.BladKatalogowy(10907), this, "DirectPosition", xmlElement.InnerText));
                         }
                         else
                             bledy.Add(new Blad(KatalogBledow.BladKatalogowy(10068), this, "DirectPositionList", ""));

@@ -130,8 +130,8 @@ namespace GMLLib.GML.Geometry
 
         public override List<Blad> CheckConstraints(bool xml = false) {
             List<Blad> bledy = new List<Blad>();
-            // The base result is discarded, so only the two corner checks are returned.
-            base.CheckConstraints(xml);
+            // The base result is kept, and the two corner checks are added to it.
+            bledy.AddRange(base.CheckConstraints(xml));
             if (lowerCorner == null)
                 bledy.Add(new Blad(KatalogBledow.BladKatalogowy(10042), this, "lowerCorner", ""));
             if (upperCorner == null)

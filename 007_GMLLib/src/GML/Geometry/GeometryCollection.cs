@@ -97,8 +97,8 @@ namespace GMLLib.GML.Geometry
             XmlElement xmlElement = xmlDocument.CreateElement("gml", "GeometryCollection", "http://www.opengis.net/gml/3.2");
             if(this.Count > 0){
                 foreach (GM_Object geometryCollection in this) {
-                    // Each member is wrapped in its own gml:GM_Object element.
-                    XmlElement xmlElement2 = xmlDocument.CreateElement("gml", "GM_Object", "http://www.opengis.net/gml/3.2");
+                    // Each member is wrapped in its own gml:geometryMember element.
+                    XmlElement xmlElement2 = xmlDocument.CreateElement("gml", "geometryMember", "http://www.opengis.net/gml/3.2");
                     xmlElement2.AppendChild(geometryCollection.ToXml(xmlDocument));
                     xmlElement.AppendChild(xmlElement2);
                 }

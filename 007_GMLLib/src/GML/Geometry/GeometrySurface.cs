@@ -194,7 +194,7 @@ namespace GMLLib.GML.Geometry
 
         public XmlElement ToXml(XmlDocument xmlDocument, bool migrateMode = false)
         {
-            XmlElement xmlSurfaceMembersElement = xmlDocument.CreateElement("gml", "SurfaceMembers", "http://www.opengis.net/gml/3.2");
+            XmlElement xmlSurfaceMembersElement = xmlDocument.CreateElement("gml", "surfaceMembers", "http://www.opengis.net/gml/3.2");
             foreach(GM_Surface sm in this)
                 xmlSurfaceMembersElement.AppendChild(sm.ToXml(xmlDocument));
             return xmlSurfaceMembersElement;

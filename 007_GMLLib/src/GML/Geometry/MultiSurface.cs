@@ -98,8 +98,8 @@ namespace GMLLib.GML.Geometry
 
             if(surfaceMembers != null)
             {
-                foreach(SurfaceMember surface in this.SurfaceMembers)
-                    surfaceMembers.Add(surface);
+                foreach(SurfaceMember surface in surfaceMembers)
+                    this.surfaceMembers.Add(surface);
             }
             else
                 this.surfaceMembers = new List<SurfaceMember>();
@@ -118,8 +118,8 @@ namespace GMLLib.GML.Geometry
                         break;
                     case "surfaceMembers":
                         SurfaceMembers sms = new SurfaceMembers(gmlElement, ref smNilReason, ref bledy);
-                        foreach(SurfaceMember sm in surfaceMembers)
-                            surfaceMembers.Add(sm);
+                        foreach(GM_Surface sm in sms)
+                            surfaceMembers.Add(sm is Polygon polygon ? new SurfaceMember(polygon) : new SurfaceMember((Surface)sm));
                         break;
                     default:
                         bledy.Add(new Blad(KatalogBledow.BladKatalogowy(10054), this, "MultiSurface", gmlElement.Name));

@@ -187,8 +187,8 @@ namespace GMLLib.GML.Geometry
         public override List<Blad> CheckConstraints(bool xml = false)
         {
             List<Blad> bledy = new List<Blad>();
-            // Only the missing-exterior rule is added to the returned list.
-            base.CheckConstraints(xml);
+            // The base errors are returned along with the missing-exterior rule.
+            bledy.AddRange(base.CheckConstraints(xml));
             if (exterior == null)
                 bledy.Add(new Blad(KatalogBledow.BladKatalogowy((int)EnumBledy.Polygon_brakObowiazkowegoElementu), this,
                     "exterior", ""));

@@ -176,8 +176,8 @@ namespace GMLLib.GML.Geometry
         public override List<Blad> CheckConstraints(bool xml = false)
         {
             List<Blad> bledy = new List<Blad>();
-            base.CheckConstraints(xml);
-            // Only the missing-exterior rule is added to the returned list.
+            bledy.AddRange(base.CheckConstraints(xml));
+            // The missing-exterior rule is added after the base errors.
             if (exterior == null)
                 bledy.Add(new Blad(KatalogBledow.BladKatalogowy((int)EnumBledy.PolygonPatch_brakObowiazkowegoElementu),
                     this, "exterior", ""));

@@ -151,8 +151,7 @@ namespace GMLLib.GML.Geometry
 
         public override List<Blad> CheckConstraints(bool xml = false)
         {
-            var bledy = new List<Blad>();
-            base.CheckConstraints(xml);
+            var bledy = base.CheckConstraints(xml) ?? new List<Blad>();
             if (curveMembers == null)
                 bledy.Add(new Blad(KatalogBledow.BladKatalogowy((int)EnumBledy.Ring_brakObowiazkowegoElementu), this,
                     "curveMembers", ""));

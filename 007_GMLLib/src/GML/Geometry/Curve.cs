@@ -154,6 +154,7 @@ namespace GMLLib.GML.Geometry
         }
         public override List<Blad> CheckConstraints(bool xml= false){
             List<Blad> bledy = new List<Blad>();
+            bledy.AddRange(base.CheckConstraints(xml));
             // A curve needs at least one segment, so an empty segments collection is reported.
             if (segments.Count == 0)
                 bledy.Add(new Blad(KatalogBledow.BladKatalogowy(10039), this, "segments", ""));

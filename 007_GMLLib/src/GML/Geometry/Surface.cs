@@ -223,7 +223,7 @@ namespace GMLLib.GML.Geometry
         public override List<Blad> CheckConstraints(bool xml = false)
         {
             var bledy = new List<Blad>();
-            base.CheckConstraints(xml);
+            bledy.AddRange(base.CheckConstraints(xml));
             if (patches == null)
                 bledy.Add(new Blad(KatalogBledow.BladKatalogowy((int)EnumBledy.Surface_brakObowiazkowegoElementu),
                     this, "patches", ""));

@@ -762,7 +762,7 @@ namespace GMLLib
                                         this.postacElektroniczna = Extension.GetBoolFromXml(childElement, ref nilReason, ref this.bledy);
                                         break;
                                     case "rodzajZawartosci":
-                                        if (!String.IsNullOrEmpty(Extension.GetStringFromXml(element, ref nilReason, ref bledy)))
+                                        if (!String.IsNullOrEmpty(Extension.GetStringFromXml(childElement, ref nilReason, ref bledy)))
                                             this.rodzajZawartosci.Add(Extension.GetEnumByNameFromXml<BT_RodzajElementu>(childElement, ref nilReason, ref bledy, 22100, this, "rodzajZawartosci"));
                                         break;
                                     case "rozszerzenie":
@@ -878,7 +878,7 @@ namespace GMLLib
                 {
                     foreach (BT_RodzajElementu? item in this.rodzajZawartosci)
                         
-                    xmlElementZbior.AppendXmlElement("bt:rodzajZawartosci", Dictionaries.GetName(item.Value));
+                    xmlElementZbior.AppendXmlElement("bt:rodzajZawartosci", Dictionaries.GetName(item));
                 }
                 else
                     xmlElementZbior.AppendXmlElement("bt:rodzajZawartosci", null);

@@ -291,7 +291,7 @@ namespace GMLLib
         public override string ToString()
         {
             // Builds a one-line summary with the category's number and its description.
-            return "Błąd nr " + nrBledu + "; " + wagaBledu + "; " + (int)kategoriaBledu + ": " + Dictionaries.GetDescription(kategoriaBledu) + "; " + szczegolyBledu + "; " + uwagi;
+            return "Błąd nr " + nrBledu + "; " + wagaBledu + "; " + (int?)kategoriaBledu + ": " + Dictionaries.GetDescription(kategoriaBledu) + "; " + szczegolyBledu + "; " + uwagi;
         }
     }
     /// <summary>

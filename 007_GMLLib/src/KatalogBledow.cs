@@ -80,7 +80,7 @@ namespace GMLLib
                 streamWriter.Flush();
                 // Rewind after writing, or the reader would start at the end and read nothing.
                 memStream.Position = 0;
-                textReader = new StreamReader(memStream, Encoding.Default);
+                textReader = new StreamReader(memStream, Encoding.UTF8);
             }
 
             // Drops the header row before the parser sees it, so the header is never treated as an

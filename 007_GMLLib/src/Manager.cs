@@ -355,10 +355,11 @@ namespace GMLLib
                     return true;
                 case "BT_OperatTech":
                     // The class chosen for BT_OperatTech depends on Baza at the moment of the
-                    // call, not on the file being read. Baza is only recomputed by SprawdzTypBazy,
-                    // which Load runs after all objects are created. During a load, this check
-                    // therefore sees the flags left by whatever ran SprawdzTypBazy before.
-                    if (baza.HasFlag(BT_Baza.BDSOG))
+                    // call, or on whether the file being read declares the survey-control prefix.
+                    // Baza is only recomputed by SprawdzTypBazy, which Load runs after all objects
+                    // are created. During a load, Baza therefore holds the flags left by whatever
+                    // ran SprawdzTypBazy before.
+                    if (baza.HasFlag(BT_Baza.BDSOG) || !string.IsNullOrEmpty(Xmlns.os))
                         featureMember = new OS_OperatTech(xmlElementChild);
                     else
                         featureMember = new BT_OperatTech(xmlElementChild);                                       
@@ -880,8 +881,8 @@ namespace GMLLib
                                 break;
                             }
                         // The subject fields are resolved only when the subject block was read.
-                        // The object-of-share fields in this case are reached through that same
-                        // check.
+                        // The object-of-share fields are resolved only when the object block
+                        // was read.
                         case EGB_UdzialWeWladaniuNieruchomosciaSPLubJST udzial:{
                                // PodmiotUdzialuWeWladaniu
                                 if (udzial.PodmiotUdzialuWeWladaniu != null)
@@ -894,6 +895,9 @@ namespace GMLLib
                                     udzial.PodmiotUdzialuWeWladaniu.PodmiotGrupowy1 = ResolveRelation<EGB_PodmiotGrupowy>(f, "PodmiotGrupowy1_relation", udzial.PodmiotUdzialuWeWladaniu.PodmiotGrupowy1_relation);
                                     //Instytucja3(0..1)
                                     udzial.PodmiotUdzialuWeWladaniu.Instytucja3 = ResolveRelation<EGB_Instytucja>(f, "Instytucja3_relation", udzial.PodmiotUdzialuWeWladaniu.Instytucja3_relation);
+                                }
+                                if (udzial.PrzedmiotUdzialuWladania != null)
+                                {
                                     //Jrg(0..1)
                                     udzial.PrzedmiotUdzialuWladania.Jrg = ResolveRelation<EGB_JednostkaRejestrowaGruntow>(f, "Jrg_relation", udzial.PrzedmiotUdzialuWladania.Jrg_relation);
                                     //Jrb(0..1)
@@ -2074,6 +2078,8 @@ namespace GMLLib
                         featureMemberType = "bt:" + featureMemberType;
                     if (featureMemberType.StartsWith("GES_"))
                         featureMemberType = "ges:" + featureMemberType;
+                    if (featureMemberType.StartsWith("BDZ_"))
+                        featureMemberType = "bdz:" + featureMemberType;
                     if (featureMemberType.StartsWith("OS_"))
                         featureMemberType = "os:" + featureMemberType;
                     if (featureMemberType.StartsWith("RCW_"))
@@ -2253,7 +2259,12 @@ namespace GMLLib
         /// </summary>
         private void GetPointingObjectsFrom<T>(FeatureMember featureMember, FeatureCollection featureCollection, bool aktualne = true) where T : FeatureMember
         {
-            if (featureMember == null)
+            GetPointingObjectsFrom<T>(featureMember, featureCollection, aktualne, new HashSet<FeatureMember>());
+        }
+
+        private void GetPointingObjectsFrom<T>(FeatureMember featureMember, FeatureCollection featureCollection, bool aktualne, HashSet<FeatureMember> odwiedzone) where T : FeatureMember
+        {
+            if (featureMember == null || !odwiedzone.Add(featureMember))
                 return;
             if (featureMember is T)
             {
@@ -2265,11 +2276,11 @@ namespace GMLLib
                 if (featureMember is IObiektWersjonowany _obiektWersjonowany)
                 {
                     if (!aktualne || (aktualne && !_obiektWersjonowany.Archiwalny))
-                        GetPointingObjectsFrom<T>(incomingRelation, featureCollection, aktualne);
+                        GetPointingObjectsFrom<T>(incomingRelation, featureCollection, aktualne, odwiedzone);
                 }
                 else
                 {
-                    GetPointingObjectsFrom<T>(incomingRelation, featureCollection, aktualne);
+                    GetPointingObjectsFrom<T>(incomingRelation, featureCollection, aktualne, odwiedzone);
                 }
             }
         }

@@ -171,7 +171,7 @@ namespace GMLLib.ModelPodstawowy
         /// <summary>
         /// Dowody doręczeń zawiadomień i kopie doręczeń wezwań.
         /// </summary>
-        [EnumAttribute("dowodyIKopieDoreczen", "1", "dziennik pomiaru", "Dowody doręczeń zawiadomień i kopie doręczeń wezwań.")]
+        [EnumAttribute("dowodyIKopieDoreczen", "1", "dowody i kopie doręczeń", "Dowody doręczeń zawiadomień i kopie doręczeń wezwań.")]
         dowodyIKopieDoreczen = 1,
 
         /// <summary>

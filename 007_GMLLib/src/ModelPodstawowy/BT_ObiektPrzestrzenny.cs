@@ -149,8 +149,8 @@ namespace GMLLib.ModelPodstawowy
             // bt:BT_ObiektPrzestrzenny, the name the next level up looks for.
             var prefixNodeElement = (XmlElement)root.GetElementsByTagName("gml:Obiekt")[0];
             prefixNodeElement = (XmlElement)prefixNodeElement.RenameNode("bt:BT_ObiektPrzestrzenny", "urn:talbedex:specyfikacje:gmlas:modelPodstawowy:1.0");
-            // identifier must be set here, because ToXml is called on it without a null check.
-            prefixNodeElement.AppendChild(identifier.ToXml(xmlDocument));
+            // identifier is optional at this level, and a null one writes no element.
+            if (identifier != null) prefixNodeElement.AppendChild(identifier.ToXml(xmlDocument));
             // Outside migrate mode the dataset objects are appended in full. In migrate mode only
             // href links from the relations read from XML are written.
             if (!migrateMode)

@@ -18,7 +18,7 @@ namespace GMLLib.AD_MUiA
 				if (this is AD_ObiektOgolny)
 				{
 					var aoo = (AD_ObiektOgolny) this;
-					if (aoo.CyklZycia.KoniecWersjiObiektu == null)
+					if (aoo.CyklZycia?.KoniecWersjiObiektu == null)
 						return IdIIP.PrzestrzenNazw + ":" + IdIIP.LokalnyId;
 					return IdIIP.PrzestrzenNazw + ":" + IdIIP.LokalnyId + IdIIP.WersjaId;
 				}

@@ -39,11 +39,11 @@ namespace GMLLib.ModelPodstawowy
         /// </summary>
         public override string Id
         {
-            // Requires idIIP and cyklZycia to be set. A current version gives namespace, colon and
-            // local id. An ended version appends WersjaId straight after the local id. With
-            // PrzestrzenNazw "PL", LokalnyId "abc" and WersjaId "v1" this yields "PL:abc" or
-            // "PL:abcv1".
-            get { if (!cyklZycia.KoniecWersjiObiektu.HasValue) return idIIP.PrzestrzenNazw + ":" + idIIP.LokalnyId; else return (idIIP.PrzestrzenNazw + ":" + idIIP.LokalnyId + idIIP.WersjaId); }
+            // Requires idIIP to be set. A current version, or one without cyklZycia, gives
+            // namespace, colon and local id. An ended version appends WersjaId straight after the
+            // local id. With PrzestrzenNazw "PL", LokalnyId "abc" and WersjaId "v1" this yields
+            // "PL:abc" or "PL:abcv1".
+            get { if (cyklZycia?.KoniecWersjiObiektu == null) return idIIP.PrzestrzenNazw + ":" + idIIP.LokalnyId; else return (idIIP.PrzestrzenNazw + ":" + idIIP.LokalnyId + idIIP.WersjaId); }
         }
 
         /// <summary>

@@ -16,10 +16,10 @@ namespace GMLLib.ModelPodstawowy
         /// </summary>
         public override string Id
         {
-            // Requires cyklZycia to be set. A current version is identified by the object's IIP id
-            // and an ended one by the IIP id of that version, so each ended version gets its own
+            // A current version, or an object without cyklZycia, is identified by the object's IIP
+            // id and an ended one by the IIP id of that version, so each ended version gets its own
             // id.
-            get { if (!cyklZycia.KoniecWersjiObiektu.HasValue) return idIIP.IdIIPObiektu; else return idIIP.IdIIPWersjiObiektu; }
+            get { if (cyklZycia?.KoniecWersjiObiektu == null) return idIIP.IdIIPObiektu; else return idIIP.IdIIPWersjiObiektu; }
         }
 
         public override string Href
@@ -30,7 +30,7 @@ namespace GMLLib.ModelPodstawowy
         /// <summary>
         /// Właściwość informuje czy dany obiektt jest archiwalny
         /// </summary>
-        public bool Archiwalny { get => (koniecObiekt.HasValue || CyklZycia.KoniecWersjiObiektu.HasValue); }
+        public bool Archiwalny { get => (koniecObiekt.HasValue || (CyklZycia != null && CyklZycia.KoniecWersjiObiektu.HasValue)); }
 
         /// <summary>
         /// (BT_ObiektWersjonowany) (Klasa abstrakcyjna) "bt:BT_ObiektWersjonowany" z "http://xsd.geoportal.gov.pl/201809/model_pod_stawowy_PZGIK".<br></br>

@@ -227,9 +227,9 @@ namespace GMLLib.ModelPodstawowy
                         foreach (XmlElement bledaNazwa in xmlNode.ChildNodes.OfType<XmlElement>())
                         {
                             zleceniodawca_nilReason = bledaNazwa.GetNilReasonAttributeFromXml(ref bledaNazwa2);
-                            // The wrapper element is stored, not its child, and it is set only
-                            // when at least one child element exists.
-                            zleceniodawca = xmlNode;
+                            // The child element is stored, and it is set only when at least one
+                            // child element exists.
+                            zleceniodawca = bledaNazwa;
                         }
                         break;
                     default:
@@ -310,7 +310,7 @@ namespace GMLLib.ModelPodstawowy
             if (idOpracowania != null && idOpracowania.Count > 0)
             {
                 foreach (String x in idOpracowania)
-                    node.AppendXmlElement("egb:idOpracowania", x);
+                    node.AppendXmlElement("bt:idOpracowania", x);
             }
             else
                 node.AppendXmlElement("bt:idOpracowania");

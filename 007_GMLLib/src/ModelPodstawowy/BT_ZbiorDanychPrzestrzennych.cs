@@ -111,6 +111,7 @@ namespace GMLLib.ModelPodstawowy
                             if (bledaNazwa.Name == "bt:BT_Identyfikator") this.IdIIP = new BT_Identyfikator(bledaNazwa, ref bledy);
                         break;
                     case "metadane":
+                        if (xmlNode.HasAttribute("nilReason")) this.metadane_nilReason = xmlNode.GetNilReasonAttributeFromXml(ref bledy);
                         foreach (XmlElement x in xmlNode.ChildNodes.OfType<XmlElement>())
                             this.metadane = x;
                         break;
@@ -161,9 +162,8 @@ namespace GMLLib.ModelPodstawowy
         /// <param name="xmlDocument">Dokument do którego zapisywany</param>
         public override XmlElement ToXml(XmlDocument xmlDocument, Boolean migrateMode = false)
         {
-            // The output element is BT_ReferencjaDoObiektu, not this class name, and obiekt is not
-            // written.
-            var xmlElement = xmlDocument.CreateElement("bt", "BT_ReferencjaDoObiektu", "urn:talbedex:specyfikacje:gmlas:modelPodstawowy:1.0");
+            // obiekt is not written.
+            var xmlElement = xmlDocument.CreateElement("bt", "BT_ZbiorDanychPrzestrzennych", "urn:talbedex:specyfikacje:gmlas:modelPodstawowy:1.0");
             // Throws when identifier is null, so CheckConstraints error 10141 must be resolved
             // before writing.
             xmlElement.AppendChild(this.identifier.ToXml(xmlDocument));

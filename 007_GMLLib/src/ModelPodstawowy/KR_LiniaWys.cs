@@ -104,6 +104,7 @@ namespace GMLLib.ModelPodstawowy
         public KR_LiniaWys(System.Xml.XmlElement xmlElement, List<Blad> bledy = null)
         {
             NilReason? nilReason = null;
+            if (bledy == null) bledy = new List<Blad>();
             foreach (XmlElement xmlNode in xmlElement.ChildNodes.OfType<XmlElement>())
             {
                 switch (xmlNode.LocalName)

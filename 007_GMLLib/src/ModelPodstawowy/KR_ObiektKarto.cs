@@ -181,7 +181,8 @@ namespace GMLLib.ModelPodstawowy
         public KR_ObiektKarto(string gmlId, List<KR_Etykieta> etykieta = null, List<GML.Geometry.GM_Object> geometriaKarto = null, double? katObrotu = null, string kodKarto = null, int? mianownikSkali = null, List<double?> parametr = null, string uwagi = null, string warstwa = null, List<BT_ReferencjaDoObiektu> obiektPrzedstawiany = null, BT_ReferencjaDoObiektu obiektPrzedstawiany1 = null)
         {
             GmlId = gmlId;
-            this.etykieta = etykieta;
+            if (etykieta != null) this.etykieta = etykieta;
+            else this.etykieta = new List<KR_Etykieta>();
             if (geometriaKarto != null) this.geometriaKarto = geometriaKarto;
             else this.geometriaKarto = new List<GML.Geometry.GM_Object>();
             this.katObrotu = katObrotu;

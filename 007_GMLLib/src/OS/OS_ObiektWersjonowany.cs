@@ -36,12 +36,13 @@ namespace GMLLib.OS
 
                 }
             }
+            bledy.AddRange(this.bledy);
 
         }
 
         public override XmlElement ToXml(XmlDocument xmlDocument, bool migrateMode = false)
         {
-            XmlElement element = xmlDocument.CreateElement("os", "OS_cyklZycia", "urn:talbedex:specyfikacje:gmlas:modelPodstawowy:1.0");
+            XmlElement element = xmlDocument.CreateElement("os", "OS_cyklZycia", "urn:talbedex:specyfikacje:gmlas:osnowaGeodezyjna:1.0");
             element.AppendXmlElement("bt:poczatekWersjiObiektu", poczatekWersjiObiektu);
             // The end date is optional, so it is written only when set. The start date is always
             // written, even when null.

@@ -162,9 +162,10 @@ namespace GMLLib.OS
             this.nrPkt = nrPkt;
             this.nazwaPkt = nazwaPkt;
             // Null list arguments are replaced by empty lists, so the validation and serialisation
-            // code can count and enumerate them. operatTech is not assigned from its argument, and
-            // typPom is never set here.
+            // code can count and enumerate them.
             this.obs1 = obs1 ?? new List<OS_Obserwacja>();
+            this.operatTech = OperatTech ?? new List<OS_OperatTech>();
+            this.typPom = typPom;
             // When idD is null, the new empty list is assigned through the IdD property.
             if (idD != null) this.idD = idD; else IdD = new List<BT_ReferencjaDoObiektu>();
             this.celh = celh;
@@ -204,9 +205,9 @@ namespace GMLLib.OS
                         // obs1 and operatTech are kept as unresolved Relation references. The obs1
                         // and operatTech object lists stay as they are when loading from XML.
                         case "obs1": obs1_relation.Add(new Relation(childNode, ref bledy)); break;
-                        // This constructor receives the whole point element rather than childNode.
-                        // The same holds for foto, godlo, szkic and szkicZesp below.
-                        case "idD": idD.Add(new BT_ReferencjaDoObiektu(xmlElement, ref bledy)); break;
+                        // idD and godlo hold a bt:BT_ReferencjaDoObiektu, which is read from that
+                        // child; an empty element adds nothing. BT_Zbior reads its wrapper itself.
+                        case "idD": foreach (XmlElement x in childNode.ChildNodes.OfType<XmlElement>()) idD.Add(new BT_ReferencjaDoObiektu(x, ref bledy)); break;
                         case "nazwaPkt": nazwaPkt = childNode.GetStringFromXml(ref nilReason, ref bledy); break;
                         case "celh": celh = childNode.GetEnumByNameFromXml<OS_OdniesWys>(ref nilReason, ref bledy, 500013, this, nameof(celh)); break;
                         case "dataOstatniejAkt": dataOstatniejAkt = childNode.GetDateTimeFromXml(ref nilReason, ref bledy); break;
@@ -233,10 +234,10 @@ namespace GMLLib.OS
                         case "wysPkt": wysPkt = new Distance(childNode, ref nilReason, ref bledy); break;
                         case "rodzajPkt": rodzajPkt = childNode.GetEnumByNameFromXml<OS_RodzajPunktu>(ref nilReason, ref bledy, 500006, this, nameof(rodzajPkt)); break;
                         case "klasaOsn": klasaOsn = childNode.GetEnumByNameFromXml<OS_KlasaOsnowy>(ref nilReason, ref bledy, 500011, this, nameof(klasaOsn)); break;
-                        case "foto": foto.Add(new BT_Zbior(xmlElement, ref bledy)); break;
-                        case "godlo": godlo.Add(new BT_ReferencjaDoObiektu(xmlElement, ref bledy)); break;
-                        case "szkic": szkic.Add(new BT_Zbior(xmlElement, ref bledy)); break;
-                        case "szkicZesp": szkicZesp = new BT_Zbior(xmlElement, ref bledy); break;
+                        case "foto": foto.Add(new BT_Zbior(childNode, ref bledy)); break;
+                        case "godlo": foreach (XmlElement x in childNode.ChildNodes.OfType<XmlElement>()) godlo.Add(new BT_ReferencjaDoObiektu(x, ref bledy)); break;
+                        case "szkic": szkic.Add(new BT_Zbior(childNode, ref bledy)); break;
+                        case "szkicZesp": szkicZesp = new BT_Zbior(childNode, ref bledy); break;
                         case "ukladGeod": ukladGeod = childNode.GetEnumByNameFromXml<BT_UkladGeod>(ref nilReason, ref bledy, 500012, this, nameof(ukladGeod)); break;
                         case "operatTech": operatTech_relation.Add(new Relation (childNode, ref bledy)); break;
                     }

@@ -91,10 +91,10 @@ namespace GMLLib.OS
                         foreach (XmlElement child in element.ChildNodes.OfType<XmlElement>())
                         {
                             zleceniodawca_nilReason = child.GetNilReasonAttributeFromXml(ref bledyZleceniodawca);
-                            // The whole wrapper element is stored, not the child. The nil reason
+                            // The last child element is stored. The nil reason
                             // comes from the last child, and its errors go to a local list that is
                             // never merged into bledy.
-                            this.zleceniodawca = element;
+                            this.zleceniodawca = child;
                         }
                         break;
                     case "ogPktOsnowy2":

@@ -143,7 +143,7 @@ namespace GMLLib.OS.Obserwacje
         {
             Blad bladL = null;
             // An empty list counts as missing, but a list that holds only nulls passes this check.
-            if (diffG == null || diffG.Count == 0) { bladL = new Blad(KatalogBledow.BladKatalogowy(511001), this, "diffG", ""); bledy?.Add(bladL); }
+            if (diffG == null || diffG.Count == 0) { bladL = new Blad(KatalogBledow.BladKatalogowy(512001), this, "diffG", ""); bledy?.Add(bladL); }
             return bladL;
         }
 

@@ -83,6 +83,8 @@ namespace GMLLib.OS.Obserwacje
 			CheckErrorBrakMKat(bledy);
 			CheckErrorBrakLewyTMP(bledy);
 			CheckErrorBrakPrawyTMP(bledy);
+			CheckErrorUoMKat(bledy);
+			CheckErrorUoMMKat(bledy);
 
 			return bledy;
 		}

@@ -244,6 +244,13 @@ namespace GMLLib.OS.Osnowy
                     // never reported.
                     case "gmlId":
                         break;
+                    case "numerLinii":
+                        this.NumerLinii = element.GetStringFromXml(ref nilReason, ref bledy);
+                        break;
+                    case "klasaOsn":
+                        if (Enum.TryParse(element.InnerText, out OS_KlasaOsnowy klasa))
+                            this.KlasaOsn = klasa;
+                        break;
                     case "nazwaLinii":
                         this.NazwaLinii = element.GetStringFromXml(ref nilReason, ref bledy);
                         break;
@@ -278,8 +285,7 @@ namespace GMLLib.OS.Osnowy
                         this.WyrPopr = element.GetDoubleFromXml(ref nilReason, ref bledy);
                         break;
                     // A segment relation element and any unhandled element are both reported as
-                    // error 501000 and not stored. numerLinii and klasaOsn are not read here, so
-                    // after parsing they stay null and fail their checks.
+                    // error 501000 and not stored.
                     case "odcinekLiniNiw1_relation":
                     default:
                         if (element.Name != "gmlId")

@@ -83,14 +83,15 @@ namespace GMLLib.OS.Osnowy
         }
 
         /// <summary>
-        /// Only the base errors are returned here. The relation and field checks in this class are
-        /// not called from this method.
+        /// The base errors and the relation errors are returned here. The field checks in this class
+        /// are not called from this method.
         /// </summary>
         public override List<Blad> CheckConstraints(bool xml = false)
         {
             List<Blad> bledy = new List<Blad>();
 
             bledy.AddRange(base.CheckConstraints(xml));
+            CheckErrorRelations(bledy, xml);
      
             return bledy;
         }

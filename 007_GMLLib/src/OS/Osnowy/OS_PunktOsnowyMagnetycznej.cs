@@ -208,7 +208,7 @@ namespace GMLLib.OS.Osnowy
                     case "wysPkt":
                     case "rodzajPk":
                     case "foto":
-                    case ".godlo":
+                    case "godlo":
                     case "szkic":
                     case "szkicZesp":
                     case "dataOstatniejAkt":

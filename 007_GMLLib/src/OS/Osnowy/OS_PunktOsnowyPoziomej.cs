@@ -104,7 +104,7 @@ namespace GMLLib.OS.Osnowy
                     case "rodzajPk":
                     case "klasaOsn":
                     case "foto":
-                    case ".godlo":
+                    case "godlo":
                     case "szkic":
                     case "szkicZesp":
                     case "ukladGeod":

@@ -90,7 +90,7 @@ namespace GMLLib.OS.Osnowy
 				case "wysPkt":
 				case "rodzajPk":
 				case "foto":
-				case ".godlo":
+				case "godlo":
 				case "szkic":
 				case "szkicZesp":
 				case "dataOstatniejAkt":
@@ -116,11 +116,9 @@ namespace GMLLib.OS.Osnowy
             if (!string.IsNullOrEmpty(child.GetStringFromXml(ref nilReason, ref bledy)))
               uH.Add(child.GetEnumByNameFromXml<BT_UkladWys>(ref nilReason, ref bledy, 506002, this, "uH"));
             break;
-          // LocalName comparison is case-sensitive, so this case matches only the capitalised
-          // element name. The GNSS relation below uses a lower-case first letter.
-          case "OdcinekLiniiNiw2_relation": OdcinekLiniiNiw2_relation.Add(new Relation(child, ref bledy));
+          case "odcinekLiniiNiw2": OdcinekLiniiNiw2_relation.Add(new Relation(child, ref bledy));
             break;
-          case "wektorGNSS1_relation":
+          case "wektorGNSS1":
             wektorGNSS1_relation.Add(new Relation(child, ref bledy));
             break;
           default:

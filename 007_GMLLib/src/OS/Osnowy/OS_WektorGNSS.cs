@@ -185,12 +185,28 @@ namespace GMLLib.OS.Osnowy
 
 
     /// <summary>
-    /// Only the base constraints are collected here.
+    /// The base constraints are collected, followed by the presence, unit and relation checks.
     /// </summary>
     public override System.Collections.Generic.List<Blad> CheckConstraints(bool xml = false)
     {
       System.Collections.Generic.List<Blad> retList = new System.Collections.Generic.List<Blad>();
       retList.AddRange(base.CheckConstraints(xml));
+      CheckErrorTmpPocz(retList);
+      CheckErrortTmpKoniec(retList);
+      CheckErrorUkladGeod(retList);
+      CheckErrorDeltaX(retList);
+      CheckErrorMDeltaX(retList);
+      CheckErrorDeltaY(retList);
+      CheckErrorMDeltaY(retList);
+      CheckErrorDeltaZ(retList);
+      CheckErrorMDeltaZ(retList);
+      CheckErrorUomDeltaX(retList);
+      CheckErrorUomMDeltaX(retList);
+      CheckErrorUomdeltaY(retList);
+      CheckErrorUomMDeltaY(retList);
+      CheckErrorUomDeltaZ(retList);
+      CheckErrorUomMDeltaZ(retList);
+      CheckErrorRelations(retList, xml);
 
       return retList;
     }
@@ -432,9 +448,12 @@ namespace GMLLib.OS.Osnowy
       parentObject.AppendXmlElement("os:mDeltaY", mDeltaY, "uom", uom.ToString());
       uom = deltaZ?.Uom;
       parentObject.AppendXmlElement("os:deltaZ", deltaZ, "uom", uom.ToString());
-      // Unlike the other components, mDeltaZ writes itself through its own ToXml and receives
-      // migrateMode.
-      mDeltaZ.ToXml(parentObject, "os:mDeltaZ", migrateMode);
+      // Unlike the other components, a present mDeltaZ writes itself through its own ToXml and
+      // receives migrateMode.
+      if (mDeltaZ is null)
+        parentObject.AppendXmlElement("os:mDeltaZ");
+      else
+        mDeltaZ.ToXml(parentObject, "os:mDeltaZ", migrateMode);
 
 
       // Normal mode writes links from the held point objects. Migrate mode writes the hrefs kept

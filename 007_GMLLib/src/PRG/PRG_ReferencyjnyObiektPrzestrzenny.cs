@@ -18,7 +18,7 @@ namespace GMLLib.PRG
             get {
                 if (this is PRG_ObiektOgolny ObiektWersjonowany)
                 {
-                    if (ObiektWersjonowany.CyklZycia.KoniecWersjiObiektu == null)
+                    if (ObiektWersjonowany.CyklZycia?.KoniecWersjiObiektu == null)
                         return IdIIP.PrzestrzenNazw + ":" + IdIIP.LokalnyId;
                     else
                         return IdIIP.PrzestrzenNazw + ":" + IdIIP.LokalnyId + IdIIP.WersjaId.ToString();

@@ -258,7 +258,7 @@ namespace GMLLib.RCW
             // nothing is known.
             if (rodzajObciazenia != null && rodzajObciazenia.Count > 0)
             {
-                foreach (RCW_RodzajObciazenia rodzajObc in rodzajObciazenia)
+                foreach (RCW_RodzajObciazenia? rodzajObc in rodzajObciazenia)
                 {
                     objectElement.AppendXmlElement(
                    "rcw:rodzajObciazenia", rodzajObc);

@@ -28,13 +28,13 @@ namespace GMLLib.EGiB
         {
             get
             {
-                // Only startObiekt and koniecWersjaObiekt pass through here. The setter writes
-                // back the same two fields and leaves the other two dates untouched.
-                return new BT_CyklZyciaInfo(startObiekt, koniecWersjaObiekt);
+                // Only startWersjaObiekt and koniecWersjaObiekt pass through here. The setter
+                // writes back the same two fields and leaves the other two dates untouched.
+                return new BT_CyklZyciaInfo(startWersjaObiekt, koniecWersjaObiekt);
             }
             set
             {
-                startObiekt = value.PoczatekWersjiObiektu;
+                startWersjaObiekt = value.PoczatekWersjiObiektu;
                 koniecWersjaObiekt = value.KoniecWersjiObiektu;
             }
         }

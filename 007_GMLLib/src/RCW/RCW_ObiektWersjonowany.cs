@@ -46,7 +46,7 @@ namespace GMLLib.RCW
         /// <summary>
         /// Aktualny obowiązujący cykl życia obiektu od ostateniego takie zdefiniowania
         /// </summary>
-        public ModelPodstawowy.BT_CyklZyciaInfo CyklZycia { get { return new ModelPodstawowy.BT_CyklZyciaInfo(StartObiekt, KoniecWersjaObiekt); } set { StartObiekt = value.PoczatekWersjiObiektu; KoniecWersjaObiekt = value.KoniecWersjiObiektu; } }
+        public ModelPodstawowy.BT_CyklZyciaInfo CyklZycia { get { return new ModelPodstawowy.BT_CyklZyciaInfo(StartWersjaObiekt, KoniecWersjaObiekt); } set { StartWersjaObiekt = value.PoczatekWersjiObiektu; KoniecWersjaObiekt = value.KoniecWersjiObiektu; } }
 
         /// <summary>
         /// Both end dates default to null, so an object built without them is not archival.

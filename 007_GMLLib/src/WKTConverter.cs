@@ -9,8 +9,8 @@ namespace GMLLib
     public static class WKTConverter
     {
         /// <summary>
-        /// Y is written before X, and WKT2Point, WKT2LineString and Pos() swap the order back on
-        /// reading, so a round trip keeps each axis in place.
+        /// Y is written before X, and WKT2Point and WKT2LineString swap the order back when calling
+        /// Pos() on reading, so a round trip keeps each axis in place.
         /// </summary>
         private static string Pos2WKT(Pos pos)
         {
@@ -303,9 +303,9 @@ namespace GMLLib
         {
             Double.TryParse(xStr, NumberStyles.Float, CultureInfo.InvariantCulture, out double x);
             Double.TryParse(yStr, NumberStyles.Float, CultureInfo.InvariantCulture, out double y);
-            // The arguments arrive in swapped order, and swapping again here means the first WKT
-            // number becomes the first constructor argument.
-            return new Pos(y, x);
+            // The arguments arrive in swapped order, so the first WKT number is the Y value and
+            // becomes the second constructor argument.
+            return new Pos(x, y);
         }
 
         /// <summary>
@@ -341,14 +341,14 @@ namespace GMLLib
         /// such group becomes one polygon.
         /// </summary>
         private static readonly Regex rxMultisurface = new Regex(
-            @"(?<surfaceList>\((\([-0-9\., ]+\),?)+\))",
+            @"(?<surfaceList>\((\([-0-9\., ]+\),?\s*)+\))",
             RegexOptions.Compiled);
 
         /// <summary>
         /// Matches a keyword followed by a single parenthesised list of numbers.
         /// </summary>
         private static Regex rxGeometryList = new Regex(
-            @"(?<geometryList>[A-Za-z]+\([0-9\., ]+\))",
+            @"(?<geometryList>[A-Za-z]+\([-0-9\., ]+\))",
             RegexOptions.Compiled);
 
         /// <summary>

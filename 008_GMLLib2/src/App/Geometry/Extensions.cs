@@ -180,9 +180,8 @@ namespace App.Geometry
 			XmlNodeList nodes = element.GetElementsByTagName(name);
 			foreach (XmlNode node in nodes)
 			{
-				// Removal only works on direct children; a matching descendant deeper down makes
-				// RemoveChild throw because it is not a child of this element.
-				element.RemoveChild(node);
+				// Each match is removed from its own parent, so descendants at any depth are removed.
+				node.ParentNode.RemoveChild(node);
 				// The live XmlNodeList shifts when a node is removed, so only the first match is
 				// removed per pass, and the method recurses until none remain. Each pass re-runs
 				// the tag search, so n matches cost n nested calls.

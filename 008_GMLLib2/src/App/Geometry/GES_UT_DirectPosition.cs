@@ -54,7 +54,7 @@ namespace App.Geometry {
 		}
 		private bool IsEqual(Position pos) => directPosition.Equals(pos.DirectPosition);
 		///<inheritdoc/>
-		public override int GetHashCode() => base.GetHashCode();
+		public override int GetHashCode() => EqualityComparer<Point>.Default.GetHashCode(directPosition);
 		///<inheritdoc/>
 		public XmlElement ToXmlElement(XmlDocument xd) {
 			XmlElement el = xd.CreateElement(StringTable.GetCachedText026(), StringTable.CachedText491(), StringTable.GetCachedText027());

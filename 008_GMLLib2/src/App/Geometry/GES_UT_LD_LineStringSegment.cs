@@ -149,6 +149,7 @@ namespace App.Geometry {
 			if (arc != null) return arc.ToXmlElement(xd);
 			if (arcString != null) return arcString.ToXmlElement(xd);
 			if (circleByCenterPoint != null) return circleByCenterPoint.ToXmlElement(xd);
+			if (arcByCenterPoint != null) return arcByCenterPoint.ToXmlElement(xd);
 			return null;
 		}
 

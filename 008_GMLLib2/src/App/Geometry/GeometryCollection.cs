@@ -98,7 +98,7 @@ namespace App.Geometry
         public string GetKey() => WktCodec.FormatGeometries(this);
 
         /// <summary>
-        /// Each item is wrapped in its own member element inside the collection element. An empty
+        /// Each non-null item is wrapped in its own member element inside the collection element. An empty
         /// collection still yields the outer element, with no children.
         /// </summary>
         public XmlElement ToXmlElement(XmlDocument document)
@@ -108,6 +108,8 @@ namespace App.Geometry
             {
                 foreach (Geometry2 geometryMember in this)
                 {
+                    if (geometryMember == null)
+                        continue;
                     XmlElement geometryElementMember = document.CreateElement(StringTable.GetCachedText026(), StringTable.CachedText485(), StringTable.GetCachedText027());
                     geometryElementMember.AppendChild(geometryMember.ToXmlElement(document));
                     geometryElement.AppendChild(geometryElementMember);

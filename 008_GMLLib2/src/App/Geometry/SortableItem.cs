@@ -26,9 +26,11 @@ namespace App.Geometry
             if (sortByValue != null && (po = obj as SortableItem) != null && po.sortByValue != null) return sortByValue.CompareTo(po.sortByValue);
             IComparable val;
             if ((val = value as IComparable) != null && (po = obj as SortableItem) != null && (valB = po.Value as IComparable) != null) return val.CompareTo(valB);
-            // Any other case ranks this item first, such as a null or non-comparable value or obj
-            // not being a SortableItem.
-            return -1;
+            // Any other case ranks an item with a null or non-comparable value first, and this item
+            // first when obj is not a SortableItem.
+            if ((po = obj as SortableItem) == null) return -1;
+            bool thisCmp = value is IComparable, otherCmp = po.Value is IComparable;
+            return thisCmp == otherCmp ? 0 : (thisCmp ? 1 : -1);
             }
         public override string ToString()
             {

@@ -753,10 +753,10 @@ namespace GMLLib2.GESUT
     public enum GES_KsztaltUrzadz
     {
         /// <summary>
-        /// The description text spells "okrągly" with a plain l, while the trailing comment has
-        /// "okrągły". Any exact match by description uses the attribute text.
+        /// The description text and the trailing comment both spell "okrągły".
+        /// Any exact match by description uses the attribute text.
         /// </summary>
-        [App.Geometry.EnumDescription("okrągly")]
+        [App.Geometry.EnumDescription("okrągły")]
         Round, // okrągły,
         [App.Geometry.EnumDescription("kwadratowy")]
         Square, // kwadratowy,

@@ -293,7 +293,7 @@ namespace GMLLib2.BDOT500
             // These kinds must be polygon surfaces. The rules are checked independently, so one
             // object can yield more than one error.
             if ((this.rodzajObiektu == OT_RodzajKomunikacja.Carriageway || this.rodzajObiektu == OT_RodzajKomunikacja.Pavement || this.rodzajObiektu == OT_RodzajKomunikacja.Cycleway || this.rodzajObiektu == OT_RodzajKomunikacja.PavedArea
-                || this.rodzajObiektu == OT_RodzajKomunikacja.RoadsideDitch || this.rodzajObiektu == OT_RodzajKomunikacja.StairsInRoute || this.rodzajObiektu == OT_RodzajKomunikacja.Bridge || this.rodzajObiektu == OT_RodzajKomunikacja.Culvert
+                || this.rodzajObiektu == OT_RodzajKomunikacja.RoadsideDitch || this.rodzajObiektu == OT_RodzajKomunikacja.StairsInRoute
                 || this.rodzajObiektu == OT_RodzajKomunikacja.Viaduct || this.rodzajObiektu == OT_RodzajKomunikacja.Overpass || this.rodzajObiektu == OT_RodzajKomunikacja.Platform || this.rodzajObiektu == OT_RodzajKomunikacja.Ramp) && !(this.geometria is PolygonSurface))
                 yield return new ValidationError(526, this, nameof(geometria), this.geometria?.GetKey());
 

@@ -39,7 +39,7 @@ namespace GMLLib2.EGiB
         /// <summary>
         /// Geometria Fizyczna (np. Point, MultiPoint)
         /// </summary>
-        public Geometry2 Geometry { get => geometria.FirstOrDefault(); set => geometria = new List<Geometry2> { (Temporal.BuildingSurface)value }; }
+        public Geometry2 Geometry { get => geometria.FirstOrDefault(); set => geometria = new List<Geometry2> { value }; }
 
         /// <summary>
         /// A new collection is built on every call. Presentation geometries come first, then the

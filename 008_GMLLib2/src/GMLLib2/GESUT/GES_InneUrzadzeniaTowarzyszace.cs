@@ -198,7 +198,7 @@ namespace GMLLib2.GESUT
 			var cechyObiektuGESUTKanalizSieciKanalizacyjnejElement = (XmlElement)element.GetElementsByTagName("CechyObiektuGESUT_InneUrzadzeniaTowarzyszace")[0];
 			// RenameElement hands back the element to use from here on, so the reference is
 			// reassigned and every following append goes to that returned element.
-			cechyObiektuGESUTKanalizSieciKanalizacyjnejElement = (XmlElement)GmlXmlExtensions.RenameElement(cechyObiektuGESUTKanalizSieciKanalizacyjnejElement, "cechyObiektuGESUT_KanalizacyjnejSieciSanitarnej", StringTable.GetCachedText031());
+			cechyObiektuGESUTKanalizSieciKanalizacyjnejElement = (XmlElement)GmlXmlExtensions.RenameElement(cechyObiektuGESUTKanalizSieciKanalizacyjnejElement, "GES_InneUrzadzeniaTowarzyszace", StringTable.GetCachedText031());
 
 			GmlXmlExtensions.AppendGmlElement(cechyObiektuGESUTKanalizSieciKanalizacyjnejElement, "geometria", this.geometria, null, null, null, null, null);
 

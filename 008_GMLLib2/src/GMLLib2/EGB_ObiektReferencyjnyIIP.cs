@@ -128,9 +128,8 @@ namespace GMLLib2
             /// <param name="formatXLink">Format odnośnika XLink.</param>
             public override string BuildXLinkValue(XLinkType? formatXLink = null)
             {
-                // The link comes only from the IIP identifier, not from gmlId, so iipIdentifier
-                // must be set before this is called.
-                return iipIdentifier.GetXLinkTypeName(formatXLink);
+                // The link comes from the IIP identifier; without one it comes from gmlId.
+                return iipIdentifier?.GetXLinkTypeName(formatXLink) ?? base.BuildXLinkValue(formatXLink);
             }
 
             /// <summary>

@@ -112,8 +112,8 @@ namespace GMLLib2.BDOT500
 		}
 		///<inheritdoc />
 		public override string BuildXLinkValue(XLinkType? href = null) {
-			// Requires idIIP to be set. An object read from XML without that element throws here.
-			return idIIP.GetXLinkTypeName(href);
+			// An object read from XML without idIIP links by its gml:id.
+			return idIIP?.GetXLinkTypeName(href) ?? base.BuildXLinkValue(href);
 		}
 		/// <summary>
 		/// Zapewnienie stałego sposobu tworzenia elementu XML

@@ -143,7 +143,7 @@ namespace GMLLib2.GESUT
         /// <inheritdoc cref="IGmlReferenceable"/>
         public override string BuildXLinkValue(XLinkType? linkType = null)
         {
-            return idIIP.GetXLinkTypeName(linkType);
+            return idIIP?.GetXLinkTypeName(linkType) ?? base.BuildXLinkValue(linkType);
         }
 
         /// <inheritdoc cref="GES_ObiektReferencyjny"/>

@@ -132,8 +132,9 @@ namespace GMLLib2.GESUT
                         case "PRG_TypPrzewoduGazowego":
                             this.typPrzewodu = GmlXmlExtensions.ParseEnumValue<GES_TypSUGP>(x);
                             break;
-                        // The diameter is read from the same PRK_Srednica name the sewer class
-                        // uses.
+                        // The diameter is read from the PRG_Srednica name, or from the same
+                        // PRK_Srednica name the sewer class uses.
+                        case "PRG_Srednica":
                         case "PRK_Srednica":
                             this.srednica = GmlXmlExtensions.InnerTextAsInt(x);
                             break;

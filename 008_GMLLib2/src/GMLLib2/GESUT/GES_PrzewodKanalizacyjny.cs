@@ -170,6 +170,7 @@ namespace GMLLib2.GESUT
                     switch (x.LocalName)
                     {
                         case "PRZ_TypPrzewoduKanalizacyjnego":
+                        case "PRK_TypPrzewoduKanalizacyjnego":
                             this.typPrzewodu = GmlXmlExtensions.ParseEnumValue<GES_TypSUKP>(x);
                             break;
                         case "PRK_RodzajKanalizacji":

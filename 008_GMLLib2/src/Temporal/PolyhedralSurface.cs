@@ -89,12 +89,11 @@ namespace Temporal {
 								ymax = Math.Max(ymax, pos.Y);
 							}
 						}
-
-						return new Envelope(new App.Geometry.Position(xmin, ymin), new App.Geometry.Position(xmax, ymax));
 					}
 					else throw new NotImplementedException(StringTable.CachedText707());
 				}
-				return null;
+				if (patches.Count == 0) return null;
+				return new Envelope(new App.Geometry.Position(xmin, ymin), new App.Geometry.Position(xmax, ymax));
 			}
 		}
 

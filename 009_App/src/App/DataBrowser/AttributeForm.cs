@@ -219,7 +219,7 @@ namespace App.DataBrowser
 			string namePreffix = ownerBox.Name.Split(new char[] { '|', ':' })[0];
 			string key = StringTable.CachedString2();
 			if (ownerBox.Items.Count > 1)
-				key = ownerBox.Items[0]?.ToString() == Strings.jw ? ownerBox.Items[2].GetType().FullName : ownerBox.Items[1].GetType().FullName;
+				key = ownerBox.Items[0]?.ToString() == Strings.jw ? (ownerBox.Items.Count > 2 ? ownerBox.Items[2].GetType().FullName : key) : ownerBox.Items[1].GetType().FullName;
 			// The selection is captured before Clear, which drops it.
 			var selected = ownerBox.SelectedItem;
 

@@ -218,7 +218,7 @@ namespace App.DataBrowser
             // The text must split into at least two lines here, because lines[1] is read. Both
             // lines are drawn from the same point: the first line underlined, the second with a
             // prefix in the normal style.
-            if (Text.Contains(App.Resources.StringTable.LabelSeparator()))
+            if (Text.Contains(App.Resources.StringTable.LabelSeparator()) && lines.Length > 1)
             {
                 font = new Font(style.LabelFontFamily, fontSize, FontStyle.Underline, GraphicsUnit.Pixel);
                 graphics.DrawString(lines[0], font, style.LabelBrush, drawPoint);
@@ -306,7 +306,7 @@ namespace App.DataBrowser
                     point.Y -= fontSize * 0.5f;
                     break;
             }
-            if (this.Text.Contains(App.Resources.StringTable.LabelSeparator()))
+            if (this.Text.Contains(App.Resources.StringTable.LabelSeparator()) && this.Text.Split(new char[] { '|', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Length > 1)
             {
                 string[] lines = this.Text.Split(new char[]
                 {

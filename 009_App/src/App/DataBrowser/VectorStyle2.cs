@@ -495,12 +495,12 @@ namespace App.DataBrowser
 		/// <returns><para xml:lang="pl">Prostokąt</para> <para xml:lang="en">Rectangle</para></returns>
 		protected RectangleF GetBounds(PointF[] points)
 		{
-			float x1 = 0, x2 = 0, y1 = 0, y2 = 0;
+			float x1 = points.Length > 0 ? points[0].X : 0, x2 = x1, y1 = points.Length > 0 ? points[0].Y : 0, y2 = y1;
 			foreach (PointF point in points)
 			{
 				x1 = Math.Min(x1, point.X);
-				x2 = Math.Min(x2, point.X);
-				y1 = Math.Max(y1, point.Y);
+				x2 = Math.Max(x2, point.X);
+				y1 = Math.Min(y1, point.Y);
 				y2 = Math.Max(y2, point.Y);
 			}
 			float width = x2 - x1, height = y2 - y1;

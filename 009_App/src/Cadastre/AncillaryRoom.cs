@@ -53,9 +53,8 @@ namespace Cadastre
         public string NrObrebu { get { return cgb?.IdLokalu?.Split('.')[1]; } }
         /// <summary>
         /// The building number is the fifth dot-separated segment when present, else segments two
-        /// and three joined by '/' with 'A' turned into '-'. An id with fewer segments than the
-        /// index read throws IndexOutOfRangeException rather than yielding null, because Split
-        /// never returns null.
+        /// and three joined by '/' with 'A' turned into '-'. An id with fewer than four segments
+        /// throws IndexOutOfRangeException in the fallback.
         /// </summary>
         [DisplayIndex(14)]
         [Category("Atrybuty")]
@@ -63,10 +62,10 @@ namespace Cadastre
         [Description("Numer budynku w którym zlokalizowane jest pomieszczenie przynależne do lokalu")]
         [System.ComponentModel.Browsable(true)]
         [ExControls.ColumnWidth(90)]
-        public string NrBudynku { get { return cgb?.IdLokalu?.Split('.')[4] ?? cgb?.IdLokalu?.Split('.')[2].Replace('A', '-') + '/' + cgb?.IdLokalu?.Split('.')[3].Replace('A', '-'); } }
+        public string NrBudynku { get { return cgb?.IdLokalu?.Split('.').ElementAtOrDefault(4) ?? cgb?.IdLokalu?.Split('.')[2].Replace('A', '-') + '/' + cgb?.IdLokalu?.Split('.')[3].Replace('A', '-'); } }
         /// <summary>
         /// Same rule as the building number: the fifth segment when present, otherwise the fourth
-        /// with 'A' turned into '-'. A short id throws rather than returning null.
+        /// with 'A' turned into '-'. An id with fewer than four segments throws.
         /// </summary>
         [DisplayIndex(15)]
         [Category("Atrybuty")]
@@ -74,7 +73,7 @@ namespace Cadastre
         [Description("Numer lokalu w którym zlokalizowane jest pomieszczenie przynależne do lokalu")]
         [System.ComponentModel.Browsable(true)]
         [ExControls.ColumnWidth(90)]
-        public string NrLokalu { get { return cgb?.IdLokalu?.Split('.')[4] ?? cgb?.IdLokalu?.Split('.')[3].Replace('A', '-'); } }
+        public string NrLokalu { get { return cgb?.IdLokalu?.Split('.').ElementAtOrDefault(4) ?? cgb?.IdLokalu?.Split('.')[3].Replace('A', '-'); } }
         [DisplayIndex(18)]
         [Category("Atrybuty")]
         [DisplayName("INFORMACJE")]

@@ -44,7 +44,7 @@ namespace Cadastre
         [DisplayName("NR OBRĘBU")]
         [Description("Numer obrębu w którym zlokalizowana jest jednostka rejestrowa budynków")]
         [ColumnWidth(90)]
-        public string NrObrebu => Unit?.IdJednostkiRejestrowej?.Split('.')?[1];
+        public string NrObrebu => Unit?.IdJednostkiRejestrowej?.Split('.')?.ElementAtOrDefault(1);
 
         [Browsable(true)]
         [DisplayIndex(13)]
@@ -52,7 +52,7 @@ namespace Cadastre
         [DisplayName("NR JEDN REJ BUDYNKÓW")]
         [Description("Numer jednostki rejestrowej budynków")]
         [ColumnWidth(110)]
-        public string NrJedRejBudynkow => Unit?.IdJednostkiRejestrowej?.Split('.')?[2];
+        public string NrJedRejBudynkow => Unit?.IdJednostkiRejestrowej?.Split('.')?.ElementAtOrDefault(2);
 
         [Browsable(true)]
         [DisplayIndex(15)]

@@ -194,7 +194,7 @@ namespace GMLRejestrGruntow2.Mapa.Style
             else if (layerName == StringTable.Xn())
             {
                 if (color.HasValue) SUTPB.ApplyColor(color.Value);
-                else SUTPB = wzorcowe.SUTPB;
+                else SUTPB.CopyColorsFrom(wzorcowe.SUTPB);
             }
             else if (layerName == StringTable.Xf())
             {

@@ -27,7 +27,7 @@ namespace Cadastre
             // here. A filtered run reaches a rule below only when its number is on this list, so
             // any rule added to the body must be added here too.
             if (filtr == null || filtr.Contains(21001) || filtr.Contains(21002) || filtr.Contains(21003) ||
-                filtr.Contains(21044) || filtr.Contains(21045) || filtr.Contains(21047) || filtr.Contains(21048) || filtr.Contains(21049) ||
+                filtr.Contains(21044) || filtr.Contains(21045) || filtr.Contains(21046) || filtr.Contains(21047) || filtr.Contains(21048) || filtr.Contains(21049) ||
                 filtr.Contains(21050) || filtr.Contains(21051) || filtr.Contains(21069) || filtr.Contains(21070) || filtr.Contains(21071) ||
                 filtr.Contains(21072) || filtr.Contains(21091) || filtr.Contains(21092) || filtr.Contains(21093) || filtr.Contains(21094) ||
                 filtr.Contains(21115) || filtr.Contains(21116) || filtr.Contains(21137) || filtr.Contains(21138) || filtr.Contains(21139) ||

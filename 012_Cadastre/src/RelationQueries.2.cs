@@ -117,7 +117,7 @@ namespace Cadastre
             var buildings = new List<EGB_Budynek>();
             foreach (var local in state.Resolver.Values.OfType<EGB_LokalSamodzielny>())
             {
-                if (local.BudynekZWyodrebnionymLokalem.TargetObject!=null)
+                if (local.BudynekZWyodrebnionymLokalem?.TargetObject!=null)
                 {
                     var existing = state.Resolver.FindById(local.BudynekZWyodrebnionymLokalem.TargetObject.IdBezWersji);
                     if(existing==null)
@@ -195,13 +195,13 @@ namespace Cadastre
             var spouses = new List<EGB_OsobaFizyczna>();
             foreach (var marriage in state.Resolver.Values.OfType<EGB_Malzenstwo>())
             {
-                if (marriage.OsobaFizyczna2 != null)
+                if (marriage.OsobaFizyczna2?.TargetObject != null)
                 {
                     var existing = state.Resolver.FindById(marriage.OsobaFizyczna2?.TargetObject?.IdBezWersji);
                     if (existing == null)
                         spouses.Add(marriage.OsobaFizyczna2.TargetObject);
                 }
-                if (marriage.OsobaFizyczna3 != null)
+                if (marriage.OsobaFizyczna3?.TargetObject != null)
                 {
                     var existing = state.Resolver.FindById(marriage.OsobaFizyczna3?.TargetObject?.IdBezWersji);
                     if (existing == null)

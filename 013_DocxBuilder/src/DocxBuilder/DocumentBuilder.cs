@@ -160,8 +160,9 @@ namespace DocxBuilder
             int e = b.Document.DefaultPageSetup.Orientation == Orientation.Portrait ? (int)b.Document.DefaultPageSetup.PageWidth : (int)b.Document.DefaultPageSetup.PageHeight;
             int f = e - (int)b.Document.DefaultPageSetup.LeftMargin - (int)b.Document.DefaultPageSetup.RightMargin;
 
-            // The caller's array is overwritten with point widths, so the same array cannot be
-            // passed twice. Example: 50% of 481 pt gives 240 pt, with integer truncation.
+            // A copy of the caller's array is filled with point widths, so the same array can be
+            // passed again. Example: 50% of 481 pt gives 240 pt, with integer truncation.
+            d = (int[])d.Clone();
             for (int g = 0; g < d.Count(); g++) d[g] = d[g] * f / 100;
 
             Table h = b.AddTable();

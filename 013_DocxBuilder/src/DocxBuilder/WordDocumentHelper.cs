@@ -59,9 +59,9 @@ namespace DocxBuilder
             var header = new Header();
             headerPart.Header = header;
             var table = header.AppendChild(new Table());
-            table.Append(
+            table.Append(new TableProperties(
                 new TableWidth() { Type = TableWidthUnitValues.Pct, Width = ResourceStrings.Text16() }
-            );
+            ));
             var row = new TableRow();
             table.Append(row);
             var c1 = new TableCell();
@@ -111,10 +111,10 @@ namespace DocxBuilder
                 Val = JustificationValues.Center
             };
             fpp.Justification = fj;
-            // A single run alternates literal text with two simple fields, so the footer reads as
+            // Runs of literal text alternate with two simple fields, so the footer reads as
             // text, field, text, field. Space preservation keeps the leading and trailing blanks
             // in the literal parts.
-            fp.Append(new Run(new Text(ResourceStrings.Text2()) { Space = SpaceProcessingModeValues.Preserve }, new SimpleField() { Instruction = ResourceStrings.Text18() }, new Text(ResourceStrings.Text3()) { Space = SpaceProcessingModeValues.Preserve }, new SimpleField() { Instruction = ResourceStrings.Text19() }));
+            fp.Append(new Run(new Text(ResourceStrings.Text2()) { Space = SpaceProcessingModeValues.Preserve }), new SimpleField() { Instruction = ResourceStrings.Text18() }, new Run(new Text(ResourceStrings.Text3()) { Space = SpaceProcessingModeValues.Preserve }), new SimpleField() { Instruction = ResourceStrings.Text19() });
             footerPart.Footer = footer;
 
             var sectionProperties = mainPart.Document.Body.Descendants<SectionProperties>().FirstOrDefault();
@@ -135,22 +135,24 @@ namespace DocxBuilder
         public static Table AddTable(Body body, IEnumerable<IEnumerable<string>> rows, bool fullWidth = false)
         {
             var table = new Table();
+            TableWidth tableWidth;
             if (fullWidth)
             {
-                table.Append(
+                tableWidth = (
                     new TableWidth() { Type = TableWidthUnitValues.Pct, Width = ResourceStrings.Text16() }
                 );
             }
             else
             {
-                table.Append(
+                tableWidth = (
                     new TableWidth() { Type = TableWidthUnitValues.Auto }
                 );
             }
-            // TableProperties is appended after TableWidth, so it is not the table's first child.
+            // TableProperties carries the width and is the table's first child.
             table.Append(
                 new TableProperties()
                 {
+                    TableWidth = tableWidth,
                     TableCellMarginDefault = new TableCellMarginDefault()
                     {
                         TopMargin = new TopMargin() { Type = TableWidthUnitValues.Dxa, Width = ResourceStrings.Text20() },
@@ -192,7 +194,7 @@ namespace DocxBuilder
                     // rows.
                     if (rowCount == 0)
                     {
-                        cellProperties.Append(new TableCellVerticalAlignment() { Val = TableVerticalAlignmentValues.Center }, new Shading() { Val = ShadingPatternValues.Solid, Fill = ResourceStrings.Text22(), Color = ResourceStrings.Text22() });
+                        cellProperties.Append(new Shading() { Val = ShadingPatternValues.Solid, Fill = ResourceStrings.Text22(), Color = ResourceStrings.Text22() }, new TableCellVerticalAlignment() { Val = TableVerticalAlignmentValues.Center });
                         justification.Val = JustificationValues.Center;
                     }
                     cell.Append(cellProperties);
@@ -204,7 +206,7 @@ namespace DocxBuilder
                 rowCount++;
             }
 
-            body.Append(table);
+            AppendToBody(body, table);
 
             return table;
         }
@@ -215,8 +217,8 @@ namespace DocxBuilder
         public static void AddTitleParagraph(Body body, string text)
         {
             // The title is one run with a fixed font size and centre alignment, appended at the
-            // end of the body.
-            body.AppendChild(new Paragraph(new ParagraphProperties() { Justification = new Justification() { Val = JustificationValues.Center }, SpacingBetweenLines = new SpacingBetweenLines() { After = ResourceStrings.Text23() } })).AppendChild(new Run(new RunProperties(new FontSize() { Val = ResourceStrings.Text24() }))).AppendChild(new Text(text));
+            // end of the body content.
+            AppendToBody(body, new Paragraph(new ParagraphProperties() { Justification = new Justification() { Val = JustificationValues.Center }, SpacingBetweenLines = new SpacingBetweenLines() { After = ResourceStrings.Text23() } })).AppendChild(new Run(new RunProperties(new FontSize() { Val = ResourceStrings.Text24() }))).AppendChild(new Text(text));
         }
 
         /// <summary>
@@ -230,7 +232,7 @@ namespace DocxBuilder
             if (text == null) text = ResourceStrings.Text4();
             // A caller-supplied ParagraphProperties is attached as is, so it must not already
             // belong to another paragraph.
-            var para = body.AppendChild(new Paragraph() { ParagraphProperties = properties });
+            var para = AppendToBody(body, new Paragraph() { ParagraphProperties = properties });
             AddParagraphText(para, text);
             return para;
         }
@@ -300,7 +302,7 @@ namespace DocxBuilder
         /// </summary>
         public static void AddPageBreak(Body body)
         {
-            body.Append(
+            AppendToBody(body,
                 new Paragraph(new Run(new Break() { Type = BreakValues.Page }))
             );
         }
@@ -623,9 +625,9 @@ namespace DocxBuilder
                      )
 
                      {
-                         // The inline drawing sits in its own paragraph at the end of the body,
-                         // after anything already appended, including a SectionProperties element
-                         // added by AddHeader or AddFooter.
+                         // The inline drawing sits in its own paragraph at the end of the body
+                         // content, after anything already appended but before a SectionProperties
+                         // element added by AddHeader or AddFooter.
                          DistanceFromTop = (UInt32Value)0U,
                          DistanceFromBottom = (UInt32Value)0U,
                          DistanceFromLeft = (UInt32Value)0U,
@@ -633,9 +635,20 @@ namespace DocxBuilder
                          EditId = ResourceStrings.Text29()
                      });
 
-            // The drawing is always appended to the end of the body, so the image position depends
+            // The drawing is always appended to the end of the body content, so the image position depends
             // on call order relative to other Add methods.
-            document.MainDocumentPart.Document.Body.AppendChild(new Paragraph(new Run(element)));
+            AppendToBody(document.MainDocumentPart.Document.Body, new Paragraph(new Run(element)));
+        }
+
+        private static T AppendToBody<T>(Body body, T element) where T : OpenXmlElement
+        {
+            // Section properties must remain the body's last child.
+            var sectionProperties = body.LastChild as SectionProperties;
+            if (sectionProperties != null)
+            {
+                return body.InsertBefore(element, sectionProperties);
+            }
+            return body.AppendChild(element);
         }
     }
 }

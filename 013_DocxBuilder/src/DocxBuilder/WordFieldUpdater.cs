@@ -49,14 +49,14 @@ namespace DocxBuilder
         private static IEnumerable<FieldCode> GetFieldCodes(OpenXmlElement c, string d = null)
         {
             if (c == null) return null;
-            else if (string.IsNullOrWhiteSpace(d)) return c.Descendants<FieldCode>();
-            else return c.Descendants<FieldCode>().Where(b => b.InnerText.StartsWith(GetFieldPrefix(d)) || b.InnerText.StartsWith(GetAlternateFieldPrefix(d)));
+            else if (string.IsNullOrWhiteSpace(d)) return c.Descendants<FieldCode>().ToList();
+            else return c.Descendants<FieldCode>().Where(b => b.InnerText.StartsWith(GetFieldPrefix(d)) || b.InnerText.StartsWith(GetAlternateFieldPrefix(d))).ToList();
         }
         private static IEnumerable<SimpleField> GetSimpleFields(OpenXmlElement c, string d = null)
         {
             if (c == null) return null;
-            else if (string.IsNullOrWhiteSpace(d)) return c.Descendants<SimpleField>();
-            else return c.Descendants<SimpleField>().Where(b => b.Instruction.ToString().StartsWith(GetFieldPrefix(d)) || b.InnerText.StartsWith(GetAlternateFieldPrefix(d)));
+            else if (string.IsNullOrWhiteSpace(d)) return c.Descendants<SimpleField>().ToList();
+            else return c.Descendants<SimpleField>().Where(b => b.Instruction.ToString().StartsWith(GetFieldPrefix(d)) || b.Instruction.ToString().StartsWith(GetAlternateFieldPrefix(d))).ToList();
         }
         private static IEnumerable<FieldCode> FilterFieldCodes(IEnumerable<FieldCode> c, string d)
         {
@@ -67,7 +67,7 @@ namespace DocxBuilder
         private static IEnumerable<SimpleField> FilterSimpleFields(IEnumerable<SimpleField> c, string d)
         {
             if (c == null || c.Count() == 0) return null;
-            else return c.Where(b => b.Instruction.ToString().StartsWith(GetFieldPrefix(d)) || b.InnerText.StartsWith(GetAlternateFieldPrefix(d)));
+            else return c.Where(b => b.Instruction.ToString().StartsWith(GetFieldPrefix(d)) || b.Instruction.ToString().StartsWith(GetAlternateFieldPrefix(d)));
         }
         private static string GetFieldPrefix(string c) { return ResourceStrings.Text11() + (!string.IsNullOrWhiteSpace(c) ? c : ResourceStrings.Text12()); }
         private static string GetAlternateFieldPrefix(string c) { return ResourceStrings.Text13() + (!string.IsNullOrWhiteSpace(c) ? c : ResourceStrings.Text12()); }
@@ -127,16 +127,12 @@ namespace DocxBuilder
         {
             if (c == null) return;
 
-            // Expects the simple field to sit directly in a paragraph; the replacement run is
-            // appended at the paragraph's end, not at the field's former position.
-            Paragraph e = c.Parent as Paragraph; // simplefield directly in paragraph
+            // The replacement run is placed at the field's former position.
             Run f = c.GetFirstChild<Run>();
-
-            c.Remove();
 
             // The first run is cloned before editing so its formatting carries over to the new
             // text.
-            Run g = f.Clone() as Run;
+            Run g = f != null ? f.Clone() as Run : new Run(new Text());
             Text h = g.GetFirstChild<Text>();
 
             if (h != null)
@@ -152,7 +148,8 @@ namespace DocxBuilder
                     g.AppendChild(new Text(k[m]));
                 }
             }
-            e.AppendChild(g);
+            c.InsertBeforeSelf(g);
+            c.Remove();
         }
         private static void ReplaceFields(IEnumerable<FieldCode> c, string d)
         {
@@ -174,8 +171,7 @@ namespace DocxBuilder
             int g = 0;
             foreach (FieldCode j in c)
             {
-                // ElementAt re-enumerates d on each field, and removing elements while the lazy
-                // field query is being enumerated can disturb iteration.
+                // ElementAt re-enumerates d on each field.
                 if (g < f) ReplaceField(j, d.ElementAt(g));
                 else if (e) GetParagraph(j).Remove();
                 else ReplaceField(j, string.Empty);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Validation;
 using W = DocumentFormat.OpenXml.Wordprocessing;
 using DocxBuilder;
 using MigraDocCore.DocumentObjectModel;
@@ -67,5 +68,50 @@ public class DocxBuilderTests
         Document unsaved = DocumentBuilder.CreateDocument();
         DocumentBuilder.AddReportSection(unsaved, "Rejestr działek");
         Assert.False(DocumentBuilder.RenderToPdf(unsaved, Path.Combine(path, "no-such-dir", "x.pdf")));
+    }
+
+    [Fact]
+    public void WordDocumentHelper_BuildsAReport_WhoseElementsStandWhereTheSchemaPutsThem()
+    {
+        // Built as the main window's DOCX report is: header and footer, title, caption, table.
+        string path = TempFile(".docx");
+        WordprocessingDocument doc = WordDocumentHelper.CreateDocumentFile(path);
+        W.Body body = WordDocumentHelper.GetOrCreateBody(doc, "Rejestr działek");
+        WordDocumentHelper.AddTitleParagraph(body, "Działki");
+        WordDocumentHelper.AddParagraph(body, null, "Działki ewidencyjne");
+        WordDocumentHelper.AddTable(body, Rows.Take(3), true);
+        Assert.True(WordDocumentHelper.SaveDocument(doc));
+
+        using (WordprocessingDocument read = WordprocessingDocument.Open(path, false))
+        {
+            // No paragraph after the section properties, no table width outside the table
+            // properties, no field inside a run, no shading after the cell's alignment.
+            List<ValidationErrorInfo> errors = new OpenXmlValidator().Validate(read).ToList();
+            Assert.DoesNotContain(errors, e => e.RelatedNode is W.Paragraph || e.RelatedNode is W.TableWidth || e.RelatedNode is W.SimpleField || e.RelatedNode is W.Shading);
+            Assert.IsType<W.SectionProperties>(read.MainDocumentPart.Document.Body.LastChild);
+        }
+    }
+
+    [Fact]
+    public void DocumentBuilder_TakesOneArrayOfWidths_ForSeveralTables()
+    {
+        Section section = DocumentBuilder.AddReportSection(DocumentBuilder.CreateDocument(), "Rejestr działek");
+        int[] widths = { 30, 70 };
+        section.AddDataTable(Rows, widths);
+        section.AddDataTable(Rows, widths);
+        Assert.Equal(new[] { 30, 70 }, widths);
+    }
+
+    [Fact]
+    public void WordFieldUpdater_FillsEverySimpleFieldOfAParagraph_InItsPlace()
+    {
+        var paragraph = new W.Paragraph(
+            new W.SimpleField(new W.Run(new W.Text("«Nazwisko»"))) { Instruction = " MERGEFIELD Nazwisko " },
+            new W.Run(new W.Text(", ") { Space = DocumentFormat.OpenXml.SpaceProcessingModeValues.Preserve }),
+            new W.SimpleField(new W.Run(new W.Text("«Imie»"))) { Instruction = " MERGEFIELD Imie " });
+        paragraph.UpdateElementFields(null, "Kowalski");
+
+        Assert.Empty(paragraph.Descendants<W.SimpleField>());
+        Assert.Equal("Kowalski, Kowalski", paragraph.InnerText);
     }
 }

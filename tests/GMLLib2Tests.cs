@@ -120,4 +120,49 @@ public class GMLLib2Tests
         Assert.Equal("Notariusz", document.TworcaDokumentu);
         Assert.Equal(410000.5, ((RCN_Transakcja)loaded.FeatureCollection["PL.PZGiK.1.RCN_T2"]).CenaTransakcjiBrutto);
     }
+
+    [Fact]
+    public void Pipes_ReadTheTypeAndDiameterNamedForTheirNetwork()
+    {
+        XmlDocument document = new XmlDocument();
+        document.LoadXml("<r xmlns:ges='urn:gugik:specyfikacje:gmlas:geodezyjnaEwidencjaSieciUzbrojeniaTerenu:1.0'>"
+            + "<ges:GES_PrzewodGazowy gml:id='G1' xmlns:gml='http://www.opengis.net/gml/3.2'><ges:PRG_Srednica>110</ges:PRG_Srednica></ges:GES_PrzewodGazowy>"
+            + "<ges:GES_PrzewodKanalizacyjny gml:id='K1' xmlns:gml='http://www.opengis.net/gml/3.2'><ges:PRK_TypPrzewoduKanalizacyjnego>Storm</ges:PRK_TypPrzewoduKanalizacyjnego></ges:GES_PrzewodKanalizacyjny></r>");
+        XmlElement[] elements = document.DocumentElement.ChildNodes.OfType<XmlElement>().ToArray();
+        Assert.Equal(110, ((GES_PrzewodGazowy)Manager.Create(elements[0])).Srednica);
+        Assert.Equal(GES_TypSUKP.Storm, ((GES_PrzewodKanalizacyjny)Manager.Create(elements[1])).TypPrzewodu);
+    }
+
+    [Fact]
+    public void Reference_ToALoadedGesutObject_LinksByItsGmlId()
+    {
+        var manager = new Manager(Path.Combine(Data, "dataset.gml"));
+        var conduit = (GES_PrzewodKanalizacyjny)manager.FeatureCollection["PL.PZGiK.1.GESUT_P1"];
+        var elevation = (GES_Rzedna)manager.FeatureCollection["PL.PZGiK.1.GESUT_R1"];
+        var reference = new GMLLib2.GML.Reference<GES_ObiektGESUT, GES_Rzedna>(conduit, elevation, XLinkType.locator, null, true);
+        Assert.Equal("PL.PZGiK.1.GESUT_R1", reference.XLink.Href);
+    }
+
+    [Fact]
+    public void Communication_BridgeOrCulvertAsALine_IsNotReportedAsNotASurface()
+    {
+        var line = new Temporal.LineString(new PositionList(new System.Collections.Generic.List<Position> { new Position(0, 0), new Position(10, 0) }));
+        foreach (var kind in new[] { GMLLib2.BDOT500.OT_RodzajKomunikacja.Bridge, GMLLib2.BDOT500.OT_RodzajKomunikacja.Culvert })
+        {
+            var road = new GMLLib2.BDOT500.OT_Komunikacja(new GMLLib2.BDOT500.OT_IdentyfikatorIIP("K1", "PL.PZGiK.1.BDOT500"), null, null, null, line, kind);
+            Assert.DoesNotContain(road.GetEntries(), e => e.KodBledu == 526);
+        }
+    }
+
+    [Fact]
+    public void PolyhedralSurface_Bound_CoversEveryPatch()
+    {
+        Temporal.PolygonPatch Square(double x, double y) => new Temporal.PolygonPatch(new Temporal.LinearRing(new PositionList(new System.Collections.Generic.List<Position>
+            { new Position(x, y), new Position(x + 1, y), new Position(x + 1, y + 1), new Position(x, y) })));
+        var surface = new Temporal.PolyhedralSurface(new PrimitiveCollection { Square(0, 0), Square(5, 7) });
+        Temporal.Envelope bound = surface.Bound;
+        Assert.Equal(0, bound.LowerCorner.X);
+        Assert.Equal(6, bound.UpperCorner.X);
+        Assert.Equal(8, bound.UpperCorner.Y);
+    }
 }

@@ -285,6 +285,27 @@ public class AppWindowTests : IDisposable
     }
 
     [Fact]
+    public void AttributeForm_OnTwoParcels_OpensAReferenceListWithoutCandidatesTwice()
+    {
+        Window(window =>
+        {
+            Link(window);
+            Select(Field<ExDataGridView>(window, "upperGrid1"), 0);
+            var lower = Field<ExDataGridView>(window, "lowerGrid3");
+            lower.Rows[0].Selected = lower.Rows[1].Selected = true;
+            Handler(window, "LowerGrid3_CellClick", new DataGridViewCellEventArgs(0, 0));
+            Handler(window, "AttributesButton_Click");
+            AttributeForm form = Application.OpenForms.OfType<AttributeForm>().Single();
+            // The file has no precinct, so the parcels' precinct list holds no candidate.
+            ComboBox precinct = Field<Panel>(form, "formPanel").Controls.OfType<ComboBox>().Single(c => c.Name == "lokalizacjaDzialki");
+            MethodInfo dropDown = typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            dropDown.Invoke(precinct, new object[] { EventArgs.Empty });
+            dropDown.Invoke(precinct, new object[] { EventArgs.Empty });
+            Assert.Equal("j.w.", precinct.SelectedItem);
+        });
+    }
+
+    [Fact]
     public void AddressEditor_SavesTheEditedAddress_AndAddsAndRemovesThePersonsAddresses()
     {
         Window(window =>

@@ -66,6 +66,16 @@ public class CadastreTests
     }
 
     [Fact]
+    public void Validate_ReportsASewerGrateThatIsNotASurface_WhenItsRuleIsAsked()
+    {
+        FeatureCollection features = Load();
+        var grate = new GES_UrzadzeniaSiecKanalizacyjna(new GES_IdentyfikatorIIP("K1", "PL.PZGiK.1.GESUT"), null, null, null, null, new Temporal.Point(5, 5), GES_RodzajUrzadzKanal.SewerGrate);
+        features.AddFeature(grate);
+
+        Assert.Same(grate, new BuildingCollector(features).Validate(new[] { 21046 }).Single().BlednyObiekt);
+    }
+
+    [Fact]
     public void AreaReport_IsSavedAsPdf()
     {
         string path = Path.Combine(Path.GetTempPath(), "cadastre-area-report.pdf");

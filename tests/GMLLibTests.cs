@@ -140,4 +140,96 @@ public class GMLLibTests
             File.Delete(file);
         }
     }
+
+    // Geometry reading and validation, share and survey-control links
+
+    const string Gml = "xmlns:gml=\"http://www.opengis.net/gml/3.2\"";
+
+    static GM_Object ReadGeometry(string xml)
+    {
+        var document = new System.Xml.XmlDocument();
+        document.LoadXml(xml);
+        NilReason? nilReason = null;
+        var bledy = new System.Collections.Generic.List<Blad>();
+        return GM_Object.Create(document.DocumentElement, ref nilReason, ref bledy, true, true, true);
+    }
+
+    static Manager LoadWith(string namespaces, string members)
+    {
+        string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".gml");
+        try
+        {
+            File.WriteAllText(file, File.ReadAllText(Data("dane.gml"))
+                .Replace(" gml:id=\"FC_TEST\"", " " + namespaces + " gml:id=\"FC_TEST\"")
+                .Replace("</gml:FeatureCollection>", members + "</gml:FeatureCollection>"));
+            return Load(file);
+        }
+        finally
+        {
+            File.Delete(file);
+        }
+    }
+
+    [Theory]
+    [InlineData("<gml:Point " + Gml + "><gml:coordinates>6500000.5,5500000.5</gml:coordinates></gml:Point>", "6500000.5 5500000.5")]
+    [InlineData("<gml:LineString " + Gml + "><gml:posList>6500000 5500000\n6500010 5500000</gml:posList></gml:LineString>", "6500000 5500000, 6500010 5500000")]
+    [InlineData("<gml:LineString " + Gml + "><gml:coordinates>6500000,5500000\n6500010,5500000</gml:coordinates></gml:LineString>", "6500000 5500000, 6500010 5500000")]
+    public void ReadGeometry_KeepsEveryPositionOfSeparatorlessCoordinatesAndLineBrokenLists(string xml, string positions)
+    {
+        Assert.Equal(positions, string.Join(", ", ReadGeometry(xml).Coordinates));
+    }
+
+    [Fact]
+    public void ReadGeometry_KeepsThePolygonsOfMultiSurfaceSurfaceMembers()
+    {
+        var multiSurface = (MultiSurface)ReadGeometry("<gml:MultiSurface " + Gml + "><gml:surfaceMembers>" +
+            "<gml:Polygon><gml:exterior><gml:LinearRing><gml:posList>0 0 10 0 10 10 0 0</gml:posList></gml:LinearRing></gml:exterior></gml:Polygon>" +
+            "<gml:Polygon><gml:exterior><gml:LinearRing><gml:posList>20 0 30 0 30 10 20 0</gml:posList></gml:LinearRing></gml:exterior></gml:Polygon>" +
+            "</gml:surfaceMembers></gml:MultiSurface>");
+
+        Assert.Equal(2, multiSurface.SurfaceMembers.Count);
+        Assert.Equal(30, multiSurface.Bound.UpperCorner.X);
+    }
+
+    [Fact]
+    public void CheckConstraints_ReportsAnEmptySrsNameOfAPolygon()
+    {
+        var polygon = ReadGeometry("<gml:Polygon " + Gml + " srsName=\"\"><gml:exterior><gml:LinearRing><gml:posList>0 0 10 0 10 10 0 0</gml:posList></gml:LinearRing></gml:exterior></gml:Polygon>");
+
+        Assert.Contains(polygon.CheckConstraints(), b => b.NrBledu == 10046);
+    }
+
+    [Fact]
+    public void Load_LinksTheRegisterUnitOfAShareWithoutASubject()
+    {
+        var m = LoadWith("",
+            "<gml:featureMember><egb:EGB_JednostkaRejestrowaGruntow gml:id=\"PL.PZGiK.994.EGiB_00000000-0000-0000-0000-000000000JG1_2020-01-02T03-04-05\">" +
+            "<gml:identifier codeSpace=\"http://iip.gov.pl\">urn:pzgik:id:PL.PZGiK.994.EGiB:00000000-0000-0000-0000-000000000JG1:2020-01-02T03:04:05</gml:identifier>" +
+            "<egb:idIIP><bt:BT_Identyfikator><bt:lokalnyId>00000000-0000-0000-0000-000000000JG1</bt:lokalnyId><bt:przestrzenNazw>PL.PZGiK.994.EGiB</bt:przestrzenNazw><bt:wersjaId>2020-01-02T03:04:05</bt:wersjaId></bt:BT_Identyfikator></egb:idIIP>" +
+            "<egb:startObiekt>2020-01-02T03:04:05</egb:startObiekt><egb:startWersjaObiekt>2020-01-02T03:04:05</egb:startWersjaObiekt>" +
+            "<egb:idJednostkiRejestrowej>041201_1.0001.G1</egb:idJednostkiRejestrowej></egb:EGB_JednostkaRejestrowaGruntow></gml:featureMember>\n" +
+            "<gml:featureMember><egb:EGB_UdzialWeWladaniuNieruchomosciaSPLubJST gml:id=\"PL.PZGiK.994.EGiB_00000000-0000-0000-0000-000000000UW1_2020-01-02T03-04-05\">" +
+            "<gml:identifier codeSpace=\"http://iip.gov.pl\">urn:pzgik:id:PL.PZGiK.994.EGiB:00000000-0000-0000-0000-000000000UW1:2020-01-02T03:04:05</gml:identifier>" +
+            "<egb:idIIP><bt:BT_Identyfikator><bt:lokalnyId>00000000-0000-0000-0000-000000000UW1</bt:lokalnyId><bt:przestrzenNazw>PL.PZGiK.994.EGiB</bt:przestrzenNazw><bt:wersjaId>2020-01-02T03:04:05</bt:wersjaId></bt:BT_Identyfikator></egb:idIIP>" +
+            "<egb:startObiekt>2020-01-02T03:04:05</egb:startObiekt><egb:startWersjaObiekt>2020-01-02T03:04:05</egb:startWersjaObiekt>" +
+            "<egb:przedmiotUdzialuWladania><egb:EGB_JednostkaRejestrowa><egb:JRG xlink:href=\"urn:pzgik:id:PL.PZGiK.994.EGiB:00000000-0000-0000-0000-000000000JG1\"/></egb:EGB_JednostkaRejestrowa></egb:przedmiotUdzialuWladania>" +
+            "</egb:EGB_UdzialWeWladaniuNieruchomosciaSPLubJST></gml:featureMember>");
+
+        var udzial = Feature<GMLLib.EGiB.PrawaDoNieruchomosci.EGB_UdzialWeWladaniuNieruchomosciaSPLubJST>(m, "UW1");
+        Assert.Same(Feature<FeatureMember>(m, "JG1"), udzial.PrzedmiotUdzialuWladania.Jrg);
+    }
+
+    [Fact]
+    public void Load_LinksAControlPointToItsOperatInASurveyControlFile()
+    {
+        var m = LoadWith("xmlns:os=\"urn:talbedex:specyfikacje:gmlas:osnowaGeodezyjna:1.0\"",
+            "<gml:featureMember><bt:BT_OperatTech gml:id=\"OP1\"><bt:idOpracowania>P.0412.2020.1</bt:idOpracowania></bt:BT_OperatTech></gml:featureMember>\n" +
+            "<gml:featureMember><os:OS_PunktOsnowyPoziomej gml:id=\"PL.PZGiK.994.OS_00000000-0000-0000-0000-000000000PO1_2020-01-02T03-04-05\">" +
+            "<os:idIIP><bt:BT_Identyfikator><bt:lokalnyId>00000000-0000-0000-0000-000000000PO1</bt:lokalnyId><bt:przestrzenNazw>PL.PZGiK.994.OS</bt:przestrzenNazw><bt:wersjaId>2020-01-02T03:04:05</bt:wersjaId></bt:BT_Identyfikator></os:idIIP>" +
+            "<os:nrPkt>1</os:nrPkt><os:operatTech xlink:href=\"urn:pzgik:id:OP1\"/></os:OS_PunktOsnowyPoziomej></gml:featureMember>");
+
+        var punkt = m.FeatureCollection.Values.OfType<GMLLib.OS.Osnowy.OS_PunktOsnowyPoziomej>().Single();
+        Assert.Contains(punkt.OperatTech, o => o.Id == "OP1");
+        Assert.DoesNotContain(m.Bledy, b => b.NrBledu == 11003);
+    }
 }

@@ -232,4 +232,94 @@ public class GMLLibTests
         Assert.Contains(punkt.OperatTech, o => o.Id == "OP1");
         Assert.DoesNotContain(m.Bledy, b => b.NrBledu == 11003);
     }
+
+    #region Kind lists with an unreadable value, objects without life cycle, boundary points, person address
+
+    static Manager LoadText(string text)
+    {
+        string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".gml");
+        File.WriteAllText(file, text);
+        try { return Load(file); }
+        finally { File.Delete(file); }
+    }
+
+    static Manager LoadMembers(string members) =>
+        LoadText("<?xml version=\"1.0\" encoding=\"utf-8\"?><gml:FeatureCollection xmlns:gml=\"http://www.opengis.net/gml/3.2\" xmlns:xlink=\"http://www.w3.org/1999/xlink\" xmlns:bt=\"urn:talbedex:specyfikacje:gmlas:modelPodstawowy:1.0\" xmlns:ges=\"urn:talbedex:specyfikacje:gmlas:geodezyjnaEwidencjaSieciUzbrojeniaTerenu:1.0\" xmlns:bdz=\"urn:talbedex:specyfikacje:gmlas:bazaDanychObiektowTopograficznych500:1.0\" xmlns:prg=\"urn:talbedex:specyfikacje:gmlas:panstwowyRejestrGranic:1.0\" gml:id=\"FC_TEST\">" + members + "</gml:FeatureCollection>");
+
+    static Manager SaveAndLoad(Manager m)
+    {
+        string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".gml");
+        try
+        {
+            m.Save(file);
+            return Load(file);
+        }
+        finally
+        {
+            File.Delete(file);
+        }
+    }
+
+    static string Member(string prefix, string type, string id, string content) =>
+        $"<gml:featureMember><{prefix}:{type} gml:id=\"{id}\"><gml:identifier codeSpace=\"http://iip.gov.pl\">urn:pzgik:id:PL.TEST:{id}</gml:identifier>" +
+        $"<{prefix}:idIIP><bt:BT_Identyfikator><bt:lokalnyId>{id}</bt:lokalnyId><bt:przestrzenNazw>PL.TEST</bt:przestrzenNazw><bt:wersjaId>2020-01-02T03:04:05</bt:wersjaId></bt:BT_Identyfikator></{prefix}:idIIP>" +
+        $"<{prefix}:startObiekt>2020-01-02T03:04:05</{prefix}:startObiekt>{content}</{prefix}:{type}></gml:featureMember>\n";
+
+    // Each object lists one readable kind and one that names no dictionary value.
+    static readonly string KindLists =
+        Member("bdz", "BDZ_BudowlaInzynierska", "BI1", "<bdz:rodzajKomun>ruchDrogowy</bdz:rodzajKomun><bdz:rodzajKomun>ruchKosmiczny</bdz:rodzajKomun>") +
+        Member("bdz", "BDZ_CiagRuchuPieszegoIRowerowego", "CR1", "<bdz:rodzajKomun>ruchDrogowy</bdz:rodzajKomun><bdz:rodzajKomun>ruchKosmiczny</bdz:rodzajKomun>") +
+        Member("ges", "GES_SlupIMaszt", "SM1", "<ges:rodzajSieci>benzynowy</ges:rodzajSieci><ges:rodzajSieci>kosmiczny</ges:rodzajSieci><ges:rodzajSlup>latarnia</ges:rodzajSlup>") +
+        Member("ges", "GES_KorytarzPrzesylowy", "KP1", "<ges:rodzajSieci>benzynowy</ges:rodzajSieci><ges:rodzajSieci>kosmiczny</ges:rodzajSieci>");
+
+    [Fact]
+    public void Save_WritesKindListsHoldingAnUnreadableValue()
+    {
+        var m2 = SaveAndLoad(LoadMembers(KindLists));
+
+        Assert.Equal(new GMLLib.BDOT500.BDZ_RodzKomun?[] { GMLLib.BDOT500.BDZ_RodzKomun.ruchDrogowy },
+            ((GMLLib.BDOT500.Budowle.BDZ_BudowlaInzynierska)m2.GetFeatureMember("PL.TEST:BI1")).RodzajKomun);
+        Assert.Equal(new GMLLib.BDOT500.BDZ_RodzKomun?[] { GMLLib.BDOT500.BDZ_RodzKomun.ruchDrogowy },
+            ((GMLLib.BDOT500.Komunikacja.BDZ_CiagRuchuPieszegoIRowerowego)m2.GetFeatureMember("PL.TEST:CR1")).RodzajKomun);
+        Assert.Equal(new GMLLib.GESUT.GES_RodzSieci?[] { GMLLib.GESUT.GES_RodzSieci.benzynowy },
+            ((GMLLib.GESUT.GES_SlupIMaszt)m2.GetFeatureMember("PL.TEST:SM1")).RodzajSieci);
+        Assert.Equal("benzynowy", ((GMLLib.GESUT.GES_KorytarzPrzesylowy)m2.GetFeatureMember("PL.TEST:KP1")).Label);
+    }
+
+    [Fact]
+    public void GetFeatures_KeepsCurrentObjectsWithoutLifeCycle()
+    {
+        var m = LoadMembers(KindLists);
+
+        Assert.Equal(new[] { "BI1", "CR1", "SM1", "KP1" },
+            m.GetFeatures<FeatureMember>().Values.Cast<FeatureMember>().Select(f => f.Id.Substring("PL.TEST:".Length)));
+    }
+
+    [Fact]
+    public void Save_KeepsBoundaryPointsFollowingAWithheldOne()
+    {
+        string point = "<egb:punktGranicyJednostkiEwidencyjnej xlink:href=\"urn:pzgik:id:PL.PZGiK.994.EGiB:00000000-0000-0000-0000-0000000000P1\"/>";
+        string broken = "<egb:punktGranicyJednostkiEwidencyjnej xlink:href=\"urn:pzgik:id:PL.PZGiK.994.EGiB:00000000-0000-0000-0000-0000000000P9\"/>";
+        string text = File.ReadAllText(Data("dane.gml"));
+        var m = LoadText(text.Insert(text.IndexOf("<gml:featureMember>"),
+            Member("egb", "EGB_JednostkaEwidencyjna", "J1", "<egb:idJednostkiEwid>041201_1</egb:idJednostkiEwid>" +
+                "<egb:punktGranicyJednostkiEwidencyjnej nilReason=\"unknown\"/>" + broken + broken + point)));
+
+        var jednostka = (EGB_JednostkaEwidencyjna)SaveAndLoad(m).GetFeatureMember("PL.TEST:J1");
+        Assert.Contains(jednostka.PunktGranicyJednostkiEwidencyjnej_relation, r => r.Href != null && r.Href.EndsWith("P1"));
+    }
+
+    [Fact]
+    public void Load_ReadsTheAddressPointOfARepresentative()
+    {
+        var m = LoadMembers(Member("ges", "GES_SlupIMaszt", "SM1", "<ges:przedstawiciel><ges:GES_DaneOsoby><ges:imieNazwisko>Jan Kowalski</ges:imieNazwisko>" +
+            "<ges:adresPRG><prg:PRG_PunktAdresowy gml:id=\"PA1\"><prg:miejscowosc>Leszno</prg:miejscowosc><prg:numerPorzadkowy>7</prg:numerPorzadkowy></prg:PRG_PunktAdresowy></ges:adresPRG>" +
+            "</ges:GES_DaneOsoby></ges:przedstawiciel><ges:rodzajSieci>benzynowy</ges:rodzajSieci><ges:rodzajSlup>latarnia</ges:rodzajSlup>"));
+
+        var adres = ((GMLLib.GESUT.GES_SlupIMaszt)m.GetFeatureMember("PL.TEST:SM1")).Przedstawiciel.AdresPRG;
+        Assert.Equal("Leszno", adres.Miejscowosc);
+        Assert.Equal("7", adres.NumerPorzadkowy);
+    }
+
+    #endregion
 }

@@ -322,4 +322,63 @@ public class GMLLibTests
     }
 
     #endregion
+
+    [Fact]
+    public void Wkt_ReadsBackWhatItWritesAndKeepsEveryMember()
+    {
+        var polygon = Feature<EGB_DzialkaEwidencyjna>(Load(Data("dane.gml")), "D1").Geometria;
+        var back = new Polygon(polygon.ToWKT());
+        Assert.Equal(polygon.Coordinates.Select(c => c.X), back.Coordinates.Select(c => c.X));
+        Assert.Equal(polygon.Coordinates.Select(c => c.Y), back.Coordinates.Select(c => c.Y));
+
+        Assert.Equal(2, WKTConverter.FromWkt("GEOMETRYCOLLECTION(POINT(-1 2),POINT(3 4))").Count);
+        Assert.Single(new MultiSurface("MULTIPOLYGON(((0 0,4 0,4 4,0 0), (1 1,2 1,2 2,1 1)))").SurfaceMembers);
+    }
+
+    [Fact]
+    public void LoadModelPodstawowy_TakesADocumentWithoutLifecycleAndANilMetadataReason()
+    {
+        var m = Load(Data("modelpodstawowy.gml"));
+
+        Assert.Equal("PL.PZGiK.994.BT:DOK1", Assert.IsType<GMLLib.ModelPodstawowy.BT_Dokument>(m.GetFeatures<GMLLib.ModelPodstawowy.BT_Dokument>().Values.Single()).Id);
+        var zbior = (GMLLib.ModelPodstawowy.BT_ZbiorDanychPrzestrzennych)m.GetFeatureMember("PL.PZGiK.994.BT:ZB1");
+        Assert.Equal(NilReason.missing, zbior.Metadane_nilReason);
+        Assert.DoesNotContain(m.Bledy, b => b.NrBledu == 23001);
+    }
+
+    [Fact]
+    public void LoadOsnowa_ReadsPointReferencesLinksAndLevellingLine()
+    {
+        var m = Load(Data("osnowa.gml"));
+        var punkt = (GMLLib.OS.Osnowy.OS_PunktOsnowyWysokosciowej)m.GetFeatureMember("PL.PZGiK.994.BDSOG:PW1");
+
+        Assert.Equal("D1", punkt.IdD.Single().IdIIP.LokalnyId);
+        Assert.Equal("G1", punkt.Godlo.Single().IdIIP.LokalnyId);
+        Assert.Same(m.GetFeatureMember("ON1"), punkt.OdcinekLiniiNiw2.Single());
+        Assert.DoesNotContain(m.Bledy, b => b.NrBledu == 300000);
+        var linia = (GMLLib.OS.Osnowy.OS_LiniaNiwelacyjna)m.GetFeatureMember("L1");
+        Assert.Equal("12", linia.NumerLinii);
+        Assert.Equal(GMLLib.OS.OS_KlasaOsnowy.Druga, linia.KlasaOsn);
+        Assert.Contains(m.Bledy, b => b.NrBledu == 512001 && b.BledneAtrybuty == "diffG");
+    }
+
+    [Fact]
+    public void SaveOsnowa_WritesAVectorWithoutMDeltaZThatLoadsBack()
+    {
+        var m = Load(Data("osnowa.gml"));
+        string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".gml");
+        try
+        {
+            m.Save(file);
+            var wektor = (GMLLib.OS.Osnowy.OS_WektorGNSS)Load(file).GetFeatureMember("W1");
+
+            Assert.Null(wektor.MDeltaZ?.Value);
+            Assert.Equal(-3.25, wektor.DeltaY.Value);
+            Assert.Contains(m.Bledy, b => b.NrBledu == 509010 && b.BlednyObiekt == m.GetFeatureMember("W1"));
+        }
+        finally
+        {
+            File.Delete(file);
+        }
+    }
 }

@@ -88,7 +88,7 @@ public class AppTests
         Assert.Equal("własność", right.RodzajPrawa);
         Assert.Equal("1" + StringTable.StringAt1198() + "2", right.Udzial);
         Assert.Equal("146502_8.0001.12/3", right.Nieruchomosci);
-        Assert.Equal(right.RodzajPrawa, ((a.OwnershipShare)right).RodzajPrawa);
+        Assert.Equal(right.RodzajPrawa, ((OwnershipShare)right).RodzajPrawa);
 
         var couple = (MarriageView)marriage;
         Assert.Equal("Kowalska Ewa", couple.OsobaFizyczna2);

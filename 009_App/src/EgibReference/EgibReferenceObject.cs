@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ExControls;
 
 namespace EgibReference {
-  using a;
   using App.DataBrowser;
   using Ownership;
   using GMLLib2.EGiB;

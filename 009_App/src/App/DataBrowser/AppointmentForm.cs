@@ -24,7 +24,7 @@ namespace App.DataBrowser
         /// Set only while loading; restored when the dialog is cancelled, so any point picked or
         /// deleted during editing can be undone.
         /// </summary>
-        global::a.SurveyAppointment origPoint = null;
+        SurveyAppointment origPoint = null;
         /// <summary>
         /// Copy of the outline taken when geometry editing starts; non-null means the outline may
         /// have been changed on the map and must be restored on cancel.

@@ -17,7 +17,7 @@ namespace App.DataBrowser
 		internal string Miejsce { get; set; }
 		internal DateTime Termin { get; set; } = DateTime.Today;
 		internal string GeodetaUprawniony { get; set; }
-		internal a.SurveyAppointment Punkt { get; set; }
+		internal SurveyAppointment Punkt { get; set; }
 
 		internal string Uid => CreateId(Zespol, Termin);
 
@@ -96,7 +96,7 @@ namespace App.DataBrowser
 
 		internal void DeletePoint(MeetingRecord meeting) => SetPoint(meeting, null);
 
-		internal void SetPoint(MeetingRecord meeting, a.SurveyAppointment point)
+		internal void SetPoint(MeetingRecord meeting, SurveyAppointment point)
 		{
 			meeting.Punkt = point;
 			if (DictGeom.TryGetValue(meeting.Id, out FeatureDataRow row) && row.Geometry is Point)
@@ -112,7 +112,7 @@ namespace App.DataBrowser
 	}
 }
 
-namespace a
+namespace App.DataBrowser
 {
 	/// <summary>
 	/// The place of a boundary meeting picked on the map: a coordinate in the map's system.

@@ -16,7 +16,7 @@ namespace App.DataBrowser
 	}
 }
 
-namespace a
+namespace App.DataBrowser
 {
 	/// <summary>
 	/// Boundary line segment between two boundary points.

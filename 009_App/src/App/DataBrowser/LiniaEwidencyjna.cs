@@ -226,7 +226,7 @@ namespace App.DataBrowser
 			}
 		}
 		internal int Lp { get => ordinal; set => ordinal = value; }
-		internal List<a.LineSegment> Odcinki { get => segments; set => segments = value; }
+		internal List<LineSegment> Odcinki { get => segments; set => segments = value; }
 
 		internal EGB_DzialkaEwidencyjna ParcelA
 		{
@@ -297,7 +297,7 @@ namespace App.DataBrowser
 		/// Null geometry, id and segment lists become empty lists so later merging can append
 		/// without checks; OdcinkiPgr is stored as given, including null.
 		/// </summary>
-		internal BoundarySegment(List<NetTopologySuite.Geometries.Geometry> geometry, List<int> IdOdcinkow, int Lp, List<a.LineSegment> odcinki, EGB_DzialkaEwidencyjna DzialkaA, EGB_DzialkaEwidencyjna DzialkaB, Dictionary<int, (EGB_PunktGraniczny, EGB_PunktGraniczny)> OdcinkiPgr, List<SketchRecord> szkice = null, MeetingRecord spotkanie = null)
+		internal BoundarySegment(List<NetTopologySuite.Geometries.Geometry> geometry, List<int> IdOdcinkow, int Lp, List<LineSegment> odcinki, EGB_DzialkaEwidencyjna DzialkaA, EGB_DzialkaEwidencyjna DzialkaB, Dictionary<int, (EGB_PunktGraniczny, EGB_PunktGraniczny)> OdcinkiPgr, List<SketchRecord> szkice = null, MeetingRecord spotkanie = null)
 		{
 			if (geometry == null)
 			{
@@ -315,7 +315,7 @@ namespace App.DataBrowser
 
 			if (odcinki == null)
 			{
-				odcinki = new List<a.LineSegment>();
+				odcinki = new List<LineSegment>();
 			}
 			Odcinki = odcinki;
 
@@ -341,14 +341,14 @@ namespace App.DataBrowser
 		/// Builds a single-segment boundary; each list starts with exactly one element and the
 		/// point pair is keyed by that segment id.
 		/// </summary>
-		internal BoundarySegment(NetTopologySuite.Geometries.Geometry geometry, int IdOdcinka, int Lp, a.LineSegment odcinki, EGB_DzialkaEwidencyjna DzialkaA, EGB_DzialkaEwidencyjna DzialkaB, EGB_PunktGraniczny pgr_od, EGB_PunktGraniczny pgr_do, SketchRecord szkic = null, MeetingRecord spotkanie = null)
+		internal BoundarySegment(NetTopologySuite.Geometries.Geometry geometry, int IdOdcinka, int Lp, LineSegment odcinki, EGB_DzialkaEwidencyjna DzialkaA, EGB_DzialkaEwidencyjna DzialkaB, EGB_PunktGraniczny pgr_od, EGB_PunktGraniczny pgr_do, SketchRecord szkic = null, MeetingRecord spotkanie = null)
 		{
 			Geometry = new List<NetTopologySuite.Geometries.Geometry> { geometry };
 
 			IdOdcinkow = new List<int> { IdOdcinka };
 
 			this.Lp = Lp;
-			segments = new List<a.LineSegment> { odcinki };
+			segments = new List<LineSegment> { odcinki };
 
 			ParcelA = DzialkaA;
 			ParcelB = DzialkaB;
@@ -385,7 +385,7 @@ namespace App.DataBrowser
 		private List<int> segmentIds;
 		private Dictionary<int, (EGB_PunktGraniczny, EGB_PunktGraniczny)> segmentPoints = new Dictionary<int, (EGB_PunktGraniczny, EGB_PunktGraniczny)>();
 		private int ordinal;
-		private List<a.LineSegment> segments;
+		private List<LineSegment> segments;
 		private List<SketchRecord> sketches = new List<SketchRecord>();
 		private EGB_DzialkaEwidencyjna parcelA;
 		private EGB_DzialkaEwidencyjna parcelB;

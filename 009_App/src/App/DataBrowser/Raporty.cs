@@ -116,7 +116,7 @@ namespace App.DataBrowser
 			report.Tables.AddRange(Sheet(DeterminationBase.ToRow(unit)));
 			List<object> shares = new List<object>();
 			if (ownership && possession)
-				shares.AddRange(unit.IncomingReferences.OfType<EGB_UdzialWeWlasnosci>().Select(s => (a.OwnershipShare)s).Concat(unit.IncomingReferences.OfType<EGB_UdzialWeWladaniu>().Select(s => (a.OwnershipShare)s)));
+				shares.AddRange(unit.IncomingReferences.OfType<EGB_UdzialWeWlasnosci>().Select(s => (OwnershipShare)s).Concat(unit.IncomingReferences.OfType<EGB_UdzialWeWladaniu>().Select(s => (OwnershipShare)s)));
 			else if (ownership)
 				shares.AddRange(unit.IncomingReferences.OfType<EGB_UdzialWeWlasnosci>().Select(s => (OwnershipRight)s));
 			else
@@ -214,8 +214,8 @@ namespace App.DataBrowser
 			if (subject == null) return null;
 			Report report = new Report { Title = DeterminationBase.Describe(subject) ?? subject.Id };
 			report.Tables.AddRange(Sheet(DeterminationBase.ToRow(subject)));
-			report.Tables.AddRange(RowTables(subject.IncomingReferences.OfType<EGB_UdzialWeWlasnosci>().Select(s => (a.OwnershipShare)s)
-				.Concat(subject.IncomingReferences.OfType<EGB_UdzialWeWladaniu>().Select(s => (a.OwnershipShare)s))));
+			report.Tables.AddRange(RowTables(subject.IncomingReferences.OfType<EGB_UdzialWeWlasnosci>().Select(s => (OwnershipShare)s)
+				.Concat(subject.IncomingReferences.OfType<EGB_UdzialWeWladaniu>().Select(s => (OwnershipShare)s))));
 			return report;
 		}
 

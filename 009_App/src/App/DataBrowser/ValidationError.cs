@@ -4,7 +4,6 @@ using System.Drawing.Design;
 using ExControls;
 
 namespace App.DataBrowser {
-  using a;
   using App.Resources;
   using EgibReference;
   using GMLLib2.EGiB;

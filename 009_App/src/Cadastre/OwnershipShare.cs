@@ -22,9 +22,8 @@ using ExControls;
 
 using App.DataBrowser;
 using App.Resources;
-using Cadastre;
 
-namespace a
+namespace Cadastre
 {
     /// <summary>
     /// Grid row for one share in a register unit, backed by either an ownership share or a

@@ -21,7 +21,7 @@ namespace Cadastre
         /// Nothing executes until the result is enumerated, so filterCodes and this.ath are read
         /// then, not at call time.
         /// </summary>
-        private IEnumerable<ExportRecord> b(ICollection<int> filterCodes)
+        private IEnumerable<ExportRecord> CollectBdot500GeometryTypeRecords(ICollection<int> filterCodes)
         {
             // This lists every code the method can emit. If a set holds none of them, the scan of
             // this.ath is skipped and the sequence is empty. A new check added below must also be

@@ -146,7 +146,7 @@ namespace Cadastre {
                         switch (state) {
                             case -3:
                                 if (!objectEnumerator.MoveNext()) {
-                                    this.a();
+                                    this.DisposeObjectEnumerator();
                                     objectEnumerator = null;
                                     return false;
                                 }
@@ -168,7 +168,7 @@ namespace Cadastre {
                                     geometry1 = geometryEnumerator1.Current;
                                     return EmitRecord(22004, geometry1, 1);
                                 }
-                                this.B();
+                                this.DisposeGeometryEnumerator1();
                                 geometryEnumerator1 = null;
                                 FinishObject();
                                 break;
@@ -177,7 +177,7 @@ namespace Cadastre {
                                     geometry2 = geometryEnumerator2.Current;
                                     return EmitRecord(22024, geometry2, 3);
                                 }
-                                b();
+                                DisposeGeometryEnumerator2();
                                 geometryEnumerator2 = null;
                                 FinishObject();
                                 break;
@@ -186,7 +186,7 @@ namespace Cadastre {
                                     geometry3 = geometryEnumerator3.Current;
                                     return EmitRecord(22028, geometry3, 5);
                                 }
-                                C();
+                                DisposeGeometryEnumerator3();
                                 geometryEnumerator3 = null;
                                 // Curve or point structures chain from 22028 into 22030. The
                                 // second check is reached whether or not the first produced any
@@ -198,7 +198,7 @@ namespace Cadastre {
                                     geometry4 = geometryEnumerator4.Current;
                                     return EmitRecord(22030, geometry4, 6);
                                 }
-                                c();
+                                DisposeGeometryEnumerator4();
                                 geometryEnumerator4 = null;
                                 FinishObject();
                                 break;
@@ -207,7 +207,7 @@ namespace Cadastre {
                                     geometry5 = geometryEnumerator5.Current;
                                     return EmitRecord(22046, geometry5, 7);
                                 }
-                                D();
+                                DisposeGeometryEnumerator5();
                                 geometryEnumerator5 = null;
                                 // Fences always run 22046 and then 22048 for the same object.
                                 StartFencesSecond();
@@ -217,7 +217,7 @@ namespace Cadastre {
                                     geometry6 = geometryEnumerator6.Current;
                                     return EmitRecord(22048, geometry6, 8);
                                 }
-                                this.d();
+                                this.DisposeGeometryEnumerator6();
                                 geometryEnumerator6 = null;
                                 FinishObject();
                                 break;
@@ -226,7 +226,7 @@ namespace Cadastre {
                                     geometry7 = geometryEnumerator7.Current;
                                     return EmitRecord(22052, geometry7, 9);
                                 }
-                                this.E();
+                                this.DisposeGeometryEnumerator7();
                                 geometryEnumerator7 = null;
                                 // Surface communication objects chain from the 22052/22056 pair
                                 // into the 22053/22058 pair.
@@ -237,7 +237,7 @@ namespace Cadastre {
                                     geometry8 = geometryEnumerator8.Current;
                                     return EmitRecord(22053, geometry8, 11);
                                 }
-                                this.e();
+                                this.DisposeGeometryEnumerator8();
                                 geometryEnumerator8 = null;
                                 FinishObject();
                                 break;
@@ -246,7 +246,7 @@ namespace Cadastre {
                                     geometry9 = geometryEnumerator9.Current;
                                     return EmitRecord(22057, geometry9, 13);
                                 }
-                                this.F();
+                                this.DisposeGeometryEnumerator9();
                                 geometryEnumerator9 = null;
                                 // Curve or point communication objects chain from 22057 into
                                 // 22059.
@@ -257,7 +257,7 @@ namespace Cadastre {
                                     geometry10 = geometryEnumerator10.Current;
                                     return EmitRecord(22059, geometry10, 14);
                                 }
-                                this.f();
+                                this.DisposeGeometryEnumerator10();
                                 geometryEnumerator10 = null;
                                 FinishObject();
                                 break;
@@ -266,7 +266,7 @@ namespace Cadastre {
                                     geometry11 = geometryEnumerator11.Current;
                                     return EmitRecord(22072, geometry11, 15);
                                 }
-                                G();
+                                DisposeGeometryEnumerator11();
                                 geometryEnumerator11 = null;
                                 FinishObject();
                                 break;
@@ -275,7 +275,7 @@ namespace Cadastre {
                                     geometry12 = geometryEnumerator12.Current;
                                     return EmitRecord(22083, geometry12, 17);
                                 }
-                                g();
+                                DisposeGeometryEnumerator12();
                                 geometryEnumerator12 = null;
                                 // Surface waters chain from 22083 into 22084.
                                 StartWatersSecond();
@@ -285,7 +285,7 @@ namespace Cadastre {
                                     geometry13 = geometryEnumerator13.Current;
                                     return EmitRecord(22084, geometry13, 18);
                                 }
-                                H();
+                                DisposeGeometryEnumerator13();
                                 geometryEnumerator13 = null;
                                 FinishObject();
                                 break;
@@ -294,7 +294,7 @@ namespace Cadastre {
                                     geometry14 = geometryEnumerator14.Current;
                                     return EmitRecord(22093, geometry14, 19);
                                 }
-                                this.h();
+                                this.DisposeGeometryEnumerator14();
                                 geometryEnumerator14 = null;
                                 FinishObject();
                                 break;
@@ -303,7 +303,7 @@ namespace Cadastre {
                                     geometry15 = geometryEnumerator15.Current;
                                     return EmitRecord(22097, geometry15, 21);
                                 }
-                                I();
+                                DisposeGeometryEnumerator15();
                                 geometryEnumerator15 = null;
                                 StartSportAndRecreationSecond();
                                 break;
@@ -312,7 +312,7 @@ namespace Cadastre {
                                     geometry16 = geometryEnumerator16.Current;
                                     return EmitRecord(22099, geometry16, 22);
                                 }
-                                i();
+                                DisposeGeometryEnumerator16();
                                 geometryEnumerator16 = null;
                                 FinishObject();
                                 break;
@@ -321,7 +321,7 @@ namespace Cadastre {
                                     geometry17 = geometryEnumerator17.Current;
                                     return EmitRecord(22106, geometry17, 23);
                                 }
-                                this.J();
+                                this.DisposeGeometryEnumerator17();
                                 geometryEnumerator17 = null;
                                 FinishObject();
                                 break;

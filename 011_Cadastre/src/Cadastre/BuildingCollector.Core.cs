@@ -62,7 +62,7 @@ namespace Cadastre
                 .Concat(Regula21001(codes))
                 .Concat(CollectUtilityLineRecords(codes?.ToList()))
                 .Concat(CollectBdot500GeometryRecords(codes))
-                .Concat(b(codes));
+                .Concat(CollectBdot500GeometryTypeRecords(codes));
             if (area != null)
                 records = FilterByArea(records, area);
             return records.ToList();
@@ -117,22 +117,22 @@ namespace Cadastre
                 foreach (var member in curves.CurveMembers)
                     yield return member.Coordinates;
             if (source is Temporal.PolyhedralSurface surface)
-                foreach (var patch in aty(surface))
+                foreach (var patch in Patches(surface))
                     yield return patch.Coordinates;
             if (source is Temporal.Polygon polygon)
-                foreach (var ring in aty(polygon))
+                foreach (var ring in Rings(polygon))
                     yield return ring.Coordinates;
         }
 
         /// <summary>
         /// The patches of a surface.
         /// </summary>
-        IEnumerable<Geometry2> aty(Temporal.PolyhedralSurface surface) => surface.Patches;
+        IEnumerable<Geometry2> Patches(Temporal.PolyhedralSurface surface) => surface.Patches;
 
         /// <summary>
         /// The rings of a polygon, the exterior first.
         /// </summary>
-        IEnumerable<Geometry2> aty(Temporal.Polygon polygon) =>
+        IEnumerable<Geometry2> Rings(Temporal.Polygon polygon) =>
             new Geometry2[] { polygon.Exterior }.Concat(polygon.Interiors ?? Enumerable.Empty<Geometry2>()).Where(ring => ring != null);
 
         static IGeometry ToNts(Temporal.LineString line) =>
@@ -244,7 +244,7 @@ namespace Cadastre
                     }
                     finally
                     {
-                        a();
+                        DisposeObjectEnumerator();
                     }
                 }
             }
@@ -252,30 +252,30 @@ namespace Cadastre
             /// <summary>
             /// End of the walk over the objects.
             /// </summary>
-            private void a()
+            private void DisposeObjectEnumerator()
             {
                 state = -1;
                 objectEnumerator?.Dispose();
             }
 
             // Ends of the geometry loops, one per enumerator, back to the walk over the objects.
-            private void B() { state = -3; geometryEnumerator1?.Dispose(); }
-            private void b() { state = -3; geometryEnumerator2?.Dispose(); }
-            private void C() { state = -3; geometryEnumerator3?.Dispose(); }
-            private void c() { state = -3; geometryEnumerator4?.Dispose(); }
-            private void D() { state = -3; geometryEnumerator5?.Dispose(); }
-            private void d() { state = -3; geometryEnumerator6?.Dispose(); }
-            private void E() { state = -3; geometryEnumerator7?.Dispose(); }
-            private void e() { state = -3; geometryEnumerator8?.Dispose(); }
-            private void F() { state = -3; geometryEnumerator9?.Dispose(); }
-            private void f() { state = -3; geometryEnumerator10?.Dispose(); }
-            private void G() { state = -3; geometryEnumerator11?.Dispose(); }
-            private void g() { state = -3; geometryEnumerator12?.Dispose(); }
-            private void H() { state = -3; geometryEnumerator13?.Dispose(); }
-            private void h() { state = -3; geometryEnumerator14?.Dispose(); }
-            private void I() { state = -3; geometryEnumerator15?.Dispose(); }
-            private void i() { state = -3; geometryEnumerator16?.Dispose(); }
-            private void J() { state = -3; geometryEnumerator17?.Dispose(); }
+            private void DisposeGeometryEnumerator1() { state = -3; geometryEnumerator1?.Dispose(); }
+            private void DisposeGeometryEnumerator2() { state = -3; geometryEnumerator2?.Dispose(); }
+            private void DisposeGeometryEnumerator3() { state = -3; geometryEnumerator3?.Dispose(); }
+            private void DisposeGeometryEnumerator4() { state = -3; geometryEnumerator4?.Dispose(); }
+            private void DisposeGeometryEnumerator5() { state = -3; geometryEnumerator5?.Dispose(); }
+            private void DisposeGeometryEnumerator6() { state = -3; geometryEnumerator6?.Dispose(); }
+            private void DisposeGeometryEnumerator7() { state = -3; geometryEnumerator7?.Dispose(); }
+            private void DisposeGeometryEnumerator8() { state = -3; geometryEnumerator8?.Dispose(); }
+            private void DisposeGeometryEnumerator9() { state = -3; geometryEnumerator9?.Dispose(); }
+            private void DisposeGeometryEnumerator10() { state = -3; geometryEnumerator10?.Dispose(); }
+            private void DisposeGeometryEnumerator11() { state = -3; geometryEnumerator11?.Dispose(); }
+            private void DisposeGeometryEnumerator12() { state = -3; geometryEnumerator12?.Dispose(); }
+            private void DisposeGeometryEnumerator13() { state = -3; geometryEnumerator13?.Dispose(); }
+            private void DisposeGeometryEnumerator14() { state = -3; geometryEnumerator14?.Dispose(); }
+            private void DisposeGeometryEnumerator15() { state = -3; geometryEnumerator15?.Dispose(); }
+            private void DisposeGeometryEnumerator16() { state = -3; geometryEnumerator16?.Dispose(); }
+            private void DisposeGeometryEnumerator17() { state = -3; geometryEnumerator17?.Dispose(); }
         }
 
         private sealed partial class GeometryIterator

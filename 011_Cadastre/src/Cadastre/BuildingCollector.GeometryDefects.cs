@@ -111,7 +111,7 @@ namespace Cadastre
             var surfaceGeometry = source as SurfaceGeometry;
             if (surfaceGeometry != null)
             {
-                foreach (var surfacePatch in aty(surfaceGeometry))
+                foreach (var surfacePatch in Patches(surfaceGeometry))
                 {
                     foreach (var patchCoordinate in GetRepeatedSegments(surfacePatch.Coordinates))
                     {
@@ -123,7 +123,7 @@ namespace Cadastre
             var polygonGeometry = source as PolygonGeometry;
             if (polygonGeometry != null)
             {
-                foreach (var polygonRing in aty(polygonGeometry))
+                foreach (var polygonRing in Rings(polygonGeometry))
                 {
                     foreach (var ringCoordinate in GetRepeatedSegments(polygonRing.Coordinates))
                     {

@@ -11,7 +11,7 @@ namespace Cadastre
         /// every lookup and comparison. Records come in a fixed order: those from CompareBdot500Objects first, then
         /// geometry, kind, direction polyline and linked buildings.
         /// </summary>
-        private static IEnumerable<ReferenceRecord> dk(OT_ObiektTrwaleZwiazanyZBudynkami sourceObject, OT_ObiektTrwaleZwiazanyZBudynkami targetObject)
+        private static IEnumerable<ReferenceRecord> DiffBuildingObjects(OT_ObiektTrwaleZwiazanyZBudynkami sourceObject, OT_ObiektTrwaleZwiazanyZBudynkami targetObject)
         {
             // Read once and shared by every record below, so all records from one pair carry the
             // same Description.
@@ -63,7 +63,7 @@ namespace Cadastre
         /// Same pattern as the attached-object overload, with its own Description and kind Note. It
         /// yields no linked-building records.
         /// </summary>
-        private static IEnumerable<ReferenceRecord> dk(OT_Budowle firstSource, OT_Budowle secondSource)
+        private static IEnumerable<ReferenceRecord> DiffBuildingObjects(OT_Budowle firstSource, OT_Budowle secondSource)
         {
             string typeCode = StringDecoder.Text262();
             string sourceLocalId = firstSource?.IdIIP?.LokalnyId;
@@ -99,7 +99,7 @@ namespace Cadastre
         /// <summary>
         /// Same pattern, applied to a building block's geometry, kind, label and storey range.
         /// </summary>
-        private static IEnumerable<ReferenceRecord> dk(OT_BlokBudynku source, OT_BlokBudynku other)
+        private static IEnumerable<ReferenceRecord> DiffBuildingObjects(OT_BlokBudynku source, OT_BlokBudynku other)
         {
             string blockLabel = StringDecoder.Text258();
             string firstLocalId = source?.IdIIP?.LokalnyId;

@@ -87,7 +87,7 @@ void System.IDisposable.Dispose()
         // The null-conditional chain then leaves the id null instead of throwing.
         this.firstLocalId = firstDevice?.IdIIP?.LokalnyId;
         this.secondLocalId = secondDevice?.IdIIP?.LokalnyId;
-        firstEnumerator = RelationQueries.A(firstDevice, secondDevice).GetEnumerator();
+        firstEnumerator = RelationQueries.DiffLinkedDevices(firstDevice, secondDevice).GetEnumerator();
         state = -3;
         break;
         }
@@ -311,7 +311,7 @@ void System.IDisposable.Dispose()
         sessionKey = StringDecoder.Text250();
         this.firstLocalId = firstDevice?.IdIIP?.LokalnyId;
         this.secondLocalId = secondDevice?.IdIIP?.LokalnyId;
-        firstEnumerator = RelationQueries.A(firstDevice, secondDevice).GetEnumerator();
+        firstEnumerator = RelationQueries.DiffLinkedDevices(firstDevice, secondDevice).GetEnumerator();
         state = -3;
         break;
         }
@@ -522,7 +522,7 @@ void System.IDisposable.Dispose()
         sessionKey = StringDecoder.Text251();
         this.firstLocalId = firstDevice?.IdIIP?.LokalnyId;
         this.secondLocalId = secondDevice?.IdIIP?.LokalnyId;
-        firstEnumerator = RelationQueries.A(firstDevice, secondDevice).GetEnumerator();
+        firstEnumerator = RelationQueries.DiffLinkedDevices(firstDevice, secondDevice).GetEnumerator();
         state = -3;
         break;
         }
@@ -731,7 +731,7 @@ void System.IDisposable.Dispose()
         sessionKey = StringDecoder.Text252();
         this.firstLocalId = firstDevice?.IdIIP?.LokalnyId;
         this.secondLocalId = secondDevice?.IdIIP?.LokalnyId;
-        firstEnumerator = RelationQueries.A(firstDevice, secondDevice).GetEnumerator();
+        firstEnumerator = RelationQueries.DiffLinkedDevices(firstDevice, secondDevice).GetEnumerator();
         state = -3;
         break;
         }

@@ -21,7 +21,7 @@ public static partial class RelationQueries
 		string secondId = ((GES_ObiektReferencyjnyIIP)second)?.IdIIP?.LokalnyId;
 		// Rows from this inner comparison keep their own Note, so the text still names the
 		// attribute that differed. Every later group replaces Note with one fixed label.
-		foreach (ReferenceRecord current in A((GES_UrzadzenieZwiazaneZPrzewodami)first, (GES_UrzadzenieZwiazaneZPrzewodami)second))
+		foreach (ReferenceRecord current in DiffLinkedDevices((GES_UrzadzenieZwiazaneZPrzewodami)first, (GES_UrzadzenieZwiazaneZPrzewodami)second))
 		{
 			yield return new ReferenceRecord
 			{

@@ -13,7 +13,7 @@ namespace Cadastre
         /// Either device may be null, since each access goes through ?. and the ids then come out
         /// null.
         /// </summary>
-        static IEnumerable<ReferenceRecord> A(GMLLib2.GESUT.GES_UrzadzenieZwiazaneZPrzewodami startDevice, GMLLib2.GESUT.GES_UrzadzenieZwiazaneZPrzewodami endDevice)
+        static IEnumerable<ReferenceRecord> DiffLinkedDevices(GMLLib2.GESUT.GES_UrzadzenieZwiazaneZPrzewodami startDevice, GMLLib2.GESUT.GES_UrzadzenieZwiazaneZPrzewodami endDevice)
         {
             string startLocalId = startDevice?.IdIIP?.LokalnyId;
             string endLocalId = endDevice?.IdIIP?.LokalnyId;
@@ -37,7 +37,7 @@ namespace Cadastre
         /// Same scheme for elevation points, with every record also carrying the elevation item
         /// label so the report can tell these apart from other object kinds.
         /// </summary>
-        static IEnumerable<ReferenceRecord> A(GMLLib2.GESUT.GES_Rzedna startElevation, GMLLib2.GESUT.GES_Rzedna endElevation)
+        static IEnumerable<ReferenceRecord> DiffNetworkElevations(GMLLib2.GESUT.GES_Rzedna startElevation, GMLLib2.GESUT.GES_Rzedna endElevation)
         {
             string itemLabel = StringDecoder.Text225();
             string startLocalId = startElevation?.IdIIP?.LokalnyId;
@@ -69,7 +69,7 @@ namespace Cadastre
         /// Water pipes reuse the generic pipe comparison first, then add pipe type and diameter,
         /// which only this subtype has.
         /// </summary>
-        static IEnumerable<ReferenceRecord> A(GMLLib2.GESUT.GES_PrzewodWodociagowy startPipe, GMLLib2.GESUT.GES_PrzewodWodociagowy endPipe)
+        static IEnumerable<ReferenceRecord> DiffWaterPipes(GMLLib2.GESUT.GES_PrzewodWodociagowy startPipe, GMLLib2.GESUT.GES_PrzewodWodociagowy endPipe)
         {
             string itemLabel = StringDecoder.Text229();
             string startLocalId = startPipe?.IdIIP?.LokalnyId;

@@ -29,7 +29,7 @@ namespace Cadastre {
             // Geometry records carry the Note produced by the geometry diff. Name holds the first
             // id, ShortName the second, and Payload and Tag keep both objects so a consumer can
             // reach the full pair.
-            foreach (var firstItem in A(firstDevice, secondDevice)) yield return new ReferenceRecord() { Description = sessionKey, Name = firstLocalId, ShortName = secondLocalId, Note = firstItem.Note, Reference = firstItem.Reference, Key = firstItem.Key, Payload = firstDevice, Tag = secondDevice };
+            foreach (var firstItem in DiffLinkedDevices(firstDevice, secondDevice)) yield return new ReferenceRecord() { Description = sessionKey, Name = firstLocalId, ShortName = secondLocalId, Note = firstItem.Note, Reference = firstItem.Reference, Key = firstItem.Key, Payload = firstDevice, Tag = secondDevice };
             // Attribute records get a fixed Note naming the device-kind attribute, because the
             // helper result supplies only Reference and Key. Geometry records always come before
             // attribute records.
@@ -48,7 +48,7 @@ namespace Cadastre {
             string targetLocalId = targetDevice?.IdIIP?.LokalnyId;
             // Same record layout as the telecom overload, so consumers can treat both device types
             // alike.
-            foreach (var cableCurrent in A(sourceDevice, targetDevice)) yield return new ReferenceRecord() { Description = category, Name = sourceLocalId, ShortName = targetLocalId, Note = cableCurrent.Note, Reference = cableCurrent.Reference, Key = cableCurrent.Key, Payload = sourceDevice, Tag = targetDevice };
+            foreach (var cableCurrent in DiffLinkedDevices(sourceDevice, targetDevice)) yield return new ReferenceRecord() { Description = category, Name = sourceLocalId, ShortName = targetLocalId, Note = cableCurrent.Note, Reference = cableCurrent.Reference, Key = cableCurrent.Key, Payload = sourceDevice, Tag = targetDevice };
             foreach (var kindCurrent in CompareValues(sourceDevice?.RodzajUrzadzenia, targetDevice?.RodzajUrzadzenia)) yield return new ReferenceRecord() { Description = category, Name = sourceLocalId, ShortName = targetLocalId, Note = StringDecoder.Text244(), Reference = kindCurrent.Reference, Key = kindCurrent.Key, Payload = sourceDevice, Tag = targetDevice };
         }
 
@@ -63,7 +63,7 @@ namespace Cadastre {
             string category = StringDecoder.Text255();
             string sourceLocalId = sourceDevice?.IdIIP?.LokalnyId;
             string targetLocalId = targetDevice?.IdIIP?.LokalnyId;
-            foreach (var cableCurrent in A(sourceDevice, targetDevice)) yield return new ReferenceRecord() { Description = category, Name = sourceLocalId, ShortName = targetLocalId, Note = cableCurrent.Note, Reference = cableCurrent.Reference, Key = cableCurrent.Key, Payload = sourceDevice, Tag = targetDevice };
+            foreach (var cableCurrent in DiffLinkedDevices(sourceDevice, targetDevice)) yield return new ReferenceRecord() { Description = category, Name = sourceLocalId, ShortName = targetLocalId, Note = cableCurrent.Note, Reference = cableCurrent.Reference, Key = cableCurrent.Key, Payload = sourceDevice, Tag = targetDevice };
         }
 
         /// <summary>

@@ -61,9 +61,9 @@ namespace Cadastre
 
             // This starts a new "if" chain, but every branch above returns, so it acts as a
             // continuation of the chain above. Order still matters the same way.
-            if (ax is GES_Rzedna || ay is GES_Rzedna) return A(ax as GES_Rzedna, ay as GES_Rzedna);
+            if (ax is GES_Rzedna || ay is GES_Rzedna) return DiffNetworkElevations(ax as GES_Rzedna, ay as GES_Rzedna);
 
-            else if (ax is GES_PrzewodWodociagowy || ay is GES_PrzewodWodociagowy) return A(ax as GES_PrzewodWodociagowy, ay as GES_PrzewodWodociagowy);
+            else if (ax is GES_PrzewodWodociagowy || ay is GES_PrzewodWodociagowy) return DiffWaterPipes(ax as GES_PrzewodWodociagowy, ay as GES_PrzewodWodociagowy);
             else if (ax is GES_PrzewodKanalizacyjny || ay is GES_PrzewodKanalizacyjny) return DiffSewerPipes(ax as GES_PrzewodKanalizacyjny, ay as GES_PrzewodKanalizacyjny);
             else if (ax is GES_PrzewodElektroenergetyczny || ay is GES_PrzewodElektroenergetyczny) return DiffElectricPipes(ax as GES_PrzewodElektroenergetyczny, ay as GES_PrzewodElektroenergetyczny);
             else if (ax is GES_PrzewodGazowy || ay is GES_PrzewodGazowy) return DiffGasPipes(ax as GES_PrzewodGazowy, ay as GES_PrzewodGazowy);
@@ -89,9 +89,9 @@ namespace Cadastre
             
 
             else if (ax is OT_BudynekNiewykazanyWEGIB || ay is OT_BudynekNiewykazanyWEGIB) return CompareUnlistedBuildings(ax as OT_BudynekNiewykazanyWEGIB, ay as OT_BudynekNiewykazanyWEGIB);
-            else if (ax is OT_BlokBudynku || ay is OT_BlokBudynku) return dk(ax as OT_BlokBudynku, ay as OT_BlokBudynku);
-            else if (ax is OT_ObiektTrwaleZwiazanyZBudynkami || ay is OT_ObiektTrwaleZwiazanyZBudynkami) return dk(ax as OT_ObiektTrwaleZwiazanyZBudynkami, ay as OT_ObiektTrwaleZwiazanyZBudynkami);
-            else if (ax is OT_Budowle || ay is OT_Budowle) return dk(ax as OT_Budowle, ay as OT_Budowle);
+            else if (ax is OT_BlokBudynku || ay is OT_BlokBudynku) return DiffBuildingObjects(ax as OT_BlokBudynku, ay as OT_BlokBudynku);
+            else if (ax is OT_ObiektTrwaleZwiazanyZBudynkami || ay is OT_ObiektTrwaleZwiazanyZBudynkami) return DiffBuildingObjects(ax as OT_ObiektTrwaleZwiazanyZBudynkami, ay as OT_ObiektTrwaleZwiazanyZBudynkami);
+            else if (ax is OT_Budowle || ay is OT_Budowle) return DiffBuildingObjects(ax as OT_Budowle, ay as OT_Budowle);
             else if (ax is OT_Ogrodzenia || ay is OT_Ogrodzenia) return CompareFences(ax as OT_Ogrodzenia, ay as OT_Ogrodzenia);
             else if (ax is OT_Komunikacja || ay is OT_Komunikacja) return CompareCommunication(ax as OT_Komunikacja, ay as OT_Komunikacja);
             else if (ax is OT_SportIRekreacja || ay is OT_SportIRekreacja) return CompareSportAndRecreation(ax as OT_SportIRekreacja, ay as OT_SportIRekreacja);

@@ -30,12 +30,12 @@ namespace App.DataBrowser
 				// set again.
 				parcelA = value;
 
-				parcelALandRegister = H.B(value);
-				parcelAOwners = H.E(value);
-				parcelAOwnersSeparately = H.A(value, true);
+				parcelALandRegister = ParcelOwnership.LandRegisterNumbers(value);
+				parcelAOwners = ParcelOwnership.Owners(value);
+				parcelAOwnersSeparately = ParcelOwnership.OwnersSeparately(value, true);
 
-				parcelAOwnerList = H.b(value);
-				parcelAOwnerFeatures = H.C(value);
+				parcelAOwnerList = ParcelOwnership.OwnerSubjects(value);
+				parcelAOwnerFeatures = ParcelOwnership.OwnerFeatures(value);
 			}
 		}
 		internal EGB_DzialkaEwidencyjna ParcelB
@@ -45,12 +45,12 @@ namespace App.DataBrowser
 			{
 				parcelB = value;
 
-				parcelBLandRegister = H.B(value);
-				parcelBOwners = H.E(value);
-				parcelBOwnersSeparately = H.A(value, true);
+				parcelBLandRegister = ParcelOwnership.LandRegisterNumbers(value);
+				parcelBOwners = ParcelOwnership.Owners(value);
+				parcelBOwnersSeparately = ParcelOwnership.OwnersSeparately(value, true);
 
-				parcelBOwnerList = H.b(value);
-				parcelBOwnerFeatures = H.C(value);
+				parcelBOwnerList = ParcelOwnership.OwnerSubjects(value);
+				parcelBOwnerFeatures = ParcelOwnership.OwnerFeatures(value);
 			}
 		}
 		internal EGB_DzialkaEwidencyjna ParcelC
@@ -60,12 +60,12 @@ namespace App.DataBrowser
 			{
 				parcelC = value;
 
-				parcelCLandRegister = H.B(value);
-				parcelCOwners = H.E(value);
-				parcelCOwnersSeparately = H.A(value, true);
+				parcelCLandRegister = ParcelOwnership.LandRegisterNumbers(value);
+				parcelCOwners = ParcelOwnership.Owners(value);
+				parcelCOwnersSeparately = ParcelOwnership.OwnersSeparately(value, true);
 
-				parcelCOwnerList = H.b(value);
-				parcelCOwnerFeatures = H.C(value);
+				parcelCOwnerList = ParcelOwnership.OwnerSubjects(value);
+				parcelCOwnerFeatures = ParcelOwnership.OwnerFeatures(value);
 			}
 		}
 		internal EGB_DzialkaEwidencyjna ParcelD
@@ -75,12 +75,12 @@ namespace App.DataBrowser
 			{
 				parcelD = value;
 
-				parcelDLandRegister = H.B(value);
-				parcelDOwners = H.E(value);
-				parcelDOwnersSeparately = H.A(value, true);
+				parcelDLandRegister = ParcelOwnership.LandRegisterNumbers(value);
+				parcelDOwners = ParcelOwnership.Owners(value);
+				parcelDOwnersSeparately = ParcelOwnership.OwnersSeparately(value, true);
 
-				parcelDOwnerList = H.b(value);
-				parcelDOwnerFeatures = H.C(value);
+				parcelDOwnerList = ParcelOwnership.OwnerSubjects(value);
+				parcelDOwnerFeatures = ParcelOwnership.OwnerFeatures(value);
 			}
 		}
 		internal EGB_DzialkaEwidencyjna ParcelE
@@ -90,12 +90,12 @@ namespace App.DataBrowser
 			{
 				parcelE = value;
 
-				parcelELandRegister = H.B(value);
-				parcelEOwners = H.E(value);
-				parcelEOwnersSeparately = H.A(value, true);
+				parcelELandRegister = ParcelOwnership.LandRegisterNumbers(value);
+				parcelEOwners = ParcelOwnership.Owners(value);
+				parcelEOwnersSeparately = ParcelOwnership.OwnersSeparately(value, true);
 
-				parcelEOwnerList = H.b(value);
-				parcelEOwnerFeatures = H.C(value);
+				parcelEOwnerList = ParcelOwnership.OwnerSubjects(value);
+				parcelEOwnerFeatures = ParcelOwnership.OwnerFeatures(value);
 			}
 		}
 
@@ -235,12 +235,12 @@ namespace App.DataBrowser
 			{
 				parcelA = value;
 
-				parcelALandRegister = H.B(value);
-				parcelAOwners = H.E(value);
-				parcelAOwnersSeparately = H.A(value, true);
+				parcelALandRegister = ParcelOwnership.LandRegisterNumbers(value);
+				parcelAOwners = ParcelOwnership.Owners(value);
+				parcelAOwnersSeparately = ParcelOwnership.OwnersSeparately(value, true);
 
-				parcelAOwnerList = H.b(value);
-				parcelAOwnerFeatures = H.C(value);
+				parcelAOwnerList = ParcelOwnership.OwnerSubjects(value);
+				parcelAOwnerFeatures = ParcelOwnership.OwnerFeatures(value);
 			}
 		}
 		internal EGB_DzialkaEwidencyjna ParcelB
@@ -250,12 +250,12 @@ namespace App.DataBrowser
 			{
 				parcelB = value;
 
-				parcelBLandRegister = H.B(value);
-				parcelBOwners = H.E(value);
-				parcelBOwnersSeparately = H.A(value, true);
+				parcelBLandRegister = ParcelOwnership.LandRegisterNumbers(value);
+				parcelBOwners = ParcelOwnership.Owners(value);
+				parcelBOwnersSeparately = ParcelOwnership.OwnersSeparately(value, true);
 
-				parcelBOwnerList = H.b(value);
-				parcelBOwnerFeatures = H.C(value);
+				parcelBOwnerList = ParcelOwnership.OwnerSubjects(value);
+				parcelBOwnerFeatures = ParcelOwnership.OwnerFeatures(value);
 			}
 		}
 		internal List<SketchRecord> Szkice { get => sketches; set => sketches = value; }

@@ -155,7 +155,7 @@ namespace App.DataBrowser
 				(string Caption, List<string[]> Rows) sheet = Sheet(DeterminationBase.ToRow(parcel)).Single();
 				sheet.Rows.Add(new[] { nameof(parcel.PoleEwidencyjne), parcel.PoleEwidencyjne?.ToString() });
 				sheet.Rows.Add(new[] { nameof(parcel.JRG2), DeterminationBase.Describe(parcel.JRG2?.TargetObject) });
-				sheet.Rows.Add(new[] { nameof(OwnershipRight), H.E(parcel) });
+				sheet.Rows.Add(new[] { nameof(OwnershipRight), ParcelOwnership.Owners(parcel) });
 				report.Tables.Add(sheet);
 				List<string[]> classes = new List<string[]> { new[] { nameof(EGB_Klasouzytek.OFU), nameof(EGB_Klasouzytek.OZU), nameof(EGB_Klasouzytek.OZK), nameof(EGB_Klasouzytek.Powierzchnia) } };
 				classes.AddRange(parcel.Klasouzytek.Where(k => k != null).Select(k => new[] { LabelAttribute.GetLabel(k.OFU), LabelAttribute.GetLabel(k.OZU), LabelAttribute.GetLabel(k.OZK), k.Powierzchnia?.ToString() }));

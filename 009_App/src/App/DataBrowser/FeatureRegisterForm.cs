@@ -223,7 +223,7 @@ namespace App.DataBrowser
                         format = FormatRaportu.RTF;
                     }
                     Cursor = Cursors.WaitCursor;
-                    mainForm.Raporty.A(dialog.FileName, features, format);
+                    mainForm.Raporty.SaveRows(dialog.FileName, features, format);
                     Cursor = Cursors.Default;
                     if (MessageBox.Show(StringTable.GetStringAt4660() + dialog.FileName + StringTable.GetStringAt4661(),
                             StringTable.CachedString94(), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk,

@@ -41,7 +41,7 @@ namespace App.DataBrowser
 		/// The register form's report: one table of the given rows (features are shown through
 		/// their rows), titled by the kind of the first.
 		/// </summary>
-		public bool A(string file, IEnumerable<object> features, FormatRaportu format)
+		public bool SaveRows(string file, IEnumerable<object> features, FormatRaportu format)
 		{
 			List<object> rows = features.Select(f => f is FeatureMember feature ? DeterminationBase.ToRow(feature) ?? f : f).ToList();
 			Report report = new Report { Title = rows.Count > 0 ? Caption(rows[0].GetType()) : null };

@@ -184,7 +184,7 @@ namespace App.DataBrowser
 			if (rows.Count == 0)
 				NothingToReport();
 			else if (AskReportFile(grid.Title) is string file)
-				Export(() => Raporty.A(file, rows, AppSettings.Default.Raporty_Format));
+				Export(() => Raporty.SaveRows(file, rows, AppSettings.Default.Raporty_Format));
 		}
 
 		/// <summary>

@@ -3,10 +3,10 @@ namespace App.DataBrowser {
     /// <summary>
     /// The validation error of the model this row shows.
     /// </summary>
-    private readonly App.Geometry.ValidationError dum;
+    private readonly App.Geometry.ValidationError model;
 
     public ValidationError(App.Geometry.ValidationError error) {
-      dum = error;
+      model = error;
     }
   }
 }

@@ -29,7 +29,7 @@ namespace App.DataBrowser {
         try {
           // A null, empty or malformed WKT string lands in the catch, so the getter returns null
           // instead of throwing while the grid reads properties.
-          geom = SharpMap.Converters.WellKnownText.GeometryFromWKT.Parse(dum.WKT);
+          geom = SharpMap.Converters.WellKnownText.GeometryFromWKT.Parse(model.WKT);
         }
         catch { }
         return geom;
@@ -44,7 +44,7 @@ namespace App.DataBrowser {
      Description("Kod błędu"),
      ColumnWidth(60)]
     public int KodBledu
-      => dum.KodBledu;
+      => model.KodBledu;
 
     /// <summary>
     /// Błędny obiekt
@@ -54,7 +54,7 @@ namespace App.DataBrowser {
      Description("Identyfikator błędnego obiektu"),
      ColumnWidth(300)]
     public string BlednyObiekt
-      => dum.KodBledu == 1 ? StringTable.uz() : dum.BlednyObiekt?.Id;
+      => model.KodBledu == 1 ? StringTable.uz() : model.BlednyObiekt?.Id;
 
     /// <summary>
     /// Błędny atrybut
@@ -65,7 +65,7 @@ namespace App.DataBrowser {
      Multiline(true),
      ColumnWidth(250)]
     public string BlednyAtrybut
-      => dum.BlednyAtrybut;
+      => model.BlednyAtrybut;
 
     /// <summary>
     /// Opis błędu
@@ -76,7 +76,7 @@ namespace App.DataBrowser {
      Multiline(true),
      ColumnWidth(400)]
     public string OpisBledu
-      => dum.OpisBledu;
+      => model.OpisBledu;
 
     /// <summary>
     /// Uwagi do błędu
@@ -87,7 +87,7 @@ namespace App.DataBrowser {
      Multiline(true),
      ColumnWidth(400)]
     public string Uwagi
-      => dum.Uwagi;
+      => model.Uwagi;
 
     /// <summary>
     /// Komentarz do błędu
@@ -98,7 +98,7 @@ namespace App.DataBrowser {
      Multiline(true),
      ColumnWidth(400)]
     public string Komentarz
-      => dum.Komentarz;
+      => model.Komentarz;
 
     /// <summary>
     /// Geometria WKT
@@ -108,7 +108,7 @@ namespace App.DataBrowser {
      Description("Geometria błędu"),
      ColumnWidth(400)]
     public string Geom
-      => dum.WKT;
+      => model.WKT;
 
     /// <summary>
     /// Data modyfikacji obiektu
@@ -122,8 +122,8 @@ namespace App.DataBrowser {
         // Only a current (Aktualny) object gets a date; an archived or non-archivable object shows
         // null. A versioned object reports its version start, any other archivable one its object
         // start.
-        if((dum.BlednyObiekt is Temporal.ITemporalObject archivable) && archivable.Aktualny) {
-          if(dum.BlednyObiekt is Temporal.ITemporalVersion
+        if((model.BlednyObiekt is Temporal.ITemporalObject archivable) && archivable.Aktualny) {
+          if(model.BlednyObiekt is Temporal.ITemporalVersion
                          versioned)
             return versioned.StartWersjaObiekt.ToAlternateDateString();
           else
@@ -141,7 +141,7 @@ namespace App.DataBrowser {
      Description("Identyfikator błędu"),
      ColumnWidth(220)]
     public string Id
-      => dum.Id;
+      => model.Id;
 
     /// <summary>
     /// Orders errors by code only, so errors with equal codes compare as equal. Throws
@@ -156,7 +156,7 @@ namespace App.DataBrowser {
     /// returning null instead.
     /// </summary>
     public override string ToString() {
-      return dum?.ToString();
+      return model?.ToString();
     }
 
   }

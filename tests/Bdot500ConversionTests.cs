@@ -113,10 +113,10 @@ public class Bdot500ConversionTests
     [Fact]
     public void CodeLists_FoldOldValuesWithoutACounterpartOntoTheirNearestNewValue()
     {
-        Assert.Equal(EGB_OFU.ArableLand, EgibConverter.ConvertAccuracyConditionStatus((GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU?)GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.uzytekEkologicznyNaGruncieOrnym));
-        Assert.Equal(EGB_GrupaRej.innePodmioty, EgibConverter.ConvertAccuracyConditionStatus((GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej?)GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.partiaPolityczna));
-        Assert.Equal(EGB_StatusPodmiotuEwid.powiat, EgibConverter.ConvertAccuracyConditionStatus((GMLLib.EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid?)GMLLib.EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.starosta));
-        Assert.Equal(EGB_RodzajDokumentu.umowaAktNotarialny, EgibConverter.ConvertAccuracyConditionStatus((GMLLib.ModelPodstawowy.DC_RodzajDokumentu?)GMLLib.ModelPodstawowy.DC_RodzajDokumentu.umowaDzierzawy));
+        Assert.Equal(EGB_OFU.ArableLand, EgibConverter.ConvertEnum((GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU?)GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU.uzytekEkologicznyNaGruncieOrnym));
+        Assert.Equal(EGB_GrupaRej.innePodmioty, EgibConverter.ConvertEnum((GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej?)GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej.partiaPolityczna));
+        Assert.Equal(EGB_StatusPodmiotuEwid.powiat, EgibConverter.ConvertEnum((GMLLib.EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid?)GMLLib.EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid.starosta));
+        Assert.Equal(EGB_RodzajDokumentu.umowaAktNotarialny, EgibConverter.ConvertEnum((GMLLib.ModelPodstawowy.DC_RodzajDokumentu?)GMLLib.ModelPodstawowy.DC_RodzajDokumentu.umowaDzierzawy));
         Assert.Equal(RCN_RodzajBudynku.szpitale, FeatureConverter.ConvertBuildingKind((GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku?)GMLLib.EGiB.DanePrzedmiotowe.EGB_FunkcjaBudynku.szpital));
         Assert.Equal(GES_RodzajUrzadzWod.ValveGate, GesutMapper.ConvertDeviceWaterKind(GMLLib.GESUT.GES_Urzadz.zasuwaLubZawor));
     }

@@ -35,7 +35,7 @@ namespace Bdot500Conversion
 			// ["A"] and other ["B","A"] give ["A","B","A"]. Both source lists must be non-null or
 			// construction fails.
 			return new
-			GMLLib2.EGiB.EGB_Budynek(id,start,versionStart,source.IdBudynku,ConvertAccuracyConditionStatus(source.RodzajWgKST),source.LiczbaKondygnacjiNadziemnych,source.LiczbaKondygnacjiPodziemnych,GeometryConverter.ConvertArea(source.PowZabudowy),
+			GMLLib2.EGiB.EGB_Budynek(id,start,versionStart,source.IdBudynku,ConvertEnum(source.RodzajWgKST),source.LiczbaKondygnacjiNadziemnych,source.LiczbaKondygnacjiPodziemnych,GeometryConverter.ConvertArea(source.PowZabudowy),
 			new GMLLib2.GML.ReferenceList<GMLLib2.EGiB.EGB_Budynek,GMLLib2.EGiB.EGB_DzialkaEwidencyjna>(source.DzialkaZabudowanaBudynkiem.ConvertAll(ToBuildingPlotRef)),
 			versionEnd,end,documents,operats,creationChange,deletionChange,(Temporal.BuildingSurface)(object)GeometryConverter.ToGeometry(source.Geometria),GeometryConverter.ConvertArea(source.LacznaPowUzytkowaLokaliWyodrebnionych),GeometryConverter.ConvertArea(source.LacznaPowUzytkLokaliNiewyodrebnionych),GeometryConverter.ConvertArea(source.PowierzchniaUzytkowaPomieszczenPrzynaleznychDoLokali),
 			null,new System.Collections.Generic.List<System.String>(new System.Collections.Generic.List<System.String>(source.NumerElektronicznejKW).Concat<System.String>(source.NumerKW)).ToList(),
@@ -62,7 +62,7 @@ namespace Bdot500Conversion
 			// The geometry is cast through object to the type the constructor expects. A geometry
 			// of another runtime type throws here, after all the other fields have been read.
 			return new
-			GMLLib2.EGiB.EGB_BlokBudynku(id,start,versionStart,(Temporal.PolygonSurface)(object)GeometryConverter.ToGeometry(source.Geometria),ConvertAccuracyConditionStatus(source.RodzajBloku),buildingRef,versionEnd,end,documents,operats,creationChange,deletionChange,source.OznaczenieBloku,source.NumerNajwyzszejKondygnacji,source.NumerNajnizszejKondygnacji);
+			GMLLib2.EGiB.EGB_BlokBudynku(id,start,versionStart,(Temporal.PolygonSurface)(object)GeometryConverter.ToGeometry(source.Geometria),ConvertEnum(source.RodzajBloku),buildingRef,versionEnd,end,documents,operats,creationChange,deletionChange,source.OznaczenieBloku,source.NumerNajwyzszejKondygnacji,source.NumerNajnizszejKondygnacji);
 		}
 		/// <summary>
 		/// Maps an object permanently attached to a building. It converts two geometries: the main
@@ -83,7 +83,7 @@ namespace Bdot500Conversion
 			var creationChange=state.PodstawaUtworzeniaWersjiObiektu;
 			var deletionChange=state.PodstawaUsunieciaObiektu;
 			return new
-			GMLLib2.EGiB.EGB_ObiektTrwaleZwiazanyZBudynkiem(id,start,versionStart,(Temporal.BuildingSurface)(object)GeometryConverter.ToGeometry(source.Geometria),ConvertAccuracyConditionStatus(source.RodzajObiektuZwiazanegoZBudynkiem),buildingRef,versionEnd,end,documents,operats,creationChange,deletionChange,(Temporal.CurveGeometry)(object)GeometryConverter.ToGeometry(source.PoliliniaKierunkowa));
+			GMLLib2.EGiB.EGB_ObiektTrwaleZwiazanyZBudynkiem(id,start,versionStart,(Temporal.BuildingSurface)(object)GeometryConverter.ToGeometry(source.Geometria),ConvertEnum(source.RodzajObiektuZwiazanegoZBudynkiem),buildingRef,versionEnd,end,documents,operats,creationChange,deletionChange,(Temporal.CurveGeometry)(object)GeometryConverter.ToGeometry(source.PoliliniaKierunkowa));
 		}
 		/// <summary>
 		/// Maps a room belonging to premises. The building appears twice: as a reference built from
@@ -106,7 +106,7 @@ namespace Bdot500Conversion
 			// The null-conditional gives a null building identifier when the room has no location.
 			// In that case buildingRef is also null, so the two values stay consistent.
 			return new
-			GMLLib2.EGiB.EGB_PomieszczeniePrzynalezneDoLokalu(id,start,versionStart,ConvertAccuracyConditionStatus(source.RodzajPomieszczeniaPrzynaleznego),GeometryConverter.ConvertArea(source.PowierzchniaPomieszczeniaPrzynaleznego),versionEnd,end,documents,operats,creationChange,deletionChange,source.DodatkoweInformacje,source.LokalizacjaPomieszczeniaPrzynaleznego?.IdBudynku,buildingRef);
+			GMLLib2.EGiB.EGB_PomieszczeniePrzynalezneDoLokalu(id,start,versionStart,ConvertEnum(source.RodzajPomieszczeniaPrzynaleznego),GeometryConverter.ConvertArea(source.PowierzchniaPomieszczeniaPrzynaleznego),versionEnd,end,documents,operats,creationChange,deletionChange,source.DodatkoweInformacje,source.LokalizacjaPomieszczeniaPrzynaleznego?.IdBudynku,buildingRef);
 		}
 		/// <summary>
 		/// Maps an independent premises unit. The registry unit, building and address are each
@@ -137,7 +137,7 @@ namespace Bdot500Conversion
 			// The land register numbers are merged the same way as for buildings, with electronic
 			// numbers first. The belonging-rooms collection must be non-null for ConvertAll.
 			return new
-			GMLLib2.EGiB.EGB_LokalSamodzielny(id,start,versionStart,unitId,ConvertAccuracyConditionStatus(source.RodzajLokalu),GeometryConverter.ConvertArea(source.PowUzytkowaLokalu),buildingRef,addressRef,versionEnd,end,documents,operats,creationChange,deletionChange,unitNumber,null,new System.Collections.Generic.List<System.String>(new System.Collections.Generic.List<System.String>(source.NumerElektronicznejKW).Concat<System.String>(source.NumerKW)).ToList(),source.LiczbaPomieszczenPrzynaleznych,GeometryConverter.ConvertArea(source.PowPomieszczenPrzynaleznychDoLokalu),source.NrKondygnacji,source.DodatkoweInformacje,new GMLLib2.GML.ReferenceList<GMLLib2.EGiB.EGB_LokalSamodzielny,GMLLib2.EGiB.EGB_PomieszczeniePrzynalezneDoLokalu>(source.PomieszczeniePrzynalezne2.ConvertAll(ToOwnedRoomRef)),unitRef);
+			GMLLib2.EGiB.EGB_LokalSamodzielny(id,start,versionStart,unitId,ConvertEnum(source.RodzajLokalu),GeometryConverter.ConvertArea(source.PowUzytkowaLokalu),buildingRef,addressRef,versionEnd,end,documents,operats,creationChange,deletionChange,unitNumber,null,new System.Collections.Generic.List<System.String>(new System.Collections.Generic.List<System.String>(source.NumerElektronicznejKW).Concat<System.String>(source.NumerKW)).ToList(),source.LiczbaPomieszczenPrzynaleznych,GeometryConverter.ConvertArea(source.PowPomieszczenPrzynaleznychDoLokalu),source.NrKondygnacji,source.DodatkoweInformacje,new GMLLib2.GML.ReferenceList<GMLLib2.EGiB.EGB_LokalSamodzielny,GMLLib2.EGiB.EGB_PomieszczeniePrzynalezneDoLokalu>(source.PomieszczeniePrzynalezne2.ConvertAll(ToOwnedRoomRef)),unitRef);
 		}
 		/// <summary>
 		/// Maps a natural person. The residence and correspondence addresses are separate optional
@@ -170,7 +170,7 @@ namespace Bdot500Conversion
 			// above. The first name and the first part of the surname are required arguments, and
 			// the second name parts come later. Match arguments by position when editing.
 			return new
-			GMLLib2.EGiB.EGB_OsobaFizyczna(id,start,versionStart,firstName,surnameFirstPart,ConvertAccuracyConditionStatus(source.Plec),ConvertAccuracyConditionStatus(source.Status),versionEnd,end,documents,operats,creationChange,deletionChange,surnameSecondPart,secondName,fatherName,motherName,pesel,source.InformacjaOSmierci,addressRef,correspondenceRef);
+			GMLLib2.EGiB.EGB_OsobaFizyczna(id,start,versionStart,firstName,surnameFirstPart,ConvertEnum(source.Plec),ConvertEnum(source.Status),versionEnd,end,documents,operats,creationChange,deletionChange,surnameSecondPart,secondName,fatherName,motherName,pesel,source.InformacjaOSmierci,addressRef,correspondenceRef);
 		}
 		/// <summary>
 		/// Maps a marriage. The two spouse references are independent, so one or both can be null,
@@ -193,7 +193,7 @@ namespace Bdot500Conversion
 			var creationChange=state.PodstawaUtworzeniaWersjiObiektu;
 			var deletionChange=state.PodstawaUsunieciaObiektu;
 			return new
-			GMLLib2.EGiB.EGB_Malzenstwo(id,start,versionStart,firstPersonRef,secondPersonRef,ConvertAccuracyConditionStatus(source.Status),versionEnd,end,documents,operats,creationChange,deletionChange);
+			GMLLib2.EGiB.EGB_Malzenstwo(id,start,versionStart,firstPersonRef,secondPersonRef,ConvertEnum(source.Status),versionEnd,end,documents,operats,creationChange,deletionChange);
 		}
 		/// <summary>
 		/// The correspondence address becomes the institution's only address reference, and only
@@ -223,7 +223,7 @@ namespace Bdot500Conversion
 			var fullName=source.NazwaPelna;
 			var shortName=source.NazwaSkrocona;
 			return new
-			GMLLib2.EGiB.EGB_Instytucja(id,start,versionStart,fullName,ConvertAccuracyConditionStatus(source.Status),versionEnd,end,documents,operats,creationChange,deletionChange,shortName,source.Regon,null,addressRef);
+			GMLLib2.EGiB.EGB_Instytucja(id,start,versionStart,fullName,ConvertEnum(source.Status),versionEnd,end,documents,operats,creationChange,deletionChange,shortName,source.Regon,null,addressRef);
 		}
 	}
 }

@@ -36,8 +36,8 @@ namespace Bdot500Conversion {
       // The explicit cast throws if the converter returns geometry that is not a PolygonSurface.
       var geometry = (Temporal.PolygonSurface)GeometryConverter.ToGeometry(c.Geometria);
       var contourId = c.IdKonturu;
-      var landUse = ConvertAccuracyConditionStatus(c.Ozu);
-      var soilClass = ConvertAccuracyConditionStatus(c.Ozk);
+      var landUse = ConvertEnum(c.Ozu);
+      var soilClass = ConvertEnum(c.Ozk);
       return new(id, start, versionStart, geometry, contourId, landUse, district, versionEnd, end, documents, operats, creationChange, deletionChange, soilClass);
     }
 
@@ -53,9 +53,9 @@ namespace Bdot500Conversion {
         // A subgroup, when present, takes precedence over the group; with neither set, or no share
         // at all, the group stays null.
         if (share.PodgrupaRej != null)
-          group = ConvertAccuracyConditionStatus(share.PodgrupaRej);
+          group = ConvertEnum(share.PodgrupaRej);
         else if (share.GrupaRejestrowa != null)
-          group = ConvertAccuracyConditionStatus(share.GrupaRejestrowa);
+          group = ConvertEnum(share.GrupaRejestrowa);
       }
 
       var id = (EGB_IdentyfikatorIIP)state.IdIIP;
@@ -79,9 +79,9 @@ namespace Bdot500Conversion {
       var share = c.IncomingRelations.OfType<GMLLib.EGiB.PrawaDoNieruchomosci.EGB_UdzialWlasnosci>().FirstOrDefault();
       if (share != null) {
         if (share.PodgrupaRej != null)
-          group = ConvertAccuracyConditionStatus(share.PodgrupaRej);
+          group = ConvertEnum(share.PodgrupaRej);
         else if (share.GrupaRejestrowa != null)
-          group = ConvertAccuracyConditionStatus(share.GrupaRejestrowa);
+          group = ConvertEnum(share.GrupaRejestrowa);
       }
 
       var id = (EGB_IdentyfikatorIIP)state.IdIIP;
@@ -106,9 +106,9 @@ namespace Bdot500Conversion {
       var share = c.IncomingRelations.OfType<GMLLib.EGiB.PrawaDoNieruchomosci.EGB_UdzialWlasnosci>().FirstOrDefault();
       if (share != null) {
         if (share.PodgrupaRej != null)
-          group = ConvertAccuracyConditionStatus(share.PodgrupaRej);
+          group = ConvertEnum(share.PodgrupaRej);
         else if (share.GrupaRejestrowa != null)
-          group = ConvertAccuracyConditionStatus(share.GrupaRejestrowa);
+          group = ConvertEnum(share.GrupaRejestrowa);
       }
 
       var id = (EGB_IdentyfikatorIIP)state.IdIIP;
@@ -232,7 +232,7 @@ namespace Bdot500Conversion {
       var parcelId = c.IdDzialki;
       // The registered area goes through the area converter instead of being copied as is.
       var area = GeometryConverter.ConvertArea(c.PowierzchniaEwidencyjna);
-      var areaAccuracy = ConvertAccuracyConditionStatus(c.InformacjaODokladnReprezentacjiPola);
+      var areaAccuracy = ConvertEnum(c.InformacjaODokladnReprezentacjiPola);
       var geometry = (Temporal.PolygonSurface)GeometryConverter.ToGeometry(c.Geometria);
       var landUseClasses = new List<EGB_Klasouzytek>(c.KlasouzytekWGranicachDzialki.ConvertAll(ToLandUseClass));
       var boundaryPoints = new ReferenceList<EGB_DzialkaEwidencyjna, EGB_PunktGraniczny>(c.PunktGranicyDzialki.ConvertAll(ToPlotPointRef));

@@ -27,7 +27,7 @@ namespace Bdot500Conversion
                 (GMLLib2.EGiB.EGB_IdentyfikatorIIP)((GMLLib2.EGiB.EGB_ObiektReferencyjnyIIP)general).IdIIP,
                 ((GMLLib2.EGiB.EGB_ObiektArchiwizowany)general).StartObiekt,
                 ((GMLLib2.EGiB.EGB_ObiektWersjonowany)general).StartWersjaObiekt,
-                ConvertAccuracyConditionStatus(source.Status),
+                ConvertEnum(source.Status),
                 ((GMLLib2.EGiB.EGB_ObiektWersjonowany)general).KoniecWersjaObiekt,
                 ((GMLLib2.EGiB.EGB_ObiektArchiwizowany)general).KoniecObiekt,
                 general.Dokument2,
@@ -79,7 +79,7 @@ namespace Bdot500Conversion
 
         /// <summary>
         /// Converts an ownership share. The type of right goes through
-        /// ConvertAccuracyConditionStatus, the fraction parts are carried as nullable ints, and
+        /// ConvertEnum, the fraction parts are carried as nullable ints, and
         /// subject, registry unit and common-property share are copied as XLink references using
         /// the source Href as it stands.
         /// </summary>
@@ -132,7 +132,7 @@ namespace Bdot500Conversion
                 (GMLLib2.EGiB.EGB_IdentyfikatorIIP)((GMLLib2.EGiB.EGB_ObiektReferencyjnyIIP)general).IdIIP,
                 ((GMLLib2.EGiB.EGB_ObiektArchiwizowany)general).StartObiekt,
                 ((GMLLib2.EGiB.EGB_ObiektWersjonowany)general).StartWersjaObiekt,
-                ConvertAccuracyConditionStatus(source.RodzajPrawa),
+                ConvertEnum(source.RodzajPrawa),
                 source.LicznikUlamkaOkreslajacegoWartoscUdzialu is long numerator ? (int)numerator : (int?)null,
                 source.MianownikUlamkaOkreslajacegoWartoscUdzialu is long denominator ? (int)denominator : (int?)null,
                 subjectRef,
@@ -191,7 +191,7 @@ namespace Bdot500Conversion
                 (GMLLib2.EGiB.EGB_IdentyfikatorIIP)((GMLLib2.EGiB.EGB_ObiektReferencyjnyIIP)general).IdIIP,
                 ((GMLLib2.EGiB.EGB_ObiektArchiwizowany)general).StartObiekt,
                 ((GMLLib2.EGiB.EGB_ObiektWersjonowany)general).StartWersjaObiekt,
-                ConvertAccuracyConditionStatus(source.RodzajWladania),
+                ConvertEnum(source.RodzajWladania),
                 subjectRef,
                 registerUnitRef,
                 ((GMLLib2.EGiB.EGB_ObiektWersjonowany)general).KoniecWersjaObiekt,
@@ -249,7 +249,7 @@ namespace Bdot500Conversion
                 (GMLLib2.EGiB.EGB_IdentyfikatorIIP)((GMLLib2.EGiB.EGB_ObiektReferencyjnyIIP)general).IdIIP,
                 ((GMLLib2.EGiB.EGB_ObiektArchiwizowany)general).StartObiekt,
                 ((GMLLib2.EGiB.EGB_ObiektWersjonowany)general).StartWersjaObiekt,
-                ConvertAccuracyConditionStatus(source.RodzajUprawnien),
+                ConvertEnum(source.RodzajUprawnien),
                 subjectRef,
                 registerUnitRef,
                 ((GMLLib2.EGiB.EGB_ObiektWersjonowany)general).KoniecWersjaObiekt,

@@ -12,7 +12,7 @@ namespace Bdot500Conversion
         /// argument would be ambiguous; callers pass typed nullable values. A member added to the
         /// older enum without a case here converts to null rather than failing.
         /// </summary>
-        public static EGiB2.EGB_OZK? ConvertAccuracyConditionStatus(EGiB.DanePrzedmiotowe.EGB_OZK? c)
+        public static EGiB2.EGB_OZK? ConvertEnum(EGiB.DanePrzedmiotowe.EGB_OZK? c)
         {
             // Switching on a nullable enum is allowed; a null input matches no case and falls
             // through to the null return.
@@ -33,7 +33,7 @@ namespace Bdot500Conversion
             return null;
         }
 
-        public static EGiB2.EGB_ZapisPowDzialki? ConvertAccuracyConditionStatus(EGiB.DanePrzedmiotowe.EGB_ReprezentacjaPowDzialki? c)
+        public static EGiB2.EGB_ZapisPowDzialki? ConvertEnum(EGiB.DanePrzedmiotowe.EGB_ReprezentacjaPowDzialki? c)
         {
             // The cast goes through the underlying integer, so it is correct only while both enums
             // keep the same numeric values for matching members. Reordering or inserting a member
@@ -61,14 +61,14 @@ namespace Bdot500Conversion
             // three code converters, and each of them returns null, so the new record is built
             // with only the area filled in. The argument order follows the newer constructor: OFU,
             // area, OZU, OZK.
-            return new EGiB2.EGB_Klasouzytek(ConvertAccuracyConditionStatus(c.OznaczenieKlasouzytku?.OFU), powierzchnia, ConvertAccuracyConditionStatus(c.OznaczenieKlasouzytku?.OZU), ConvertAccuracyConditionStatus(c.OznaczenieKlasouzytku?.OZK));
+            return new EGiB2.EGB_Klasouzytek(ConvertEnum(c.OznaczenieKlasouzytku?.OFU), powierzchnia, ConvertEnum(c.OznaczenieKlasouzytku?.OZU), ConvertEnum(c.OznaczenieKlasouzytku?.OZK));
         }
 
         /// <summary>
         /// Only the listed building kinds are carried over; anything else, including null, becomes
         /// null.
         /// </summary>
-        public static EGiB2.EGB_RodzajWgKST? ConvertAccuracyConditionStatus(EGiB.DanePrzedmiotowe.EGB_RodzajWgKST? c)
+        public static EGiB2.EGB_RodzajWgKST? ConvertEnum(EGiB.DanePrzedmiotowe.EGB_RodzajWgKST? c)
         {
             switch (c)
             {
@@ -90,7 +90,7 @@ namespace Bdot500Conversion
         /// Maps block kinds by name, so the numeric values of the two enums may differ here without
         /// harm.
         /// </summary>
-        public static EGiB2.EGB_RodzajBloku? ConvertAccuracyConditionStatus(EGiB.DanePrzedmiotowe.EGB_RodzajBloku? c)
+        public static EGiB2.EGB_RodzajBloku? ConvertEnum(EGiB.DanePrzedmiotowe.EGB_RodzajBloku? c)
         {
             switch( c )
             {
@@ -126,7 +126,7 @@ namespace Bdot500Conversion
         /// The older and newer enum names differ but members are paired by name; unlisted members
         /// and null become null.
         /// </summary>
-        public static EGiB2.EGB_RodzajObiektu? ConvertAccuracyConditionStatus(EGiB.DanePrzedmiotowe.EGB_RodzajObiektuZwiazanegoZBudynkiem? c)
+        public static EGiB2.EGB_RodzajObiektu? ConvertEnum(EGiB.DanePrzedmiotowe.EGB_RodzajObiektuZwiazanegoZBudynkiem? c)
         {
             switch (c)
             {
@@ -142,26 +142,26 @@ namespace Bdot500Conversion
             return null;
         }
 
-        public static EGiB2.EGB_RodzajPomieszczenia? ConvertAccuracyConditionStatus(EGiB.DanePrzedmiotowe.EGB_RodzajPomieszczeniaPrzynaleznegoDoLokalu? c)
+        public static EGiB2.EGB_RodzajPomieszczenia? ConvertEnum(EGiB.DanePrzedmiotowe.EGB_RodzajPomieszczeniaPrzynaleznegoDoLokalu? c)
         {
             // Relies on matching underlying integers between the two enums, as the cast above
             // does; null stays null.
             return c == null ? null : (EGiB2.EGB_RodzajPomieszczenia?)c.GetValueOrDefault();
         }
 
-        public static EGiB2.EGB_RodzajLokalu? ConvertAccuracyConditionStatus(EGiB.DanePrzedmiotowe.EGB_RodzajLokalu? c)
+        public static EGiB2.EGB_RodzajLokalu? ConvertEnum(EGiB.DanePrzedmiotowe.EGB_RodzajLokalu? c)
         {
             // Relies on matching underlying integers between the two enums; null stays null.
             return c == null ? null : (EGiB2.EGB_RodzajLokalu?)c.GetValueOrDefault();
         }
 
-        public static EGiB2.EGB_Plec? ConvertAccuracyConditionStatus(EGiB.DanePodmiotowe.EGB_Plec? c)
+        public static EGiB2.EGB_Plec? ConvertEnum(EGiB.DanePodmiotowe.EGB_Plec? c)
         {
             // Relies on matching underlying integers between the two enums; null stays null.
             return c == null ? null : (EGiB2.EGB_Plec?)c.GetValueOrDefault();
         }
 
-        public static EGiB2.EGB_StatusPodmiotuEwid? ConvertAccuracyConditionStatus(EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid? c)
+        public static EGiB2.EGB_StatusPodmiotuEwid? ConvertEnum(EGiB.DanePodmiotowe.EGB_StatusPodmiotuEwid? c)
         {
             switch (c)
             {
@@ -224,7 +224,7 @@ namespace Bdot500Conversion
             return null;
         }
 
-        public static EGiB2.EGB_RodzajPrawa? ConvertAccuracyConditionStatus(EGiB.PodstawaPrawna.EGB_RodzajPrawa? c)
+        public static EGiB2.EGB_RodzajPrawa? ConvertEnum(EGiB.PodstawaPrawna.EGB_RodzajPrawa? c)
         {
             switch (c)
             {

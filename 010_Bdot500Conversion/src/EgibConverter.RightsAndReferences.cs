@@ -24,7 +24,7 @@ namespace Bdot500Conversion {
 		/// Any ownership kind not listed here, including null, maps to null, so a new source value
 		/// is silently dropped until a case is added.
 		/// </summary>
-		public static EGiB2.EGB_RodzajWladania? ConvertAccuracyConditionStatus(EGB_RodzajWladania? c) {
+		public static EGiB2.EGB_RodzajWladania? ConvertEnum(EGB_RodzajWladania? c) {
 			switch (c) {
 				case EGB_RodzajWladania.uzytkowanieWieczyste:
 					return EGiB2.EGB_RodzajWladania.uzytkowanieWieczyste;
@@ -45,7 +45,7 @@ namespace Bdot500Conversion {
 		/// These rights kinds share the target ownership enumeration. Unlisted values and null map
 		/// to null.
 		/// </summary>
-		public static EGiB2.EGB_RodzajWladania? ConvertAccuracyConditionStatus(EGB_RodzajUprawnien? c) {
+		public static EGiB2.EGB_RodzajWladania? ConvertEnum(EGB_RodzajUprawnien? c) {
 			switch (c) {
 				case EGB_RodzajUprawnien.wykonywaniePrawaWlasnosciSPIInnychPrawRzeczowych:
 					return EGiB2.EGB_RodzajWladania.wykonywaniePrawaWlasnosciSPIInnychPrawRzeczowych;
@@ -146,7 +146,7 @@ namespace Bdot500Conversion {
 		/// </summary>
 		public static EGiB2.EGB_Dokument MapDocument(BT_Dokument c) {
 			var xxx = ConvertIdentifier(c.IdIIP);
-			return new EGiB2.EGB_Dokument(xxx, c.StartObiekt, c.Tytul, c.NazwaTworcyDokumentu,  c.OpisDokumentu, ConvertAccuracyConditionStatus(c.RodzajDokumentu), c.SygnaturaDokumentu, c.OznKancelaryjneDokumentu, c.KoniecObiekt, c.DataDokumentu, c.ZasobSieciowy,
+			return new EGiB2.EGB_Dokument(xxx, c.StartObiekt, c.Tytul, c.NazwaTworcyDokumentu,  c.OpisDokumentu, ConvertEnum(c.RodzajDokumentu), c.SygnaturaDokumentu, c.OznKancelaryjneDokumentu, c.KoniecObiekt, c.DataDokumentu, c.ZasobSieciowy,
 				new GmlCore.ReferenceList<EGiB2.EGB_Dokument, EGiB2.EGB_Dokument>(c.ZalacznikDokumentu.ConvertAll<GmlCore.Reference<EGiB2.EGB_Dokument, EGiB2.EGB_Dokument>>(ToDocumentSelfRef))
 			);
 		}
@@ -185,7 +185,7 @@ namespace Bdot500Conversion {
 			// The geometry cast throws if the converter returns a different geometry kind for a
 			// boundary point.
 			return new EGiB2.EGB_PunktGraniczny((EGiB2.EGB_IdentyfikatorIIP)xxx.IdIIP, xxx.StartObiekt, xxx.StartWersjaObiekt, (PointGeometry)GeometryConverter.ToGeometry((GM_Object)c.Geometria), c.IdPunktu, 
-				ConvertAccuracyConditionStatus(c.BladPolozeniaWzgledemOsnowy), ConvertAccuracyConditionStatus(c.KodStabilizacji), xxx.KoniecWersjaObiekt, xxx.KoniecObiekt, xxx.Dokument2, xxx.OperatTechniczny2, xxx.PodstawaUtworzeniaWersjiObiektu, xxx.PodstawaUsunieciaObiektu, ConvertAccuracyConditionStatus(c.ZrodloDanychZRD), c.OznWMaterialeZrodlowym,
+				ConvertEnum(c.BladPolozeniaWzgledemOsnowy), ConvertEnum(c.KodStabilizacji), xxx.KoniecWersjaObiekt, xxx.KoniecObiekt, xxx.Dokument2, xxx.OperatTechniczny2, xxx.PodstawaUtworzeniaWersjiObiektu, xxx.PodstawaUsunieciaObiektu, ConvertEnum(c.ZrodloDanychZRD), c.OznWMaterialeZrodlowym,
 				opis, informacje
 			);
 		}
@@ -222,7 +222,7 @@ namespace Bdot500Conversion {
 			if(c.LokalizacjaUzytku != null) ze = new GmlCore.Reference<EGiB2.EGB_KonturUzytkuGruntowego, EGiB2.EGB_ObrebEwidencyjny>(
 				new GmlCore.XLink(c.LokalizacjaUzytku.Href, null), LazyStringTable.LazyString600());
 			return new EGiB2.EGB_KonturUzytkuGruntowego((EGiB2.EGB_IdentyfikatorIIP)xxx.IdIIP, xxx.StartObiekt, xxx.StartWersjaObiekt, (ContourGeometry)GeometryConverter.ToGeometry((GM_Object)c.Geometria), c.IdUzytku, 
-				ConvertAccuracyConditionStatus(c.Ofu), ze, xxx.KoniecWersjaObiekt, xxx.KoniecObiekt, xxx.Dokument2, xxx.OperatTechniczny2, xxx.PodstawaUtworzeniaWersjiObiektu, xxx.PodstawaUsunieciaObiektu
+				ConvertEnum(c.Ofu), ze, xxx.KoniecWersjaObiekt, xxx.KoniecObiekt, xxx.Dokument2, xxx.OperatTechniczny2, xxx.PodstawaUtworzeniaWersjiObiektu, xxx.PodstawaUsunieciaObiektu
 			);
 		}
 		

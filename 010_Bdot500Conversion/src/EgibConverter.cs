@@ -23,7 +23,7 @@ namespace Bdot500Conversion
 		/// type. A call needs an argument of the exact nullable enum type. An untyped null literal
 		/// cannot pick an overload, so the call does not compile.
 		/// </summary>
-		public static GMLLib2.EGiB.EGB_RodzajDokumentu? ConvertAccuracyConditionStatus(GMLLib.ModelPodstawowy.DC_RodzajDokumentu? c)
+		public static GMLLib2.EGiB.EGB_RodzajDokumentu? ConvertEnum(GMLLib.ModelPodstawowy.DC_RodzajDokumentu? c)
 		{
 			switch (c)
 			{
@@ -56,7 +56,7 @@ namespace Bdot500Conversion
 			// default to InnyDokument.
 			return null;
 		}
-		public static GMLLib2.EGiB.EGB_SpelnienieWarunkowDokladnosciowych? ConvertAccuracyConditionStatus(GMLLib.EGiB.PunktGraniczny.EGB_BladPolozeniaWzgledemOsnowy? c)
+		public static GMLLib2.EGiB.EGB_SpelnienieWarunkowDokladnosciowych? ConvertEnum(GMLLib.EGiB.PunktGraniczny.EGB_BladPolozeniaWzgledemOsnowy? c)
 		{
 			// Null stays null. Only an actual value falls through to the default below.
 			if (c == null) return null;
@@ -74,7 +74,7 @@ namespace Bdot500Conversion
 		/// Null in gives null out. Every non-null value gives exactly one of two acquisition
 		/// methods.
 		/// </summary>
-		public static GMLLib2.EGiB.EGB_SposobPozyskania? ConvertAccuracyConditionStatus (GMLLib.EGiB.PunktGraniczny.EGB_ZrodloDanychZRD? c)
+		public static GMLLib2.EGiB.EGB_SposobPozyskania? ConvertEnum (GMLLib.EGiB.PunktGraniczny.EGB_ZrodloDanychZRD? c)
 		{
 			if (c == null) return null;
 			switch (c)
@@ -88,7 +88,7 @@ namespace Bdot500Conversion
 			// values give ustalony, and a new source member lands here unless it gets a case.
 			return GMLLib2.EGiB.EGB_SposobPozyskania.nieustalony;
 		}
-		public static GMLLib2.EGiB.EGB_KodStabilizacji? ConvertAccuracyConditionStatus(GMLLib.EGiB.PunktGraniczny.EGB_KodStabilizacji? c)
+		public static GMLLib2.EGiB.EGB_KodStabilizacji? ConvertEnum(GMLLib.EGiB.PunktGraniczny.EGB_KodStabilizacji? c)
 		{
 			// This converts through the underlying integer value, not by member name. Both enums
 			// must keep the same numeric value for each code. A value that one side renumbers is
@@ -101,7 +101,7 @@ namespace Bdot500Conversion
 		/// <summary>
 		/// Only three groups carry over. Null and every other group yield null.
 		/// </summary>
-		public static GMLLib2.EGiB.EGB_GrupaRej? ConvertAccuracyConditionStatus(GMLLib.EGiB.PodstawaPrawna.EGB_GrupaRej? c)
+		public static GMLLib2.EGiB.EGB_GrupaRej? ConvertEnum(GMLLib.EGiB.PodstawaPrawna.EGB_GrupaRej? c)
 		{
 			switch (c)
 			{
@@ -116,7 +116,7 @@ namespace Bdot500Conversion
 		/// target, so the subgroup detail is dropped. agencjaNieruchomRolnych and lasPanstwowy, for example, both
 		/// become skarbPanstwa.
 		/// </summary>
-		public static GMLLib2.EGiB.EGB_GrupaRej? ConvertAccuracyConditionStatus(GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej? c)
+		public static GMLLib2.EGiB.EGB_GrupaRej? ConvertEnum(GMLLib.EGiB.PodstawaPrawna.EGB_PodgrupaRej? c)
 		{
 			switch (c)
 			{
@@ -173,7 +173,7 @@ namespace Bdot500Conversion
 		/// Most cases pair members with the same meaning whose names differ between the models. For
 		/// example, gruntOrny becomes ArableLand.
 		/// </summary>
-		public static GMLLib2.EGiB.EGB_OFU? ConvertAccuracyConditionStatus(GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU? c)
+		public static GMLLib2.EGiB.EGB_OFU? ConvertEnum(GMLLib.EGiB.DanePrzedmiotowe.EGB_OFU? c)
 		{
 			switch (c)
 			{
@@ -228,7 +228,7 @@ namespace Bdot500Conversion
 		/// <summary>
 		/// Only five land use codes are handled. Null and all other values yield null.
 		/// </summary>
-		public static GMLLib2.EGiB.EGB_OZU? ConvertAccuracyConditionStatus(GMLLib.EGiB.DanePrzedmiotowe.EGB_OZU? c)
+		public static GMLLib2.EGiB.EGB_OZU? ConvertEnum(GMLLib.EGiB.DanePrzedmiotowe.EGB_OZU? c)
 		{
 			switch (c)
 			{

@@ -177,7 +177,7 @@ namespace Bdot500Conversion {
     /// parcel or standalone premises points at this address. One address can pass both checks and
     /// yield both objects.
     /// </summary>
-    public static EGB_AdresNieruchomosci Geometries(GMLLib.EGiB.Adres.EGB_Adres c)
+    public static EGB_AdresNieruchomosci MapPropertyAddress(GMLLib.EGiB.Adres.EGB_Adres c)
     {
       bool isPropertyAddress = false;
       foreach (GMLLib.GML.FeatureMember g in c.IncomingRelations)

@@ -268,7 +268,7 @@ namespace App.Geometry
 			// When a nil reason is set, any value passed in is discarded, so the element holds
 			// only attributes.
 			if (nilReason.HasValue) value = null;
-			string namespaceUri = NamespaceResolver.A(name);
+			string namespaceUri = NamespaceResolver.NamespaceOf(name);
 			XmlElement element = doc.CreateElement(name, namespaceUri);
 
 			if (value != null)
@@ -303,7 +303,7 @@ namespace App.Geometry
 			// an empty value leaves the attribute out instead of writing it empty.
 			if (attributeName1 != null && !string.IsNullOrEmpty(attributeValue1))
 			{
-				string attributeNamespace = NamespaceResolver.A(attributeName1);
+				string attributeNamespace = NamespaceResolver.NamespaceOf(attributeName1);
 				XmlAttribute attribute = doc.CreateAttribute(attributeName1, attributeNamespace);
 				attribute.InnerText = attributeValue1;
 				element.Attributes.Append(attribute);
@@ -311,7 +311,7 @@ namespace App.Geometry
 
 			if (attributeName2 != null && !string.IsNullOrEmpty(attributeValue2))
 			{
-				string attributeNamespace = NamespaceResolver.A(attributeName2);
+				string attributeNamespace = NamespaceResolver.NamespaceOf(attributeName2);
 				XmlAttribute attribute = doc.CreateAttribute(attributeName2, attributeNamespace);
 				attribute.InnerText = attributeValue2;
 				element.Attributes.Append(attribute);
@@ -319,7 +319,7 @@ namespace App.Geometry
 
 			if (nilReason.HasValue)
 			{
-				string nilNamespace = NamespaceResolver.A(StringTable.GetCachedText006());
+				string nilNamespace = NamespaceResolver.NamespaceOf(StringTable.GetCachedText006());
 				XmlAttribute nil = doc.CreateAttribute(StringTable.GetCachedText006(), nilNamespace);
 				nil.InnerText = StringTable.GetCachedText007();
 				element.Attributes.Append(nil);
@@ -368,7 +368,7 @@ namespace App.Geometry
 		/// <param name="value">The value of the attribute.</param>
 		public static void AddAttribute(this XmlElement element, string name, string value)
 		{
-			string namespaceUri = NamespaceResolver.A(name);
+			string namespaceUri = NamespaceResolver.NamespaceOf(name);
 			XmlAttribute attribute = element.OwnerDocument.CreateAttribute(name, namespaceUri);
 			attribute.InnerText = value;
 			element.Attributes.Append(attribute);

@@ -41,7 +41,7 @@ namespace GMLLib2.GML
             { RCN_GMLConsts.rcn, GMLConsts.RCN },
         };
 
-        public static string A(string qualifiedName)
+        public static string NamespaceOf(string qualifiedName)
         {
             int colon = qualifiedName?.IndexOf(':') ?? -1;
             return colon > 0 && Prefixes.TryGetValue(qualifiedName.Substring(0, colon), out string uri) ? uri : null;

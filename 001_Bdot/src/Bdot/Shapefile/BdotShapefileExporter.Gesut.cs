@@ -43,54 +43,54 @@ namespace Bdot.Shapefile
 			// FilterMethods predicate picks the records and the empty Multi* instance passed
 			// alongside marks that layer's kind. When changing one member of a triple, keep the
 			// predicate and the empty geometry paired.
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.@do()), ReadFeatures<GES_InneUrzadzeniaTowarzyszace>(records.Where(FeaturePredicates.FilterMethods.D), MultiPoint.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dP()), ReadFeatures<GES_InneUrzadzeniaTowarzyszace>(records.Where(FeaturePredicates.FilterMethods.d), MultiLineString.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dp()), ReadFeatures<GES_InneUrzadzeniaTowarzyszace>(records.Where(FeaturePredicates.FilterMethods.E), MultiPolygon.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dQ()), ReadFeatures<GES_UrzadzeniaTowarzyszczaceLiniowe>(records.Where(FeaturePredicates.FilterMethods.e), MultiPoint.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dq()), ReadFeatures<GES_UrzadzeniaTowarzyszczaceLiniowe>(records.Where(FeaturePredicates.FilterMethods.F), MultiLineString.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dR()), ReadFeatures<GES_UrzadzeniaTowarzyszczaceLiniowe>(records.Where(FeaturePredicates.FilterMethods.f), MultiPolygon.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dr()), ReadFeatures<GES_UrzadzeniaSiecCieplownicza>(records.Where(FeaturePredicates.FilterMethods.G), MultiPoint.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dS()), ReadFeatures<GES_UrzadzeniaSiecCieplownicza>(records.Where(FeaturePredicates.FilterMethods.g), MultiLineString.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.ds()), ReadFeatures<GES_UrzadzeniaSiecCieplownicza>(records.Where(FeaturePredicates.FilterMethods.H), MultiPolygon.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dT()), ReadFeatures<GES_UrzadzeniaSiecElektroenergetyczna>(records.Where(FeaturePredicates.FilterMethods.h), MultiPoint.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dt()), ReadFeatures<GES_UrzadzeniaSiecElektroenergetyczna>(records.Where(FeaturePredicates.FilterMethods.I), MultiLineString.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dU()), ReadFeatures<GES_UrzadzeniaSiecElektroenergetyczna>(records.Where(FeaturePredicates.FilterMethods.i), MultiPolygon.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.du()), ReadFeatures<GES_UrzadzeniaSiecGazowa>(records.Where(FeaturePredicates.FilterMethods.J), MultiPoint.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dV()), ReadFeatures<GES_UrzadzeniaSiecGazowa>(records.Where(FeaturePredicates.FilterMethods.j), MultiLineString.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dv()), ReadFeatures<GES_UrzadzeniaSiecGazowa>(records.Where(FeaturePredicates.FilterMethods.K), MultiPolygon.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dW()), ReadFeatures<GES_UrzadzeniaSiecKanalizacyjna>(records.Where(FeaturePredicates.FilterMethods.k), MultiPoint.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dw()), ReadFeatures<GES_UrzadzeniaSiecKanalizacyjna>(records.Where(FeaturePredicates.FilterMethods.L), MultiLineString.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dX()), ReadFeatures<GES_UrzadzeniaSiecKanalizacyjna>(records.Where(FeaturePredicates.FilterMethods.l), MultiPolygon.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dx()), ReadFeatures<GES_UrzadzeniaSiecTelekomunikacyjna>(records.Where(FeaturePredicates.FilterMethods.M), MultiPoint.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dY()), ReadFeatures<GES_UrzadzeniaSiecTelekomunikacyjna>(records.Where(FeaturePredicates.FilterMethods.m), MultiLineString.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dy()), ReadFeatures<GES_UrzadzeniaSiecTelekomunikacyjna>(records.Where(FeaturePredicates.FilterMethods.N), MultiPolygon.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dZ()), ReadFeatures<GES_UrzadzeniaSiecWodociagowa>(records.Where(FeaturePredicates.FilterMethods.n), MultiPoint.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dz()), ReadFeatures<GES_UrzadzeniaSiecWodociagowa>(records.Where(FeaturePredicates.FilterMethods.O), MultiLineString.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.EA()), ReadFeatures<GES_UrzadzeniaSiecWodociagowa>(records.Where(FeaturePredicates.FilterMethods.o), MultiPolygon.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.Ea()), ReadFeatures<GES_UrzadzeniaTechniczneSieciSpecjalnej>(records.Where(FeaturePredicates.FilterMethods.P), MultiPoint.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.EB()), ReadFeatures<GES_UrzadzeniaTechniczneSieciSpecjalnej>(records.Where(FeaturePredicates.FilterMethods.p), MultiLineString.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.Eb()), ReadFeatures<GES_UrzadzeniaTechniczneSieciSpecjalnej>(records.Where(FeaturePredicates.FilterMethods.Q), MultiPolygon.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.@do()), ReadFeatures<GES_InneUrzadzeniaTowarzyszace>(records.Where(FeaturePredicates.FilterMethods.OtherDevicePoints), MultiPoint.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dP()), ReadFeatures<GES_InneUrzadzeniaTowarzyszace>(records.Where(FeaturePredicates.FilterMethods.OtherDeviceLines), MultiLineString.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dp()), ReadFeatures<GES_InneUrzadzeniaTowarzyszace>(records.Where(FeaturePredicates.FilterMethods.OtherDevicePolygons), MultiPolygon.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dQ()), ReadFeatures<GES_UrzadzeniaTowarzyszczaceLiniowe>(records.Where(FeaturePredicates.FilterMethods.LinearDevicePoints), MultiPoint.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dq()), ReadFeatures<GES_UrzadzeniaTowarzyszczaceLiniowe>(records.Where(FeaturePredicates.FilterMethods.LinearDeviceLines), MultiLineString.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dR()), ReadFeatures<GES_UrzadzeniaTowarzyszczaceLiniowe>(records.Where(FeaturePredicates.FilterMethods.LinearDevicePolygons), MultiPolygon.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dr()), ReadFeatures<GES_UrzadzeniaSiecCieplownicza>(records.Where(FeaturePredicates.FilterMethods.HeatDevicePoints), MultiPoint.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dS()), ReadFeatures<GES_UrzadzeniaSiecCieplownicza>(records.Where(FeaturePredicates.FilterMethods.HeatDeviceLines), MultiLineString.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.ds()), ReadFeatures<GES_UrzadzeniaSiecCieplownicza>(records.Where(FeaturePredicates.FilterMethods.HeatDevicePolygons), MultiPolygon.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dT()), ReadFeatures<GES_UrzadzeniaSiecElektroenergetyczna>(records.Where(FeaturePredicates.FilterMethods.ElectricDevicePoints), MultiPoint.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dt()), ReadFeatures<GES_UrzadzeniaSiecElektroenergetyczna>(records.Where(FeaturePredicates.FilterMethods.ElectricDeviceLines), MultiLineString.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dU()), ReadFeatures<GES_UrzadzeniaSiecElektroenergetyczna>(records.Where(FeaturePredicates.FilterMethods.ElectricDevicePolygons), MultiPolygon.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.du()), ReadFeatures<GES_UrzadzeniaSiecGazowa>(records.Where(FeaturePredicates.FilterMethods.GasDevicePoints), MultiPoint.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dV()), ReadFeatures<GES_UrzadzeniaSiecGazowa>(records.Where(FeaturePredicates.FilterMethods.GasDeviceLines), MultiLineString.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dv()), ReadFeatures<GES_UrzadzeniaSiecGazowa>(records.Where(FeaturePredicates.FilterMethods.GasDevicePolygons), MultiPolygon.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dW()), ReadFeatures<GES_UrzadzeniaSiecKanalizacyjna>(records.Where(FeaturePredicates.FilterMethods.SewerDevicePoints), MultiPoint.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dw()), ReadFeatures<GES_UrzadzeniaSiecKanalizacyjna>(records.Where(FeaturePredicates.FilterMethods.SewerDeviceLines), MultiLineString.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dX()), ReadFeatures<GES_UrzadzeniaSiecKanalizacyjna>(records.Where(FeaturePredicates.FilterMethods.SewerDevicePolygons), MultiPolygon.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dx()), ReadFeatures<GES_UrzadzeniaSiecTelekomunikacyjna>(records.Where(FeaturePredicates.FilterMethods.TelecomDevicePoints), MultiPoint.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dY()), ReadFeatures<GES_UrzadzeniaSiecTelekomunikacyjna>(records.Where(FeaturePredicates.FilterMethods.TelecomDeviceLines), MultiLineString.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dy()), ReadFeatures<GES_UrzadzeniaSiecTelekomunikacyjna>(records.Where(FeaturePredicates.FilterMethods.TelecomDevicePolygons), MultiPolygon.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dZ()), ReadFeatures<GES_UrzadzeniaSiecWodociagowa>(records.Where(FeaturePredicates.FilterMethods.WaterDevicePoints), MultiPoint.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.dz()), ReadFeatures<GES_UrzadzeniaSiecWodociagowa>(records.Where(FeaturePredicates.FilterMethods.WaterDeviceLines), MultiLineString.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.EA()), ReadFeatures<GES_UrzadzeniaSiecWodociagowa>(records.Where(FeaturePredicates.FilterMethods.WaterDevicePolygons), MultiPolygon.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.Ea()), ReadFeatures<GES_UrzadzeniaTechniczneSieciSpecjalnej>(records.Where(FeaturePredicates.FilterMethods.SpecialDevicePoints), MultiPoint.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.EB()), ReadFeatures<GES_UrzadzeniaTechniczneSieciSpecjalnej>(records.Where(FeaturePredicates.FilterMethods.SpecialDeviceLines), MultiLineString.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.Eb()), ReadFeatures<GES_UrzadzeniaTechniczneSieciSpecjalnej>(records.Where(FeaturePredicates.FilterMethods.SpecialDevicePolygons), MultiPolygon.Empty), true, encoding);
 			// Graphic presentation records (labels) get the same point, line and polygon split as
 			// the devices.
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.EC()), ReadFeatures<PrezentacjaGraficzna>(records.Where(FeaturePredicates.FilterMethods.q), MultiPoint.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.Ec()), ReadFeatures<PrezentacjaGraficzna>(records.Where(FeaturePredicates.FilterMethods.R), MultiLineString.Empty), true, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.ED()), ReadFeatures<PrezentacjaGraficzna>(records.Where(FeaturePredicates.FilterMethods.r), MultiPolygon.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.EC()), ReadFeatures<PrezentacjaGraficzna>(records.Where(FeaturePredicates.FilterMethods.PresentationPoints), MultiPoint.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.Ec()), ReadFeatures<PrezentacjaGraficzna>(records.Where(FeaturePredicates.FilterMethods.PresentationLines), MultiLineString.Empty), true, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.ED()), ReadFeatures<PrezentacjaGraficzna>(records.Where(FeaturePredicates.FilterMethods.PresentationPolygons), MultiPolygon.Empty), true, encoding);
 
 			// The geometry layers above are written regardless of this flag, and only the
 			// code-list tables below depend on it.
 			if (!includeDictionaries)
 				return;
 
-			// Uses the three-type-argument reader, ReadRelationFeatures, with FilterMethods.A over all records,
+			// Uses the three-type-argument reader, ReadRelationFeatures, with FilterMethods.Elevations over all records,
 			// and false in place of the true used by the geometry layers, the same as every table
 			// from here on.
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.Ed()), ReadRelationFeatures<GES_ObiektGESUT, GES_ObiektGESUT, GES_Rzedna>(records, FeaturePredicates.FilterMethods.A), false, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.Ed()), ReadRelationFeatures<GES_ObiektGESUT, GES_ObiektGESUT, GES_Rzedna>(records, FeaturePredicates.FilterMethods.Elevations), false, encoding);
 
 			// Both calls resolve the output path through LookupTable.EE(), so the second write
-			// (the network kinds of the other accompanying devices, FilterMethods.a) goes to the
+			// (the network kinds of the other accompanying devices, FilterMethods.OtherDeviceNetworkKinds) goes to the
 			// same path as the first and replaces it whenever it has rows.
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.EE()), ReadValueFeatures<GES_UrzadzeniaTowarzyszczaceLiniowe, string>(records, FeaturePredicates.FilterMethods.A), false, encoding);
-			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.EE()), ReadValueFeatures<GES_InneUrzadzeniaTowarzyszace, string>(records, FeaturePredicates.FilterMethods.a), false, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.EE()), ReadValueFeatures<GES_UrzadzeniaTowarzyszczaceLiniowe, string>(records, FeaturePredicates.FilterMethods.LinearDeviceNetworkKinds), false, encoding);
+			WriteLayer(Path.Combine(outDirectoryPath, LookupTable.EE()), ReadValueFeatures<GES_InneUrzadzeniaTowarzyszace, string>(records, FeaturePredicates.FilterMethods.OtherDeviceNetworkKinds), false, encoding);
 
 			// Each code-list table from here on is written only when at least one record of the
 			// owning type is present, so an input with no such objects produces no file for that

@@ -17,198 +17,198 @@ namespace DocxBuilder
 
         // WORD - DOCUMENT
 
-        private static IEnumerable<FieldCode> GetFieldCodes(WordprocessingDocument c, string d = null)
+        private static IEnumerable<FieldCode> GetFieldCodes(WordprocessingDocument document, string fieldName = null)
         {
-            if (c == null) return null;
+            if (document == null) return null;
             else
             {
-                List<FieldCode> e = c.MainDocumentPart.RootElement.Descendants<FieldCode>().ToList();
-                foreach (HeaderPart i in c.MainDocumentPart.HeaderParts) e.AddRange(i.RootElement.Descendants<FieldCode>());
-                foreach (FooterPart k in c.MainDocumentPart.FooterParts) e.AddRange(k.RootElement.Descendants<FieldCode>());
+                List<FieldCode> fieldCodes = document.MainDocumentPart.RootElement.Descendants<FieldCode>().ToList();
+                foreach (HeaderPart header in document.MainDocumentPart.HeaderParts) fieldCodes.AddRange(header.RootElement.Descendants<FieldCode>());
+                foreach (FooterPart footer in document.MainDocumentPart.FooterParts) fieldCodes.AddRange(footer.RootElement.Descendants<FieldCode>());
                 // Header and footer fields are added after the body ones, so list order follows
                 // body, headers, then footers, which matters for position-based filling.
-                if (!string.IsNullOrWhiteSpace(d) && e != null && e.Count() > 0) return FilterFieldCodes(e, d);
-                else return e;
+                if (!string.IsNullOrWhiteSpace(fieldName) && fieldCodes != null && fieldCodes.Count() > 0) return FilterFieldCodes(fieldCodes, fieldName);
+                else return fieldCodes;
             }
         }
-        private static IEnumerable<SimpleField> GetSimpleFields(WordprocessingDocument c, string d = null)
+        private static IEnumerable<SimpleField> GetSimpleFields(WordprocessingDocument document, string fieldName = null)
         {
-            if (c == null) return null;
+            if (document == null) return null;
             else
             {
-                List<SimpleField> e = c.MainDocumentPart.RootElement.Descendants<SimpleField>().ToList();
-                foreach (HeaderPart i in c.MainDocumentPart.HeaderParts) e.AddRange(i.RootElement.Descendants<SimpleField>());
-                foreach (FooterPart k in c.MainDocumentPart.FooterParts) e.AddRange(k.RootElement.Descendants<SimpleField>());
-                if (!string.IsNullOrWhiteSpace(d) && e != null && e.Count() > 0) return FilterSimpleFields(e, d);
-                else return e;
+                List<SimpleField> simpleFields = document.MainDocumentPart.RootElement.Descendants<SimpleField>().ToList();
+                foreach (HeaderPart header in document.MainDocumentPart.HeaderParts) simpleFields.AddRange(header.RootElement.Descendants<SimpleField>());
+                foreach (FooterPart footer in document.MainDocumentPart.FooterParts) simpleFields.AddRange(footer.RootElement.Descendants<SimpleField>());
+                if (!string.IsNullOrWhiteSpace(fieldName) && simpleFields != null && simpleFields.Count() > 0) return FilterSimpleFields(simpleFields, fieldName);
+                else return simpleFields;
             }
         }
 
         // WORD - ELEMENTS
 
-        private static IEnumerable<FieldCode> GetFieldCodes(OpenXmlElement c, string d = null)
+        private static IEnumerable<FieldCode> GetFieldCodes(OpenXmlElement element, string fieldName = null)
         {
-            if (c == null) return null;
-            else if (string.IsNullOrWhiteSpace(d)) return c.Descendants<FieldCode>().ToList();
-            else return c.Descendants<FieldCode>().Where(b => b.InnerText.StartsWith(GetFieldPrefix(d)) || b.InnerText.StartsWith(GetAlternateFieldPrefix(d))).ToList();
+            if (element == null) return null;
+            else if (string.IsNullOrWhiteSpace(fieldName)) return element.Descendants<FieldCode>().ToList();
+            else return element.Descendants<FieldCode>().Where(b => b.InnerText.StartsWith(GetFieldPrefix(fieldName)) || b.InnerText.StartsWith(GetAlternateFieldPrefix(fieldName))).ToList();
         }
-        private static IEnumerable<SimpleField> GetSimpleFields(OpenXmlElement c, string d = null)
+        private static IEnumerable<SimpleField> GetSimpleFields(OpenXmlElement element, string fieldName = null)
         {
-            if (c == null) return null;
-            else if (string.IsNullOrWhiteSpace(d)) return c.Descendants<SimpleField>().ToList();
-            else return c.Descendants<SimpleField>().Where(b => b.Instruction.ToString().StartsWith(GetFieldPrefix(d)) || b.Instruction.ToString().StartsWith(GetAlternateFieldPrefix(d))).ToList();
+            if (element == null) return null;
+            else if (string.IsNullOrWhiteSpace(fieldName)) return element.Descendants<SimpleField>().ToList();
+            else return element.Descendants<SimpleField>().Where(b => b.Instruction.ToString().StartsWith(GetFieldPrefix(fieldName)) || b.Instruction.ToString().StartsWith(GetAlternateFieldPrefix(fieldName))).ToList();
         }
-        private static IEnumerable<FieldCode> FilterFieldCodes(IEnumerable<FieldCode> c, string d)
+        private static IEnumerable<FieldCode> FilterFieldCodes(IEnumerable<FieldCode> fieldCodes, string fieldName)
         {
             // Returns null instead of an empty sequence, so callers must check for null.
-            if (c == null || c.Count() == 0) return null;
-            else return c.Where(b => b.InnerText.StartsWith(GetFieldPrefix(d)) || b.InnerText.StartsWith(GetAlternateFieldPrefix(d)));
+            if (fieldCodes == null || fieldCodes.Count() == 0) return null;
+            else return fieldCodes.Where(b => b.InnerText.StartsWith(GetFieldPrefix(fieldName)) || b.InnerText.StartsWith(GetAlternateFieldPrefix(fieldName)));
         }
-        private static IEnumerable<SimpleField> FilterSimpleFields(IEnumerable<SimpleField> c, string d)
+        private static IEnumerable<SimpleField> FilterSimpleFields(IEnumerable<SimpleField> simpleFields, string fieldName)
         {
-            if (c == null || c.Count() == 0) return null;
-            else return c.Where(b => b.Instruction.ToString().StartsWith(GetFieldPrefix(d)) || b.Instruction.ToString().StartsWith(GetAlternateFieldPrefix(d)));
+            if (simpleFields == null || simpleFields.Count() == 0) return null;
+            else return simpleFields.Where(b => b.Instruction.ToString().StartsWith(GetFieldPrefix(fieldName)) || b.Instruction.ToString().StartsWith(GetAlternateFieldPrefix(fieldName)));
         }
-        private static string GetFieldPrefix(string c) { return ResourceStrings.Text11() + (!string.IsNullOrWhiteSpace(c) ? c : ResourceStrings.Text12()); }
-        private static string GetAlternateFieldPrefix(string c) { return ResourceStrings.Text13() + (!string.IsNullOrWhiteSpace(c) ? c : ResourceStrings.Text12()); }
-        private static Paragraph GetParagraph(OpenXmlElement c)
+        private static string GetFieldPrefix(string fieldName) { return ResourceStrings.Text11() + (!string.IsNullOrWhiteSpace(fieldName) ? fieldName : ResourceStrings.Text12()); }
+        private static string GetAlternateFieldPrefix(string fieldName) { return ResourceStrings.Text13() + (!string.IsNullOrWhiteSpace(fieldName) ? fieldName : ResourceStrings.Text12()); }
+        private static Paragraph GetParagraph(OpenXmlElement element)
         {
-            if (c == null) return null;
+            if (element == null) return null;
             else
             {
-                Paragraph d = null;
+                Paragraph paragraph = null;
 
-                if (c is Paragraph) d = (Paragraph)c;
-                else if (c.Parent is Paragraph) d = (Paragraph)c.Parent;
-                else d = c.Ancestors<Paragraph>().FirstOrDefault();
+                if (element is Paragraph) paragraph = (Paragraph)element;
+                else if (element.Parent is Paragraph) paragraph = (Paragraph)element.Parent;
+                else paragraph = element.Ancestors<Paragraph>().FirstOrDefault();
 
-                return d;
+                return paragraph;
             }
         }
 
         // WORD - REPLACE
 
-        private static void ReplaceField(FieldCode c, string d)
+        private static void ReplaceField(FieldCode fieldCode, string value)
         {
-            if (c == null) return;
+            if (fieldCode == null) return;
 
             // Expects the complex-field layout of five sibling runs: begin, code, separate,
             // result, end. A different run structure throws NullReferenceException.
-            Run e = c.Parent as Run; // fieldcode directly in run
-            Run f = e.PreviousSibling<Run>();
-            Run g = e.NextSibling<Run>();
-            Run h = g.NextSibling<Run>();
-            Run i = h.NextSibling<Run>();
+            Run codeRun = fieldCode.Parent as Run; // fieldcode directly in run
+            Run beginRun = codeRun.PreviousSibling<Run>();
+            Run separateRun = codeRun.NextSibling<Run>();
+            Run resultRun = separateRun.NextSibling<Run>();
+            Run endRun = resultRun.NextSibling<Run>();
 
-            // Every run except the result run h is removed, so the old display text becomes the
+            // Every run except resultRun is removed, so the old display text becomes the
             // place for the value.
-            e.Remove();
-            f.Remove();
-            g.Remove();
-            i.Remove();
+            codeRun.Remove();
+            beginRun.Remove();
+            separateRun.Remove();
+            endRun.Remove();
 
-            Text j = h.GetFirstChild<Text>();
-            if (j != null)
+            Text text = resultRun.GetFirstChild<Text>();
+            if (text != null)
             {
-                if (d == null) d = string.Empty;
+                if (value == null) value = string.Empty;
                 // Each separator in the value becomes a Break element, keeping line breaks in
                 // Word. A null value gives an empty result.
-                string[] m = d.Split(new string[] { ResourceStrings.Text14() }, StringSplitOptions.None);
+                string[] lines = value.Split(new string[] { ResourceStrings.Text14() }, StringSplitOptions.None);
 
-                j.Text = m[0];
-                for (int o = 1; o < m.Count(); o++)
+                text.Text = lines[0];
+                for (int index = 1; index < lines.Count(); index++)
                 {
-                    h.AppendChild(new Break());
-                    h.AppendChild(new Text(m[o]));
+                    resultRun.AppendChild(new Break());
+                    resultRun.AppendChild(new Text(lines[index]));
                 }
             }
         }
-        private static void ReplaceField(SimpleField c, string d)
+        private static void ReplaceField(SimpleField field, string value)
         {
-            if (c == null) return;
+            if (field == null) return;
 
             // The replacement run is placed at the field's former position.
-            Run f = c.GetFirstChild<Run>();
+            Run firstRun = field.GetFirstChild<Run>();
 
             // The first run is cloned before editing so its formatting carries over to the new
             // text.
-            Run g = f != null ? f.Clone() as Run : new Run(new Text());
-            Text h = g.GetFirstChild<Text>();
+            Run run = firstRun != null ? firstRun.Clone() as Run : new Run(new Text());
+            Text text = run.GetFirstChild<Text>();
 
-            if (h != null)
+            if (text != null)
             {
-                if (d == null) d = string.Empty;
-                string[] k = d.Split(new string[] { ResourceStrings.Text14() }, StringSplitOptions.None);
+                if (value == null) value = string.Empty;
+                string[] lines = value.Split(new string[] { ResourceStrings.Text14() }, StringSplitOptions.None);
 
-                h.Text = k[0];
+                text.Text = lines[0];
 
-                for (int m = 1; m < k.Count(); m++)
+                for (int index = 1; index < lines.Count(); index++)
                 {
-                    g.AppendChild(new Break());
-                    g.AppendChild(new Text(k[m]));
+                    run.AppendChild(new Break());
+                    run.AppendChild(new Text(lines[index]));
                 }
             }
-            c.InsertBeforeSelf(g);
-            c.Remove();
+            field.InsertBeforeSelf(run);
+            field.Remove();
         }
-        private static void ReplaceFields(IEnumerable<FieldCode> c, string d)
+        private static void ReplaceFields(IEnumerable<FieldCode> fieldCodes, string value)
         {
-            if (c == null || c.Count() == 0) return;
-            foreach (FieldCode g in c) ReplaceField(g, d);
+            if (fieldCodes == null || fieldCodes.Count() == 0) return;
+            foreach (FieldCode fieldCode in fieldCodes) ReplaceField(fieldCode, value);
         }
-        private static void ReplaceFields(IEnumerable<SimpleField> c, string d)
+        private static void ReplaceFields(IEnumerable<SimpleField> simpleFields, string value)
         {
-            if (c == null || c.Count() == 0) return;
-            foreach (SimpleField g in c) ReplaceField(g, d);
+            if (simpleFields == null || simpleFields.Count() == 0) return;
+            foreach (SimpleField field in simpleFields) ReplaceField(field, value);
         }
-        private static void ReplaceFieldsWithValues(IEnumerable<FieldCode> c, IEnumerable<string> d, bool e = false)
+        private static void ReplaceFieldsWithValues(IEnumerable<FieldCode> fieldCodes, IEnumerable<string> values, bool removeParagraphs = false)
         {
-            if (c == null || c.Count() == 0) return;
+            if (fieldCodes == null || fieldCodes.Count() == 0) return;
 
             // Fields are filled by position; those beyond the supplied values are emptied, or have
-            // their whole paragraph deleted when e is true.
-            int f = d.Count();
-            int g = 0;
-            foreach (FieldCode j in c)
+            // their whole paragraph deleted when removeParagraphs is true.
+            int valueCount = values.Count();
+            int index = 0;
+            foreach (FieldCode fieldCode in fieldCodes)
             {
-                // ElementAt re-enumerates d on each field.
-                if (g < f) ReplaceField(j, d.ElementAt(g));
-                else if (e) GetParagraph(j).Remove();
-                else ReplaceField(j, string.Empty);
-                g++;
+                // ElementAt re-enumerates values on each field.
+                if (index < valueCount) ReplaceField(fieldCode, values.ElementAt(index));
+                else if (removeParagraphs) GetParagraph(fieldCode).Remove();
+                else ReplaceField(fieldCode, string.Empty);
+                index++;
             }
         }
-        private static void ReplaceFieldsWithValues(IEnumerable<SimpleField> c, IEnumerable<string> d, bool e = false)
+        private static void ReplaceFieldsWithValues(IEnumerable<SimpleField> simpleFields, IEnumerable<string> values, bool removeParagraphs = false)
         {
-            if (c == null || c.Count() == 0) return;
+            if (simpleFields == null || simpleFields.Count() == 0) return;
 
-            int f = d.Count();
-            int g = 0;
-            foreach (SimpleField j in c)
+            int valueCount = values.Count();
+            int index = 0;
+            foreach (SimpleField field in simpleFields)
             {
-                if (g < f) ReplaceField(j, d.ElementAt(g));
-                else if (e) GetParagraph(j).Remove();
-                else ReplaceField(j, string.Empty);
-                g++;
+                if (index < valueCount) ReplaceField(field, values.ElementAt(index));
+                else if (removeParagraphs) GetParagraph(field).Remove();
+                else ReplaceField(field, string.Empty);
+                index++;
             }
         }
 
-        public static void UpdateDocumentFields(this WordprocessingDocument c, string d, string e)
+        public static void UpdateDocumentFields(this WordprocessingDocument document, string fieldName, string value)
         {
-            ReplaceFields(GetFieldCodes(c, d), e);
-            ReplaceFields(GetSimpleFields(c, d), e);
+            ReplaceFields(GetFieldCodes(document, fieldName), value);
+            ReplaceFields(GetSimpleFields(document, fieldName), value);
         }
-        public static void UpdateElementFields(this OpenXmlElement c, string d, string e)
+        public static void UpdateElementFields(this OpenXmlElement element, string fieldName, string value)
         {
-            ReplaceFields(GetFieldCodes(c, d), e);
-            ReplaceFields(GetSimpleFields(c, d), e);
+            ReplaceFields(GetFieldCodes(element, fieldName), value);
+            ReplaceFields(GetSimpleFields(element, fieldName), value);
         }
-        public static void UpdateElementListFields(this IEnumerable<OpenXmlElement> c, string d, string e)
+        public static void UpdateElementListFields(this IEnumerable<OpenXmlElement> elements, string fieldName, string value)
         {
-            if (c == null || c.Count() == 0) return;
+            if (elements == null || elements.Count() == 0) return;
             // The complex-field pass runs over every element before any simple field is replaced.
-            foreach (OpenXmlElement h in c) ReplaceFields(GetFieldCodes(h, d), e);
-            foreach (OpenXmlElement j in c) ReplaceFields(GetSimpleFields(j, d), e);
+            foreach (OpenXmlElement element in elements) ReplaceFields(GetFieldCodes(element, fieldName), value);
+            foreach (OpenXmlElement element in elements) ReplaceFields(GetSimpleFields(element, fieldName), value);
         }
     }
 }

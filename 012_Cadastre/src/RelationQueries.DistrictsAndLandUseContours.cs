@@ -10,7 +10,7 @@ namespace Cadastre
         /// runs every comparison again. Records come out in block order: general attributes,
         /// geometry, precinct id, proper name, boundary points, location.
         /// </summary>
-        static IEnumerable<ReferenceRecord> BoundedBy(EGB_ObrebEwidencyjny OE1, EGB_ObrebEwidencyjny OE2)
+        static IEnumerable<ReferenceRecord> DiffDistricts(EGB_ObrebEwidencyjny OE1, EGB_ObrebEwidencyjny OE2)
         {
             // Computed once so every record from this pair carries the same Description, which
             // names the kind of object being compared.
@@ -115,7 +115,7 @@ namespace Cadastre
         }
 
         /// <summary>
-        /// Same pattern as BoundedBy, applied to land-use contours: one record per difference,
+        /// Same pattern as DiffDistricts, applied to land-use contours: one record per difference,
         /// tagged with both local ids and both objects.
         /// </summary>
         static IEnumerable<ReferenceRecord> DiffLandUseContours(EGB_KonturUzytkuGruntowego KU1, EGB_KonturUzytkuGruntowego KU2)
@@ -142,7 +142,7 @@ namespace Cadastre
 
             foreach (var x in RelationQueries.CompareValues(KU1?.Geometria, KU2?.Geometria))
             {
-                // Geometry differences reuse the same Note label as in BoundedBy, so geometry
+                // Geometry differences reuse the same Note label as in DiffDistricts, so geometry
                 // changes read alike for both object kinds.
                 yield return new ReferenceRecord()
                 {

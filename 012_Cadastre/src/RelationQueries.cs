@@ -31,7 +31,7 @@ namespace Cadastre
             else if (ax is EGB_PunktGraniczny || ay is EGB_PunktGraniczny) return CompareBoundaryPoints(ax as EGB_PunktGraniczny, ay as EGB_PunktGraniczny);
 
             else if (ax is EGB_JednostkaEwidencyjna || ay is EGB_JednostkaEwidencyjna) return CompareUnits(ax as EGB_JednostkaEwidencyjna, ay as EGB_JednostkaEwidencyjna);
-            else if (ax is EGB_ObrebEwidencyjny || ay is EGB_ObrebEwidencyjny) return BoundedBy(ax as EGB_ObrebEwidencyjny, ay as EGB_ObrebEwidencyjny);
+            else if (ax is EGB_ObrebEwidencyjny || ay is EGB_ObrebEwidencyjny) return DiffDistricts(ax as EGB_ObrebEwidencyjny, ay as EGB_ObrebEwidencyjny);
             else if (ax is EGB_KonturUzytkuGruntowego || ay is EGB_KonturUzytkuGruntowego) return DiffLandUseContours(ax as EGB_KonturUzytkuGruntowego, ay as EGB_KonturUzytkuGruntowego);
             else if (ax is EGB_KonturKlasyfikacyjny || ay is EGB_KonturKlasyfikacyjny) return DiffClassificationContours(ax as EGB_KonturKlasyfikacyjny, ay as EGB_KonturKlasyfikacyjny);
             else if (ax is EGB_JednostkaRejestrowaGruntow || ay is EGB_JednostkaRejestrowaGruntow) return DiffLandUnits(ax as EGB_JednostkaRejestrowaGruntow, ay as EGB_JednostkaRejestrowaGruntow);

@@ -135,19 +135,9 @@ namespace DocxBuilder
         public static Table AddTable(Body body, IEnumerable<IEnumerable<string>> rows, bool fullWidth = false)
         {
             var table = new Table();
-            TableWidth tableWidth;
-            if (fullWidth)
-            {
-                tableWidth = (
-                    new TableWidth() { Type = TableWidthUnitValues.Pct, Width = ResourceStrings.Text16() }
-                );
-            }
-            else
-            {
-                tableWidth = (
-                    new TableWidth() { Type = TableWidthUnitValues.Auto }
-                );
-            }
+            TableWidth tableWidth = fullWidth
+                ? new TableWidth() { Type = TableWidthUnitValues.Pct, Width = ResourceStrings.Text16() }
+                : new TableWidth() { Type = TableWidthUnitValues.Auto };
             // TableProperties carries the width and is the table's first child.
             table.Append(
                 new TableProperties()

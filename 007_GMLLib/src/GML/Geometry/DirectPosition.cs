@@ -117,7 +117,7 @@ namespace GMLLib.GML.Geometry
                         if (xmlElement.InnerText != string.Empty) {
                             // pos and corner text is split on any run of whitespace, and empty
                             // entries are dropped.
-                            string[] coordinates = xmlElement.InnerText.Trim().Replace("  ", " ").Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                            string[] coordinates = xmlElement.InnerText.Trim().Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
                             // An unparsable coordinate leaves that axis at 0 and records no error.
                             // Text with a single value makes the index [1] throw.
                             if (double.TryParse(coordinates[0], NumberStyles.Any, CultureInfo.InvariantCulture, out double res1))

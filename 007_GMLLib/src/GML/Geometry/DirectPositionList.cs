@@ -91,7 +91,7 @@ namespace GMLLib.GML.Geometry
                     }
                 default: {
                         if (xmlElement.InnerText != string.Empty) {
-                            string[] coordinates = xmlElement.InnerText.Trim().Replace("\r", " ").Replace("\n", " ").Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                            string[] coordinates = xmlElement.InnerText.Trim().Split(new char[] { ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
                             // Values are read in x,y pairs. An odd count leaves the last value
                             // unread and an unparsable pair is skipped; both record an error.
                             for (int i = 0; i < coordinates.Length - 1; i += 2) {

@@ -306,14 +306,14 @@ namespace App.DataBrowser
                     point.Y -= fontSize * 0.5f;
                     break;
             }
-            if (this.Text.Contains(App.Resources.StringTable.LabelSeparator()) && this.Text.Split(new char[] { '|', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Length > 1)
+            string[] lines = this.Text.Split(new char[]
             {
-                string[] lines = this.Text.Split(new char[]
-                {
-                    '|',
-                    '\r',
-                    '\n'
-                }, StringSplitOptions.RemoveEmptyEntries);
+                '|',
+                '\r',
+                '\n'
+            }, StringSplitOptions.RemoveEmptyEntries);
+            if (this.Text.Contains(App.Resources.StringTable.LabelSeparator()) && lines.Length > 1)
+            {
                 font = new Font(style.LabelFontFamily, fontSize, FontStyle.Underline, GraphicsUnit.Pixel);
                 graphics.DrawString(lines[0], font, style.LabelBrush, point);
                 font = new Font(style.LabelFontFamily, fontSize, style.LabelFontStyle, GraphicsUnit.Pixel);

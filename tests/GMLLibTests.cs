@@ -154,21 +154,10 @@ public class GMLLibTests
         return GM_Object.Create(document.DocumentElement, ref nilReason, ref bledy, true, true, true);
     }
 
-    static Manager LoadWith(string namespaces, string members)
-    {
-        string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".gml");
-        try
-        {
-            File.WriteAllText(file, File.ReadAllText(Data("dane.gml"))
-                .Replace(" gml:id=\"FC_TEST\"", " " + namespaces + " gml:id=\"FC_TEST\"")
-                .Replace("</gml:FeatureCollection>", members + "</gml:FeatureCollection>"));
-            return Load(file);
-        }
-        finally
-        {
-            File.Delete(file);
-        }
-    }
+    static Manager LoadWith(string namespaces, string members) =>
+        LoadText(File.ReadAllText(Data("dane.gml"))
+            .Replace(" gml:id=\"FC_TEST\"", " " + namespaces + " gml:id=\"FC_TEST\"")
+            .Replace("</gml:FeatureCollection>", members + "</gml:FeatureCollection>"));
 
     [Theory]
     [InlineData("<gml:Point " + Gml + "><gml:coordinates>6500000.5,5500000.5</gml:coordinates></gml:Point>", "6500000.5 5500000.5")]
@@ -366,19 +355,10 @@ public class GMLLibTests
     public void SaveOsnowa_WritesAVectorWithoutMDeltaZThatLoadsBack()
     {
         var m = Load(Data("osnowa.gml"));
-        string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".gml");
-        try
-        {
-            m.Save(file);
-            var wektor = (GMLLib.OS.Osnowy.OS_WektorGNSS)Load(file).GetFeatureMember("W1");
+        var wektor = (GMLLib.OS.Osnowy.OS_WektorGNSS)SaveAndLoad(m).GetFeatureMember("W1");
 
-            Assert.Null(wektor.MDeltaZ?.Value);
-            Assert.Equal(-3.25, wektor.DeltaY.Value);
-            Assert.Contains(m.Bledy, b => b.NrBledu == 509010 && b.BlednyObiekt == m.GetFeatureMember("W1"));
-        }
-        finally
-        {
-            File.Delete(file);
-        }
+        Assert.Null(wektor.MDeltaZ?.Value);
+        Assert.Equal(-3.25, wektor.DeltaY.Value);
+        Assert.Contains(m.Bledy, b => b.NrBledu == 509010 && b.BlednyObiekt == m.GetFeatureMember("W1"));
     }
 }

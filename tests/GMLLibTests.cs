@@ -258,6 +258,7 @@ public class GMLLibTests
     static readonly string KindLists =
         Member("bdz", "BDZ_BudowlaInzynierska", "BI1", "<bdz:rodzajKomun>ruchDrogowy</bdz:rodzajKomun><bdz:rodzajKomun>ruchKosmiczny</bdz:rodzajKomun>") +
         Member("bdz", "BDZ_CiagRuchuPieszegoIRowerowego", "CR1", "<bdz:rodzajKomun>ruchDrogowy</bdz:rodzajKomun><bdz:rodzajKomun>ruchKosmiczny</bdz:rodzajKomun>") +
+        Member("bdz", "BDZ_Jezdnia", "JZ1", "<bdz:rodzajKomun>ruchDrogowy</bdz:rodzajKomun><bdz:rodzajKomun>ruchKosmiczny</bdz:rodzajKomun>") +
         Member("ges", "GES_SlupIMaszt", "SM1", "<ges:rodzajSieci>benzynowy</ges:rodzajSieci><ges:rodzajSieci>kosmiczny</ges:rodzajSieci><ges:rodzajSlup>latarnia</ges:rodzajSlup>") +
         Member("ges", "GES_KorytarzPrzesylowy", "KP1", "<ges:rodzajSieci>benzynowy</ges:rodzajSieci><ges:rodzajSieci>kosmiczny</ges:rodzajSieci>");
 
@@ -270,6 +271,8 @@ public class GMLLibTests
             ((GMLLib.BDOT500.Budowle.BDZ_BudowlaInzynierska)m2.GetFeatureMember("PL.TEST:BI1")).RodzajKomun);
         Assert.Equal(new GMLLib.BDOT500.BDZ_RodzKomun?[] { GMLLib.BDOT500.BDZ_RodzKomun.ruchDrogowy },
             ((GMLLib.BDOT500.Komunikacja.BDZ_CiagRuchuPieszegoIRowerowego)m2.GetFeatureMember("PL.TEST:CR1")).RodzajKomun);
+        Assert.Equal(new GMLLib.BDOT500.BDZ_RodzKomun?[] { GMLLib.BDOT500.BDZ_RodzKomun.ruchDrogowy },
+            ((GMLLib.BDOT500.Komunikacja.BDZ_Jezdnia)m2.GetFeatureMember("PL.TEST:JZ1")).RodzajKomun);
         Assert.Equal(new GMLLib.GESUT.GES_RodzSieci?[] { GMLLib.GESUT.GES_RodzSieci.benzynowy },
             ((GMLLib.GESUT.GES_SlupIMaszt)m2.GetFeatureMember("PL.TEST:SM1")).RodzajSieci);
         Assert.Equal("benzynowy", ((GMLLib.GESUT.GES_KorytarzPrzesylowy)m2.GetFeatureMember("PL.TEST:KP1")).Label);
@@ -280,7 +283,7 @@ public class GMLLibTests
     {
         var m = LoadMembers(KindLists);
 
-        Assert.Equal(new[] { "BI1", "CR1", "SM1", "KP1" },
+        Assert.Equal(new[] { "BI1", "CR1", "JZ1", "SM1", "KP1" },
             m.GetFeatures<FeatureMember>().Values.Cast<FeatureMember>().Select(f => f.Id.Substring("PL.TEST:".Length)));
     }
 

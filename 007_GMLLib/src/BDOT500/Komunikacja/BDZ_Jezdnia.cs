@@ -301,10 +301,10 @@ namespace GMLLib.BDOT500.Komunikacja
             // Written even when empty; the nil reason is passed so an empty material can be
             // written as a nil element.
             xmlObject.AppendXmlElement(name: "bdz:materialNaw", value: Dictionaries.GetName(materialNaw), nilReason: materialNaw_nilReason);
-            // Each traffic type is written as its own repeated element. With an empty list, one
-            // element is written carrying the nil reason if there is one, and a bare element if
-            // there is not.
-            if (rodzajKomun != null && rodzajKomun.Count > 0) foreach (BDZ_RodzKomun text in rodzajKomun) xmlObject.AppendXmlElement(name: "bdz:rodzajKomun", value: Dictionaries.GetName(text));
+            // Each traffic type is written as its own repeated element; an entry left empty by an
+            // unreadable value is skipped. With an empty list, one element is written carrying the
+            // nil reason if there is one, and a bare element if there is not.
+            if (rodzajKomun != null && rodzajKomun.Count > 0) foreach (BDZ_RodzKomun text in rodzajKomun.Where(x => x != null)) xmlObject.AppendXmlElement(name: "bdz:rodzajKomun", value: Dictionaries.GetName(text));
             else if (rodzajKomun_nilReason != null) xmlObject.AppendXmlElement(name: "bdz:rodzajKomun", nilReason: rodzajKomun_nilReason); else xmlObject.AppendXmlElement(name: "bdz:rodzajKomun");
             // The level is written last, after the traffic types.
             xmlObject.AppendXmlElement(name: "bdz:poziom", value: Dictionaries.GetName(poziom));

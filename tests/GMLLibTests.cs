@@ -335,7 +335,7 @@ public class GMLLibTests
         Assert.Equal("PL.PZGiK.994.BT:DOK1", Assert.IsType<GMLLib.ModelPodstawowy.BT_Dokument>(m.GetFeatures<GMLLib.ModelPodstawowy.BT_Dokument>().Values.Single()).Id);
         var zbior = (GMLLib.ModelPodstawowy.BT_ZbiorDanychPrzestrzennych)m.GetFeatureMember("PL.PZGiK.994.BT:ZB1");
         Assert.Equal(NilReason.missing, zbior.Metadane_nilReason);
-        Assert.DoesNotContain(m.Bledy, b => b.NrBledu == 23001);
+        Assert.DoesNotContain(m.Bledy, b => b.NrBledu == 23001 || b.NrBledu == 22009);
     }
 
     [Fact]
@@ -351,6 +351,8 @@ public class GMLLibTests
         var linia = (GMLLib.OS.Osnowy.OS_LiniaNiwelacyjna)m.GetFeatureMember("L1");
         Assert.Equal("12", linia.NumerLinii);
         Assert.Equal(GMLLib.OS.OS_KlasaOsnowy.Druga, linia.KlasaOsn);
+        Assert.Same(m.GetFeatureMember("ON1"), linia.OdcinekLiniNiw1.Single());
+        Assert.DoesNotContain(m.Bledy, b => b.NrBledu == 501000);
         Assert.Contains(m.Bledy, b => b.NrBledu == 512001 && b.BledneAtrybuty == "diffG");
     }
 
@@ -358,10 +360,56 @@ public class GMLLibTests
     public void SaveOsnowa_WritesAVectorWithoutMDeltaZThatLoadsBack()
     {
         var m = Load(Data("osnowa.gml"));
-        var wektor = (GMLLib.OS.Osnowy.OS_WektorGNSS)SaveAndLoad(m).GetFeatureMember("W1");
+        var m2 = SaveAndLoad(m);
+        var wektor = (GMLLib.OS.Osnowy.OS_WektorGNSS)m2.GetFeatureMember("W1");
 
         Assert.Null(wektor.MDeltaZ?.Value);
         Assert.Equal(-3.25, wektor.DeltaY.Value);
         Assert.Contains(m.Bledy, b => b.NrBledu == 509010 && b.BlednyObiekt == m.GetFeatureMember("W1"));
+        Assert.Same(m2.GetFeatureMember("ON1"), ((GMLLib.OS.Osnowy.OS_LiniaNiwelacyjna)m2.GetFeatureMember("L1")).OdcinekLiniNiw1.Single());
     }
+
+    #region Links written back on save, objects built in code
+
+    [Fact]
+    public void SaveModelPodstawowy_KeepsTheDataSetAndItsLinksBothWays()
+    {
+        var m2 = SaveAndLoad(Load(Data("modelpodstawowy.gml")));
+
+        var zbior = (GMLLib.ModelPodstawowy.BT_ZbiorDanychPrzestrzennych)m2.GetFeatureMember("PL.PZGiK.994.BT:ZB1");
+        var dokument = (GMLLib.ModelPodstawowy.BT_Dokument)m2.GetFeatureMember("PL.PZGiK.994.BT:DOK1");
+        Assert.Same(dokument, zbior.Obiekt.Single());
+        Assert.Same(zbior, dokument.Zbior.Single());
+    }
+
+    [Fact]
+    public void SaveOsnowa_WritesTheSpanLinksOfAPointObservationInMigrateMode()
+    {
+        // OG2 lies outside the file, so only the link read from XML names it.
+        var punkt = Load(Data("osnowa.gml")).GetFeatureMember("OP1");
+        var links = punkt.ToXml(new System.Xml.XmlDocument(), true).GetElementsByTagName("os:obsGrawPrzeslo").Cast<System.Xml.XmlElement>();
+
+        Assert.Equal(new[] { "urn:pzgik:id:OG1", "urn:pzgik:id:OG2" }, links.Select(e => e.GetAttribute("href", "http://www.w3.org/1999/xlink")));
+    }
+
+    [Fact]
+    public void ObjectsBuiltInCode_SegmentFromPositionsPrgDatesInOrderAddressWithoutLifeCycle()
+    {
+        var segment = new Segment(new PosList(new System.Collections.Generic.List<Pos> { new Pos(0, 0), new Pos(10, 0) }));
+        Assert.Equal(typeof(LineStringSegment), segment.SegmentGeometryType);
+        Assert.Equal("LineStringSegment", segment.ToXml(new System.Xml.XmlDocument()).LocalName);
+
+        var day = new DateTime(2020, 1, 2);
+        var prg = new GMLLib.PRG.PRG_ObiektOgolny("PRG1", new Identifier("http://iip.gov.pl", "urn:pzgik:id:PL.TEST:PRG1"),
+            new GMLLib.ModelPodstawowy.BT_Identyfikator("PRG1", "PL.TEST", day), new GMLLib.ModelPodstawowy.BT_CyklZyciaInfo(day), day, day.AddDays(1));
+        Assert.Equal(new[] { "cyklZycia", "waznyOd", "waznyDo" },
+            prg.ToXml(new System.Xml.XmlDocument()).FirstChild.ChildNodes.Cast<System.Xml.XmlNode>().Select(n => n.LocalName).Skip(2));
+
+        var adres = new GMLLib.AD_MUiA.AD_Adres("A1", null, null, null, null, null, null);
+        Assert.False(adres.Archiwalny);
+        Assert.Null(adres.StartObiekt);
+        Assert.Null(adres.KoniecObiekt);
+    }
+
+    #endregion
 }

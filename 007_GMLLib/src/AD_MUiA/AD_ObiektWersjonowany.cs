@@ -11,24 +11,24 @@ namespace GMLLib.AD_MUiA
 	{
 		/// <summary>
 		/// Starts as an empty instance so the accessors below work before any cyklZycia is read.
-		/// The constructor can still replace it with null.
+		/// The constructor can still replace it with null, and the getters then give no dates.
 		/// </summary>
 		protected BT_CyklZyciaInfo cyklZycia = new BT_CyklZyciaInfo();
 
 		/// <summary>
 		/// A version counts as archival as soon as its end date is set.
 		/// </summary>
-		public bool Archiwalny => cyklZycia.KoniecWersjiObiektu != null;
+		public bool Archiwalny => cyklZycia?.KoniecWersjiObiektu != null;
 
 		public DateTime? StartObiekt
 		{
-			get => cyklZycia.PoczatekWersjiObiektu;
+			get => cyklZycia?.PoczatekWersjiObiektu;
 			set => cyklZycia.PoczatekWersjiObiektu = value;
 		}
 
 		public DateTime? KoniecObiekt
 		{
-			get => cyklZycia.KoniecWersjiObiektu;
+			get => cyklZycia?.KoniecWersjiObiektu;
 			set => cyklZycia.KoniecWersjiObiektu = value;
 		}
 

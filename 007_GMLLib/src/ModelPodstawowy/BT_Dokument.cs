@@ -325,6 +325,9 @@ namespace GMLLib.ModelPodstawowy
                     case "koniecObiekt":
                         break;
 
+                    case "zbior":
+                        break;
+
                     case "tytul":
                         this.tytul = item.GetStringFromXml(ref nilReason, ref bledy);
                         break;

@@ -151,11 +151,11 @@ namespace GMLLib.ModelPodstawowy
             prefixNodeElement = (XmlElement)prefixNodeElement.RenameNode("bt:BT_ObiektPrzestrzenny", "urn:talbedex:specyfikacje:gmlas:modelPodstawowy:1.0");
             // identifier is optional at this level, and a null one writes no element.
             if (identifier != null) prefixNodeElement.AppendChild(identifier.ToXml(xmlDocument));
-            // Outside migrate mode the dataset objects are appended in full. In migrate mode only
-            // href links from the relations read from XML are written.
+            // Outside migrate mode href links are built from the dataset objects, which are written
+            // as members of their own. In migrate mode they come from the relations read from XML.
             if (!migrateMode)
             {
-                if (zbior != null) { foreach (var item in zbior) { prefixNodeElement.AppendXmlElement("bt:zbior", item); } }
+                if (zbior != null) { foreach (var item in zbior) { prefixNodeElement.AppendXmlElement("bt:zbior", null, "xlink:href", item.Href); } }
             }
             else
             { 

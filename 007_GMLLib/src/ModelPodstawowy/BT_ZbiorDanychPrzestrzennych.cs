@@ -162,14 +162,25 @@ namespace GMLLib.ModelPodstawowy
         /// <param name="xmlDocument">Dokument do którego zapisywany</param>
         public override XmlElement ToXml(XmlDocument xmlDocument, Boolean migrateMode = false)
         {
-            // obiekt is not written.
-            var xmlElement = xmlDocument.CreateElement("bt", "BT_ZbiorDanychPrzestrzennych", "urn:talbedex:specyfikacje:gmlas:modelPodstawowy:1.0");
+            // Written as a gml:featureMember with its gml:id, like every other member.
+            var featureMember = xmlDocument.CreateElement("gml", "featureMember", "http://www.opengis.net/gml/3.2");
+            var xmlElement = featureMember.AppendXmlElement("bt:BT_ZbiorDanychPrzestrzennych", null, "gml:id", GmlId);
             // Throws when identifier is null, so CheckConstraints error 10141 must be resolved
             // before writing.
             xmlElement.AppendChild(this.identifier.ToXml(xmlDocument));
             xmlElement.AppendXmlElement("bt:idIIP", idIIP);
             xmlElement.AppendXmlElement("bt:metadane", metadane, null, null, null, null, metadane_nilReason);
-            return xmlElement;
+            // Outside migrate mode the links come from the resolved objects. In migrate mode they
+            // come from the relations read from XML.
+            if (!migrateMode)
+            {
+                foreach (var item in obiekt) xmlElement.AppendXmlElement("bt:obiekt", null, "xlink:href", item.Href);
+            }
+            else
+            {
+                if (obiekt_relation != null) { foreach (var item in obiekt_relation) xmlElement.AppendXmlElement("bt:obiekt", null, "xlink:href", item.Href); }
+            }
+            return featureMember;
         }
         #endregion
     }

@@ -89,13 +89,13 @@ namespace GMLLib.PRG
             XmlElement prnObiektOgolny = (XmlElement)featureMember.GetElementsByTagName("prg:PRG_ReferencyjnyObiektPrzestrzenny")[0];
             prnObiektOgolny = (XmlElement)prnObiektOgolny.RenameNode("prg:PRG_ObiektOgolny", "urn:talbedex:specyfikacje:gmlas:panstwowyRejestrGranic:1.0");
             #region BT_CyklZycia (stereotyp)
-            // Child elements are written in call order: cyklZycia, then waznyDo with its nil
-            // reason, then waznyOd.
+            // Child elements are written in call order: cyklZycia, then waznyOd, then waznyDo with
+            // its nil reason.
             prnObiektOgolny.AppendXmlElement("bt:cyklZycia", cyklZycia);
             #endregion
             #region OgolnaZawartoscPrzestrzenna (stereotyp)
-            prnObiektOgolny.AppendXmlElement("egb:waznyDo", waznyDo.Krotka(), waznyDo_nilReason);
             prnObiektOgolny.AppendXmlElement("egb:waznyOd", waznyOd.Krotka());
+            prnObiektOgolny.AppendXmlElement("egb:waznyDo", waznyDo.Krotka(), waznyDo_nilReason);
             #endregion
             return featureMember;
         }

@@ -5,6 +5,7 @@
       <gml:identifier codeSpace="http://iip.gov.pl">urn:pzgik:id:PL.PZGiK.994.BT:DOK1</gml:identifier>
       <bt:idIIP><bt:BT_Identyfikator><bt:lokalnyId>DOK1</bt:lokalnyId><bt:przestrzenNazw>PL.PZGiK.994.BT</bt:przestrzenNazw><bt:wersjaId>2020-01-02T03:04:05</bt:wersjaId></bt:BT_Identyfikator></bt:idIIP>
       <bt:startObiekt>2020-01-02T03:04:05</bt:startObiekt>
+      <bt:zbior xlink:href="urn:pzgik:id:PL.PZGiK.994.BT:ZB1"/>
       <bt:tytul>Operat</bt:tytul>
     </bt:BT_Dokument>
   </gml:featureMember>
@@ -13,6 +14,7 @@
       <gml:identifier codeSpace="http://iip.gov.pl">urn:pzgik:id:PL.PZGiK.994.BT:ZB1</gml:identifier>
       <bt:idIIP><bt:BT_Identyfikator><bt:lokalnyId>ZB1</bt:lokalnyId><bt:przestrzenNazw>PL.PZGiK.994.BT</bt:przestrzenNazw><bt:wersjaId>2020-01-02T03:04:05</bt:wersjaId></bt:BT_Identyfikator></bt:idIIP>
       <bt:metadane nilReason="missing"/>
+      <bt:obiekt xlink:href="urn:pzgik:id:PL.PZGiK.994.BT:DOK1"/>
     </bt:BT_ZbiorDanychPrzestrzennych>
   </gml:featureMember>
 </gml:FeatureCollection>

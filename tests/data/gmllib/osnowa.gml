@@ -23,6 +23,7 @@
       <os:numPocz>1001</os:numPocz>
       <os:numKoniec>1002</os:numKoniec>
       <os:klasaOsn>2</os:klasaOsn>
+      <os:odcinekLiniiNiw1 xlink:href="urn:pzgik:id:ON1"/>
     </os:OS_LiniaNiwelacyjna>
   </gml:featureMember>
   <gml:featureMember>
@@ -43,5 +44,15 @@
       <os:mDiffG>0.01</os:mDiffG>
       <os:momentObserwacji>2020-01-02T03:04:05</os:momentObserwacji>
     </os:OS_ObserwacjaGrawimetrycznaPrzeslo>
+  </gml:featureMember>
+  <gml:featureMember>
+    <os:OS_ObserwacjaGrawimetrycznaPunkt gml:id="OP1">
+      <os:wskazujeStanowisko xlink:href="urn:pzgik:id:PL.PZGiK.994.BDSOG:PW1"/>
+      <os:wartoscPrzyspieszenia>981000.5</os:wartoscPrzyspieszenia>
+      <os:mG>0.01</os:mG>
+      <os:momentObserwacji>2020-01-02T03:04:05</os:momentObserwacji>
+      <os:obsGrawPrzeslo xlink:href="urn:pzgik:id:OG1"/>
+      <os:obsGrawPrzeslo xlink:href="urn:pzgik:id:OG2"/>
+    </os:OS_ObserwacjaGrawimetrycznaPunkt>
   </gml:featureMember>
 </gml:FeatureCollection>

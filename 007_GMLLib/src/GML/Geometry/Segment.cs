@@ -92,10 +92,8 @@ namespace GMLLib.GML.Geometry
 
         public Segment(PosList posList)
         {
-            if (lineStringSegment != null)
-                lineStringSegment.PosList = posList;
-            else if (arcString != null)
-                arcString.PosList = posList;
+            // A bare position list gives a line segment, as a LineString does below.
+            this.lineStringSegment = new LineStringSegment(posList);
         }
 
         public Segment(LineStringSegment lineStringSegment)

@@ -162,11 +162,17 @@ namespace GMLLib.OS.Obserwacje
                     o.AppendXmlElement("os:momentObserwacji", mob);
             else
                 o.AppendXmlElement("os:momentObserwacji");
-            // There is no migrate mode branch and no empty placeholder. A point read from XML has
-            // an empty obsGrawPrzeslo, so no span references are written for it.
-            if (obsGrawPrzeslo != null && obsGrawPrzeslo.Count != 0 && obsGrawPrzeslo.Any(x => x != null))
-                foreach (OS_ObserwacjaGrawimetrycznaPrzeslo gp in obsGrawPrzeslo.Where(x => x != null))
-                    o.AppendXmlElement("os:obsGrawPrzeslo", null, "xlink:href", gp.Href);
+            // There is no empty placeholder. As in the span, the references come from the linked
+            // span objects, and in migrate mode from the relations read from XML.
+            if (!migrateMode)
+            {
+                if (obsGrawPrzeslo != null && obsGrawPrzeslo.Count != 0 && obsGrawPrzeslo.Any(x => x != null))
+                    foreach (OS_ObserwacjaGrawimetrycznaPrzeslo gp in obsGrawPrzeslo.Where(x => x != null))
+                        o.AppendXmlElement("os:obsGrawPrzeslo", null, "xlink:href", gp.Href);
+            }
+            else if (obsGrawPrzeslo_relation != null && obsGrawPrzeslo_relation.Count != 0 && obsGrawPrzeslo_relation.Any(x => x != null))
+                foreach (var relP in obsGrawPrzeslo_relation.Where(x => x != null))
+                    o.AppendXmlElement("os:obsGrawPrzeslo", null, "xlink:href", relP.Href);
             return element;
         }
     }

@@ -284,9 +284,11 @@ namespace GMLLib.OS.Osnowy
                     case "wyrPopr":
                         this.WyrPopr = element.GetDoubleFromXml(ref nilReason, ref bledy);
                         break;
-                    // A segment relation element and any unhandled element are both reported as
-                    // error 501000 and not stored.
-                    case "odcinekLiniNiw1_relation":
+                    // Segment links are read under the element name ToXml writes.
+                    case "odcinekLiniiNiw1":
+                        this.odcinekLiniNiw1_relation.Add(new Relation(element, ref bledy));
+                        break;
+                    // Any unhandled element is reported as error 501000 and not stored.
                     default:
                         if (element.Name != "gmlId")
                             bledy.Add(new Blad(KatalogBledow.BladKatalogowy(501000), this, "OS_LiniaNiwelacyjna", element.Name));

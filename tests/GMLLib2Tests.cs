@@ -65,6 +65,9 @@ public class GMLLib2Tests
         var transaction = new RCN_Transakcja(Feature("rcn.gml", "PL.PZGiK.1.RCN_T2"));
         XmlElement member = transaction.ToXmlElement(new XmlDocument());
         Assert.Equal(GML.FeatureMember, member.LocalName);
+        // The identifier is written in its own element, named as the schema names it.
+        XmlElement identifier = (XmlElement)member.GetElementsByTagName("rcn:idIIP")[0].FirstChild;
+        Assert.Equal("rcn:RCN_IdentyfikatorIIP", identifier.Name);
         var again = (RCN_Transakcja)Manager.Create((XmlElement)member.FirstChild);
         Assert.Equal("PL.PZGiK.1.RCN_T2", again.Id);
         Assert.Equal("T/16/2021", again.OznaczenieTransakcji);
@@ -152,6 +155,36 @@ public class GMLLib2Tests
             var road = new GMLLib2.BDOT500.OT_Komunikacja(new GMLLib2.BDOT500.OT_IdentyfikatorIIP("K1", "PL.PZGiK.1.BDOT500"), null, null, null, line, kind);
             Assert.DoesNotContain(road.GetEntries(), e => e.KodBledu == 526);
         }
+    }
+
+    [Fact]
+    public void Water_GroyneOrDykeWithTheGeometryItsOwnRuleAllows_IsNotReportedAsNotASurface()
+    {
+        var point = new Temporal.Point(5, 5);
+        var surface = new Temporal.MultiSurface(new System.Collections.Generic.List<Temporal.SurfaceMember>(), null, null, null);
+        GMLLib2.BDOT500.OT_Wody Water(App.Geometry.Geometry2 geometry, GMLLib2.BDOT500.OT_RodzajWody kind) =>
+            new GMLLib2.BDOT500.OT_Wody(new GMLLib2.BDOT500.OT_IdentyfikatorIIP("W1", "PL.PZGiK.1.BDOT500"), null, null, null, geometry, kind);
+        Assert.DoesNotContain(Water(point, GMLLib2.BDOT500.OT_RodzajWody.Groyne).GetEntries(), e => e.KodBledu >= 550 && e.KodBledu <= 553);
+        Assert.DoesNotContain(Water(surface, GMLLib2.BDOT500.OT_RodzajWody.Dyke).GetEntries(), e => e.KodBledu >= 550 && e.KodBledu <= 553);
+        Assert.Contains(Water(point, GMLLib2.BDOT500.OT_RodzajWody.Dyke).GetEntries(), e => e.KodBledu == 552);
+        Assert.Contains(Water(point, GMLLib2.BDOT500.OT_RodzajWody.FlowingWater).GetEntries(), e => e.KodBledu == 550);
+    }
+
+    [Fact]
+    public void Ids_ShorterThanTheVersionSuffix_AreKeptWhole()
+    {
+        Assert.Equal("PL.PZGiK.1.EGiB_D1", "PL.PZGiK.1.EGiB_D1_2021-03-01T10-00-00".StripTimeMarker());
+        Assert.Equal("2021-03-01T10-00-00", "2021-03-01T10-00-00".StripTimeMarker());
+        Assert.Equal("2021-03-01T10-00-00", new XLink("#2021-03-01T10-00-00").TargetId(true));
+    }
+
+    [Fact]
+    public void SegmentChoice_FromAPositionList_KeepsItsPositions()
+    {
+        var positions = new PositionList(new System.Collections.Generic.List<Position> { new Position(0, 0), new Position(10, 0) });
+        var segment = new SegmentChoice(positions);
+        Assert.Same(positions, segment.PosList);
+        Assert.Equal(typeof(Temporal.Curve), segment.SegmentGeometryType);
     }
 
     [Fact]

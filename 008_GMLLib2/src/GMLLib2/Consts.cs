@@ -45,6 +45,7 @@ namespace GMLLib2
         public const string rcn = "rcn";
         public const string RCN_Transakcja = "RCN_Transakcja";
         public const string RCN_Dokument = "RCN_Dokument";
+        public const string RCN_IdentyfikatorIIP = "RCN_IdentyfikatorIIP";
         public const string localId = GMLConsts.localId;
         public const string nameSpace = GMLConsts.nameSpace;
         public const string versionId = GMLConsts.versionId;

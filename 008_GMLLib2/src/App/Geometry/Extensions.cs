@@ -22,10 +22,11 @@ namespace App.Geometry
 		/// <returns><c>true</c> if the marker is present; otherwise, <c>false</c>.</returns>
 		public static bool HasTimeMarker(this string s)
 		{
-			// Both null-conditional reads yield null for a null string, and comparing null with 9
-			// or with 'T' is false, so null returns false. A string of exactly 9 characters
-			// qualifies when its first character is 'T'.
-			return (s?.Length >= 9 && s?[s.Length - 9] == 'T');
+			// Both null-conditional reads yield null for a null string, and comparing null with 20
+			// or with 'T' is false, so null returns false. The marker counts only in a string long
+			// enough to hold the 20-character version suffix that callers strip, so a shorter
+			// string, such as a bare 19-character date and time, has none.
+			return (s?.Length >= 20 && s?[s.Length - 9] == 'T');
 		}
 
 		/// <summary>
@@ -35,9 +36,8 @@ namespace App.Geometry
 		/// <returns>The shortened string if the marker is present; otherwise, the original string.</returns>
 		public static string StripTimeMarker(this string s)
 		{
-			// The marker check only proves Length >= 9, so a marked string shorter than 20
-			// characters makes Substring throw. Example: a 25-character marked string keeps its
-			// first 5 characters. A null string reaches the ternary and returns null unchanged.
+			// The marker check proves Length >= 20. Example: a 25-character marked string keeps
+			// its first 5 characters. A null string reaches the ternary and returns null unchanged.
 			return s.HasTimeMarker() ? s.Substring(0, s.Length - 20) : s;
 		}
 

@@ -107,7 +107,8 @@ namespace App.Geometry {
 		}
 
 		/// <inheritdoc/>
-		public SegmentChoice(PositionList poss) {
+		public SegmentChoice(PositionList poss) : this(new Curve(poss)) {
+			// The list becomes a line string segment, so the first branch below always applies.
 			if (lineStringSegment != null) lineStringSegment.PosList = poss;
 			else if (arc != null) arc.PosList = poss;
 			else if (arcString != null) arcString.PosList = poss;

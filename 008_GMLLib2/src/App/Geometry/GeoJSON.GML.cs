@@ -200,8 +200,10 @@ namespace App.Geometry
             if (compositeCurve.Segments != null && compositeCurve.Segments.Count > 0)
             {
                 string retVal = StringTable.GetCachedText327();
+                // Each segment's positions are followed by the separator, as in FormatGeometries,
+                // and the last one is trimmed below.
                 foreach (SegmentChoice segment in compositeCurve.Segments)
-                    retVal += FormatPositionList(segment.PosList);
+                    retVal = retVal + FormatPositionList(segment.PosList) + StringTable.GetCachedText097();
                 return (retVal.TrimEnd(',')) + StringTable.GetCachedText323();
             }
             else
@@ -213,8 +215,9 @@ namespace App.Geometry
             if (curveMember.Segments != null && curveMember.Segments.Count > 0)
             {
                 string retVal = StringTable.GetCachedText327();
+                // Segments are joined by the separator, as in FormatCompositeCurve.
                 foreach (SegmentChoice segment in curveMember.Segments)
-                    retVal += FormatPositionList(segment.PosList);
+                    retVal = retVal + FormatPositionList(segment.PosList) + StringTable.GetCachedText097();
                 return (retVal.TrimEnd(',')) + StringTable.GetCachedText323();
             }
             else

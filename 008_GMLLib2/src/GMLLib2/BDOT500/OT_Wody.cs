@@ -228,29 +228,25 @@ public class OT_Wody : OT_ObiektBDOT500, IMapFeature
         foreach(var e in base.GetEntries())
             yield return e;
 
-        // The type checks below run independently and do not exclude one another, so one object
-        // can collect more than one error. A null geometry fails every check here, because the is
-        // test is false for null, and GetKey is then passed null. When rodzajObiektu is null, no
-        // geometry rule applies.
+        // Each kind is checked by one rule only: the kinds that accept more than a polygon
+        // surface (groyne, flood embankment, dyke, drainage ditch) have their own rule below. A
+        // null geometry fails every check here, because the is test is false for null, and GetKey
+        // is then passed null. When rodzajObiektu is null, no geometry rule applies.
         if (rodzajObiektu == OT_RodzajWody.FlowingWater
             || rodzajObiektu == OT_RodzajWody.StandingWater
-            || rodzajObiektu == OT_RodzajWody.FloodEmbankment
             || rodzajObiektu == OT_RodzajWody.Weir
             || rodzajObiektu == OT_RodzajWody.Lock
-            || rodzajObiektu == OT_RodzajWody.Dyke
             || rodzajObiektu == OT_RodzajWody.Dam
-            || rodzajObiektu == OT_RodzajWody.Groyne
             || rodzajObiektu == OT_RodzajWody.Pier)
             if(!(geometria is PolygonSurface))
                 yield return new ValidationError(550, this, "geometria", geometria?.GetKey());
 
-        // Groyne is also in the list above, so it is checked against both rules.
+        // Groyne accepts a point, a curve or a polygon surface.
         if (rodzajObiektu == OT_RodzajWody.Groyne)
             if (!(geometria is Point) && !(geometria is CurveGeometry) && !(geometria is PolygonSurface))
                 yield return new ValidationError(551, this, "geometria", geometria?.GetKey());
 
-        // FloodEmbankment and Dyke are also in the first list, so they are checked against both
-        // rules.
+        // FloodEmbankment and Dyke accept a polygon surface or a building surface.
         if (rodzajObiektu == OT_RodzajWody.FloodEmbankment
             || rodzajObiektu == OT_RodzajWody.Dyke)
             if(!(geometria is PolygonSurface) && !(geometria is BuildingSurface))

@@ -528,9 +528,9 @@ namespace GMLLib2.RCN
 
         public XmlElement ToXmlElement(XmlDocument xmldoc)
         {
-            // The element is created in the RCN namespace with the rcn prefix. Its children are
-            // appended below in the order localId, namespace, versionId.
-            XmlElement obiektGML = xmldoc.CreateElement(RCN_GMLConsts.rcn, RCN_GMLConsts.localId, GMLConsts.RCN);
+            // The element is named after the class, in the RCN namespace with the rcn prefix. Its
+            // children are appended below in the order localId, namespace, versionId.
+            XmlElement obiektGML = xmldoc.CreateElement(RCN_GMLConsts.rcn, RCN_GMLConsts.RCN_IdentyfikatorIIP, GMLConsts.RCN);
             obiektGML.AppendGmlElement(RCN_GMLConsts.localId, lokalnyId);
 
             obiektGML.AppendGmlElement(RCN_GMLConsts.nameSpace, przestrzenNazw);

@@ -388,6 +388,16 @@ public class AppReportTests
             Assert.Equal(2, User(() => Handler(options, "buildingNumbersMenuItem_Click")));
 
             Assert.Equal(new[] { Feature(window.Manager, "B2").Id, Feature(window.Manager, "D3").Id }, window.FormWalidacja.Errors.Select(e => e.BlednyObiekt).OrderBy(id => id));
+
+            // A picked orthophoto already in the list is selected, as a new one is.
+            var list = Field<ComboBox>(options, "orthophotoComboBox");
+            string known = Path.Combine(Data, "reports.gml");
+            list.Items.AddRange(new[] { known, "other.png" });
+            list.SelectedIndex = 1;
+            Field<FileDialog>(options, "openFileDialog").InitialDirectory = Data;
+            User(() => Handler(options, "browseOrthophotoButton_Click"), known);
+            Assert.Equal(known, list.SelectedItem);
+            Assert.Equal(2, list.Items.Count);
         });
     }
 }

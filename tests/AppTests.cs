@@ -40,6 +40,11 @@ public class AppTests
         Assert.Equal("Kowalski-Nowak", person.Nazwisko);
         Assert.Equal("80010112345", person.Pesel);
         Assert.Equal("Kowalski-Nowak Jan Adam", person.ToString());
+        // The sort key follows the surname-first setting, as the name does.
+        Assert.Equal("Kowalski-Nowak Jan", person.GetSortName());
+        AppSettings.Default.Raporty_NazwiskoPierwsze = false;
+        try { Assert.Equal("Jan Kowalski-Nowak", person.GetSortName()); }
+        finally { AppSettings.Default.Raporty_NazwiskoPierwsze = true; }
 
         var institution = (InstitutionView)Feature<EGB_Instytucja>(manager, "PL.PZGiK.1.EGiB_I1");
         Assert.Equal("Gmina Testowo", institution.NazwaPelna);
@@ -51,6 +56,8 @@ public class AppTests
         var device = (HeatNetworkDevice)Feature<GES_UrzadzeniaSiecCieplownicza>(manager, "PL.PZGiK.1.GESUT_C1");
         Assert.Equal("Ciepłownia Miejska", device.WLADAJACY);
         Assert.Equal("C-17", device.IdBranzowy);
+        var gas = Assert.IsType<GasNetworkDevice>(DeterminationBase.ToRow(Feature<GES_UrzadzeniaSiecGazowa>(manager, "PL.PZGiK.1.GESUT_G1")));
+        Assert.Equal("G-3", gas.IdBranzowy);
 
         var realEstate = (RealEstateRow)Feature<RCN_Nieruchomosc>(manager, "PL.PZGiK.1.RCN_N1");
         Assert.Equal("lokal mieszkalny", realEstate.Opis);

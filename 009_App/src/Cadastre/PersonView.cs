@@ -292,12 +292,12 @@ namespace Cadastre
         /// </summary>
         public string GetSortName()
         {
-            // With the surname-first setting on, this key puts the first name before the surname.
-            // With the setting off, the surname comes first.
+            // With the surname-first setting on, the surname comes first, as in ToString. With the
+            // setting off, the first name comes before the surname.
             if (AppSettings.Default.Raporty_NazwiskoPierwsze)
-                return Helpers.JoinNonEmpty(Language.Properties.Resource.SepartorImion, new string[] { PierwszeImie, Nazwisko });
-            else
                 return Helpers.JoinNonEmpty(Language.Properties.Resource.SepartorImion, new string[] { Nazwisko, PierwszeImie });
+            else
+                return Helpers.JoinNonEmpty(Language.Properties.Resource.SepartorImion, new string[] { PierwszeImie, Nazwisko });
         }
     }
 }

@@ -49,20 +49,19 @@ namespace Gesut
     }
 
     /// <summary>
-    /// Row for a gas network device. It wraps GES_UrzadzenieNiezidentyfikowane, so a gas-specific
-    /// type is not required.
+    /// Row for a gas network device, with the same shape as the power and heat devices.
     /// </summary>
     [DisplayName("Urządzenia sieci gazowej")]
     [Category("Geodezyjna ewidencja sieci uzbrojenia terenu")]
     public class GasNetworkDevice : GesutObject
     {
-        public GES_UrzadzenieNiezidentyfikowane gasDevice;
+        public GES_UrzadzeniaSiecGazowa gasDevice;
         [Browsable(false)]
         public override GMLLib2.GML.FeatureMember FeatureMember => gasDevice;
 
-        public static explicit operator GasNetworkDevice(GES_UrzadzenieNiezidentyfikowane z) => z != null ? new GasNetworkDevice(z) : null;
+        public static explicit operator GasNetworkDevice(GES_UrzadzeniaSiecGazowa z) => z != null ? new GasNetworkDevice(z) : null;
 
-        public GasNetworkDevice(GES_UrzadzenieNiezidentyfikowane z)
+        public GasNetworkDevice(GES_UrzadzeniaSiecGazowa z)
         {
             this.gasDevice = z;
         }

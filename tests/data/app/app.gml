@@ -66,6 +66,11 @@
     </ges:GES_UrzadzeniaSiecCieplownicza>
   </gml:featureMember>
   <gml:featureMember>
+    <ges:GES_UrzadzeniaSiecGazowa gml:id="PL.PZGiK.1.GESUT_G1_2021-03-01T10-00-00">
+      <ges:idBranzowy>G-3</ges:idBranzowy>
+    </ges:GES_UrzadzeniaSiecGazowa>
+  </gml:featureMember>
+  <gml:featureMember>
     <ges:GES_PrzewodElektroenergetyczny gml:id="PL.PZGiK.1.GESUT_E1_2021-03-01T10-00-00"/>
   </gml:featureMember>
   <gml:featureMember>

@@ -51,13 +51,12 @@ namespace App.DataBrowser
 			if (openFileDialog.ShowDialog() == DialogResult.OK)
 				{
 				string ad = openFileDialog.FileName;
-				// A path already in the list is neither added again nor selected, so choosing a
-				// known file leaves the current selection as it is.
+				// A path already in the list is not added again, but it is selected like a new one.
 				if (orthophotoComboBox.Items.Contains(ad) == false)
 					{
 					orthophotoComboBox.Items.Add(ad);
-					orthophotoComboBox.SelectedItem = ad;
 					}
+				orthophotoComboBox.SelectedItem = ad;
 				}
 			}
 		private void parcelNumbersMenuItem_Click(object aa, EventArgs ab)

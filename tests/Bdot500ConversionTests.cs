@@ -58,6 +58,11 @@ public class Bdot500ConversionTests
         Assert.Equal(Math.PI / 6, presentation.KatObrotu.Value, 9);
         Assert.Equal(Math.PI / 2, presentation.Etykieta.Single().KatObrotu.Value, 9);
         Assert.Equal("PL.PZGiK.994.BDOT500_" + Local(1) + "_", presentation.ObiektPrzedstawiany.XLink.Href);
+
+        // K3 presents no object, so it gets no presentation and naming the presentations passes it
+        // over. Only the cartographic objects go in: 008 cannot stamp object versions without its
+        // string table, and K1, presenting an object not converted, is then dropped.
+        Assert.Empty(Bdot500Converter.ConvertFeatureCollectionWithText(Load("bdot500.gml").GetFeatures<GMLLib.ModelPodstawowy.KR_ObiektKarto>()));
     }
 
     [Fact]
@@ -78,6 +83,13 @@ public class Bdot500ConversionTests
         Assert.Equal(GES_KsztaltUrzadz.Round, hydrant.KsztaltUrzadzenia);
         var presentation = (GMLLib2.GESUT.PrezentacjaGraficzna)result["K2"];
         Assert.Equal("PL.PZGiK.994.GESUT_" + Local(12) + "_", presentation.ObiektPrzedstawiany.XLink.Href);
+        // A pole transformer station gives the station and, under an id of its own, its pole.
+        Assert.Equal(GES_RodzajUrzadzElektr.TransformerStation, ByLocalId<GES_UrzadzeniaSiecElektroenergetyczna>(result, 13).RodzajUrzadzenia);
+        Assert.Equal(GES_RodzajInneUrzadzTow.OverheadLinePole, result.Values.OfType<GES_InneUrzadzeniaTowarzyszace>().Single().RodzajUrzadzenia);
+
+        // The same for K3 here (see the BDOT500 test), whose two labels and reference without
+        // an IIP id also pass the label merge.
+        Assert.Empty(GesutMapper.ConvertAndFinalizeFeatures(Load("gesut.gml").GetFeatures<GMLLib.ModelPodstawowy.KR_ObiektKarto>()));
     }
 
     [Fact]

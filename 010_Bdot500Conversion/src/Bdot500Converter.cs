@@ -497,10 +497,13 @@ namespace Bdot500Conversion
             foreach (var feature in source.Values.OfType<KR_ObiektKarto>())
             {
                 // wyszukujemy utworzony obiekt(feature) PrezentacjaGraficzna w wyniku na podstawie Id obiektu wejściowego
-                var konwersja = (GMLLib2.BDOT500.PrezentacjaGraficzna)result[feature.GmlId];
+                // An object the first pass did not add (no link, or a link without the marker)
+                // has no presentation and is skipped.
+                var konwersja = result[feature.GmlId] as GMLLib2.BDOT500.PrezentacjaGraficzna;
 
                 // Dodajemy nazwę obiektu
-                konwersja.Name = feature.Etykieta.FirstOrDefault()?.Tekst;
+                if (konwersja != null)
+                    konwersja.Name = feature.Etykieta.FirstOrDefault()?.Tekst;
             }
 
             // Orphaned ids are collected first and removed in a separate pass, because removing

@@ -517,7 +517,9 @@ namespace Bdot500Conversion
                 if (obiekt.Etykieta.Count == 2)
                 {
                     var referenced = new List<ATTGML.FeatureMember>();
-                    foreach (MP.BT_ReferencjaDoObiektu reference in obiekt.ObiektPrzedstawiany)
+                    // A reference without an IIP id names no key, as it gives no reference in
+                    // ConvertObjectReference, and is passed over.
+                    foreach (MP.BT_ReferencjaDoObiektu reference in obiekt.ObiektPrzedstawiany.Where(_ => _.IdIIP != null))
                     {
                         string key = reference.IdIIP.ToGmlid().Replace(LazyString3(), LazyString4());
                         key = key.Substring(0, key.Length - 20);
@@ -541,11 +543,11 @@ namespace Bdot500Conversion
             result = ConvertNetworkFeatures(e);
             foreach (MP.KR_ObiektKarto obiekt in e.Values.OfType<MP.KR_ObiektKarto>())
             {
-                // The cast assumes every cartographic object in the input produced a presentation
-                // under the same GmlId. Name is reset here from the first label, even when that
-                // label's text is empty.
-                PrezentacjaGraficzna pg = (PrezentacjaGraficzna)result[obiekt.GmlId];
-                pg.Name = obiekt.Etykieta.FirstOrDefault()?.Tekst;
+                // A cartographic object whose presentation was not added (no link, or a link
+                // without the marker) has none under its GmlId and is skipped. Name is reset here
+                // from the first label, even when that label's text is empty.
+                PrezentacjaGraficzna pg = result[obiekt.GmlId] as PrezentacjaGraficzna;
+                if (pg != null) pg.Name = obiekt.Etykieta.FirstOrDefault()?.Tekst;
             }
             toRemove = new List<string>();
             // Ids are collected first and removed afterwards, because removing features while
@@ -1119,11 +1121,13 @@ namespace Bdot500Conversion
         private static GES_InneUrzadzeniaTowarzyszace GESGML_InneUrzadzeniaTowarzyszace(GESGML.GES_UrzadzenieTechniczneZwiazaneZSiecia e)
         {
             DeviceRecord f;
-            // Returns null for non-power networks and for transformer stations. Anything else
-            // becomes an accompanying device of the pole kind.
-            if (e.RodzajSieci != GESGML.GES_RodzSieci.elektroenergetyczny || e.RodzajUrzadzenia == GESGML.GES_Urzadz.slupowaStacjaTransformatorowa) return null;
+            // Returns null for anything but a pole transformer station of a power network. That
+            // station becomes an accompanying device of the pole kind as well, beside the station
+            // itself; the pole gets its own local id, since under the station's id it would
+            // replace the station in the data set.
+            if (e.RodzajSieci != GESGML.GES_RodzSieci.elektroenergetyczny || e.RodzajUrzadzenia != GESGML.GES_Urzadz.slupowaStacjaTransformatorowa) return null;
             f = CreateDeviceRecord(e);
-            return new GES_InneUrzadzeniaTowarzyszace((GES_IdentyfikatorIIP)f.IdIIP, f.StartObiekt, f.StartWersjaObiekt, f.Zrodlo, f.Status,
+            return new GES_InneUrzadzeniaTowarzyszace(new GES_IdentyfikatorIIP(Guid.NewGuid().ToString(), e.IdIIP.PrzestrzenNazw, e.IdIIP.WersjaId), f.StartObiekt, f.StartWersjaObiekt, f.Zrodlo, f.Status,
                 GeometryConverter.ToGeometry(e.Geometria), GES_RodzajInneUrzadzTow.OverheadLinePole, f.KoniecWersjaObiekt, f.KoniecObiekt,
                 f.DataPrzyjeciaDoZasobu, f.NumerOperatu, f.Eksploatacja, f.Wladajacy, f.IdBranzowy, f.InformacjaDodatkowa, f.RzednaObiektu, null, null);
         }

@@ -566,7 +566,7 @@ namespace Cadastre {
                     }
                 } else if (IsCurveOrPoint(sportAndRecreation.Geometria)) {
                     if (IsRequested(22097)) {
-                        geometryEnumerator15 = Exporter.PrimaryCheckGeometries<OT_Komunikacja>((CadastralObject)sportAndRecreation).GetEnumerator();
+                        geometryEnumerator15 = Exporter.PrimaryCheckGeometries<OT_SportIRekreacja>((CadastralObject)sportAndRecreation).GetEnumerator();
                         state = -18;
                     } else {
                         StartSportAndRecreationSecond();
@@ -578,7 +578,7 @@ namespace Cadastre {
 
             private void StartSportAndRecreationSecond() {
                 if (IsRequested(22099)) {
-                    geometryEnumerator16 = Exporter.SecondaryCheckGeometries<OT_Komunikacja>((CadastralObject)sportAndRecreation).GetEnumerator();
+                    geometryEnumerator16 = Exporter.SecondaryCheckGeometries<OT_SportIRekreacja>((CadastralObject)sportAndRecreation).GetEnumerator();
                     state = -19;
                 } else {
                     FinishObject();
@@ -587,7 +587,7 @@ namespace Cadastre {
 
             private void StartEmbankment() {
                 if (IsRequested(22106)) {
-                    geometryEnumerator17 = Exporter.PrimaryCheckGeometries<OT_SportIRekreacja>((CadastralObject)embankment).GetEnumerator();
+                    geometryEnumerator17 = Exporter.PrimaryCheckGeometries<OT_Skarpa>((CadastralObject)embankment).GetEnumerator();
                     state = -20;
                 } else {
                     FinishObject();

@@ -12,4 +12,7 @@
   <gml:featureMember>
     <bt:KR_ObiektKarto gml:id="K1"><bt:etykieta><bt:KR_Etykieta><bt:geometriaKarto><gml:Point gml:id="G4" srsName="EPSG:2180" srsDimension="2"><gml:pos>500004 600004</gml:pos></gml:Point></bt:geometriaKarto><bt:justyfikacja>5</bt:justyfikacja><bt:katObrotu>90</bt:katObrotu><bt:tekst>ul. Testowa</bt:tekst></bt:KR_Etykieta></bt:etykieta><bt:geometriaKarto><gml:Point gml:id="G5" srsName="EPSG:2180" srsDimension="2"><gml:pos>500005 600005</gml:pos></gml:Point></bt:geometriaKarto><bt:katObrotu>30</bt:katObrotu><bt:kodKarto>KOD1</bt:kodKarto><bt:obiektPrzedstawiany><bt:BT_ReferencjaDoObiektu><bt:idIIP><bt:BT_Identyfikator><bt:lokalnyId>00000000-0000-0000-0000-000000000001</bt:lokalnyId><bt:przestrzenNazw>PL.PZGiK.994.BDOT500</bt:przestrzenNazw></bt:BT_Identyfikator></bt:idIIP></bt:BT_ReferencjaDoObiektu></bt:obiektPrzedstawiany></bt:KR_ObiektKarto>
   </gml:featureMember>
+  <gml:featureMember>
+    <bt:KR_ObiektKarto gml:id="K3"><bt:etykieta><bt:KR_Etykieta><bt:geometriaKarto><gml:Point gml:id="G6" srsName="EPSG:2180" srsDimension="2"><gml:pos>500006 600006</gml:pos></gml:Point></bt:geometriaKarto><bt:tekst>bez obiektu</bt:tekst></bt:KR_Etykieta></bt:etykieta><bt:kodKarto>KOD1</bt:kodKarto></bt:KR_ObiektKarto>
+  </gml:featureMember>
 </gml:FeatureCollection>

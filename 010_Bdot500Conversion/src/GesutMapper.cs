@@ -1121,11 +1121,11 @@ namespace Bdot500Conversion
         private static GES_InneUrzadzeniaTowarzyszace GESGML_InneUrzadzeniaTowarzyszace(GESGML.GES_UrzadzenieTechniczneZwiazaneZSiecia e)
         {
             DeviceRecord f;
-            // Returns null for anything but a pole transformer station of a power network. That
-            // station becomes an accompanying device of the pole kind as well, beside the station
-            // itself; the pole gets its own local id, since under the station's id it would
-            // replace the station in the data set.
-            if (e.RodzajSieci != GESGML.GES_RodzSieci.elektroenergetyczny || e.RodzajUrzadzenia != GESGML.GES_Urzadz.slupowaStacjaTransformatorowa) return null;
+            // Returns null for non-power networks and for (ground) transformer stations. Anything
+            // else, such as the pole transformer station the loop hands in, becomes an accompanying
+            // device of the pole kind beside the device itself, under a local id of its own, since
+            // under the device's id it would replace the device in the data set.
+            if (e.RodzajSieci != GESGML.GES_RodzSieci.elektroenergetyczny || e.RodzajUrzadzenia == GESGML.GES_Urzadz.stacjaTransformatorowa) return null;
             f = CreateDeviceRecord(e);
             return new GES_InneUrzadzeniaTowarzyszace(new GES_IdentyfikatorIIP(Guid.NewGuid().ToString(), e.IdIIP.PrzestrzenNazw, e.IdIIP.WersjaId), f.StartObiekt, f.StartWersjaObiekt, f.Zrodlo, f.Status,
                 GeometryConverter.ToGeometry(e.Geometria), GES_RodzajInneUrzadzTow.OverheadLinePole, f.KoniecWersjaObiekt, f.KoniecObiekt,

@@ -107,11 +107,9 @@ namespace App.Geometry {
 		}
 
 		/// <inheritdoc/>
-		public SegmentChoice(PositionList poss) : this(new Curve(poss)) {
-			// The list becomes a line string segment, so the first branch below always applies.
-			if (lineStringSegment != null) lineStringSegment.PosList = poss;
-			else if (arc != null) arc.PosList = poss;
-			else if (arcString != null) arcString.PosList = poss;
+		public SegmentChoice(PositionList poss) {
+			// A bare position list gives a line string segment; the other kinds are set by their own constructors.
+			lineStringSegment = new Curve(poss);
 		}
 		/// <inheritdoc/>
 		public SegmentChoice(Curve lse) => lineStringSegment = lse;

@@ -35,7 +35,7 @@ public class Bdot500ConversionTests
     {
         FeatureCollection result = Bdot500Converter.ConvertFeatureCollection(Load("bdot500.gml"));
 
-        Assert.Equal(4, result.Count);
+        Assert.Equal(5, result.Count);
         var road = ByLocalId<OT_Komunikacja>(result, 1);
         Assert.Equal("PL.PZGiK.994.BDOT500", road.IdIIP.PrzestrzenNazw);
         Assert.Equal(OT_RodzajKomunikacja.Carriageway, road.RodzajObiektu);
@@ -51,6 +51,8 @@ public class Bdot500ConversionTests
         var point = ByLocalId<OT_Rzedna>(result, 3);
         Assert.Equal(OT_RodzajRzednej.ArtificialLevel, point.RodzajRzednej);
         Assert.Equal(101.25, point.Rzedna.Value);
+        // A viaduct ("inna") not flagged as a structure becomes a communication object.
+        Assert.Equal(OT_RodzajKomunikacja.OtherTransportObject, ByLocalId<OT_Komunikacja>(result, 5).RodzajObiektu);
 
         var presentation = (GMLLib2.BDOT500.PrezentacjaGraficzna)result["K1"];
         Assert.Equal("ul. Testowa", presentation.Name);

@@ -58,6 +58,23 @@ public class Cadastre012Tests
     }
 
     [Fact]
+    public void CompareFeatures_ReportsChangedLandUseClassesAndNetworkLabels()
+    {
+        EGB_DzialkaEwidencyjna Plot(EGB_OZK ozk)
+        {
+            var plot = new EGB_DzialkaEwidencyjna(Iip("D1"), null, null, "141201_1.0001.1", null, null, null, null, null, null, null);
+            plot.Klasouzytek.Add(new EGB_Klasouzytek(EGB_OFU.ArableLand, new PrecisionValue(0.012, UOM.Hectare, null), EGB_OZU.ArableLand, ozk));
+            return plot;
+        }
+        GMLLib2.GESUT.PrezentacjaGraficzna Presentation(double x) =>
+            new GMLLib2.GESUT.PrezentacjaGraficzna("P1", etykiety: new System.Collections.Generic.List<GMLLib2.GESUT.Etykieta> { new GMLLib2.GESUT.Etykieta(new Temporal.Point(x, 20)) });
+
+        Assert.Single(RelationQueries.CompareFeatures(Plot(EGB_OZK.ClassIIIa), Plot(EGB_OZK.ClassIV)));
+        Assert.Empty(RelationQueries.CompareFeatures(Plot(EGB_OZK.ClassIIIa), Plot(EGB_OZK.ClassIIIa)));
+        Assert.Single(RelationQueries.CompareFeatures(Presentation(10), Presentation(11)));
+    }
+
+    [Fact]
     public void SaveChangeReport_WritesTheChangeSetAsGmlThatLoadsBack()
     {
         string path = Path.Combine(Path.GetTempPath(), "cadastre012-report-" + Guid.NewGuid().ToString("N") + ".gml");

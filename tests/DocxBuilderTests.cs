@@ -114,4 +114,18 @@ public class DocxBuilderTests
         Assert.Empty(paragraph.Descendants<W.SimpleField>());
         Assert.Equal("Kowalski, Kowalski", paragraph.InnerText);
     }
+
+    [Fact]
+    public void WordFieldUpdater_FillsAComplexFieldWhoseCodeWordSplitOverRuns()
+    {
+        W.Run Char(W.FieldCharValues type) => new W.Run(new W.FieldChar { FieldCharType = type });
+        var paragraph = new W.Paragraph(
+            Char(W.FieldCharValues.Begin), new W.Run(new W.FieldCode(" MERGEFIELD ")), new W.Run(new W.FieldCode("Nazwisko ")),
+            Char(W.FieldCharValues.Separate), new W.Run(new W.Text("«Nazwisko»")), Char(W.FieldCharValues.End),
+            new W.Run(new W.Text(", koniec") { Space = DocumentFormat.OpenXml.SpaceProcessingModeValues.Preserve }));
+        paragraph.UpdateElementFields(null, "Kowalski");
+
+        Assert.Empty(paragraph.Descendants<W.FieldChar>());
+        Assert.Equal("Kowalski, koniec", paragraph.InnerText);
+    }
 }

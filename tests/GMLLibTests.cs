@@ -100,6 +100,11 @@ public class GMLLibTests
         // The unreferenced land register unit fails the relation counts of CheckRelations.
         Assert.Contains(m.FeatureCollection.Bledy, b => b.NrBledu == 11024 && b.BledneWartosci == "0");
         Assert.Contains(m.Bledy, b => b.NrBledu == 11029);
+
+        // A second check rebuilds the same list: no error is repeated.
+        var count = m.Bledy.Count;
+        m.CheckForErrors();
+        Assert.Equal(count, m.Bledy.Count);
     }
 
     [Fact]
@@ -364,6 +369,7 @@ public class GMLLibTests
         var wektor = (GMLLib.OS.Osnowy.OS_WektorGNSS)m2.GetFeatureMember("W1");
 
         Assert.Null(wektor.MDeltaZ?.Value);
+        Assert.Equal(GMLLib.OS.OS_RodzajPunktu.punktWezlowy, ((GMLLib.OS.Osnowy.OS_PunktOsnowyWysokosciowej)m2.GetFeatureMember("PL.PZGiK.994.BDSOG:PW1")).RodzajPkt);
         Assert.Equal(-3.25, wektor.DeltaY.Value);
         Assert.Contains(m.Bledy, b => b.NrBledu == 509010 && b.BlednyObiekt == m.GetFeatureMember("W1"));
         Assert.Same(m2.GetFeatureMember("ON1"), ((GMLLib.OS.Osnowy.OS_LiniaNiwelacyjna)m2.GetFeatureMember("L1")).OdcinekLiniNiw1.Single());
@@ -380,6 +386,8 @@ public class GMLLibTests
         var dokument = (GMLLib.ModelPodstawowy.BT_Dokument)m2.GetFeatureMember("PL.PZGiK.994.BT:DOK1");
         Assert.Same(dokument, zbior.Obiekt.Single());
         Assert.Same(zbior, dokument.Zbior.Single());
+        var karto = (GMLLib.ModelPodstawowy.KR_ObiektKarto)m2.GetFeatureMember("K1");
+        Assert.Same(dokument, karto.ObiektPrzedstawiany.Single().Obiekt.Single());
     }
 
     [Fact]

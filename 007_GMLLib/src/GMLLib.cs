@@ -595,6 +595,20 @@ namespace GMLLib
                 System.Xml.XmlElement xmlElementIdentyfikator = xmlDocument.CreateElement("bt", "BT_ReferencjaDoObiektu", "urn:talbedex:specyfikacje:gmlas:modelPodstawowy:1.0");
 
                 xmlElementIdentyfikator.AppendXmlElement("bt:idIIP", this.idIIP);
+                // Outside migrate mode the links come from the resolved objects. In migrate mode they
+                // come from the relations read from XML.
+                if (!migrateMode)
+                {
+                    if (obiekt != null) { foreach (var item in obiekt) xmlElementIdentyfikator.AppendXmlElement("bt:obiekt", null, "xlink:href", item.Href); }
+                }
+                else
+                {
+                    if (obiekt_relation != null) { foreach (var item in obiekt_relation) xmlElementIdentyfikator.AppendXmlElement("bt:obiekt", null, "xlink:href", item.Href); }
+                }
+                // A cartographic object is written as a member, so only its inner element is nested.
+                if (obiektKarto != null) { foreach (var item in obiektKarto) xmlElementIdentyfikator.AppendXmlElement("bt:obiektKarto").AppendChild(item.ToXml(xmlDocument, migrateMode).FirstChild); }
+                if (pktWysKarto != null) xmlElementIdentyfikator.AppendXmlElement("bt:pktWysKarto", pktWysKarto);
+                if (liniaWysKarto != null) { foreach (var item in liniaWysKarto) xmlElementIdentyfikator.AppendXmlElement("bt:liniaWysKarto", item); }
 
                 return xmlElementIdentyfikator;
             }

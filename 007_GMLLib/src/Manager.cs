@@ -88,6 +88,8 @@ namespace GMLLib
         }
 
         private List<Blad> bledy = new List<Blad>();
+        // What the last CheckForErrors call added to the collection's and the objects' lists.
+        private HashSet<Blad> bledySprawdzenia = new HashSet<Blad>();
         public List<Blad> Bledy
         {
             get
@@ -1697,9 +1699,15 @@ namespace GMLLib
         public void CheckForErrors(bool migrateMode = false)
         {
             bledy.Clear();
+            // What the last call added is taken back first, so a new call does not repeat it.
+            featureCollection.bledy.RemoveAll(bledySprawdzenia.Contains);
+            foreach (var fm in featureCollection.Values) fm.Bledy.RemoveAll(bledySprawdzenia.Contains);
+            bledySprawdzenia.Clear();
+            var odczytane = featureCollection.bledy.Count;
 
             if (!migrateMode)
                 CheckRelations();
+            bledySprawdzenia.UnionWith(featureCollection.bledy.Skip(odczytane));
 
             bledy.AddRange(featureCollection.bledy);
 
@@ -1707,7 +1715,9 @@ namespace GMLLib
             {
                 // Constraint results are appended to the object's own list, so they stay on the
                 // object after this call.
-                fm.Bledy.AddRange(fm.CheckConstraints(migrateMode));
+                var wyniki = fm.CheckConstraints(migrateMode);
+                bledySprawdzenia.UnionWith(wyniki);
+                fm.Bledy.AddRange(wyniki);
 
                 foreach (var blad in fm.Bledy)
                 {

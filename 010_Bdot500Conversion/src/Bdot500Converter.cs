@@ -1048,15 +1048,15 @@ namespace Bdot500Conversion
         {
             Bdot500Object baseclass = ToBaseObject(source);
 
-            // inna is a structure only when the flag is set. Otherwise it falls through, and
-            // since it is not in the second list it returns null.
+            // inna is a structure only when the flag is set. Otherwise it falls through to the
+            // second list and becomes a communication object.
             if ((wiaduktJakoBudowla && source.RodzajBudInn == BDZ_RodzajBudInn.inna) || source.RodzajBudInn == BDZ_RodzajBudInn.estrada || source.RodzajBudInn == BDZ_RodzajBudInn.murekOporowy || source.RodzajBudInn == BDZ_RodzajBudInn.podpora || source.RodzajBudInn == BDZ_RodzajBudInn.reklamaLubTablicaInformacyjna || source.RodzajBudInn == BDZ_RodzajBudInn.smietnik || source.RodzajBudInn == BDZ_RodzajBudInn.trybuna || source.RodzajBudInn == BDZ_RodzajBudInn.wiataPrzystankowa)
             {
                 var abc = ToOtherStructureKind(source.RodzajBudInn);
 
                 return new OT_Budowle((OT_IdentyfikatorIIP)baseclass.IdIIP, baseclass.StartObiekt, baseclass.StartWersjaObiekt, baseclass.Zrodlo, GeometryConverter.ToGeometry(source.Geometria), abc, baseclass.KoniecWersjaObiekt, baseclass.KoniecObiekt, baseclass.DataPrzyjeciaDoZasobu, baseclass.NumerOperatu, baseclass.InformacjaDodatkowa, (PolylineGeometry)GeometryConverter.ToGeometry(source.PoliliniaKierunkowa));
             }
-            else if (source.RodzajBudInn == BDZ_RodzajBudInn.peron || source.RodzajBudInn == BDZ_RodzajBudInn.przepust || source.RodzajBudInn == BDZ_RodzajBudInn.rampa)
+            else if (source.RodzajBudInn == BDZ_RodzajBudInn.peron || source.RodzajBudInn == BDZ_RodzajBudInn.przepust || source.RodzajBudInn == BDZ_RodzajBudInn.rampa || source.RodzajBudInn == BDZ_RodzajBudInn.inna)
             {
                 var abc = ToOtherStructureCommKind(source.RodzajBudInn);
 

@@ -466,9 +466,7 @@ namespace GMLLib.OS
             }
             uOM = nullable;
             xmlElement2.AppendXmlElement("os:wysPkt", wysPkt, "uom", uOM.ToString());
-            // rodzajPkt is written only when wysPkt is present, whether or not rodzajPkt itself
-            // has a value.
-            if (wysPkt != null) xmlElement2.AppendXmlElement("os:rodzajPkt", Dictionaries.GetName(rodzajPkt));
+            if (rodzajPkt != null) xmlElement2.AppendXmlElement("os:rodzajPkt", Dictionaries.GetName(rodzajPkt));
             xmlElement2.AppendXmlElement("os:klasaOsn", Dictionaries.GetName(klasaOsn));
             if (foto != null)
             {

@@ -92,17 +92,20 @@ namespace DocxBuilder
         {
             if (fieldCode == null) return;
 
-            // Expects the complex-field layout of five sibling runs: begin, code, separate,
-            // result, end. A different run structure throws NullReferenceException.
+            // Expects the complex-field layout of sibling runs: begin, code, separate, result,
+            // end. Word may split the code over several runs, so the field characters are looked
+            // for; a code run already removed with an earlier piece of its field is passed over.
             Run codeRun = fieldCode.Parent as Run; // fieldcode directly in run
-            Run beginRun = codeRun.PreviousSibling<Run>();
-            Run separateRun = codeRun.NextSibling<Run>();
+            if (codeRun.Parent == null) return;
+            Run beginRun = codeRun.ElementsBefore().OfType<Run>().Last(run => run.GetFirstChild<FieldChar>()?.FieldCharType?.Value == FieldCharValues.Begin);
+            Run separateRun = codeRun.ElementsAfter().OfType<Run>().First(run => run.GetFirstChild<FieldChar>()?.FieldCharType?.Value == FieldCharValues.Separate);
             Run resultRun = separateRun.NextSibling<Run>();
-            Run endRun = resultRun.NextSibling<Run>();
+            Run endRun = separateRun.ElementsAfter().OfType<Run>().First(run => run.GetFirstChild<FieldChar>()?.FieldCharType?.Value == FieldCharValues.End);
 
             // Every run except resultRun is removed, so the old display text becomes the
             // place for the value.
             codeRun.Remove();
+            foreach (Run run in beginRun.ElementsAfter().TakeWhile(element => element != separateRun).OfType<Run>().ToList()) run.Remove();
             beginRun.Remove();
             separateRun.Remove();
             endRun.Remove();

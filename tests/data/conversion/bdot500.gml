@@ -15,4 +15,7 @@
   <gml:featureMember>
     <bt:KR_ObiektKarto gml:id="K3"><bt:etykieta><bt:KR_Etykieta><bt:geometriaKarto><gml:Point gml:id="G6" srsName="EPSG:2180" srsDimension="2"><gml:pos>500006 600006</gml:pos></gml:Point></bt:geometriaKarto><bt:tekst>bez obiektu</bt:tekst></bt:KR_Etykieta></bt:etykieta><bt:kodKarto>KOD1</bt:kodKarto></bt:KR_ObiektKarto>
   </gml:featureMember>
+  <gml:featureMember>
+    <bdz:BDZ_InnaBudowla gml:id="PL.PZGiK.994.BDOT500_00000000-0000-0000-0000-000000000005_2020-01-01T00-00-00"><bdz:idIIP><bt:BT_Identyfikator><bt:lokalnyId>00000000-0000-0000-0000-000000000005</bt:lokalnyId><bt:przestrzenNazw>PL.PZGiK.994.BDOT500</bt:przestrzenNazw></bt:BT_Identyfikator></bdz:idIIP><bdz:startObiekt>2020-01-01T00:00:00</bdz:startObiekt><bdz:cyklZyciaObiektu><bt:BT_CyklZyciaInfo><bt:poczatekWersjiObiektu>2020-01-01T00:00:00</bt:poczatekWersjiObiektu></bt:BT_CyklZyciaInfo></bdz:cyklZyciaObiektu><bdz:zrodlo>pomiarNaOsnowe</bdz:zrodlo><bdz:dataPomiaru>2019-05-01</bdz:dataPomiaru><bdz:geometria><gml:Polygon gml:id="G7" srsName="EPSG:2180" srsDimension="2"><gml:exterior><gml:LinearRing><gml:posList>500040 600000 500050 600000 500050 600004 500040 600004 500040 600000</gml:posList></gml:LinearRing></gml:exterior></gml:Polygon></bdz:geometria><bdz:rodzajBudInn>inna</bdz:rodzajBudInn></bdz:BDZ_InnaBudowla>
+  </gml:featureMember>
 </gml:FeatureCollection>

@@ -17,4 +17,7 @@
       <bt:obiekt xlink:href="urn:pzgik:id:PL.PZGiK.994.BT:DOK1"/>
     </bt:BT_ZbiorDanychPrzestrzennych>
   </gml:featureMember>
+  <gml:featureMember>
+    <bt:KR_ObiektKarto gml:id="K1"><bt:kodKarto>KOD1</bt:kodKarto><bt:obiektPrzedstawiany><bt:BT_ReferencjaDoObiektu><bt:obiekt xlink:href="urn:pzgik:id:PL.PZGiK.994.BT:DOK1"/></bt:BT_ReferencjaDoObiektu></bt:obiektPrzedstawiany></bt:KR_ObiektKarto>
+  </gml:featureMember>
 </gml:FeatureCollection>

@@ -9,6 +9,7 @@
       <os:idD><bt:BT_ReferencjaDoObiektu><bt:idIIP><bt:BT_Identyfikator><bt:lokalnyId>D1</bt:lokalnyId><bt:przestrzenNazw>PL.PZGiK.994.EGiB</bt:przestrzenNazw><bt:wersjaId>2020-01-02T03:04:05</bt:wersjaId></bt:BT_Identyfikator></bt:idIIP></bt:BT_ReferencjaDoObiektu></os:idD>
       <os:godlo><bt:BT_ReferencjaDoObiektu><bt:idIIP><bt:BT_Identyfikator><bt:lokalnyId>G1</bt:lokalnyId><bt:przestrzenNazw>PL.PZGiK.994.BDSOG</bt:przestrzenNazw><bt:wersjaId>2020-01-02T03:04:05</bt:wersjaId></bt:BT_Identyfikator></bt:idIIP></bt:BT_ReferencjaDoObiektu></os:godlo>
       <os:stanPkt>istniejacy</os:stanPkt>
+      <os:rodzajPkt>punktWezlowy</os:rodzajPkt>
       <os:odcinekLiniiNiw2 xlink:href="urn:pzgik:id:ON1"/>
     </os:OS_PunktOsnowyWysokosciowej>
   </gml:featureMember>

@@ -206,7 +206,7 @@ namespace GMLLib.OS.Osnowy
                     case "typPkt":
                     case "typZab":
                     case "wysPkt":
-                    case "rodzajPk":
+                    case "rodzajPkt":
                     case "foto":
                     case "godlo":
                     case "szkic":

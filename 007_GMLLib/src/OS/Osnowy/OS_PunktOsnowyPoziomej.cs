@@ -101,7 +101,7 @@ namespace GMLLib.OS.Osnowy
                     case "typStab":
                     case "typZab":
                     case "wysPkt":
-                    case "rodzajPk":
+                    case "rodzajPkt":
                     case "klasaOsn":
                     case "foto":
                     case "godlo":

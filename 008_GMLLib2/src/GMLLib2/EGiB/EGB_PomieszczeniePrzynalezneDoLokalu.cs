@@ -169,5 +169,11 @@ namespace GMLLib2.EGiB
             element.AppendGmlElement("egb:powierzchnia", powierzchnia);
             return element;
         }
+
+        /// <summary>
+        /// The designation (OFU, OZU, OZK) and the area: the text a parcel's land-use classes are
+        /// compared by.
+        /// </summary>
+        public override string ToString() => ofu + "" + ozu + ozk + " " + powierzchnia;
     }
 }

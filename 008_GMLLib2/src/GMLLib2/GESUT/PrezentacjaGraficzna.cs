@@ -90,6 +90,11 @@ namespace GMLLib2.GESUT
                 element.AppendGmlElement("ges:parametrPrzeskalowania", parametrPrzeskalowania);
             return element;
         }
+
+        /// <summary>
+        /// The label's position, as the topographic label gives it. Null when no geometry is set.
+        /// </summary>
+        public override string ToString() => geometria?.ToString();
     }
 
     /// <summary>

@@ -97,10 +97,11 @@ namespace DocxBuilder
             // for; a code run already removed with an earlier piece of its field is passed over.
             Run codeRun = fieldCode.Parent as Run; // fieldcode directly in run
             if (codeRun.Parent == null) return;
-            Run beginRun = codeRun.ElementsBefore().OfType<Run>().Last(run => run.GetFirstChild<FieldChar>()?.FieldCharType?.Value == FieldCharValues.Begin);
-            Run separateRun = codeRun.ElementsAfter().OfType<Run>().First(run => run.GetFirstChild<FieldChar>()?.FieldCharType?.Value == FieldCharValues.Separate);
+            bool IsFieldChar(Run run, FieldCharValues type) => run.GetFirstChild<FieldChar>()?.FieldCharType?.Value == type;
+            Run beginRun = codeRun.ElementsBefore().OfType<Run>().Last(run => IsFieldChar(run, FieldCharValues.Begin));
+            Run separateRun = codeRun.ElementsAfter().OfType<Run>().First(run => IsFieldChar(run, FieldCharValues.Separate));
             Run resultRun = separateRun.NextSibling<Run>();
-            Run endRun = separateRun.ElementsAfter().OfType<Run>().First(run => run.GetFirstChild<FieldChar>()?.FieldCharType?.Value == FieldCharValues.End);
+            Run endRun = separateRun.ElementsAfter().OfType<Run>().First(run => IsFieldChar(run, FieldCharValues.End));
 
             // Every run except resultRun is removed, so the old display text becomes the
             // place for the value.
